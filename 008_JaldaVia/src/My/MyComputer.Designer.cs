@@ -1,0 +1,21 @@
+using global::System;
+using global::System.ComponentModel;
+using global::System.Diagnostics;
+using global::System.Windows.Forms;
+using global::Microsoft.VisualBasic;
+using global::Microsoft.VisualBasic.CompilerServices;
+namespace JaldaVia.My
+{
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0"), global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyComputer : global::Microsoft.VisualBasic.Devices.Computer
+    {
+
+        [global::System.Diagnostics.DebuggerHiddenAttribute()]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public MyComputer() : 
+                base()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace JaldaVia.Storage.Base
+{
+    /// <summary>
+    /// Both names are plain settable strings with no rule tying them.
+    /// </summary>
+    public interface IStorageAccount
+    {
+        string Name { get; set; }
+        string FullName { get; set; }
+    }
+}

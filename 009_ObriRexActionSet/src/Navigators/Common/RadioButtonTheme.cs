@@ -1,0 +1,10 @@
+namespace ObriRex.ActionSet.Navigators.Common {
+
+	/// <summary>
+	/// Only two themes here, against five for CheckBoxTheme.
+	/// </summary>
+	internal enum RadioButtonTheme {
+		Flat,
+		Glass,
+		}
+}

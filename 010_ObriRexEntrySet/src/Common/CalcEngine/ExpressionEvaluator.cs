@@ -1,0 +1,149 @@
+namespace ObriRex.EntrySet.Common.CalcEngine
+{
+    using System;
+    using Microsoft.CSharp;
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+
+    /// <summary>
+    /// Compiles and evaluates the expression.
+    /// </summary>
+    public class ExpressionEvaluator
+    {
+        Variable m_Variables;
+
+        public ExpressionEvaluator()
+        {
+            m_Variables = new Variable(); 
+        }
+
+        /// <summary>
+        /// Tries to calculate the given expression.
+        /// </summary>
+        public string Calculate(string expression, string format)
+        {
+            CSharpCodeProvider codeProvider = new CSharpCodeProvider();
+            ICodeCompiler compiler = codeProvider.CreateCompiler();
+
+            CompilerParameters compilerParams = new CompilerParameters();
+
+            compilerParams.GenerateInMemory = true;
+            compilerParams.GenerateExecutable = false;
+            compilerParams.IncludeDebugInformation = false;
+            
+            compilerParams.ReferencedAssemblies.Add("system.dll");
+            compilerParams.ReferencedAssemblies.Add(Process.GetCurrentProcess().MainModule.FileName);
+
+            // Generate code to execute the user-entered expression.
+            object evaluatedExpression = null;
+
+            string exprCode = @"using System;
+                                using System.Globalization;
+ 
+                                          class ExpressionEvaluatorClassBuilder {
+
+                                                                private double %MATH_VARIABLES%;
+
+                                                                public ExpressionEvaluatorClassBuilder()
+                                                                {
+                                                                }
+
+                                                                public override string ToString()
+                                                                {
+                                                                            return ((double)(" + expression + @")).ToString(""" + format +
+                                @""", CultureInfo.InvariantCulture);
+                                                                }
+           }";
+
+            // variables
+
+            string vars="ans=0";
+
+            string[] m_vars = m_Variables.GetKeys();
+
+            if (m_vars.Length > 0)
+                vars = "";
+
+            for (int i = 0; i < m_vars.Length; i++)
+            {
+                vars += m_vars[i] + "=" + Convert.ToString(m_Variables[m_vars[i]]);
+
+                if (i < m_vars.Length - 1)
+                    vars = vars + ",";
+            }
+
+            exprCode = exprCode.Replace("%MATH_VARIABLES%", vars);
+
+            CompilerResults results = compiler.CompileAssemblyFromSource(compilerParams, exprCode);
+
+            if (results.Errors.Count != 0)
+            {
+                throw new Exception("Failed to compile evaluation expression class.");
+            }
+
+            if (results.Errors.Count == 0 && results.CompiledAssembly != null)
+            {
+                Type expressionEvaluatorClassBuilder = results.CompiledAssembly.GetType("ExpressionEvaluatorClassBuilder");
+
+                try
+                {
+                    if (expressionEvaluatorClassBuilder != null)
+                        evaluatedExpression = Activator.CreateInstance(expressionEvaluatorClassBuilder);
+                }
+                catch (Exception e)
+                {
+                    // Handle possible reflection error.
+                    throw e;
+                }
+
+                // Return result.
+                return evaluatedExpression.ToString();
+            }
+            else
+            {
+                // Report possible compilation error.
+                throw new Exception("Failed to compile evaluation expression class.");
+            }
+        }
+
+        /// <summary>
+        /// Compiles the source
+        /// </summary>
+        public static bool IsCompiled(string source)
+        {
+            CSharpCodeProvider codeProvider = new CSharpCodeProvider();
+            ICodeCompiler compiler = codeProvider.CreateCompiler();
+            
+            CompilerParameters compilerParams = new CompilerParameters();
+
+            compilerParams.GenerateInMemory = true;
+            compilerParams.GenerateExecutable = false;
+            
+            compilerParams.ReferencedAssemblies.Add("system.dll");
+
+            CompilerResults results = compiler.CompileAssemblyFromSource(compilerParams, source);
+
+            foreach (CompilerError err in results.Errors)
+            {
+                Trace.WriteLine(err.ErrorText);
+
+                return false;
+            }
+
+            if (results.Errors.Count == 0 && results.CompiledAssembly != null)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Gets the defined variables
+        /// </summary>
+        public Variable Variables
+        {
+            get { return m_Variables; }
+        }
+    }
+}

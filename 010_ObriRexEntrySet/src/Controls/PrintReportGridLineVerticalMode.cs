@@ -1,0 +1,12 @@
+using System;
+
+namespace ObriRex.EntrySet.Controls
+{
+    [Serializable]
+    enum PrintReportGridLineVerticalMode
+    {
+        Left,
+        Right,
+        Both
+    }
+}

@@ -1,0 +1,3 @@
+namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
+{
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using System.Resources;
+using System.Data.Design;
+using System.ComponentModel.Design.Serialization;
+using System.CodeDom;
+using ObriRex.EntrySet.Common;
+using ObriRex.EntrySet.Controls.TextBoxSupport;
+
+namespace ObriRex.EntrySet.Extenders.VisualExtender {}

@@ -1,0 +1,14 @@
+namespace ObriRex.EntrySet.Lists.Design
+{
+    /// <summary>
+    /// Colour theme choice for the grid.
+    /// </summary>
+    internal enum LightGridColorStyleTheme
+    {
+        Default,
+        Orange,
+        Noir,
+        Green,
+        Blue
+    }
+}

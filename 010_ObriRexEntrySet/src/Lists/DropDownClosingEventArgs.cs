@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace ObriRex.EntrySet.Lists
+{
+    /// <summary>
+    /// Provides data for the DropDownClosing event.
+    /// </summary>
+    public class DropDownClosingEventArgs : CancelEventArgs
+    {
+        /// <summary>
+        /// Cancel is inherited from CancelEventArgs, and this class only adds the control. The
+        /// control-only constructor starts with Cancel false. The cancel-only constructor sets
+        /// Control to null explicitly.
+        /// </summary>
+        private Control m_Control;
+
+        /// <summary>
+        /// Initializes a new instance of the DropDownClosingEventArgs class.
+        /// </summary>
+        /// <param name="control">Control whose drop-dow is about to be hidden.</param>
+        public DropDownClosingEventArgs(Control control) : base(false)
+        {
+            this.m_Control = control;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the DropDownClosingEventArgs class.
+        /// </summary>
+        /// <param name="cancel">true to cancel; otherwise false.</param>
+        /// <param name="control">Control whose drop-dow is about to be hidden.</param>
+        public DropDownClosingEventArgs(bool cancel, Control control) : base(cancel)
+        {
+            this.m_Control = control;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the DropDownClosingEventArgs class.
+        /// </summary>
+        /// <param name="cancel">true to cancel; otherwise false.</param>
+        public DropDownClosingEventArgs(bool cancel) : base(cancel)
+        {
+            this.m_Control = null;
+        }
+
+        /// <summary>
+        /// Gets or sets a reference to the Control whose drop-down is about to be hidden.
+        /// </summary>
+        public Control Control
+        {
+            // A handler can read or replace the control before the drop-down is hidden.
+            get { return this.m_Control; }
+            set { this.m_Control = value; }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
+using System.CodeDom;
+
+namespace ObriRex.EntrySet.Controls.Design
+{
+   [ToolboxItem(false),
+   DesignTimeVisible(false)]
+   internal class ButtonSerializer : CodeDomSerializer
+   {
+      public ButtonSerializer()
+      {
+      }
+
+      /// <summary>
+      /// Reading code back is left entirely to the serializer for the base type of Button.
+      /// </summary>
+      public override object Deserialize(IDesignerSerializationManager manager, object codeObject)
+      {
+         CodeDomSerializer serializer;
+
+         // The root CodeDomSerializer is what serializes all the
+         // standard code about a control. We first obtain this
+         // serializer, then use it to perform the actual serialization.
+         //
+         serializer = (CodeDomSerializer)manager.GetSerializer(typeof(Button).BaseType, typeof(CodeDomSerializer));
+
+         // Now have it serialize.
+         return serializer.Deserialize(manager, codeObject);         
+      }
+      
+      public override object Serialize(IDesignerSerializationManager manager, object value)
+      {
+         CodeDomSerializer serializer;
+
+         // The root CodeDomSerializer is what serializes all the
+         // standard code about a control. We first obtain this
+         // serializer, then use it to perform the actual serialization.
+         //
+         serializer = (CodeDomSerializer)manager.GetSerializer(typeof(Button).BaseType, typeof(CodeDomSerializer));
+
+         // Now have it serialize.
+         object codeObject = serializer.Serialize(manager, value);
+
+         // Extra statements are added only when the base returns a statement collection; any other
+         // result passes through unchanged.
+         if (codeObject is CodeStatementCollection)
+         {
+            CodeStatementCollection newStatements = (CodeStatementCollection)codeObject;
+            // Our serializer behavior is to always add a comment to whatever the base does.
+            //
+            string comment = "This comment was added to this object by a custom serializer.";
+            CodeCommentStatement commentStatement = new CodeCommentStatement(comment);
+            // Inserted at index 0, so it ends up after the handler hookup, which is inserted at 0
+            // later.
+            newStatements.Insert(0, commentStatement);
+
+            // Builds "name.Click += new System.EventHandler(this.name_Click)"; for a button named
+            // okButton that is okButton_Click. The generated code needs that method on the form to
+            // compile.
+            CodeDelegateCreateExpression deleExpression = new
+               CodeDelegateCreateExpression(new CodeTypeReference("System.EventHandler"), new
+               CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
+            CodeAttachEventStatement attachEventStatement = new CodeAttachEventStatement(new
+               CodeVariableReferenceExpression(manager.GetName(value)), "Click", deleExpression);
+            newStatements.Insert(0, attachEventStatement);
+         }
+
+         return codeObject;
+      }
+   }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Globalization;
+using System.Reflection;
+
+namespace ObriRex.EntrySet.Controls
+{
+	/// <summary>
+	/// RichListBoxItemStyle converter.
+	/// </summary>
+	[ToolboxItem(false)]
+	[DesignTimeVisible(false)]
+	internal sealed class RichListBoxItemStyleConverter : ExpandableObjectConverter 
+	{
+		/// <summary>
+		/// Returns whether this converter can convert the object to the given destination type.
+		/// </summary>
+		/// <param name="context">Context</param>
+		/// <param name="destinationType">Conversion type</param>
+		/// <returns>Whether the object can be converted to the destination type</returns>
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) 
+		{
+			// Claiming InstanceDescriptor lets the designer emit code that constructs this style
+			// instead of storing it as a resource.
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		/// <summary>
+		/// Converts from this value into an instance of InstanceDescriptor or the base type
+		/// </summary>
+		/// <param name="context">Context</param>
+		/// <param name="culture">Culture</param>
+		/// <param name="value">RichListBoxItemStyle instance</param>
+		/// <param name="destinationType">Conversion type</param>
+		/// <returns>Converted value</returns>
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) 
+		{
+			if (destinationType == null)
+				throw new ArgumentNullException("null argument");
+			
+			if (destinationType == typeof(InstanceDescriptor)) 
+			{
+				// The parameterless constructor with no arguments and isComplete false means the
+				// serializer follows up by writing each property not at its default.
+				ConstructorInfo constructor = typeof(RichListBoxItemStyle).GetConstructor(Type.EmptyTypes);
+				if (constructor != null)
+					return new InstanceDescriptor(constructor, null, false);
+			}
+			
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+}
