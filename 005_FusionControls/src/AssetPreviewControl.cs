@@ -86,7 +86,7 @@ namespace Fusion.Controls
 
             if (asset.Type == AssetType.Texture)
             {
-                var bitmap = ((IAsset)asset).ToImage();
+                var bitmap = (Image)((IAsset)asset).ToImage();
                 AssetPreview.Image = bitmap;
             }
 

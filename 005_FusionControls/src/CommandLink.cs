@@ -94,7 +94,14 @@ namespace Fusion.Controls
                 _Note = value;
                 // Reading Handle creates the window if it does not exist yet, so setting Note
                 // forces handle creation.
-                SendMessage(new HandleRef(this, this.Handle), BCM_SETNOTE, IntPtr.Zero, _Note);
+                try
+                {
+                    SendMessage(new HandleRef(this, this.Handle), BCM_SETNOTE, IntPtr.Zero, _Note);
+                }
+                catch (TypeLoadException)
+                {
+                    // Mono has no native command link to hand this to; the value is kept.
+                }
             }
         }
         public bool ShieldVisible
@@ -105,7 +112,14 @@ namespace Fusion.Controls
                 _ShieldVisible = value;
                 // The shield flag goes in lParam: 1 shows the shield and 0 hides it. wParam stays
                 // zero.
-                SendMessage(new HandleRef(this, this.Handle), BCM_SETSHIELD, IntPtr.Zero, new IntPtr(_ShieldVisible ? 1 : 0));
+                try
+                {
+                    SendMessage(new HandleRef(this, this.Handle), BCM_SETSHIELD, IntPtr.Zero, new IntPtr(_ShieldVisible ? 1 : 0));
+                }
+                catch (TypeLoadException)
+                {
+                    // Mono has no native command link to hand this to; the value is kept.
+                }
             }
         }
 

@@ -58,7 +58,9 @@ namespace Fusion.Controls
 
             DisplayBranch(_RootNode, true);
 
-            _RootNode.Node.Expand();
+            // A folder without subfolders has no root node to expand.
+            if (_RootNode.Node != null)
+                _RootNode.Node.Expand();
         }
 
         /// <summary>

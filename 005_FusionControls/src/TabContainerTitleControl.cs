@@ -271,7 +271,15 @@ namespace Fusion.Controls
                     // With DestinationInvert the screen pixels are ignored and the pixels already
                     // drawn in the rectangle are inverted. This paints the selection highlight
                     // over the text drawn above.
-                    g.CopyFromScreen(pt, pt, new Size((int)szfSel.Width, (int)szfSel.Height), CopyPixelOperation.DestinationInvert);
+                    try
+                    {
+                        g.CopyFromScreen(pt, pt, new Size((int)szfSel.Width, (int)szfSel.Height), CopyPixelOperation.DestinationInvert);
+                    }
+                    catch (NotImplementedException)
+                    {
+                        // Mono on X11 copies from the screen only as is: a see-through highlight instead.
+                        g.FillRectangle(new SolidBrush(Color.FromArgb(128, SystemColors.Highlight)), pt.X, pt.Y, (int)szfSel.Width, (int)szfSel.Height);
+                    }
                 }
 
                 // The clip is widened again so the border and the small label, which are drawn
@@ -394,7 +402,7 @@ namespace Fusion.Controls
         private void TabContainerTitleControl_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Each typed character is appended to the end of the text.
-            base.Text += e.KeyChar;
+            this.Text += e.KeyChar;
             this.Invalidate();
         }
         #endregion

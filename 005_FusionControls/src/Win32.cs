@@ -58,7 +58,16 @@ namespace Fusion.Controls
             uint flags = SHGFI_ICON | SHGFI_SMALLICON | SHGFI_ATTRIBUTES | SHGFI_ICONLOCATION | SHGFI_LINKOVERLAY;
 
             // Get the icon
-            IntPtr result = SHGetFileInfo(FileName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), flags);
+            IntPtr result;
+            try
+            {
+                result = SHGetFileInfo(FileName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), flags);
+            }
+            catch (TypeLoadException)
+            {
+                // Mono has no shell32: a file's associated icon, none for a folder.
+                return System.IO.File.Exists(FileName) ? System.Drawing.Icon.ExtractAssociatedIcon(FileName) : null;
+            }
 
             // The shell leaves hIcon zero when it finds no icon, so callers must handle null.
             if (shinfo.hIcon == IntPtr.Zero)

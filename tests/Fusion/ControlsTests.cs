@@ -1,0 +1,147 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Fusion.Controls;
+using Utility.Graphics;
+using Xunit;
+
+namespace Tests.Fusion
+{
+    public class ControlsTests : IDisposable
+    {
+        readonly string m_Folder = Path.Combine(Path.GetTempPath(), "FusionTests" + Guid.NewGuid().ToString("N"));
+
+        public ControlsTests()
+        {
+            Directory.CreateDirectory(m_Folder);
+        }
+
+        public void Dispose()
+        {
+            ThemeManager.Instance.CurrentTheme = null;
+            Directory.Delete(m_Folder, true);
+        }
+
+        Theme WriteTheme(string xml)
+        {
+            string file = Path.Combine(m_Folder, "Theme.xml");
+            File.WriteAllText(file, xml);
+            return new Theme(file);
+        }
+
+        [Fact]
+        public void RoundedRectangleClosesItsPathInsideTheRectangle()
+        {
+            Rectangle rect = new Rectangle(10, 20, 100, 50);
+            using (GraphicsPath path = RoundedRectangle.Create(rect, 7))
+            {
+                RectangleF bounds = path.GetBounds();
+                Assert.Equal(new RectangleF(10, 20, 100, 50), bounds);
+                Assert.Equal(0x80, path.PathTypes[path.PointCount - 1] & 0x80);
+                Assert.False(path.IsVisible(rect.Left + 1, rect.Top + 1));
+                Assert.True(path.IsVisible(rect.Left + 7, rect.Top + 1));
+            }
+        }
+
+        [Fact]
+        public void ThemeReadsItsColoursAndKeepsTheDefaultsOfTheRest()
+        {
+            Theme theme = WriteTheme("<Theme><Standard><BackColor red=\"1\" green=\"2\" blue=\"3\" /></Standard>"
+                + "<Hover><ForeColor red=\"4\" green=\"5\" blue=\"6\" /></Hover></Theme>");
+            Assert.Equal(Color.FromArgb(1, 2, 3), theme.BackColor);
+            Assert.Equal(Color.FromArgb(4, 5, 6), theme.ForeColorHover);
+            Assert.Equal(Color.White, theme.ForeColor);
+
+            Assert.Equal(SystemColors.Control, WriteTheme("<Other><Standard><BackColor red=\"1\" green=\"2\" blue=\"3\" /></Standard></Other>").BackColor);
+        }
+
+        [Fact]
+        public void ThemedControlsPaintWithTheCurrentTheme()
+        {
+            ThemeManager.Instance.CurrentTheme = WriteTheme("<Theme><Standard><BackColor red=\"200\" green=\"0\" blue=\"0\" />"
+                + "<BackColorBottom red=\"200\" green=\"0\" blue=\"0\" /></Standard></Theme>");
+            using (ThemeToolStrip strip = new ThemeToolStrip())
+            using (Bitmap bitmap = new Bitmap(strip.Width, strip.Height))
+            {
+                strip.DrawToBitmap(bitmap, new Rectangle(Point.Empty, strip.Size));
+                Assert.Equal(Color.FromArgb(200, 0, 0), bitmap.GetPixel(strip.Width / 2, strip.Height / 2));
+            }
+        }
+
+        [Fact]
+        public void PickingAColourFromThePaletteSetsIt()
+        {
+            using (Form form = new Form())
+            {
+                ColorComboControl combo = new ColorComboControl();
+                form.Controls.Add(combo);
+                form.Show();
+                int changed = 0;
+                combo.ColorChanged += delegate { changed++; };
+
+                combo.PerformClick();
+                ColorPaletteForm palette = null;
+                foreach (Form open in Application.OpenForms)
+                    palette = open as ColorPaletteForm ?? palette;
+                Assert.True(palette.Visible);
+                // The first cell of the third row is red.
+                Invoke(palette.Controls[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 9, 45, 0));
+
+                Assert.Equal(Color.Red.ToArgb(), combo.Color.ToArgb());
+                Assert.Equal(1, changed);
+                Assert.False(palette.Visible);
+                palette.Close();
+            }
+        }
+
+        [Fact]
+        public void TypedTitleCharactersCanBeSelected()
+        {
+            using (Form form = new Form())
+            {
+                TabContainerTitleControl title = new TabContainerTitleControl();
+                title.Size = new Size(300, 90);
+                form.Controls.Add(title);
+                form.Show();
+                title.Refresh();
+
+                foreach (char c in "abc")
+                    Invoke(title, "OnKeyPress", new KeyPressEventArgs(c));
+                title.Refresh();
+                Invoke(title, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 16, 20, 0));
+                title.Refresh();
+
+                Assert.Equal("abc", title.Text);
+                Assert.Equal(0, title.TextSelectedStart);
+            }
+        }
+
+        static void Invoke(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void DirectoryControlShowsTheSubfoldersTwoLevelsDeep()
+        {
+            Directory.CreateDirectory(Path.Combine(m_Folder, "a", "c"));
+            Directory.CreateDirectory(Path.Combine(m_Folder, "b"));
+            using (DirectoryControl control = new DirectoryControl())
+            {
+                TreeView tree = (TreeView)control.Controls[0];
+                control.Path = Path.Combine(m_Folder, "b");
+                Assert.Equal(0, tree.Nodes.Count);
+
+                control.Path = m_Folder;
+                TreeNode root = tree.Nodes[0];
+                Assert.Equal(m_Folder, root.Text);
+                Assert.Equal(2, root.Nodes.Count);
+                TreeNode a = root.Nodes[0].Text == "a" ? root.Nodes[0] : root.Nodes[1];
+                Assert.Equal("c", a.Nodes[0].Text);
+            }
+        }
+    }
+}
