@@ -1563,7 +1563,7 @@ namespace JaldaVia {
         private void ActiveTabInterface(string ActiveTabText) {
             this.RibbonPanelMain.Controls.Clear();
             if ((Operators.CompareString(ActiveTabText, "Welcome", false) == 0)) {
-                if ((Dashboard == null)) {
+                if ((DashboardWelcome == null)) {
                     DashboardWelcome = new JaldaVia.UI.TabViews.Welcome();
                     DashboardWelcome.Location = new System.Drawing.Point(0, 0);
                     DashboardWelcome.Dock = DockStyle.Fill;

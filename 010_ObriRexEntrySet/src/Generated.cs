@@ -23,6 +23,16 @@ namespace ObriRex.EntrySet
 		/// Specifies a theme that looks pretty much like a textbox in Microsoft Windows Vista.
 		/// </summary>
 		Vista = 1,
+		Windows,
+		Office2003,
+		Light,
+		Default,
+		Mac,
+		FormManager,
+		Flat,
+		Office2000,
+		OfficeXP,
+		Standard,
 	}
 
 	/// <summary>
@@ -47,6 +57,13 @@ namespace ObriRex.EntrySet
 		/// Specifies a double border.
 		/// </summary>
 		Double = 3,
+		ThinLightShadow,
+		Fixed3D,
+		ThreeDimensional,
+		Dashed,
+		Thick,
+		FixedSingle = Solid,
+		Dotted = Dot,
 	}
 
 	/// <summary>
@@ -90,6 +107,27 @@ namespace ObriRex.EntrySet
 		/// Specifies a shape that has slightly chamfered top and bottom edges.
 		/// </summary>
 		Chamfered = 3,
+		Rectangular,
+		RoundCorners,
+		Trapezoid,
+		RoundedComplex,
+		Square,
+		Octagonal,
+		Default,
+		Semicircled,
+		Triangle,
+		Parallelogram,
+		RightTriangle,
+		Flat,
+		RectangleShape,
+		ChamferedShape,
+		ChamferedOffice2000Shape,
+		ChamferedOfficeXPShape,
+		RectangleOffice2000Shape,
+		RectangleOfficeXPShape,
+		RoundedOffice2006,
+		Rectangle = Classic,
+		RoundedRectangle = Rounded,
 	}
 
 	/// <summary>
@@ -130,6 +168,19 @@ namespace ObriRex.EntrySet
 		/// Specifies a fading in/out fill color in vertical orientation.
 		/// </summary>
 		VerticalFading3,
+		Empty,
+		None,
+		Filled,
+		Mirror,
+		Glassy,
+		WinXP,
+		Diagonal1,
+		Diagonal2,
+		GradientHorizontal,
+		GradientVertical,
+		Fixed = Flat,
+		Solid = Flat,
+		OneColor = Flat,
 	}
 
 	/// <summary>
@@ -241,6 +292,7 @@ namespace ObriRex.EntrySet
 		/// A tilde underline.
 		/// </summary>
 		Tilde = 4,
+		WiggleLine,
 	}
 
 	/// <summary>
@@ -264,6 +316,8 @@ namespace ObriRex.EntrySet
 		/// Full text alignment.
 		/// </summary>
 		Full = 3,
+		Near = Left,
+		Far = Right,
 	}
 
 	/// <summary>
@@ -283,6 +337,7 @@ namespace ObriRex.EntrySet
 		/// Bottom text alignment.
 		/// </summary>
 		Bottom = 2,
+		Middle = Center,
 	}
 	#endregion
 
@@ -304,6 +359,12 @@ namespace ObriRex.EntrySet
 		/// Specifies that a vertical strip of marks will be shown at the bottom.
 		/// </summary>
 		LowerCorner = 3,
+		Top,
+		Bottom,
+		Middle,
+		TopLeft,
+		BottomLeft,
+		Left,
 	}
 	#endregion
 }
@@ -332,6 +393,7 @@ namespace ObriRex.EntrySet.Controls
 		/// Specifies a theme that supports a flat appearance similar to Microsoft Windows XP.
 		/// </summary>
 		XP = 3,
+		Rectangle,
 	}
 
 	/// <summary>
@@ -507,6 +569,7 @@ namespace ObriRex.EntrySet.Controls
 		/// Specifies that the Divider will draw triple lines.
 		/// </summary>
 		Triple,
+		Single = Simple,
 	}
 
 	/// <summary>
@@ -526,6 +589,7 @@ namespace ObriRex.EntrySet.Controls
 		/// Specifies the BannerFlat style.
 		/// </summary>
 		BannerFlat,
+		PCDefault,
 	}
 
 	/// <summary>
@@ -743,13 +807,6 @@ namespace ObriRex.EntrySet.Controls
 
 	#region TaskItem.cs
 	/// <summary>
-	/// Specifies the delegate that handles clicks on TaskItems.
-	/// </summary>
-	/// <param name="sender">The source of the event.</param>
-	/// <param name="e">Provides the event data.</param>
-	public delegate void TaskItemClickEventHandler(object sender, TaskItemClickEventArgs e);
-
-	/// <summary>
 	/// Describes an expand or collapse in progress; Static means no animation is running.
 	/// </summary>
 	internal enum TaskPanelState
@@ -823,20 +880,6 @@ namespace ObriRex.EntrySet.Controls
 namespace ObriRex.EntrySet.Common
 {
 	#region Interfaces.cs
-	/// <summary>
-	/// Names the places a themed color is applied to.
-	/// </summary>
-	internal enum ColorTarget
-	{
-		FormFrame,
-		ForeColor,
-		FormTitleBottomEdge1,
-		FormTitleBottomEdge2,
-		FormTitleText,
-
-		OfficeButtonFrameHov,
-		OfficeButtonFramePsh,
-	}
 
 	/// <summary>
 	/// Maps one color to another; used to derive altered versions of themed values.
@@ -849,26 +892,6 @@ namespace ObriRex.EntrySet.Common
 	internal interface IAlterable
 	{
 		object Alter(ColorFunction fn);
-	}
-
-	/// <summary>
-	/// Combinable flags: Hovered, Pushed and Selected may be set together, and Disabled is separate
-	/// from the basic states.
-	/// </summary>
-	[Flags]
-	internal enum ControlState
-	{
-		Default = 0,
-		Hovered = 1,
-		Pushed = 2,
-		Selected = 16,
-		
-		/// <summary>
-		/// Mask covering the low four bits, used to separate the basic hover and push state from
-		/// Selected and Disabled.
-		/// </summary>
-		BasicStatesMask = 15,
-		Disabled = 32,
 	}
 
 	/// <summary>
@@ -899,60 +922,6 @@ namespace ObriRex.EntrySet.Common
 	#endregion
 
 	#region FormManager Zeugs
-	/// <summary>
-	/// Names the places a themed fill is applied to; each numbered background comes in an a and b
-	/// part.
-	/// </summary>
-	internal enum FillTarget
-	{
-		FormTitleBg,
-
-		OfficeButtonBgHov,
-		OfficeButtonBgPsh,
-
-		StatusBarDivider,
-		StatusBarHandler,
-		StatusBarLeft,
-		StatusBarRight,
-
-		FormBackground0,
-		FormBackground1a,
-		FormBackground1b,
-		FormBackground2a,
-		FormBackground2b,
-		FormBackground3a,
-		FormBackground3b,
-		FormBackground4a,
-		FormBackground4b,
-		FormBackground5a,
-		FormBackground5b,
-		FormBackground6a,
-		FormBackground6b,
-		FormBackground7a,
-		FormBackground7b,
-
-		ResizingControl,
-	}
-	/// <summary>
-	/// Fills that differ by control state.
-	/// </summary>
-	internal enum StateDependentFillTarget
-	{
-		SystemButtonFill,
-	}
-	/// <summary>
-	/// Names the places a themed image is drawn.
-	/// </summary>
-	internal enum ImageTarget
-	{
-		HelpButton,
-		MinimizeBtn,
-		MaximizeBtn,
-		RestoreBtn,
-		CloseBtn,
-
-		ResizingControlGrip,
-	}
 
 	internal enum ImageAlignment
 	{
@@ -963,17 +932,6 @@ namespace ObriRex.EntrySet.Common
 	#endregion
 
 	#region Helper stuff
-	/// <summary>
-	/// How an image is placed in its target area.
-	/// </summary>
-	internal enum TilingStyle
-	{
-		Tile,
-		Stretch,
-		HTileVStretch,
-		Center,
-		Right,
-	}
 	/// <summary>
 	/// Combinable edges; All sets all four bits, value 15.
 	/// </summary>
@@ -1114,14 +1072,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		public UInt32 lbColor;
 		public UInt32 lbHatch;
 	}
-	/// <summary>
-	/// Standard Windows system cursor identifiers.
-	/// </summary>
-	internal enum Cursors : uint
-	{
-		IDC_ARROW = 32512,
-		IDC_HAND = 32649,
-	}
 	internal enum HitTest
 	{
 		/// <summary>
@@ -1161,6 +1111,9 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// Declared as unsigned because the high bit is set.
 		/// </summary>
 		WS_POPUP = 0x80000000,
+		WS_EX_TOPMOST = 0x00000008,
+		WS_EX_TOOLWINDOW = 0x00000080,
+		WS_EX_LAYERED = 0x00080000,
 	}
 	internal enum AlphaFlags : byte
 	{

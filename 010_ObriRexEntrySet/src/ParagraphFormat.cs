@@ -2,20 +2,6 @@ using System.Drawing;
 
 namespace ObriRex.EntrySet
 {
-	internal enum ParagraphAlignment
-	{
-		Left,
-		Right,
-		Center
-	}
-
-	internal enum ParagraphVerticalAlignment
-	{
-		Top,
-		Bottom,
-		Center
-	}
-
 	internal class ParagraphFormat
 	{
 		public ParagraphAlignment Alignment;

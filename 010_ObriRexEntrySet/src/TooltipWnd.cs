@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet
 {

@@ -227,5 +227,26 @@ namespace ObriRex.EntrySet {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap btnGetKey {
+            get {
+                object obj = ResourceManager.GetObject("btnGetKey", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap btnGetKey_Hover {
+            get {
+                object obj = ResourceManager.GetObject("btnGetKey_Hover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap btnGetKey_Pressed {
+            get {
+                object obj = ResourceManager.GetObject("btnGetKey_Pressed", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

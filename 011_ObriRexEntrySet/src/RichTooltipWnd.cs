@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 
 
 namespace ObriRex.EntrySet

@@ -10,7 +10,7 @@ using System.Drawing.Drawing2D;
 using ObriRex.EntrySet.Design;
 using System.Security.Permissions;
 using System.Runtime.CompilerServices;
-using ObriRex.EntrySet.Global;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

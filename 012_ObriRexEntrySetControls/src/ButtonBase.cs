@@ -32,7 +32,7 @@ namespace ObriRex.EntrySet.Controls
 		/// <summary>
 		/// MenuPushed is not set anywhere in this class and is left to derived buttons.
 		/// </summary>
-		protected enum ButtonStates { Normal, MouseOver, Pushed, MenuPushed};
+		protected enum ButtonStates { Normal, MouseOver, Pushed, MenuPushed, None = Normal};
 
 		protected ButtonStates m_State				= ButtonStates.Normal;
 		protected bool			m_DefaultButton		= false;

@@ -7,53 +7,6 @@ using System.ComponentModel;
 namespace ObriRex.EntrySet.Controls
 {
   #region CheckSignStyleConverter
-  /// <summary>
-  /// Hides the converter from the toolbox and the design surface. It exists only to back the
-  /// TypeConverter attribute on CheckSignStyle.
-  /// </summary>
-  [DesignTimeVisibleAttribute( false )]
-  [ToolboxItem(false)]
-  sealed internal class CheckSignStyleConverter : ExpandableObjectConverter
-  {
-    /// <summary>
-    /// Claiming InstanceDescriptor support lets the forms designer save this nested style as code
-    /// instead of failing to serialize the object.
-    /// </summary>
-    public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-    {
-      if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-      {
-        return true;
-      }
-      return base.CanConvertTo(context, destinationType);
-    }
-
-    public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-    {
-      // check for any null arguments
-      if (destinationType == null) throw new System.ArgumentNullException("null argument");
-
-      try
-      {
-        if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-        {
-          // The designer writes a call to this parameterless constructor and then sets each
-          // visible property that ShouldSerialize reports as changed, so the generated code needs
-          // no arguments here.
-          System.Reflection.ConstructorInfo ctor = typeof(CheckSignStyle).GetConstructor(System.Type.EmptyTypes);
-          if (ctor != null)
-          {
-            // The false argument marks the descriptor as incomplete, which makes the code
-            // generator also emit the individual property assignments after construction.
-            return new System.ComponentModel.Design.Serialization.InstanceDescriptor(ctor, null, false);
-          }
-        }
-      }
-      catch { }
-
-      return base.ConvertTo(context, culture, value, destinationType);
-    }
-  }
   #endregion CheckSignStyleConverter
 
 	/// <summary>
@@ -178,37 +131,6 @@ namespace ObriRex.EntrySet.Controls
       return (m_CheckForeColor != Color.Green);
     }
     #endregion Class Properties
-  }
-
-  [ToolboxItem(false)]
-  [DesignTimeVisibleAttribute( false )]
-  sealed internal class CheckBoxLabelStyleConverter : ExpandableObjectConverter
-  {
-    public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-    {
-      if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-      {
-        return true;
-      }
-      return base.CanConvertTo(context, destinationType);
-    }
-
-    /// <summary>
-    /// This converter has no try block, so a failure building the descriptor propagates to the
-    /// designer instead of falling back to the base conversion.
-    /// </summary>
-    public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-    {
-      if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-      {
-        System.Reflection.ConstructorInfo ctor = typeof(CheckBoxLabelStyle).GetConstructor(System.Type.EmptyTypes);
-        if (ctor != null)
-        {
-          return new System.ComponentModel.Design.Serialization.InstanceDescriptor(ctor, null, false);
-        }
-      }
-      return base.ConvertTo(context, culture, value, destinationType);
-    }
   }
 
 	[Serializable]
@@ -412,40 +334,6 @@ namespace ObriRex.EntrySet.Controls
   }
 
   #region CheckBoxStyleConverter
-  [DesignTimeVisibleAttribute( false )]
-  [ToolboxItem(false)]
-  sealed internal class CheckBoxStyleConverter : ExpandableObjectConverter
-  {
-    public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-    {
-      if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-      {
-        return true;
-      }
-      return base.CanConvertTo(context, destinationType);
-    }
-
-    public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-    {
-      // check for any null arguments
-      if (destinationType == null) throw new System.ArgumentNullException("null argument");
-
-      try
-      {
-        if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
-        {
-          System.Reflection.ConstructorInfo ctor = typeof(CheckBoxStyle).GetConstructor(System.Type.EmptyTypes);
-          if (ctor != null)
-          {
-            return new System.ComponentModel.Design.Serialization.InstanceDescriptor(ctor, null, false);
-          }
-        }
-      }
-      catch { }
-
-      return base.ConvertTo(context, culture, value, destinationType);
-    }
-  }
   #endregion CheckBoxStyleConverter
 
   [Serializable]

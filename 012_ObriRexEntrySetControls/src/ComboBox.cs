@@ -11,6 +11,8 @@ using System.Data;
 using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using ObriRex.EntrySet.Controls.EditBoxInternal;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {	
@@ -2631,6 +2633,22 @@ namespace ObriRex.EntrySet.Controls
 		}
 
 		#endregion
+
+        /// <summary>
+        /// The bottom of the text, where the designer puts the baseline snap line.
+        /// </summary>
+        internal int BaseLine
+        {
+            get { return m_TextBox.Bottom; }
+        }
+
+        /// <summary>
+        /// Marks the box as loaded, as the designer does while it paints.
+        /// </summary>
+        internal void Initialized()
+        {
+            m_Initialized = true;
+        }
 
         #region ISupportInitialize Members
 

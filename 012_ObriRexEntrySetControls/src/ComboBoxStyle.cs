@@ -111,7 +111,7 @@ namespace ObriRex.EntrySet.Controls
         }
 
         [Description("Gets or sets the fore color of the control.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color ForeColor
         {
             get
@@ -151,7 +151,7 @@ namespace ObriRex.EntrySet.Controls
         }
 
         [Description("Gets or sets the border color of the control.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color BorderColor
         {
             get
@@ -187,7 +187,7 @@ namespace ObriRex.EntrySet.Controls
         }
 
         [Description("Gets or sets the back color of the control.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color BackColor
         {
             get
@@ -207,7 +207,7 @@ namespace ObriRex.EntrySet.Controls
         }
 
         [Description("Gets or sets the fade color of the control.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color FadeColor
         {
             get
@@ -228,7 +228,7 @@ namespace ObriRex.EntrySet.Controls
 
         [Description("Gets or sets the fill style of the control.")]
         [DefaultValue(FillStyle.Solid)]
-        [Editor(typeof(Design.FillStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.FillStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public FillStyle FillStyle
         {
             get
@@ -267,6 +267,35 @@ namespace ObriRex.EntrySet.Controls
                     m_ListStyle.Invalidate += new EventHandler(m_ItemStyle_Invalidate);
                 }
 
+            }
+        }
+
+        private Shadow m_Shadow = Shadow.None;
+        private ControlProgressStyle m_ProgressStyle = new ControlProgressStyle();
+
+        [DefaultValue(Shadow.None)]
+        [Description("Gets or sets the shadow of the control.")]
+        public Shadow Shadow
+        {
+            get { return m_Shadow; }
+            set
+            {
+                m_Shadow = value;
+                if (cb != null)
+                    cb(this, EventArgs.Empty);
+            }
+        }
+
+        [Description("Gets or sets the style of the progress shown behind the value.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ControlProgressStyle ProgressStyle
+        {
+            get { return m_ProgressStyle; }
+            set
+            {
+                m_ProgressStyle = value == null ? new ControlProgressStyle() : value;
+                if (cb != null)
+                    cb(this, EventArgs.Empty);
             }
         }
         #endregion

@@ -11,11 +11,7 @@ using System.Windows.Forms.Design;
 using System.Threading;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Controls.Design;
-using ObriRex.EntrySet.Drawing;
-using ObriRex.EntrySet.Drawing.Design;
-using ObriRex.EntrySet.Enumerations;
-using ObriRex.EntrySet.Interfaces;
-using ObriRex.EntrySet.Controls.Enumerations;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -33,7 +29,7 @@ namespace ObriRex.EntrySet.Controls
 	[Designer(typeof(ObriRex.EntrySet.Controls.Design.CommandButtonDesigner))]
 	[ToolboxBitmap(typeof(CommandButton), "CommandButton.bmp")]
 	[DefaultProperty("Style")]
-	[LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[DefaultMember("")]
 	public class CommandButton: ButtonBase, ISupportInitialize, IControlDescription
 	{
@@ -1369,6 +1365,14 @@ namespace ObriRex.EntrySet.Controls
 			// button.
 			Style=new CommandButtonStyle();
 		}
+		/// <summary>
+		/// The bottom of the vertically centred text, where the designer puts the baseline snap line.
+		/// </summary>
+		internal int BaseLine
+		{
+			get { return (Height + Font.Height) / 2; }
+		}
+
 		#region IControlDescription Members
 
 		

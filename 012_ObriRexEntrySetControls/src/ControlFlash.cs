@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls 
 {

@@ -11,6 +11,8 @@ using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Controls.Design;
 using System.ComponentModel;
 using System.Security.Permissions;
+using LicenseKit;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {

@@ -239,6 +239,33 @@ namespace ObriRex.EntrySet.Controls
             }
         }
 
+
+        [DefaultValue(Shadow.None)]
+        [Description("Gets or sets the shadow of the control.")]
+        public Shadow Shadow
+        {
+            get { return m_Shadow; }
+            set
+            {
+                m_Shadow = value;
+                if (Invalidate != null)
+                    Invalidate(this, EventArgs.Empty);
+            }
+        }
+
+        [Description("Gets or sets the style of the progress shown behind the value.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ControlProgressStyle ProgressStyle
+        {
+            get { return m_ProgressStyle; }
+            set
+            {
+                m_ProgressStyle = value == null ? new ControlProgressStyle() : value;
+                if (Invalidate != null)
+                    Invalidate(this, EventArgs.Empty);
+            }
+        }
+
         #endregion
 
         #endregion
@@ -279,6 +306,8 @@ namespace ObriRex.EntrySet.Controls
         private Color m_ForeColor = Color.Black;
         private Font m_Font = new Font(FontFamily.GenericSansSerif, 8.25f);
         private DatePickerCalendarStyle m_CalendarStyle = new DatePickerCalendarStyle(); 
+        private Shadow m_Shadow = Shadow.None;
+        private ControlProgressStyle m_ProgressStyle = new ControlProgressStyle();
 
         #endregion
     }

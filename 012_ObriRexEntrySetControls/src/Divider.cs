@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

@@ -11,11 +11,12 @@ using System.Reflection;
 using System.Drawing.Design;
 
 using ObriRex.EntrySet.Controls.Design;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {
 	[Serializable()]
-	[LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[DefaultProperty("Style")]
 	[DefaultEvent("TextChanged")]
 	[DefaultMember("")]
@@ -1393,7 +1394,7 @@ namespace ObriRex.EntrySet.Controls
           Region notUsed;
           // The measuring area is padded by 20 pixels each way so the text is not clipped while it
           // is measured. Only the returned width is used.
-          Point measure = ObriRex.EntrySet.Controls.Design.RuntimeEngine.MeasureDisplayString ( g, currentLabel.Text , currentLabel.Style.Font ,  (int)size.Width + 20 , (int)size.Height + 20  , out notUsed  );
+          Point measure = ObriRex.EntrySet.Common.RuntimeEngine.MeasureDisplayString ( g, currentLabel.Text , currentLabel.Style.Font ,  (int)size.Width + 20 , (int)size.Height + 20  , out notUsed  );
           // Worked example: a measured text width of 60 gives hostSize 62.
           hostSize = measure.X + 2 ; // OffsetX minimum is 2
           // The height is taken from MeasureString plus 1. For example, a height of 14.6 gives 15.
@@ -1450,7 +1451,7 @@ namespace ObriRex.EntrySet.Controls
           Graphics g = Graphics.FromHwnd(currentLabel.Handle);
           SizeF size = g.MeasureString(currentLabel.TextUnformatted , currentLabel.Style.Font );  
           Region labelRegion;
-          Point measure = ObriRex.EntrySet.Controls.Design.RuntimeEngine.MeasureDisplayString ( g,currentLabel.TextUnformatted , currentLabel.Style.Font  ,  (int)size.Width + 20 ,  (int)size.Height + 20 , out labelRegion );
+          Point measure = ObriRex.EntrySet.Common.RuntimeEngine.MeasureDisplayString ( g,currentLabel.TextUnformatted , currentLabel.Style.Font  ,  (int)size.Width + 20 ,  (int)size.Height + 20 , out labelRegion );
           hostSize = measure.X + 2 ; // OffsetX minimum is 2 
           hostHeight = (int)size.Height + 1 ; // No OffsetY in sticky labels 
           g.Dispose();
@@ -1733,6 +1734,22 @@ namespace ObriRex.EntrySet.Controls
     /// handlers are wired again, and only then is m_Initialized set, which allows the first caption
     /// layout.
     /// </summary>
+    /// <summary>
+    /// The bottom of the text, where the designer puts the baseline snap line.
+    /// </summary>
+    internal int BaseLine
+    {
+      get { return m_TextBox.Bottom; }
+    }
+
+    /// <summary>
+    /// Marks the box as loaded, as the designer does while it paints.
+    /// </summary>
+    internal void Initialized()
+    {
+      m_Initialized = true;
+    }
+
     public void EndInit()
     {
       // Init is called both before and after the handlers are wired. Keep both calls if this

@@ -230,6 +230,21 @@ namespace ObriRex.EntrySet.Controls
 			}
 		}
 
+
+		ControlProgressStyle m_ProgressStyle = new ControlProgressStyle();
+
+		[Description("Gets or sets the style of the progress shown behind the text.")]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public ControlProgressStyle ProgressStyle
+		{
+			get { return m_ProgressStyle; }
+			set
+			{
+				m_ProgressStyle = value == null ? new ControlProgressStyle() : value;
+				Invalidate();
+			}
+		}
+
 		#endregion
 
 		internal void ApplyStyle(EditBoxStyle boxStyle)

@@ -14,7 +14,7 @@ namespace ObriRex.EntrySet.Controls
 	/// Attribute order is free; the designer and license provider types are resolved by the
 	/// framework when the component is created or edited.
 	/// </summary>
-	[Serializable, ToolboxItem(true), LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider)), DefaultProperty("Style"), DefaultEvent(""), Designer(typeof(ObriRex.EntrySet.Controls.Design.FormManagerDesigner)), ToolboxBitmap(typeof(FormManager), "FormManager.bmp")]
+	[Serializable, ToolboxItem(true), LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider)), DefaultProperty("Style"), DefaultEvent(""), Designer(typeof(ObriRex.EntrySet.Controls.Design.FormManagerDesigner)), ToolboxBitmap(typeof(FormManager), "FormManager.bmp")]
 	public class FormManager : System.ComponentModel.Component
 	{
 		#region Member Variables

@@ -9,6 +9,7 @@ using System.Reflection;
 using ObriRex.EntrySet.Controls.Design;
 using ObriRex.EntrySet.Design;
 using System.Windows.Forms.VisualStyles;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -16,7 +17,7 @@ namespace ObriRex.EntrySet.Controls
 	/// The GroupBox control displays a frame around a group of controls with or without a caption.
 	/// </summary>
 	[ToolboxBitmap(typeof(GroupBox), "GroupBox.bmp")]
-	[LicenseProvider(typeof(Design.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[DefaultEvent("Click")]
 	[DefaultProperty("Style")]
 	[ToolboxItem(true)]
@@ -165,7 +166,7 @@ namespace ObriRex.EntrySet.Controls
                 
             }
 
-			LabelPainter.PaintLabel(6, 1, textWidth, textHeight, this.Text, System.Drawing.ContentAlignment.MiddleCenter, ls, true ,true, graphics);
+			LabelPainter.PaintLabel(6, 1, textWidth, textHeight, this.Text, System.Drawing.ContentAlignment.MiddleCenter, ls, true ,true, graphics, 0);
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace ObriRex.EntrySet.Controls
 {
     [Serializable]
     [ToolboxItem(true)]
-    [LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [DefaultEvent("Click")]
     [DefaultProperty("Style")]
     [System.Reflection.DefaultMember("")]

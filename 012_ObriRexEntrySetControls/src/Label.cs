@@ -13,7 +13,7 @@ namespace ObriRex.EntrySet.Controls
 	[Designer(typeof(Design.LabelDesigner))]
 	[DefaultEvent("Click")]
 	[DefaultProperty("Style")]
-	[LicenseProvider(typeof(Design.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	public class Label : System.Windows.Forms.Control, ISupportInitialize, IFormManagerControl
 	{
 

@@ -120,6 +120,14 @@ namespace ObriRex.EntrySet.Controls
 			}
 		}
 
+		/// <summary>
+		/// Detaches the style from its control, which Label does when it drops the style.
+		/// </summary>
+		public void Dispose()
+		{
+			m_Control = null;
+		}
+
 		internal void SetLabel(Control ctrl)
 		{
 			m_Control = ctrl;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

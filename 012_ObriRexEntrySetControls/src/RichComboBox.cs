@@ -9,6 +9,7 @@ using System.Drawing.Drawing2D;
 using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using System.Drawing.Design;
 using System.Data;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

@@ -18,7 +18,7 @@ namespace ObriRex.EntrySet.Controls
     ToolboxItem(true),
     Serializable]
     [Designer(typeof(RichEditBoxDesigner))]
-    [LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     public class RichEditBox : System.Windows.Forms.Control, IFormManagerControl, ISupportInitialize, IControlDescription, IStickyLabelControl, IControlHighlight
     {
         #region Constants

@@ -10,7 +10,7 @@ namespace ObriRex.EntrySet.Controls
 	/// Creates a SystemVScrollBar.
 	/// </summary>
 	[ToolboxItem(true), DefaultProperty(""), DefaultEvent("Scroll")]
-	[LicenseProvider(typeof(ObriRex.EntrySet.Controls.Design.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[Serializable()]
 	[System.Reflection.DefaultMemberAttribute("")]
 	public class SystemVScrollBar : SystemScrollBar

@@ -9,6 +9,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -238,22 +240,22 @@ namespace ObriRex.EntrySet.Controls
 							ls.Font = style.Font;
 							if(m_Style.Theme == TabControlTheme.Rectangle)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.Rectangle;
+								ls.Shape = ObriRex.EntrySet.Shape.Rectangle;
 							}
 							else if(m_Style.Theme == TabControlTheme.Rounded)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.RoundCorners;
+								ls.Shape = ObriRex.EntrySet.Shape.RoundCorners;
 							}
 							else if(m_Style.Theme == TabControlTheme.Chamfered)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.Trapezoid;
+								ls.Shape = ObriRex.EntrySet.Shape.Trapezoid;
 							}
 							ls.FillStyle = style.SelectedHeaderFillStyle;
 
 							// The selected tab is drawn from y = 0 and is 26 pixels tall.
 							// Unselected tabs start at y = 3 and are 23 pixels tall, so the
 							// selected tab stands out above the row.
-							LabelPainter.PaintLabel(x-m_ScrollX,0,sp,thickness+1, pg.Text, ContentAlignment.MiddleRight , ls,true,true,g, pg.Enabled);
+							LabelPainter.PaintLabel(x-m_ScrollX,0,sp,thickness+1, pg.Text, ContentAlignment.MiddleRight , ls,true,true,g, pg.Enabled, 0);
 						
 							if(pg.Image != null)
 								g.DrawImage(pg.Image, x-m_ScrollX + 3, 2, 22, 22); 
@@ -285,18 +287,18 @@ namespace ObriRex.EntrySet.Controls
 							ls.Font = style.Font;
 							if(m_Style.Theme == TabControlTheme.Rectangle)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.Rectangle;
+								ls.Shape = ObriRex.EntrySet.Shape.Rectangle;
 							}
 							else if(m_Style.Theme == TabControlTheme.Rounded)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.RoundCorners;
+								ls.Shape = ObriRex.EntrySet.Shape.RoundCorners;
 							}
 							else if(m_Style.Theme == TabControlTheme.Chamfered)
 							{
-								ls.Shape = ObriRex.EntrySet.Controls.Shape.Trapezoid;
+								ls.Shape = ObriRex.EntrySet.Shape.Trapezoid;
 							}
 							ls.FillStyle = style.HeaderFillStyle;
-							LabelPainter.PaintLabel(x-m_ScrollX,3,sp, thickness-2, pg.Text, ContentAlignment.MiddleRight , ls,true,true,g, pg.Enabled);
+							LabelPainter.PaintLabel(x-m_ScrollX,3,sp, thickness-2, pg.Text, ContentAlignment.MiddleRight , ls,true,true,g, pg.Enabled, 0);
 						
 							if(pg.Image != null)
 								g.DrawImage(pg.Image, x-m_ScrollX + 3, 5, 18, 18); 
@@ -656,6 +658,52 @@ namespace ObriRex.EntrySet.Controls
 				}
 				catch{}
 			}
+		}
+		#endregion
+
+		#region PaintTabButtons
+		/// <summary>
+		/// Draws the menu button at the right end of the tab row, whose menu lists the pages that
+		/// do not fit, and keeps its rectangle for ProccesMouseClick.
+		/// </summary>
+		private void PaintTabButtonPopup(PaintEventArgs e)
+		{
+			m_TabScrollBtnRectLeft = Rectangle.Empty;
+			m_TabScrollBtnRectRight = Rectangle.Empty;
+			m_TabScrollMenuRect = new Rectangle(Width - 18, 4, 16, 18);
+			PaintTabButton(e.Graphics, m_TabScrollMenuRect);
+			int cx = m_TabScrollMenuRect.Left + m_TabScrollMenuRect.Width / 2;
+			int cy = m_TabScrollMenuRect.Top + m_TabScrollMenuRect.Height / 2;
+			using (Brush b = new SolidBrush(Style.TabButtonStyle.ForeColor))
+				e.Graphics.FillPolygon(b, new Point[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) });
+		}
+
+		/// <summary>
+		/// Draws the left and right buttons at the right end of the tab row, which select the
+		/// previous and the next page, and keeps their rectangles for ProccesMouseClick.
+		/// </summary>
+		private void PaintTabButtonButtons(PaintEventArgs e)
+		{
+			m_TabScrollMenuRect = Rectangle.Empty;
+			m_TabScrollBtnRectLeft = new Rectangle(Width - 34, 4, 16, 18);
+			m_TabScrollBtnRectRight = new Rectangle(Width - 18, 4, 16, 18);
+			PaintTabButton(e.Graphics, m_TabScrollBtnRectLeft);
+			PaintTabButton(e.Graphics, m_TabScrollBtnRectRight);
+			using (Brush b = new SolidBrush(Style.TabButtonStyle.ForeColor))
+			{
+				int cy = m_TabScrollBtnRectLeft.Top + m_TabScrollBtnRectLeft.Height / 2;
+				int lx = m_TabScrollBtnRectLeft.Left + m_TabScrollBtnRectLeft.Width / 2;
+				int rx = m_TabScrollBtnRectRight.Left + m_TabScrollBtnRectRight.Width / 2;
+				e.Graphics.FillPolygon(b, new Point[] { new Point(lx + 2, cy - 4), new Point(lx + 2, cy + 4), new Point(lx - 2, cy) });
+				e.Graphics.FillPolygon(b, new Point[] { new Point(rx - 2, cy - 4), new Point(rx - 2, cy + 4), new Point(rx + 2, cy) });
+			}
+		}
+
+		private void PaintTabButton(Graphics g, Rectangle rect)
+		{
+			AreaPainter.PaintRectangle(g, rect.X, rect.Y, rect.Width, rect.Height, ObriRex.EntrySet.Shape.Classic,
+				Style.TabButtonStyle.FillStyle, Style.TabButtonStyle.BackColor, Style.TabButtonStyle.FadeColor,
+				ObriRex.EntrySet.BorderStyle.Solid, Style.BorderColor);
 		}
 		#endregion
 

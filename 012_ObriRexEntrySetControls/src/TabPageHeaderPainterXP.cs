@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet.Controls
 		internal static void PaintTabPageHeaderXP(Graphics g, int x, int y, int width, string text, TabControlStyle style, bool selected)
 		{
 			// Nothing is painted once Design.RuntimeEngine.EvalEnd is set.
-			if (Design.RuntimeEngine.EvalEnd)
+			if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
 			{
 				return;
 			}

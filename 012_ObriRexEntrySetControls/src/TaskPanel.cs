@@ -11,6 +11,7 @@ using System.Timers;
 using ObriRex.EntrySet.Controls.Design;
 
 using System.Reflection;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

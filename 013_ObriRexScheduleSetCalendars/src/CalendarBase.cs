@@ -10,10 +10,7 @@ namespace ObriRex.ScheduleSet.Calendars
     using System.Collections;
 
     using ObriRex.ScheduleSet.Calendars.Common;
-    using ObriRex.ScheduleSet.Calendars.Common.Enums;
     using ObriRex.ScheduleSet.Calendars.Common.Events;
-    using ObriRex.ScheduleSet.Calendars.Common.Interfaces;
-    using ObriRex.ScheduleSet.Calendars.Common.Structures;
 
     /// <summary>
     /// Base for the calendar controls. It holds date limits, selection and navigation state, mouse

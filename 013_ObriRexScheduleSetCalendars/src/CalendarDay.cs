@@ -18,7 +18,7 @@ namespace ObriRex.ScheduleSet.Calendars {
     /// </summary>
     [System.Drawing.ToolboxBitmap(typeof(RichCalendar), "Toolbox_ScheduleSet256.bmp")]
     [System.ComponentModel.Designer(typeof(Design.CalendarDayDesigner))]
-    [LicenseProvider(typeof(ObriRex.ScheduleSet.Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [Serializable()]
     sealed class CalendarDay : System.Windows.Forms.Control {
         IDayContentPainter              m_ContentPainter;

@@ -15,7 +15,7 @@ namespace ObriRex.ScheduleSet.Calendars
 	Serializable(),
 	ToolboxBitmap(typeof(RichCalendar), "Toolbox_ScheduleSet256.bmp")
 	]
-	[LicenseProvider(typeof(ObriRex.ScheduleSet.Common.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     internal class CalendarImageList : System.ComponentModel.Component, IDayContentPainter
 	{
 		// <summary> 
@@ -182,7 +182,7 @@ namespace ObriRex.ScheduleSet.Calendars
 		}
 		#endregion
 
-		private void RecalcLayout()
+		public void RecalcLayout()
 		{
 			// Layout is deferred until a parent exists or the first paint supplies a Graphics.
 			if(m_ParentControl == null)
@@ -327,6 +327,22 @@ namespace ObriRex.ScheduleSet.Calendars
 		public bool Transparent
 		{	
 			get { return true; }
+		}
+
+		public void SetParentControl(Control parentControl, Size cellSize)
+		{
+			m_ParentControl = parentControl;
+			Size = cellSize;
+		}
+
+		public bool DrawDate
+		{
+			get { return true; }
+		}
+
+		public void OnPaint(DayContentPaintEventArgs e)
+		{
+			OnPaint(e.Graphics, e.Date, e.DayRectangle, e.DayShape, e.DayStyle, e.DateItems);
 		}
 
 		public Control ParentControl

@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using ObriRex.ScheduleSet.Common.Win32;
-using ObriRex.ScheduleSet.Calendars.Common.Win32;
-using ObriRex.ScheduleSet.Calendars.Common.Draw;
 using ObriRex.ScheduleSet.Calendars.Common.Common;
 using ObriRex.ScheduleSet.Common;
 using ObriRex.ScheduleSet.Calendars.Design;

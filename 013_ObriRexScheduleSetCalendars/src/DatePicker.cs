@@ -9,6 +9,7 @@ using System.Windows.Forms.Design;
 
 using ObriRex.ScheduleSet.Calendars.Design;
 using ObriRex.ScheduleSet.Common;
+using LicenseKit;
 
 
 namespace ObriRex.ScheduleSet.Calendars

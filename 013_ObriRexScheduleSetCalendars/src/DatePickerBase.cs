@@ -95,7 +95,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			m_TextBox.BackColor = Color.Transparent;
 			m_TextBox.Location = new Point(2, 2);
 			m_TextBox.TabIndex = 0;
-			m_TextBox.BorderStyle = BorderStyle.None;
+			m_TextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			m_TextBox.TextChangeFinished += new EventHandler(m_TextBox_TextChangeFinished);
 			m_TextBox.TextChangeCancelled += new EventHandler(m_TextBox_TextChangeCancelled);
 

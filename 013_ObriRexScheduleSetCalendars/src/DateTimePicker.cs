@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ObriRex.ScheduleSet.Common;
 using ObriRex.ScheduleSet.Calendars.Design;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Calendars
 {

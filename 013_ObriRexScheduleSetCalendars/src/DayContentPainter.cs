@@ -14,7 +14,7 @@ namespace ObriRex.ScheduleSet.Calendars
 	/// </summary>
 	[
 	Serializable,
-	LicenseProvider(typeof(ObriRex.ScheduleSet.Common.EncryptedLicenseProvider)),
+	LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider)),
 	ToolboxBitmap(typeof(RichCalendar), "Toolbox_ScheduleSet256.bmp")
 	]
 	public class DayContentPainter : Component, IDayContentPainter

@@ -11,7 +11,7 @@ namespace ObriRex.ScheduleSet.Calendars
 	/// Paints images on each calendar day.
 	/// </summary>
 	[ToolboxBitmap(typeof(RichCalendar), "Toolbox_ScheduleSet256.bmp")]
-    [System.ComponentModel.LicenseProvider(typeof(ObriRex.ScheduleSet.Common.EncryptedLicenseProvider))]
+    [System.ComponentModel.LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [Serializable()]
 	internal class DayImagePainter : System.ComponentModel.Component, IDayContentPainter, ImageListProvider
 	{

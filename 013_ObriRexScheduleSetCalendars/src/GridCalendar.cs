@@ -7,6 +7,7 @@ using System.ComponentModel;
 using ObriRex.ScheduleSet.Calendars.Common;
 using ObriRex.ScheduleSet.Calendars.Design;
 using ObriRex.ScheduleSet.Common;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Calendars
 {
@@ -419,7 +420,7 @@ namespace ObriRex.ScheduleSet.Calendars
 						Rectangle rectangle = GetDayRectangle(date, null, out monthCalendar);
 						if (!rectangle.IsEmpty && rectangle.IntersectsWith(e.ClipRectangle))
 						{
-							CalendarDateItemStyle style = m_DayStyles[date];
+							CalendarDateItemStyle style = (CalendarDateItemStyle)m_DayStyles[date];
 							if (style == null)
 								style = defaultStyle;
 
@@ -451,7 +452,7 @@ namespace ObriRex.ScheduleSet.Calendars
 					{
 						if (rectangle.IntersectsWith(e.ClipRectangle))
 						{
-							CalendarDateItemStyle style = m_DayStyles[m_ZoomedDate];
+							CalendarDateItemStyle style = (CalendarDateItemStyle)m_DayStyles[m_ZoomedDate];
 							if (style == null)
 								style = defaultStyle;
 
@@ -687,7 +688,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			bool navigationIsVisible = false;
 			// Vertical month navigation appears when not all months fit, taking a 16 px column on
 			// the right.
-			if (monthCount.Height < totalMonthCount && m_NavigationMode != CalendarNavigationMode.Scrolling)
+			if (monthCount.Height < totalMonthCount && m_NavigationMode != CalendarNavigationMode.None)
 			{
 				widthForMonthControls -= 16;
 				navigationIsVisible = true;

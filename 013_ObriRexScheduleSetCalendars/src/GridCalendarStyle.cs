@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using System.Reflection;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
-using ObriRex.ScheduleSet.Common.Win32;
 
 
 namespace ObriRex.ScheduleSet.Calendars

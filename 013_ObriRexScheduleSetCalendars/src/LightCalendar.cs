@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using ObriRex.ScheduleSet.Common;
 using ObriRex.ScheduleSet.Calendars.Design;
+using LicenseKit;
 
 
 namespace ObriRex.ScheduleSet.Calendars
@@ -688,7 +689,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				
 				// In both footer modes the footer is then pushed below the month area if it would
 				// overlap it.
-				if(m_FooterMode == CalendarHeaderMode.Normal)
+				if(m_FooterMode == CalendarHeaderMode.Snapped)
 				{
 					//
 					// In normal mode footer starts where the month calendar starts

@@ -11,6 +11,7 @@ using ObriRex.ScheduleSet;
 using ObriRex.ScheduleSet.Calendars.EditBoxInternal;
 using ObriRex.ScheduleSet.Calendars.Design;
 using System.ComponentModel.Design;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Calendars
 {

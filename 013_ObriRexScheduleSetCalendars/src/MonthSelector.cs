@@ -310,7 +310,7 @@ namespace ObriRex.ScheduleSet.Calendars
 						// Only vertical fading styles are carried over. Every other month fill
 						// style is drawn flat here.
 						AreaPainter.PaintRectangle(e.Graphics,r,Shape.Rounded,
-							bFlag ? m_Style.MonthFillStyle : FillStyle.FlatFill, m_Style.MonthBackColor,m_Style.MonthFadeColor,BorderStyle.None,Color.Transparent);
+							bFlag ? m_Style.MonthFillStyle : FillStyle.Flat, m_Style.MonthBackColor,m_Style.MonthFadeColor,BorderStyle.None,Color.Transparent);
 						e.Graphics.DrawString(n.ToString(),n == m_SelectedDate.Year ? font : m_Style.Font,brM,rec,sf);
 					}
 					else

@@ -8,6 +8,7 @@ namespace ObriRex.ScheduleSet.Calendars
 	using System.Windows.Forms;
 	using ObriRex.ScheduleSet.Calendars.Design;
 	using ObriRex.ScheduleSet.Common;
+	using LicenseKit;
 
 	/// <summary>
 	/// The RichCalendar control.

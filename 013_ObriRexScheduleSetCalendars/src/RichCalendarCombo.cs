@@ -5,6 +5,7 @@ using System.Drawing.Design;
 using System.Drawing;
 
 using ObriRex.ScheduleSet.Common;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Calendars
 {

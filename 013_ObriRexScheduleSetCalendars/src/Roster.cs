@@ -9,6 +9,7 @@ using System.Drawing.Drawing2D;
 using ObriRex.ScheduleSet.Common;
 using ObriRex.ScheduleSet.Calendars.Common;
 using ObriRex.ScheduleSet.Calendars.Design;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Calendars
 {
@@ -482,7 +483,7 @@ namespace ObriRex.ScheduleSet.Calendars
                     }
                     // Zero-based offset of the first visible day; 0 when every day fits.
                     int displayIndex = m_DaysScrollBar != null ? m_DaysScrollBar.Value - 1 : 0;
-                    bool paintShortcut = (m_ContentPainter != null && !m_ContentPainter.DrawDate) || (m_GridAlignment == CalendarGridAlignment.Right && m_WeekDaysRectangle.Height > 0);
+                    bool paintShortcut = (m_ContentPainter != null && !m_ContentPainter.DrawDate) || (m_GridAlignment == CalendarGridAlignment.Date && m_WeekDaysRectangle.Height > 0);
                     CalendarPainter.OnPaintDays(month, m_Style, m_CurrentFont,
                         GetRectangle(month, m_DaysRectangle), m_CellSize, m_ZoomedSize,
                         m_DayGap, monthStyle.Shape, m_DayStyles, e.Graphics,
@@ -717,6 +718,9 @@ namespace ObriRex.ScheduleSet.Calendars
                 // 100 px, 20 px cells and a 1 px gap: ceil(100 / 21) = 5, offset = 5 * 20 + 4 * 1
                 // = 104, and 26 of 31 days remain visible.
                 int columns = (int)Math.Ceiling((decimal)offset / (decimal)(m_CellSize.Width + m_DayGap));
+                // At least one day stays visible, as in GridCalendar.
+                if (columns >= days)
+                    columns = days - 1;
                 offset = columns * m_CellSize.Width + m_DayGap * (columns - 1);
                 m_MonthControlSize.Width -= offset;
                 m_DaysRectangle.Width -= offset;

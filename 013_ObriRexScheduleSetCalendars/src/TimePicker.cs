@@ -12,7 +12,7 @@ using ObriRex.ScheduleSet.Calendars.Common.Common;
 namespace ObriRex.ScheduleSet.Calendars
 {
   [Serializable]
-  [LicenseProvider( typeof( ObriRex.ScheduleSet.Common.EncryptedLicenseProvider ) ) ]
+  [LicenseProvider( typeof( LicenseKit.EncryptedLicenseProvider ) ) ]
   [System.Drawing.ToolboxBitmap(typeof(TimePicker), "Toolbox_ScheduleSet256.bmp")]
   [DefaultEvent("ValueChanged")]
   [DefaultProperty("Style")]

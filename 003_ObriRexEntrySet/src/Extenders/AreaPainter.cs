@@ -3,8 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Common;
 
-namespace ObriRex.EntrySet.Extenders 
+namespace ObriRex.EntrySet
 {
 	/// <summary>
 	/// This is a stateless painter made only of static methods. The designer attributes keep it off
@@ -1985,6 +1986,31 @@ namespace ObriRex.EntrySet.Extenders
 				
 				mBrush.Dispose();
 			}
+		}
+
+		/// <summary>
+		/// The same for a rectangle.
+		/// </summary>
+		public static void PaintRectangle(Graphics graphics, RectangleF rect, Shape shape, FillStyle fillStyle,
+			Color backColor, Color fadeColor, BorderStyle borderStyle, Color borderColor)
+		{
+			PaintRectangle(graphics, (int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height, shape, fillStyle, backColor, fadeColor, borderStyle, borderColor);
+		}
+
+		/// <summary>
+		/// Shifts the hue and scales the saturation of a colour, as the lists' themes do.
+		/// </summary>
+		public static Color AlterColor(Color color, double hueShift, double saturation)
+		{
+			return ObriRex.EntrySet.Lists.VisualManager.Instance.AlterColor(color, hueShift, saturation);
+		}
+
+		/// <summary>
+		/// Returns a copy of a bitmap with every pixel's hue shifted and saturation scaled; null stays null.
+		/// </summary>
+		public static Image AlterImage(Image image, double hueShift, double saturation)
+		{
+			return ObriRex.EntrySet.Lists.VisualManager.Instance.AlterImage(image, hueShift, saturation);
 		}
 	}
 }

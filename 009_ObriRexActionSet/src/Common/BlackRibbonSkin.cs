@@ -493,18 +493,18 @@ namespace ObriRex.ActionSet.Common
                 case FillTarget.SelectedMenuItem:
                     // Rounded fill with radius argument 1: the tiled image is the body and the
                     // LineFrame is its border.
-                    return new RoundRectFill(1, 
+                    return new RoundRectFill(1, new object[] {
                         new TiledImage(ImageStore.Instance.GetImage("#B#ribbonMainMenu_ActiveItemBg"),TilingStyle.HTileVStretch),
-                        new LineFrame(Color.FromArgb(221, 207, 155)));
+                        new LineFrame(Color.FromArgb(221, 207, 155)) });
                 case FillTarget.RibbonMenuRecentFilesBg:
                     return Color.FromArgb(233, 234, 238);
                 case FillTarget.RibbonSubmenuTitleBg:
                     return Color.FromArgb(235, 235, 235);
                 case FillTarget.RibbonMenuSystemButtonBg:
                     // Same structure as SelectedMenuItem, but with a dark border colour.
-                    return new RoundRectFill(1, 
+                    return new RoundRectFill(1, new object[] {
                         new TiledImage(ImageStore.Instance.GetImage("#B#ribbonMainMenu_SystemButtonBg"), TilingStyle.HTileVStretch),
-                        new LineFrame(Color.FromArgb(67, 66, 65)));
+                        new LineFrame(Color.FromArgb(67, 66, 65)) });
                 case FillTarget.NavigatorTitleBg:
                     return new object[] {
                         new GradientBrushDescriptor(Color.FromArgb(246, 247, 248), Color.FromArgb(219, 224, 231), System.Drawing.Drawing2D.LinearGradientMode.Vertical),

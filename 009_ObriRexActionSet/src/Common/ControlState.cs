@@ -10,6 +10,7 @@ namespace ObriRex.ActionSet.Common {
 		Default				= 0x00,
 		Hovered				= 0x01,
 		Pushed				= 0x02,
+		Pressed				= Pushed,
 		Disabled			= 0x04,
 		/// <summary>
 		/// 0x10 lies outside BasicStatesMask, so masking a state with that mask drops Selected.

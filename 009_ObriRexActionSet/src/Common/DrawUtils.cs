@@ -167,6 +167,12 @@ namespace ObriRex.ActionSet.Common
 		#region RADLINE: Drawing frames
 		public static void FrameRegion( Graphics gr, Region rgn, Color c )
 		{
+			// Mono has no gdi32; the region's edge pixels are painted instead.
+			if( Win32.IsMono )
+			{
+				RoundRectUtils.GetInstance().StrokeOutConvexRegion( gr, rgn, c, true );
+				return;
+			}
 			// GDI expects COLORREF order 0x00BBGGRR, so red goes in the low byte and alpha is
 			// dropped. Example: Color(255,128,0) becomes 0x000080FF.
 			IntPtr br = Win32.CreateSolidBrush( (uint)c.R | ((uint)c.G << 8) | ((uint)c.B << 16) );

@@ -72,6 +72,14 @@ namespace ObriRex.ActionSet.Common
                 return GetBlackImage(name.Substring(3));
             }
 
+            // A "#Blue2Gray#" prefix gives the named image turned gray, as the black skin asks.
+            if (name.StartsWith("#Blue2Gray#"))
+            {
+                if (!m_imageCache.ContainsKey(name))
+                    m_imageCache[name] = DrawUtils.BlueToGray(GetImage(name.Substring(11)));
+                return (Image)m_imageCache[name];
+            }
+
             if (!m_imageCache.ContainsKey(name))
             {
                 m_imageCache[name] = m_mgr.GetObject(name);

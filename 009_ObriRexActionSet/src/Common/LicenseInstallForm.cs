@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Common
 {
@@ -137,7 +138,7 @@ namespace ObriRex.ActionSet.Common
 				// invalid.
 				string foo = key.Substring(0,13);
 				key = key.Substring(13);
-				_license = GetLicenseProvider().InstallLicense( key );
+				_license = GetLicenseProvider().InstallLicense( key ) as EncryptedLicense;
 				if(_license == null)
 				{
 					MessageBox.Show("Specified license key is not a valid license key.", "License key error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -15,6 +15,7 @@ namespace ObriRex.ActionSet.Common
         Arrow,
         ArrowUp,
         ArrowDown,
-        Information
+        Information,
+        Display
     }
 }

@@ -164,6 +164,15 @@ namespace ObriRex.ActionSet.Common
 		/// </summary>
 		public Region GetRoundRectRegion(Rectangle rct, int r)
 		{
+			// Mono has no gdi32 to build the native region; the same shape is built from a path.
+			if (Win32.IsMono)
+			{
+				using (GraphicsPath gp = new GraphicsPath())
+				{
+					AddRoundRect(gp, rct, r);
+					return new Region(gp);
+				}
+			}
 			IntPtr roundRectRgn;
 			Pair<Rectangle, int> rrKey = new Pair<Rectangle,int>(rct, r);
 			if (m_RoundRegionCache.Contains(rrKey))
@@ -184,6 +193,17 @@ namespace ObriRex.ActionSet.Common
 		/// </summary>
 		private void DrawRoundRectUponDiameter(Graphics gr, Color clr, int width, Rectangle rct, int d)
 		{
+			// Mono has no gdi32; the same outline is drawn as a path.
+			if (Win32.IsMono)
+			{
+				using (Pen pen = new Pen(clr, width))
+				using (GraphicsPath gp = new GraphicsPath())
+				{
+					AddRoundRect(gp, rct, d / 2);
+					gr.DrawPath(pen, gp);
+				}
+				return;
+			}
 			try
 			{
 				// GDI COLORREF packs red in the low byte, then green, then blue, e.g. (255,0,0)

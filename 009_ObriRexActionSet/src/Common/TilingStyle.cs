@@ -9,5 +9,6 @@ namespace ObriRex.ActionSet.Common {
 		HTileVStretch,
 		Center,
 		Right,
+		None,
 		}
 }

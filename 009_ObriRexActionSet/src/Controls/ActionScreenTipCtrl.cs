@@ -190,7 +190,7 @@ namespace ObriRex.ActionSet.Controls
             }
             // The timing callback can run away from the popup's UI thread, so Hide is marshalled
             // through Invoke rather than called directly.
-            m_TooltipPopup.Invoke(new VoidDelegate(m_TooltipPopup.Hide));
+            m_TooltipPopup.Invoke(new SimpleDelegate(m_TooltipPopup.Hide));
             // Clearing the reference makes ShownUp return false and lets the next ShowUp build a
             // fresh popup.
             m_TooltipPopup = null;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI.Elements;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Controls
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Events;
 using System.Drawing.Imaging;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Controls
 {
@@ -326,6 +327,16 @@ namespace ObriRex.ActionSet.Controls
             switch (m.Msg)
             {
                 case (int)Win32.WM.PAINT:
+                    if (Win32.IsMono)
+                    {
+                        // Mono has no BeginPaint/BitBlt: build the face here, base.WndProc paints it in OnPaint.
+                        if (!ValidityManager.Instance.IsInvalidMultifaceControl(Parent) && Width != 0 && Height != 0 && GetCurrentFace() != null)
+                        {
+                            ValidityManager.Instance.Revalidate(this);
+                            ValidityManager.Instance.MakeChildrenValid(this);
+                        }
+                        break;
+                    }
                     OnWmPaint();
                     cancelMessage = true;
                     break;

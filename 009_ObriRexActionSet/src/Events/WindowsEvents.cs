@@ -67,7 +67,10 @@ namespace ObriRex.ActionSet.Events
 			{
 				this.we = we;
 				// WndProc receives nothing until a handle exists.
-				this.CreateHandle(new CreateParams());
+				CreateParams cp = new CreateParams();
+				// Mono's X11 driver throws on a window without a caption.
+				cp.Caption = "";
+				this.CreateHandle(cp);
 			}
 			protected override void WndProc(ref Message m)
 			{

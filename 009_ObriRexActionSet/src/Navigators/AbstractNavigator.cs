@@ -346,7 +346,7 @@ namespace ObriRex.ActionSet.Navigators
 
                 Rectangle rect = this.ClientRectangle;
                 Image img = VisualManager.Instance.GetImage(
-                    this.IsRestoreBtn ? ImageTarget.NavigatorRestoreBtn : ImageTarget.NavigatorMinimalizeBtn);
+                    this.IsRestoreBtn ? ImageTarget.NavigatorRestoreArrow : ImageTarget.NavigatorMinimizeArrow);
                 e.Graphics.DrawImage(img, CommonProcs.CenterRectInRect(rect, img.Size));
             }
 
@@ -361,9 +361,9 @@ namespace ObriRex.ActionSet.Navigators
                 }
             }
 
-            internal Common.Padding TransparentPadding
+            internal ObriRex.ActionSet.Common.Padding TransparentPadding
             {
-                get { return new Common.Padding(1); }
+                get { return new ObriRex.ActionSet.Common.Padding(1); }
             }
         }
         #endregion

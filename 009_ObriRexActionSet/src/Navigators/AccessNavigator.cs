@@ -9,6 +9,7 @@ using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Controls;
 using ObriRex.ActionSet.Navigators.Collections;
 using ObriRex.ActionSet.Navigators.Design;
+using Cursors = System.Windows.Forms.Cursors;
 using ObriRex.ActionSet.Navigators.Helpers;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.RibbonUI;
@@ -21,7 +22,7 @@ namespace ObriRex.ActionSet.Navigators
 	/// Access (Outlook) Navigator.
 	/// </summary>
     [ToolboxBitmap(typeof(AccessNavigator), "Toolbox_ActionSetNavigators.bmp")]
-    [LicenseProvider(typeof(Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [Designer(typeof(AccessNavigatorDesigner))]
     [ToolboxItem(true)]
     [Serializable]
@@ -1644,7 +1645,7 @@ namespace ObriRex.ActionSet.Navigators
                 m_TextBox.MouseEnter += m_TextBox_MouseEnter;
                 m_TextBox.GotFocus += m_TextBox_GotFocus;
                 m_TextBox.LostFocus += m_TextBox_LostFocus;
-                m_TextBox.BorderStyle = BorderStyle.None;
+                m_TextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 m_TextBox.Text = m_FilterSearchText;
                 m_TextBox.Font = new Font(m_TextBox.Font, FontStyle.Italic);
                 Controls.Add(m_TextBox);

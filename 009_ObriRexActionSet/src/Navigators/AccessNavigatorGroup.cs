@@ -6,6 +6,7 @@ using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Design;
+using Cursors = System.Windows.Forms.Cursors;
 
 namespace ObriRex.ActionSet.Navigators
 {
@@ -138,11 +139,11 @@ namespace ObriRex.ActionSet.Navigators
 			// otherwise.
 			if (Expanded)
 			{
-				image = VisualManager.Instance.GetImage(ImageTarget.CollapseSmall);
+				image = VisualManager.Instance.GetImage(ImageTarget.AccessNavigatorCollapseArrow);
 			}
 			else
 			{
-				image = VisualManager.Instance.GetImage(ImageTarget.ExpandArrowSmall);
+				image = VisualManager.Instance.GetImage(ImageTarget.AccessNavigatorExpandArrow);
 			}
 
 			e.Graphics.DrawImage(image, this.ClientRectangle.Width - 15, 5);

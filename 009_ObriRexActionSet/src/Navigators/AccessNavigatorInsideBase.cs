@@ -3,23 +3,13 @@ using System.Windows.Forms;
 
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI;
-using ObriRex.ActionSet.RibbonUI.Enums;
-using ObriRex.ActionSet.RibbonUI.Exceptions;
 using ObriRex.ActionSet.Collections;
 using ObriRex.ActionSet.RibbonUI.Elements;
-using ObriRex.ActionSet.RibbonUI.Renderers;
-using ObriRex.ActionSet.Threading;
 using ObriRex.ActionSet.Design;
-using ObriRex.ActionSet.Design.Designers;
-using ObriRex.ActionSet.RibbonUI.Events;
-using ObriRex.ActionSet.RibbonUI.Deflection;
 using ObriRex.ActionSet.Events;
-using KeyTipEventArgs=ObriRex.ActionSet.RibbonUI.Events.KeyTipEventArgs;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Collections;
-using ObriRex.ActionSet.Ribbon.Collections;
 using ObriRex.ActionSet.Navigators;
-using ObriRex.ActionSet.Navigators.Renderer;
 
 namespace ObriRex.ActionSet.Navigators
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using ObriRex.ActionSet.Common;
-using ObriRex.ActionSet.RibbonUI.Helpers;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Helpers;
@@ -1061,7 +1060,7 @@ namespace ObriRex.ActionSet.Navigators
 
 			this.EndInplaceEdit();
 			
-			m_TextBox.BorderStyle = BorderStyle.FixedSingle;
+			m_TextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.Controls.Add(m_TextBox);
 			m_TextBox.Text = Text;
 			m_TextBox.Focus();

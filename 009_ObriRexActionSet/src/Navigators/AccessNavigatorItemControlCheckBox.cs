@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.RibbonUI.Elements;
-using ObriRex.ActionSet.Gallery;
 using ObriRex.ActionSet.Common;
 using System.Drawing;
 

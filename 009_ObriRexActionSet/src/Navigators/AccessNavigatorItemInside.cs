@@ -3,18 +3,12 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using ObriRex.ActionSet.Common;
-using ObriRex.ActionSet.Interfaces;
 using ObriRex.ActionSet.Collections;
-using ObriRex.ActionSet.RibbonUI.Enums;
 using ObriRex.ActionSet.RibbonUI.Elements;
-using ObriRex.ActionSet.RibbonUI.Exceptions;
-using ObriRex.ActionSet.RibbonUI.Events;
 using ObriRex.ActionSet.RibbonUI.Design;
-using ObriRex.ActionSet.Ribbon.Collections;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Collections;
 using ObriRex.ActionSet.Navigators;
-using ObriRex.ActionSet.ItemsInput.Events;
 using ObriRex.ActionSet.Events;
 
 namespace ObriRex.ActionSet.Navigators

@@ -9,13 +9,12 @@ using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Collections;
 using ObriRex.ActionSet.Navigators.Design;
-using PropertyGridEx;
 using System.Security.Permissions;
 using ObriRex.ActionSet.Navigators.Common;
 using ObriRex.ActionSet.Events;
 using ObriRex.ActionSet.Design;
-using ObriRex.ActionSet.Serialization;
 using ObriRex.ActionSet.RibbonUI;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Navigators
 {

@@ -9,6 +9,7 @@ using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Design;
 using ObriRex.ActionSet.Navigators.Collections;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Navigators {
 

@@ -21,6 +21,7 @@ namespace ObriRex.ActionSet.Navigators
         Square1,
         Square2,
         Office1,
-        Office2
+        Office2,
+        Transparent
     }
 }

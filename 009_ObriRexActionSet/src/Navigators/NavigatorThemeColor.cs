@@ -16,6 +16,7 @@ namespace ObriRex.ActionSet.Navigators
         Yellow,
         Gold,
         Salmon,
-        Plum
+        Plum,
+        None
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using ObriRex.ActionSet.Navigators.Items;
+using ObriRex.ActionSet.Navigators.Collections;
 using ObriRex.ActionSet.Common;
 using System.Drawing;
 using System.Windows.Forms;
@@ -205,7 +206,7 @@ namespace ObriRex.ActionSet.Navigators
                 // The text area starts 2 pixels right of the image box and spans the full band
                 // height.
                 Rectangle txtRc = new Rectangle(imgRc.Right + 2, 0, rc.Width - imgRc.Width - 2, rc.Height);
-                Color clrText = VisualManager.Instance.GetColor((Expanded) ? ColorTarget.OutlookNavBandTextExpanded : ColorTarget.OutlookNavBandTextCollapsed);
+                Color clrText = VisualManager.Instance.GetColor((Expanded) ? ColorTarget.OutlookNavigatorBandActiveText : ColorTarget.OutlookNavigatorBandInactiveText);
                 CharacterFormat thisCFormat = new CharacterFormat(Font, clrText);
                 StringDrawUtils.Instance.DrawStringInRectangle(e.Graphics, Text, txtRc, thisCFormat, ParagraphFormat.CenterLeft);
             }

@@ -9,11 +9,12 @@ using ObriRex.ActionSet.Controls;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using ObriRex.ActionSet.RibbonUI;
 using System.Windows.Forms.Design;
-namespace ObriRex.ActionSet.Navigators
+namespace ObriRex.ActionSet.RibbonUI
 {
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]
-	internal class RibbonImageButton : ControlWithBackground, System.ComponentModel.ISupportInitialize, IButtonControl
+	[Designer(typeof(RibbonImageButtonDesigner))]
+	public class RibbonImageButton : ControlWithBackground, System.ComponentModel.ISupportInitialize, IButtonControl
 	{
 		private Image m_Image;
 		private Image m_ImageHovered;
@@ -143,6 +144,9 @@ namespace ObriRex.ActionSet.Navigators
 				faceIndex = 4;
 			}
 			base.OnPaintFace(e, faceIndex);
+			// When the evaluation has ended only the face is painted and no text is drawn.
+			if (RuntimeEngine.EvalEnd)
+				return;
 			Graphics formGraphics = e.Graphics;
 			if (base.Enabled)
 			{

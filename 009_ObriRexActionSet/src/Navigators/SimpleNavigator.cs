@@ -10,6 +10,7 @@ using ObriRex.ActionSet.RibbonUI;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using ObriRex.ActionSet.Navigators.Items;
 using ObriRex.ActionSet.Navigators.Collections;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.Navigators
 {

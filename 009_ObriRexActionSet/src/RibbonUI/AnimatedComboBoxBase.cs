@@ -10,25 +10,6 @@ using ObriRex.ActionSet.Common;
 namespace ObriRex.ActionSet.RibbonUI
 {
     /// <summary>
-    /// Carries the menu item an event refers to; the item passed in is stored as given, null
-    /// included.
-    /// </summary>
-    public class RibbonMenuItemEventArgs : EventArgs
-    {
-        private readonly Items.RibbonMenuItem m_MenuItem;
-
-        public RibbonMenuItemEventArgs(Items.RibbonMenuItem menuItem)
-        {
-            m_MenuItem = menuItem;
-        }
-
-        public Items.RibbonMenuItem MenuItem
-        {
-            get { return m_MenuItem; }
-        }
-    }
-
-    /// <summary>
     /// A base for combo boxes made of buttons around an embedded edit box.
     /// </summary>
     [ToolboxItem(false)]

@@ -85,7 +85,7 @@ namespace ObriRex.ActionSet.RibbonUI
 		bool								m_autoResize;
 		bool								m_autoEnlarge;
 		int									m_minWidth;
-		nint								m_previousActiveWindowHandle;
+		IntPtr								m_previousActiveWindowHandle;
 
 		#endregion
 

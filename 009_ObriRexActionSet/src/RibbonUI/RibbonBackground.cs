@@ -21,6 +21,12 @@ namespace ObriRex.ActionSet.RibbonUI
         Square1,
         Square2,
         Office1,
-        Office2        
+        Office2,
+        FileMenu,
+        Default,
+        Blue,
+        FormColored,
+        MsdnTaskPane,
+        Solid
     }
 }

@@ -7,6 +7,7 @@ using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms.Design;
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Controls;
+using LicenseKit;
 
 namespace ObriRex.ActionSet.RibbonUI
 {

@@ -6,6 +6,7 @@ namespace ObriRex.ActionSet.RibbonUI
     using System.Drawing.Design;
     using System.Windows.Forms;
     using ObriRex.ActionSet.Common;
+    using LicenseKit;
     using ObriRex.ActionSet.RibbonUI.Design;
 
     /// <summary>

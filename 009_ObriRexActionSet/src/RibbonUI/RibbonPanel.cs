@@ -6,9 +6,11 @@ using System.ComponentModel.Design.Serialization;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
 
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI.Design;
+using ObriRex.ActionSet.RibbonUI.Elements;
 
 
 namespace ObriRex.ActionSet.RibbonUI
@@ -55,6 +57,32 @@ namespace ObriRex.ActionSet.RibbonUI
         /// </summary>
         protected object GetFill()
         {
+            return GetFill(m_Background);
+        }
+
+        /// <summary>
+        /// The theme fill of a RibbonBackground value, for every control that paints one.
+        /// </summary>
+        internal static object GetFill(RibbonBackground m_Background)
+        {
+            if (m_Background == RibbonBackground.White)
+                return Color.White;
+
+            if (m_Background == RibbonBackground.Default)
+                return VisualManager.Instance.GetFill(FillTarget.FormBackground0);
+
+            if (m_Background == RibbonBackground.Blue)
+                return VisualManager.Instance.GetFill(FillTarget.RibbonControlBackground);
+
+            if (m_Background == RibbonBackground.FormColored)
+                return SystemColors.Control;
+
+            if (m_Background == RibbonBackground.MsdnTaskPane)
+                return new GradientBrushDescriptor(Color.White, VisualManager.Instance.UsualBackgroundColor, LinearGradientMode.Vertical);
+
+            if (m_Background == RibbonBackground.Solid)
+                return VisualManager.Instance.UsualBackgroundColor;
+
             if (m_Background == RibbonBackground.FileMenu)
                 return VisualManager.Instance.GetFill(FillTarget.RibbonMainMenuBg);
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Design;
+using Padding = ObriRex.EntrySet.Lists.Padding;
 
 namespace ObriRex.EntrySet.Common
 {

@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Lists;
+using Padding = ObriRex.EntrySet.Lists.Padding;
 
 namespace ObriRex.EntrySet.Common
 {

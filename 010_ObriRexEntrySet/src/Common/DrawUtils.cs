@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Design;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Lists;
+using Padding = ObriRex.EntrySet.Lists.Padding;
 
 
 

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Lists;
+using Padding = ObriRex.EntrySet.Lists.Padding;
 
 namespace ObriRex.EntrySet.Common
 {
@@ -250,7 +252,7 @@ namespace ObriRex.EntrySet.Common
                 if (ImageAlign == ImageAlignment.BestFit)
                     if (Parent is NiceLayoutPanel)
                     {
-                        if (((NiceLayoutPanel)Parent).LayoutType == LinearLayoutType.Vertical)
+                        if (((NiceLayoutPanel)Parent).LayoutType == NiceLayoutType.Vertical)
                             return ImageAlignment.Left;
                         else
                             return ImageAlignment.Top;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using ObriRex.EntrySet.Common;
 using System.Drawing.Drawing2D;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

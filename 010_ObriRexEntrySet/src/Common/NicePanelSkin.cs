@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

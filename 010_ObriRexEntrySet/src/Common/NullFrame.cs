@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Lists;
+using Padding = ObriRex.EntrySet.Lists.Padding;
 
 namespace ObriRex.EntrySet.Common
 {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Common
 {
@@ -212,6 +213,40 @@ namespace ObriRex.EntrySet.Common
 
             return elp.GetPublicRuntimeKey(m_License.LicenseKey);
         }
+
+        /// <summary>
+        /// GetPublicRuntimeKey, as the about forms call it.
+        /// </summary>
+        public static string GetPublicRuntimeKey()
+        {
+            return GetPublicRuntimeKey(typeof(RuntimeEngine));
+        }
+
+        /// <summary>
+        /// Keeps a licence installed from the about form; the key token comparison in Run still
+        /// drops it for a rebuilt assembly.
+        /// </summary>
+        public static void SetLicense(License license)
+        {
+            m_License = license;
+        }
+
+        /// <summary>
+        /// Measures a display string (see DrawUtils.MeasureDisplayString).
+        /// </summary>
+        public static System.Drawing.Point MeasureDisplayString(System.Drawing.Graphics graphics, string text,
+            System.Drawing.Font font, int width, int height, out System.Drawing.Region regionOut)
+        {
+            return DrawUtils.MeasureDisplayString(graphics, text, font, width, height, out regionOut);
+        }
+
+        /// <summary>
+        /// A resource of the controls, looked up under "ObriRex.EntrySet.Controls." plus its name.
+        /// </summary>
+        public static System.IO.Stream GetResourceStream(string resourceName)
+        {
+            return ObriRex.EntrySet.Controls.Common.Helper.GetResourceStream(resourceName);
+        }
         #endregion
 
         #region Public Static - Properties
@@ -261,6 +296,13 @@ namespace ObriRex.EntrySet.Common
         /// any check has run.
         /// </summary>
         public static int EvalDays
+        {
+            get { return m_EvalDays; }
+        }
+        /// <summary>
+        /// The evaluation days left, as the about form reads them (the same value as EvalDays).
+        /// </summary>
+        public static int TrialDaysLeft
         {
             get { return m_EvalDays; }
         }

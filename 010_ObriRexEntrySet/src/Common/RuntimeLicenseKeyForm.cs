@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using ObriRex.EntrySet.Lists;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Common
 {

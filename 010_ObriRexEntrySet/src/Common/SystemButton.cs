@@ -2,6 +2,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using ObriRex.EntrySet.Common;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

@@ -1,4 +1,5 @@
 using System.Drawing;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common
 {

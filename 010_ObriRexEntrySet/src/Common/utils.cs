@@ -10,8 +10,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Common;
-using ObriRex.EntrySet.Resources;
-using ObriRex.EntrySet.Xml;
+using ObriRex.EntrySet.Lists;
 
 namespace ObriRex.EntrySet.Common {
     #region TimingEventArgs

@@ -12,6 +12,7 @@ using System.Threading;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

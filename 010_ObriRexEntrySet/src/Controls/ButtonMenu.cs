@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls.Internal;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -90,6 +91,13 @@ namespace ObriRex.EntrySet.Controls
 		private static readonly Int32[,] m_aPosition =
 															  new Int32[,] {{  2,  1, 0, 1, 2, 3, 3, 5, 4, 4, 2, 6, 5, 5, 1,10, 4, 4, 2, 2, 0, 0},
 																			{  1,  0, 1, 2, 2, 1, 3, 4, 3, 3, 2, 8, 5, 5, 5,10, 0, 0, 2, 2, 2, 5}};
+		/// <summary>
+		/// Row of m_aPosition used for painting.
+		/// </summary>
+		private enum DrawingType
+		{
+			Normal = 0,
+		}
 		private enum PaintItem
 		{
 			BT = 0,   // border top

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Design;
 
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls
 {

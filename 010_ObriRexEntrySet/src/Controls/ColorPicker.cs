@@ -12,6 +12,12 @@ using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
+using ObriRex.EntrySet.Lists;
+using TimingManager = ObriRex.EntrySet.Common.TimingManager;
+using TimingEventHandler = ObriRex.EntrySet.Common.TimingEventHandler;
+using TimingEventArgs = ObriRex.EntrySet.Common.TimingEventArgs;
+using DrawUtils = ObriRex.EntrySet.Common.DrawUtils;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -287,28 +293,28 @@ namespace ObriRex.EntrySet.Controls
 			// text or progress.
 			if (!Enabled)
 			{
-				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, global::ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, Color.LightGray,
-					Color.LightGray, global::ObriRex.EntrySet.Controls.BorderStyle.None, Color.Gray);				
+				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, Color.LightGray,
+					Color.LightGray, ObriRex.EntrySet.BorderStyle.None, Color.Gray);				
 				return;
 			}
 
 			if (this.FormManagerStyle != null && !m_ControlHighlight)
-				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, global::ObriRex.EntrySet.Controls.Shape.Classic, 
+				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, ObriRex.EntrySet.Shape.Classic, 
 					this.FormManagerStyle.FillStyle, this.FormManagerStyle.BackColor, 
-					this.FormManagerStyle.FadeColor, global::ObriRex.EntrySet.Controls.BorderStyle.None, Color.Transparent);
+					this.FormManagerStyle.FadeColor, ObriRex.EntrySet.BorderStyle.None, Color.Transparent);
 			else
-				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, global::ObriRex.EntrySet.Controls.Shape.Classic, 
+				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0, this.Width, this.Height, ObriRex.EntrySet.Shape.Classic, 
 					this.Style.FillStyle, this.Style.BackColor, 
-					this.Style.FadeColor, global::ObriRex.EntrySet.Controls.BorderStyle.None, Color.Transparent);
+					this.Style.FadeColor, ObriRex.EntrySet.BorderStyle.None, Color.Transparent);
 
 			// Progress width is a percentage of Width: Width 121 at 50 gives (int)(1.21 * 50) = 60
 			// px. It is painted after the background and before the swatch and text, so both stay
 			// on top.
 			if (this.ValueProgress > 0)
 				AreaPainter.PaintRectangle(pevent.Graphics, 0, 0,
-					(int)((double)this.Width / 100 * this.ValueProgress), this.Height, global::ObriRex.EntrySet.Controls.Shape.Classic, 
+					(int)((double)this.Width / 100 * this.ValueProgress), this.Height, ObriRex.EntrySet.Shape.Classic, 
 					this.Style.ProgressStyle.FillStyle, this.Style.ProgressStyle.BackColor, 
-					this.Style.ProgressStyle.FadeColor, global::ObriRex.EntrySet.Controls.BorderStyle.None, this.Style.BorderColor);
+					this.Style.ProgressStyle.FadeColor, ObriRex.EntrySet.BorderStyle.None, this.Style.BorderColor);
 
 			// The swatch fill covers 14 x 13 px at (3,3). The outline adds one pixel right and
 			// below, so text starts at x = 18.
@@ -455,20 +461,20 @@ namespace ObriRex.EntrySet.Controls
 			if (Style.Theme == Theme.Classic)
 			{
 				// classic border style
-				if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Solid)
+				if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Solid)
 				{
 					Pen pen = new Pen(color);
 					e.Graphics.DrawRectangle(pen, left, top, width-1, height-1);
 					pen.Dispose();
 				}
-				else if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Double)
+				else if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Double)
 				{
 					Pen pen = new Pen(color);
 					e.Graphics.DrawRectangle(pen, left, top, width-1, height-1);
 					e.Graphics.DrawRectangle(pen, left+1, top+1, width-3, height-3);
 					pen.Dispose();
 				}
-				else if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Dot)
+				else if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Dot)
 				{
 					Pen pen = new Pen(color);
 					pen.DashStyle = DashStyle.Dot;
@@ -488,20 +494,20 @@ namespace ObriRex.EntrySet.Controls
 				path.AddLine(left , top + height - 3, left, top + 2);
 				path.CloseFigure();
 
-				if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Solid)
+				if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Solid)
 				{
 					Pen pen = new Pen(color);
 					e.Graphics.DrawPath(pen, path);
 					pen.Dispose();
 				}
-				else if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Double)
+				else if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Double)
 				{
 					Pen pen = new Pen(color);
 					e.Graphics.DrawPath(pen, path);
 					e.Graphics.DrawRectangle(pen, left+1, top+1, width-3, height-3);
 					pen.Dispose();
 				}
-				else if (Style.BorderStyle == global::ObriRex.EntrySet.Controls.BorderStyle.Dot)
+				else if (Style.BorderStyle == ObriRex.EntrySet.BorderStyle.Dot)
 				{
 					Pen pen = new Pen(color);
 					pen.DashStyle = DashStyle.Dot;

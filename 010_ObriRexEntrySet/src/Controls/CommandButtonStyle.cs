@@ -26,6 +26,30 @@ namespace ObriRex.EntrySet.Controls
         }
 
         /// <summary>
+        /// The command button the style is drawn on; it repaints whenever the style changes.
+        /// </summary>
+        internal CommandButton Button
+        {
+            get { return m_Button; }
+            set
+            {
+                if (m_Button == value)
+                    return;
+                OnInvalidate -= new EventHandler(OnStyleInvalidate);
+                m_Button = value;
+                if (m_Button != null)
+                    OnInvalidate += new EventHandler(OnStyleInvalidate);
+            }
+        }
+        private CommandButton m_Button;
+
+        private void OnStyleInvalidate(object sender, EventArgs e)
+        {
+            if (m_Button != null)
+                m_Button.Invalidate();
+        }
+
+        /// <summary>
         /// Gets/sets the menu style of the control.
         /// </summary>
         [Category("Appearance"), Description("Gets/sets the menu style of the control.")]

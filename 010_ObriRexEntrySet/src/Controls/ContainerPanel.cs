@@ -11,6 +11,10 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
+using ObriRex.EntrySet.Lists;
+using TimingManager = ObriRex.EntrySet.Common.TimingManager;
+using DrawUtils = ObriRex.EntrySet.Common.DrawUtils;
 
 #endregion
 

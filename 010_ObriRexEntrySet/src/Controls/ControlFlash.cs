@@ -5,6 +5,7 @@ using System.Drawing.Design;
 using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
+using LicenseKit;
 namespace ObriRex.EntrySet.Controls
 {
 	/// <summary>
@@ -39,7 +40,7 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public ControlFlash( IContainer container )
 		{
-			Common.RuntimeEngine.Run(this.GetType(), this);
+			ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
 			container.Add(this);
 			InitializeComponent();
 		}
@@ -49,7 +50,7 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public ControlFlash()
 		{
-			Common.RuntimeEngine.Run(this.GetType(), this);
+			ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
 			InitializeComponent();
 		}
 
@@ -61,7 +62,7 @@ namespace ObriRex.EntrySet.Controls
 		{
 			// Constructors taking a control skip InitializeComponent, so components stays null and
 			// Dispose has to check it.
-			Common.RuntimeEngine.Run(this.GetType(), this);
+			ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
 			m_Control = control;
 		}
 
@@ -72,7 +73,7 @@ namespace ObriRex.EntrySet.Controls
 		/// <param name="flashProperty">Full name of property to flash.</param>
 		public ControlFlash( Control control, string flashProperty )
 		{
-			Common.RuntimeEngine.Run(this.GetType(), this);
+			ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
 			m_Control = control;
 			m_FlashProperty = flashProperty;
 		}
@@ -85,7 +86,7 @@ namespace ObriRex.EntrySet.Controls
 		/// <param name="flashColor">Color to flash.</param>
 		public ControlFlash( Control control, string flashProperty, Color flashColor )
 		{
-			Common.RuntimeEngine.Run(this.GetType(), this);
+			ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
 			m_Control = control;
 			m_FlashProperty = flashProperty;
 			m_FlashColor = flashColor;
@@ -137,7 +138,7 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		[Category("Appearance")]
 		[Description("Gets or sets the color used to flash the desired control.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color FlashColor
 		{
 			get { return m_FlashColor; }

@@ -9,6 +9,12 @@ using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using ObriRex.EntrySet.Controls.EditBoxInternal;
 using System.Reflection;
 using System.Globalization;
+using LicenseKit;
+using ObriRex.EntrySet.Lists;
+using TimingManager = ObriRex.EntrySet.Common.TimingManager;
+using TimingEventHandler = ObriRex.EntrySet.Common.TimingEventHandler;
+using TimingEventArgs = ObriRex.EntrySet.Common.TimingEventArgs;
+using DrawUtils = ObriRex.EntrySet.Common.DrawUtils;
 
 
 

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls.Design;
 using ObriRex.EntrySet.Common;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

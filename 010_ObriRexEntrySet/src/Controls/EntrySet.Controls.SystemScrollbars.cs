@@ -6,6 +6,7 @@ namespace ObriRex.EntrySet.Controls
 	using System.Windows.Forms;
 	using ObriRex.EntrySet.Common;
 	using System.ComponentModel;
+using LicenseKit;
 
 	/**
 	 * EntrySet horizontal system scrollbar.

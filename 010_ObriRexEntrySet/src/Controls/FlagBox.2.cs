@@ -7,6 +7,7 @@ namespace ObriRex.EntrySet.Controls
     using System.Drawing.Drawing2D;
     using System.Reflection;
     using System.Windows.Forms;
+using LicenseKit;
 
     /// <summary>
     /// A small indicator control that paints one coloured symbol chosen by Flag.Shape over a

@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet.Controls
 	[ToolboxBitmap(typeof(FormManager), "EntrySet_Controls.bmp"),
 	ToolboxItem(true),
 	Designer(typeof(FormManagerDesigner)),
-	LicenseProvider(typeof(EntrySet.Common.EncryptedLicenseProvider))]
+	LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[Serializable()]
 	public class FormManager : Component
 	{

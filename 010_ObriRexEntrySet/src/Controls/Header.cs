@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Extenders.VisualExtender;
 using System.ComponentModel;
-using ObriRex.EntrySet.Controls.Dialogs.DialogSupport;
-using ObriRex.EntrySet.Controls.TextBoxSupport;
 using ObriRex.EntrySet.Design;
 using System.ComponentModel.Design;
-using ObriRex.EntrySet.Controls.ListViewSupport;
+using LicenseKit;
 using Drawing2D = System.Drawing.Drawing2D;
 
 namespace ObriRex.EntrySet.Controls
@@ -707,7 +705,7 @@ namespace ObriRex.EntrySet.Controls
       Region TextArea;
       // MeasureDisplayString returns the text's width in X and its height in Y, fitted to the
       // control width with a height limit of 1000. The TextArea region is not used after this.
-      Point size = VisualExtender.MeasureDisplayString(e.Graphics, this.Text, Style.Font, this.Width, 1000, out TextArea);
+      Point size = DrawUtils.MeasureDisplayString(e.Graphics, this.Text, Style.Font, this.Width, 1000, out TextArea);
       int xf = 2;
       // This is provisional. It is recomputed after the alignment branch, once y is known.
       int yf = y + 3 + size.Y;

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using ObriRex.EntrySet.Controls.Design;
 using System.Drawing.Design;
 using ObriRex.EntrySet;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

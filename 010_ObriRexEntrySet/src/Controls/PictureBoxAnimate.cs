@@ -11,7 +11,7 @@ namespace ObriRex.EntrySet.Controls
     /// Represents an animation.
     /// </summary>
     [ToolboxBitmap(typeof(ColorPicker), "EntrySet_Controls.bmp")]
-    [LicenseProvider(typeof(Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [ToolboxItem(true)]
     [DefaultMember("")]
     [DefaultProperty("Images")]
@@ -23,7 +23,7 @@ namespace ObriRex.EntrySet.Controls
         {
             // Runs before the styles are set, so the runtime engine sees the control in its
             // initial state.
-            Common.RuntimeEngine.Run(typeof(PictureBoxAnimate), this);
+            ObriRex.EntrySet.Common.RuntimeEngine.Run(typeof(PictureBoxAnimate), this);
             // Transparent back color needs SupportsTransparentBackColor; double buffering stops
             // flicker on each frame.
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
@@ -129,7 +129,7 @@ namespace ObriRex.EntrySet.Controls
 
             if (this.Images == null || this.Images.Images == null) return;
             // Nothing is drawn once the runtime engine reports EvalEnd.
-            if (Common.RuntimeEngine.EvalEnd) return;
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd) return;
 
             if (this.DesignMode)
             {

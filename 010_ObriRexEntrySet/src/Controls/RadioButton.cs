@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {
@@ -53,7 +54,7 @@ namespace ObriRex.EntrySet.Controls
 
 		private Point m_IndentSign = new Point(0, 0);
 
-		private Rectangle m_RectSign = new Rectangle(0, 0, 0, 0);
+		internal Rectangle m_RectSign = new Rectangle(0, 0, 0, 0);
 
 		private Rectangle m_RectText = new Rectangle(0, 0, 0, 0);
 
@@ -504,7 +505,7 @@ namespace ObriRex.EntrySet.Controls
 							// CheckedChanged.
 							for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 							{
-								if (c is RadioButton)
+								if (c is RadioButton && !(c is CheckBox))
 								{
 									RadioButton r = c as RadioButton;
 									// Setting false on a sibling never reaches this loop again,
@@ -926,7 +927,7 @@ namespace ObriRex.EntrySet.Controls
 		/// Sign drawing
 		/// </summary>
 		/// <param name="g">Graphics</param>
-		private void DrawSign(Graphics g)
+		protected virtual void DrawSign(Graphics g)
 		{
 			if(RuntimeEngine.EvalEnd) return;
 

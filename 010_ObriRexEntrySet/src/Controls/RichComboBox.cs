@@ -12,6 +12,11 @@ using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
+using ObriRex.EntrySet.Lists;
+using TimingManager = ObriRex.EntrySet.Common.TimingManager;
+using TimingEventArgs = ObriRex.EntrySet.Common.TimingEventArgs;
+using DrawUtils = ObriRex.EntrySet.Common.DrawUtils;
 
 
 namespace ObriRex.EntrySet.Controls

@@ -16,6 +16,7 @@ using System.Threading;
 using ObriRex.EntrySet.Controls.RichEditBoxHelper;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 using TextRenderer = ObriRex.EntrySet.Controls.RichEditBoxHelper.TextRenderer;
 

@@ -8,6 +8,7 @@ using System.Windows.Forms.Design;
 using System.Drawing.Drawing2D;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Common;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

@@ -14,7 +14,7 @@ namespace ObriRex.EntrySet.Controls
 	/// Represents a  component that presents a ScreenTip.
 	/// </summary>
 	[Serializable]
-	[LicenseProvider(typeof(ObriRex.EntrySet.Common.EncryptedLicenseProvider))]
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
 	[System.ComponentModel.ToolboxItem(true)]
 	[ToolboxBitmapAttribute(typeof(RichListBox), "EntrySet_Controls.bmp")]
 	public class ScreenTipControl : System.ComponentModel.Component

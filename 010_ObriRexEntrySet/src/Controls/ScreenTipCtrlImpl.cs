@@ -18,7 +18,7 @@ namespace ObriRex.EntrySet.Controls
         /// <summary>
         /// Implements popup container for the ribbon tooltips.
         /// </summary>
-        private class RibbonTooltipPopup : Common.OfficePopupContainer
+        private class RibbonTooltipPopup : ObriRex.EntrySet.Common.OfficePopupContainer
         {
             #region Fields
 
@@ -261,11 +261,11 @@ namespace ObriRex.EntrySet.Controls
                 m_TooltipPopup.ShowUp(m_RealParent, Cursor.Position, animate);
 
             // Hide after specified time
-            Common.TimingData pd = Common.TimingManager.Instance.Data[m_TooltipPopup];
+            ObriRex.EntrySet.Common.TimingData pd = ObriRex.EntrySet.Common.TimingManager.Instance.Data[m_TooltipPopup];
 
             // The timing entry is shared per popup, so it is locked while the hide timer is armed.
             lock (pd)
-                pd.InitTiming(new Common.TimingEventHandler(OnTooltipProc), delay, 1, true);
+                pd.InitTiming(new ObriRex.EntrySet.Common.TimingEventHandler(OnTooltipProc), delay, 1, true);
         }
 
         public bool ShownUp
@@ -290,7 +290,7 @@ namespace ObriRex.EntrySet.Controls
             m_TooltipPopup = null;
         }
 
-        private void OnTooltipProc(Common.TimingData sender, Common.TimingEventArgs e)
+        private void OnTooltipProc(ObriRex.EntrySet.Common.TimingData sender, ObriRex.EntrySet.Common.TimingEventArgs e)
         {
             if (m_TooltipPopup == null)
                 return;

@@ -113,7 +113,7 @@ namespace ObriRex.EntrySet.Controls
         {
             base.OnPaint(e);
             // The body is filled first. The header strip, border and icons are drawn over it.
-            AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, Height, ObriRex.EntrySet.Controls.Shape.Classic, m_Style.FillStyle, m_Style.BackColor, m_Style.FadeColor, BorderStyle.None, Color.Black);
+            AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, Height, ObriRex.EntrySet.Shape.Classic, m_Style.FillStyle, m_Style.BackColor, m_Style.FadeColor, BorderStyle.None, Color.Black);
 
             // Create pen
             Pen pen = new Pen(m_Style.BorderColor, 1);
@@ -136,7 +136,7 @@ namespace ObriRex.EntrySet.Controls
                 {
                     // Collapsed on the left: the header is a vertical strip on the right edge,
                     // next to the content area.
-                    AreaPainter.PaintRectangle(e.Graphics, Width - headerFontHeight - 1, 0, headerFontHeight + 1, Height, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                    AreaPainter.PaintRectangle(e.Graphics, Width - headerFontHeight - 1, 0, headerFontHeight + 1, Height, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                     if (Style.BorderStyle != BorderStyle.None) 
                     {
                         int borderAdjustment = 0;
@@ -185,7 +185,7 @@ namespace ObriRex.EntrySet.Controls
                 }
                 else
                 {
-                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerFontHeight, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerFontHeight, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                     if (Style.BorderStyle != BorderStyle.None)
                     {
                         int borderAdjustment = 0;
@@ -233,7 +233,7 @@ namespace ObriRex.EntrySet.Controls
                 {
                     // Collapsed on the right: the strip sits on the left edge, mirroring the Left
                     // case.
-                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, headerFontHeight + 1, Height, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, headerFontHeight + 1, Height, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                     if (Style.BorderStyle != BorderStyle.None)
                     {
                         int borderAdjustment = 0;
@@ -268,7 +268,7 @@ namespace ObriRex.EntrySet.Controls
                 }
                 else
                 {
-                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerFontHeight, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                    AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerFontHeight, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, this.Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                     if (Style.BorderStyle != BorderStyle.None)
                     {
                         int borderAdjustment = 0;
@@ -309,7 +309,7 @@ namespace ObriRex.EntrySet.Controls
 
                 // Docked to the top, the header sits on the bottom edge, so it stays visible when
                 // collapsed to m_MinSize.
-                AreaPainter.PaintRectangle(e.Graphics, 0, Height - headerHeight, Width, headerHeight, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                AreaPainter.PaintRectangle(e.Graphics, 0, Height - headerHeight, Width, headerHeight, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                 if (Style.BorderStyle != BorderStyle.None) 
                 {
                     e.Graphics.DrawLine(pen, 0, 0, 0, Height);
@@ -373,7 +373,7 @@ namespace ObriRex.EntrySet.Controls
                 int headerHeight = this.Style.HeaderStyle.Font.Height + 1 + borderAdjustment + 1;
 
                 // Docked to the bottom, the header sits on the top edge.
-                AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerHeight, ObriRex.EntrySet.Controls.Shape.Classic, FillStyle.Flat, Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
+                AreaPainter.PaintRectangle(e.Graphics, 0, 0, Width, headerHeight, ObriRex.EntrySet.Shape.Classic, FillStyle.Flat, Style.HeaderStyle.BackColor, Color.White, BorderStyle.None, Color.Black);
                 if (Style.BorderStyle != BorderStyle.None)
                 {
                     e.Graphics.DrawLine(pen, 0, 0, 0, Height);

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.EditBoxInternal;
-using ObriRex.EntrySet.Controls.RichLabelInternal;
 using ObriRex.EntrySet.Controls.SpinEditBoxInternal;
 using System.Drawing.Drawing2D;
 using ObriRex.EntrySet;
@@ -19,7 +18,7 @@ namespace ObriRex.EntrySet.Controls
 	/// <summary>
 	/// Represents a Windows text box control.
 	/// </summary>
-	[LicenseProvider(typeof(ObriRex.EntrySet.Common.EncryptedLicenseProvider))] 
+	[LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))] 
 	[Designer(typeof(SpinEditBoxDesigner))]
 	[DefaultProperty("Style")]		
 	[DefaultBindingProperty("Text")]		
@@ -1893,16 +1892,16 @@ namespace ObriRex.EntrySet.Controls
                         this.StickyLabel.LabelControl.Height = Height + 2 * borders;
                         if (this.StickyLabel.LabelControl is Label)
                         {
-                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Vista ||
-                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Rounded)
+                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Vista ||
+                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Rounded)
                             {
                                 this.StickyLabel.LabelControl.Height += 1;
                             }
                         }
                         else if (this.StickyLabel.LabelControl is RichLabel)
                         {
-                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Vista ||
-                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Rounded)
+                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Vista ||
+                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Rounded)
                             {
                                 this.StickyLabel.LabelControl.Height += 1;
                             }
@@ -1916,16 +1915,16 @@ namespace ObriRex.EntrySet.Controls
                         StickyLabel.LabelControl.Height = Height + 2 * borders;
                         if (this.StickyLabel.LabelControl is Label)
                         {
-                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Vista ||
-                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Rounded)
+                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Vista ||
+                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Rounded)
                             {
                                 StickyLabel.LabelControl.Height += 1;
                             }
                         }
                         else if (this.StickyLabel.LabelControl is RichLabel)
                         {
-                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Vista ||
-                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Rounded)
+                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Vista ||
+                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Rounded)
                             {
                                 StickyLabel.LabelControl.Height += 1;
                             }
@@ -1941,16 +1940,16 @@ namespace ObriRex.EntrySet.Controls
                         StickyLabel.LabelControl.Width = Width + 2 * borders;
                         if (this.StickyLabel.LabelControl is Label)
                         {
-                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Chamfered ||
-                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Flat)
+                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Chamfered ||
+                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Flat)
                             {
                                 StickyLabel.LabelControl.Width -= 1;
                             }
                         }
                         else if (this.StickyLabel.LabelControl is RichLabel)
                         {
-                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Chamfered ||
-                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Flat)
+                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Chamfered ||
+                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Flat)
                             {
                                 StickyLabel.LabelControl.Height -= 1;
                             }
@@ -1966,16 +1965,16 @@ namespace ObriRex.EntrySet.Controls
                         StickyLabel.LabelControl.Width = Width + 2 * borders;
                         if (this.StickyLabel.LabelControl is Label)
                         {
-                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Chamfered ||
-                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Flat)
+                            if (((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Chamfered ||
+                                ((Label)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Flat)
                             {
                                 StickyLabel.LabelControl.Width -= 1;
                             }
                         }
                         else if (this.StickyLabel.LabelControl is RichLabel)
                         {
-                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Chamfered ||
-                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Controls.Shape.Flat)
+                            if (((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Chamfered ||
+                                ((RichLabel)this.StickyLabel.LabelControl).Style.Shape == ObriRex.EntrySet.Shape.Flat)
                             {
                                 StickyLabel.LabelControl.Height -= 1;
                             }

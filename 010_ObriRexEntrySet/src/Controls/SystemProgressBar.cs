@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet.Controls {
     [DefaultEvent("Click")]
     [ToolboxBitmap(typeof(ColorPicker), "EntrySet_Controls.bmp")]
     [DefaultProperty("")]
-    [LicenseProvider(typeof(ObriRex.EntrySet.Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [ToolboxItem(true)]
     [DefaultMember("")]
     [Serializable()]

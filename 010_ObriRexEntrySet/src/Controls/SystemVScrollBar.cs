@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

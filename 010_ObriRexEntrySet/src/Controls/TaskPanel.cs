@@ -12,6 +12,7 @@ using System.Resources;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls.Common;
 using ObriRex.EntrySet.Controls.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Controls
 {

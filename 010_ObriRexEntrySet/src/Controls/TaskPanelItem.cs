@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
 using System.Resources;
-using ObriRex.EntrySet.Buttons;
 using ObriRex.EntrySet.Design;
 
 namespace ObriRex.EntrySet.Controls

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Design
 {
@@ -46,5 +47,14 @@ namespace ObriRex.EntrySet.Design
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint = "CreateCompatibleDC", CharSet = CharSet.Auto)]
         internal static extern IntPtr CreateCompatibleDC(IntPtr hDC);
+        internal enum BLENDFUNCTIONFlags : byte
+        {
+            AC_SRC_OVER = 0x00,
+            AC_SRC_ALPHA = 0x01,
+        }
+        internal enum UPDATELAYEREDWINDOWINFOFlags
+        {
+            Alpha = 0x02,
+        }
     }
 }

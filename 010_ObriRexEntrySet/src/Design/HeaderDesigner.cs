@@ -124,7 +124,7 @@ namespace ObriRex.EntrySet.Design
 
         private void OnAbout(Object sender, EventArgs e)
         {
-            ObriRex.EntrySet.Common.AboutForm frm = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm frm = new ObriRex.EntrySet.Controls.Design.AboutForm();
             // Shown modally; the designer waits until the about box closes.
             frm.ShowDialog();
         }

@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Common;
-using ObriRex.EntrySet.Resources;
 
 namespace ObriRex.EntrySet.Design {
     #region UI type editor for string collection objects

@@ -319,7 +319,7 @@ namespace ObriRex.EntrySet.Extenders
 		{
 			// The region is rebuilt on every paint, so it always follows the current size and
 			// shape.
-			if (Style.Shape == ObriRex.EntrySet.Controls.Shape.Chamfered)
+			if (Style.Shape == ObriRex.EntrySet.Shape.Chamfered)
 			{
 				GraphicsPath p = new GraphicsPath();
 				p.StartFigure();
@@ -336,14 +336,14 @@ namespace ObriRex.EntrySet.Extenders
 					Region.Dispose();
 				Region = r;
 			}
-			else if (Style.Shape == ObriRex.EntrySet.Controls.Shape.Cropped)
+			else if (Style.Shape == ObriRex.EntrySet.Shape.Cropped)
 			{
 				Region r = new Region(new Rectangle(0, 0, Width, Height));
 				if (Region != null)
 					Region.Dispose();
 				Region = r;
 			}
-			else if (Style.Shape == ObriRex.EntrySet.Controls.Shape.Rounded)
+			else if (Style.Shape == ObriRex.EntrySet.Shape.Rounded)
 			{
 				GraphicsPath p = new GraphicsPath();
 				p.StartFigure();
@@ -366,7 +366,7 @@ namespace ObriRex.EntrySet.Extenders
 					Region.Dispose();
 				Region = r;
 			}
-			else if (Style.Shape == ObriRex.EntrySet.Controls.Shape.Vista)
+			else if (Style.Shape == ObriRex.EntrySet.Shape.Vista)
 			{
 				GraphicsPath path = new GraphicsPath();
 				path.StartFigure();

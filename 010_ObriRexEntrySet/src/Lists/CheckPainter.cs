@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

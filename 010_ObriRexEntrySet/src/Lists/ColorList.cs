@@ -8,6 +8,7 @@ using ObriRex.EntrySet.Lists.Design;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls;
 using System.Data;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -115,7 +115,7 @@ namespace ObriRex.EntrySet.Lists
 			return false;
 		}
 		// BorderColor -----------------------------------------
-		[Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
 		Description("Gets or sets the item border color.")]
 		public Color BorderColor
 		{
@@ -165,7 +165,7 @@ namespace ObriRex.EntrySet.Lists
 			Invalidate();
 		}
 		// ForeColor --------------------------------------
-		[Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
 		Description("Gets or sets the item fore color."),]
 		public Color ForeColor
 		{
@@ -188,7 +188,7 @@ namespace ObriRex.EntrySet.Lists
 			Invalidate();
 		}
 		// DescriptionColor -------------------------------
-		[Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
 		Description("Gets or sets the item description color.")]
 		public Color DescriptionColor
 		{
@@ -211,7 +211,7 @@ namespace ObriRex.EntrySet.Lists
 			Invalidate();
 		}
 		// BackColor ----------------------------------
-		[Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
 		Description("Gets or sets the item back color.")]
 		public Color BackColor
 		{
@@ -234,7 +234,7 @@ namespace ObriRex.EntrySet.Lists
 			Invalidate();
 		}
 		// FadeColor ----------------------------------
-		[Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor)),
 		Description("Gets or sets the item fade color.")]
 		public Color FadeColor
 		{

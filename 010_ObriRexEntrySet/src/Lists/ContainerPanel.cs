@@ -1,3 +1,4 @@
+using ObriRex.EntrySet.Controls.Design;
 namespace ObriRex.EntrySet.Lists {
     using System;
     using System.ComponentModel;
@@ -13,6 +14,8 @@ namespace ObriRex.EntrySet.Lists {
     using ObriRex.EntrySet.Lists;
     using ObriRex.EntrySet.Lists.Design;
     using ObriRex.EntrySet.Common;
+using LicenseKit;
+using BorderStyle = ObriRex.EntrySet.BorderStyle;
 
     #region ContainerPanel
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.ComponentModel;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

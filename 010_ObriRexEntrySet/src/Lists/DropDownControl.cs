@@ -13,7 +13,7 @@ namespace ObriRex.EntrySet.Lists
     [Designer(typeof(ObriRex.EntrySet.Lists.Design.DropDownControlDesigner))]
     [DefaultProperty("Style")]
     [ToolboxItem(false)]
-    [LicenseProvider(typeof(Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [DefaultEvent("SelectionChanged")]
     public class DropDownControl : Button, ISupportInitialize, IPopupContainerResizable, IPopupContainerStatusLine, IPopupContainerHeader
     {
@@ -47,7 +47,7 @@ namespace ObriRex.EntrySet.Lists
         /// </summary>
         public DropDownControl()
         {
-            Common.RuntimeEngine.Run(this.GetType(), this);
+            ObriRex.EntrySet.Common.RuntimeEngine.Run(this.GetType(), this);
             m_Button = new DropDownControlButton();
             m_Button.MouseDown += new MouseEventHandler(DropDown_MouseDown);
             m_Button.MouseUp += new MouseEventHandler(DropDown_MouseUp);
@@ -155,7 +155,7 @@ namespace ObriRex.EntrySet.Lists
             if (m_Disposed)
                 return;
 
-            if (Common.RuntimeEngine.EvalEnd)
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
                 return;
 
             // Style can be replaced through the Style property or SetDefaultStyle without setting
@@ -170,7 +170,7 @@ namespace ObriRex.EntrySet.Lists
         /// </summary>
         internal protected void OnSetShape()
         {
-            if (Common.RuntimeEngine.EvalEnd)
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
                 return;
             if (this.Style.Shape == Shape.Chamfered)
             {
@@ -271,7 +271,7 @@ namespace ObriRex.EntrySet.Lists
 
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
-            if (Common.RuntimeEngine.EvalEnd)
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
                 return;
             // With a transparent color in both places and a solid fill, base painting lets the
             // parent show through instead of a white area.
@@ -289,7 +289,7 @@ namespace ObriRex.EntrySet.Lists
         }
         protected virtual void PaintBackground(Graphics graphics)
         {
-            if (Common.RuntimeEngine.EvalEnd)
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
                 return;
             AreaPainter.PaintRectangle(graphics,
                0,
@@ -306,7 +306,7 @@ namespace ObriRex.EntrySet.Lists
 
         protected virtual void OnPaintForeground(Graphics graphics)
         {
-            if (Common.RuntimeEngine.EvalEnd)
+            if (ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
                 return;
             Color foreColor = this.Style.ForeColor;
             Font textFont = this.Style.Font;

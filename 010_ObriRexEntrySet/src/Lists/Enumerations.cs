@@ -86,7 +86,10 @@ namespace ObriRex.EntrySet.Lists
         /// <summary>
         /// Mask of the basic states.
         /// </summary>
-        BasicStatesMask = 0x000F
+        BasicStatesMask = 0x000F,
+        Normal          = Default,
+        Enabled         = Default,
+        Mouse_Click     = Pushed
     }
 
 	#endregion

@@ -141,7 +141,8 @@ namespace ObriRex.EntrySet.Lists
         String,
         Number,
         Date,
-        Boolean
+        Boolean,
+        Text = String
     }
 
     public enum LightGridColumnState
@@ -721,7 +722,8 @@ namespace ObriRex.EntrySet.Lists
     internal enum RadioButtonTheme
     {
         Flat,
-        Glass
+        Glass,
+        Normal
     }
 
     public enum ScrollbarTheme
@@ -764,7 +766,9 @@ namespace ObriRex.EntrySet.Lists
     {
         Tile,
         Stretch,
-        HTileVStretch
+        HTileVStretch,
+        Center,
+        Right
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Resources;
 using System.Reflection;
 using System.Drawing;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet.Lists
 	[Serializable(), 
 	DefaultEvent("RowSelected"), 
 	DefaultProperty("Style"),
-    LicenseProviderAttribute(typeof(ObriRex.EntrySet.Common.EncryptedLicenseProvider)),
+    LicenseProviderAttribute(typeof(LicenseKit.EncryptedLicenseProvider)),
     Designer(typeof(LightGridDesigner))
 	]
 	[DefaultMember("")]

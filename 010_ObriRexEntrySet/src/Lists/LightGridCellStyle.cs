@@ -7,13 +7,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Controls;
-using ObriRex.EntrySet.Controls.ObjectGrid;
-using ObriRex.EntrySet.Controls.ReportGrid;
-using ObriRex.EntrySet.Data.Expression;
-using ObriRex.EntrySet.Data;
 using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Lists;
-using ObriRex.EntrySet.Parsing;
 
 namespace ObriRex.EntrySet.Lists
 {

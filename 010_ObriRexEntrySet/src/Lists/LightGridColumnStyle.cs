@@ -96,7 +96,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Gets or sets the checkbox glass effect color.
 		/// </summary>
 		[Description("Gets or sets the checkbox glass effect color.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color CheckGlassEffectColor
 		{
 			get { return m_CheckGlassEffectColor; }
@@ -129,7 +129,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Gets or sets the checkbox border color.
 		/// </summary>
 		[Description("Gets or sets the checkbox border color.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color CheckBorderColor
 		{
 			get { return m_CheckBorderColor; }
@@ -155,7 +155,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Gets or sets the checkbox fore color.
 		/// </summary>
 		[Description("Gets or sets the checkbox fore color.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color CheckForeColor
 		{
 			get { return m_CheckForeColor; }
@@ -181,7 +181,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Gets or sets the checkbox fade color.
 		/// </summary>
 		[Description("Gets or sets the checkbox fade color.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color CheckFadeColor
 		{
 			get { return m_CheckFadeColor; }
@@ -207,7 +207,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Gets or sets the checkbox background color.
 		/// </summary>
 		[Description("Gets or sets the checkbox background color.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color CheckBackColor
 		{
 			get { return m_CheckBackColor; }
@@ -273,7 +273,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fore color of the column.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color ForeColor
 		{
 			get { return m_ForeColor; }
@@ -301,7 +301,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the back color of the column.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color BackColor
 		{
 			get { return m_BackColor; }
@@ -329,7 +329,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fade color of the column.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color FadeColor
 		{
 			get { return m_FadeColor; }
@@ -358,7 +358,7 @@ namespace ObriRex.EntrySet.Lists
 		[DefaultValue(FillStyle.VerticalFading)]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fill style of the column.")]
-		[Editor(typeof(Design.FillStyleEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.FillStyleEditor), typeof(UITypeEditor))]
 		public FillStyle FillStyle
 		{
 			get { return m_FillStyle; }
@@ -385,7 +385,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fore color of the column header.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color HeaderForeColor
 		{
 			get { return m_HeaderForeColor; }
@@ -413,7 +413,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the back color of the column header.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color HeaderBackColor
 		{
 			get { return m_HeaderBackColor; }
@@ -441,7 +441,7 @@ namespace ObriRex.EntrySet.Lists
 		[Category("Appearance")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fade color of the column header.")]
-		[Editor(typeof(Design.ColorUIEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
 		public Color HeaderFadeColor
 		{
 			get { return m_HeaderFadeColor; }
@@ -470,7 +470,7 @@ namespace ObriRex.EntrySet.Lists
 		[DefaultValue(FillStyle.VerticalFading)]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Description("Gets or sets the fill style of the column header.")]
-		[Editor(typeof(Design.FillStyleEditor), typeof(UITypeEditor))]
+		[Editor(typeof(ObriRex.EntrySet.Design.FillStyleEditor), typeof(UITypeEditor))]
 		public FillStyle HeaderFillStyle
 		{
 			get { return m_HeaderFillStyle; }

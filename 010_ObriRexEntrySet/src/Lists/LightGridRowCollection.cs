@@ -6,9 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 
-using ObriRex.Shared;
-using ObriRex.BindingEx;
-using ObriRex.TreeView;
 using System.Windows.Forms;
 
 #endregion

@@ -4,8 +4,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ObriRex.EntrySet.Lists.ListHelpers;
-using ObriRex.EntrySet.Lists.Validation;
 using ObriRex.EntrySet.Lists.Design;
 using ObriRex.EntrySet.Controls;
 

@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet.Lists
     /// <summary>
     /// Represents a ListBoxDropDown control.
     /// </summary>
-    [LicenseProvider(typeof(ObriRex.EntrySet.Common.EncryptedLicenseProvider))]
+    [LicenseProvider(typeof(LicenseKit.EncryptedLicenseProvider))]
     [ToolboxBitmap(typeof(ListBoxDropDown), "Toolbox_EntrySet.bmp")]
     [Designer(typeof(ListBoxDropDownDesigner))]
     [ToolboxItem(true)]

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Imaging;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -7,6 +7,7 @@ namespace ObriRex.EntrySet.Lists
    using ObriRex.EntrySet.Common;
    using System.Drawing.Design;
    using ObriRex.EntrySet.Lists.Design;
+using LicenseKit;
 
    [ToolboxBitmap(typeof(ObriRex.EntrySet.Lists.MultiListDropDown), "Toolbox_EntrySet.bmp")]
    [Serializable]

@@ -160,7 +160,7 @@ namespace ObriRex.EntrySet.Lists
         /// Get or sets Flag color.
         /// </summary>
         [Description("The flag color.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color Color
         {
             get 

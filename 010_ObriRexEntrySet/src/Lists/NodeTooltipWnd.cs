@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -13,12 +13,6 @@ using ObriRex.EntrySet.Lists;
 using ObriRex.EntrySet.Lists.Design;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Controls.Design;
-using ObriRex.EntrySet.Lists.ColumnCommands;
-using ObriRex.EntrySet.Lists.Dialogs;
-using ObriRex.EntrySet.Lists.FormatConditions;
-using ObriRex.EntrySet.Lists.SelectiveFormat;
-using ObriRex.EntrySet.Lists.EmbeddedControls;
-using ObriRex.EntrySet.Lists.Totals;
 
 namespace ObriRex.EntrySet.Lists
 {

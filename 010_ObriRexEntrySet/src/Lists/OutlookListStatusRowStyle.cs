@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Lists;
-using ObriRex.EntrySet.Lists.Styles;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using ObriRex.EntrySet.Design;
-using ObriRex.EntrySet.Lists.Styles;
 
 namespace ObriRex.EntrySet.Lists
 {

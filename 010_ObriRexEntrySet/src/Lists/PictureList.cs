@@ -11,6 +11,7 @@ using ObriRex.EntrySet;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Lists.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -6,6 +6,7 @@ using System.Drawing.Design;
 
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Lists.Design;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Lists
 {

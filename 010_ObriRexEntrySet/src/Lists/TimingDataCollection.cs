@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists {
 	public class TimingDataCollection : CollectionBase {

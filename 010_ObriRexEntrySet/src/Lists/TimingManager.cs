@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics ;
 using System.Reflection;
 using System.Threading;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

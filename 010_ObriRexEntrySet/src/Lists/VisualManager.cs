@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {
@@ -175,6 +176,26 @@ namespace ObriRex.EntrySet.Lists
         public event SimpleDelegate VisualChange;
         public event SimpleDelegate VisualChangeFinished;
 
+        public void RegisterVisualChangeHandler(SimpleDelegate d)
+        {
+            VisualChange += d;
+        }
+
+        public void UnregisterVisualChangeHandler(SimpleDelegate d)
+        {
+            VisualChange -= d;
+        }
+
+        public void RegisterVisualChangeFinishedHandler(SimpleDelegate d)
+        {
+            VisualChangeFinished += d;
+        }
+
+        public void UnregisterVisualChangeFinishedHandler(SimpleDelegate d)
+        {
+            VisualChangeFinished -= d;
+        }
+
         #region Public accessors
 
         /// <summary>
@@ -296,6 +317,15 @@ namespace ObriRex.EntrySet.Lists
 			object bd = Skin.GetFill (target);
 			bd = AlterObject (bd,hue,saturation);
 			return bd;
+		}
+
+		/// <summary>
+		/// the fill of a target as the given panel skin supplies it, recoloured with the hue shift
+		/// and saturation given; not cached, since the skin is the caller's
+		/// </summary>
+		public object GetFill (FillTarget target, NicePanelSkin skin, double hue, double saturation)
+		{
+			return AlterObject (skin.GetFill (target), hue, saturation);
 		}
 
 		public object GetFillDisabled (FillTarget target)

@@ -17,6 +17,8 @@ using System.Resources;
 
 namespace ObriRex.EntrySet.Controls.Design
 {
+	using RadioButton = System.Windows.Forms.RadioButton;
+
     /// <summary>
     /// Summary description for AboutForm.
     /// </summary>
@@ -472,9 +474,9 @@ namespace ObriRex.EntrySet.Controls.Design
             // 
             // containerPanel1
             // 
-            this.containerPanel1.Border = ((ObriRex.EntrySet.Controls.Design.ContainerPanelBorder)((((ObriRex.EntrySet.Controls.Design.ContainerPanelBorder.Left | ObriRex.EntrySet.Controls.Design.ContainerPanelBorder.Right) 
-            | ObriRex.EntrySet.Controls.Design.ContainerPanelBorder.Top) 
-            | ObriRex.EntrySet.Controls.Design.ContainerPanelBorder.Bottom)));
+            this.containerPanel1.Border = ((ObriRex.EntrySet.Controls.ContainerPanelBorder)((((ObriRex.EntrySet.Controls.ContainerPanelBorder.Left | ObriRex.EntrySet.Controls.ContainerPanelBorder.Right) 
+            | ObriRex.EntrySet.Controls.ContainerPanelBorder.Top) 
+            | ObriRex.EntrySet.Controls.ContainerPanelBorder.Bottom)));
             this.containerPanel1.Controls.Add(this.radioButtonDocumentation);
             this.containerPanel1.Controls.Add(this.radioButtonFAQ);
             this.containerPanel1.Controls.Add(this.radioButtonProductSupport);
@@ -560,7 +562,7 @@ namespace ObriRex.EntrySet.Controls.Design
             // 
             // containerPanelButtons
             // 
-            this.containerPanelButtons.Border = ObriRex.EntrySet.Controls.Design.ContainerPanelBorder.Top;
+            this.containerPanelButtons.Border = ObriRex.EntrySet.Controls.ContainerPanelBorder.Top;
             this.containerPanelButtons.Controls.Add(this.linkLabel1);
             this.containerPanelButtons.Controls.Add(this.buttonOK);
             this.containerPanelButtons.Controls.Add(this.buttonHelp);

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 using ObriRex.EntrySet;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls.Design
 {
@@ -17,22 +18,22 @@ namespace ObriRex.EntrySet.Controls.Design
 	internal class aboutAbout : UserControl
 	{
 		private System.Windows.Forms.PictureBox pictureBox2;
-		private ObriRex.EntrySet.Controls.Design.Label label1;
-		private ObriRex.EntrySet.Controls.Design.Label label6;
+		private ObriRex.EntrySet.Controls.Label label1;
+		private ObriRex.EntrySet.Controls.Label label6;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Label label21;
-		private ObriRex.EntrySet.Controls.Design.Divider divider1;
-		private ObriRex.EntrySet.Controls.Design.Label label13;
-		private ObriRex.EntrySet.Controls.Design.Label labelUsername;
-		private ObriRex.EntrySet.Controls.Design.Label labelCompany;
+		private ObriRex.EntrySet.Controls.Divider divider1;
+		private ObriRex.EntrySet.Controls.Label label13;
+		private ObriRex.EntrySet.Controls.Label labelUsername;
+		private ObriRex.EntrySet.Controls.Label labelCompany;
 		private System.Windows.Forms.LinkLabel linkVersionChecker;
-		private ObriRex.EntrySet.Controls.Design.Label labelInstalledVersion;
-		private ObriRex.EntrySet.Controls.Design.Label labelCurrentVersion;
-		private ObriRex.EntrySet.Controls.Design.Label labelVersionCheckerResult;
-		private ObriRex.EntrySet.Controls.Design.RichLabel richLabelProductNews;
+		private ObriRex.EntrySet.Controls.Label labelInstalledVersion;
+		private ObriRex.EntrySet.Controls.Label labelCurrentVersion;
+		private ObriRex.EntrySet.Controls.Label labelVersionCheckerResult;
+		private ObriRex.EntrySet.Controls.RichLabel richLabelProductNews;
 		private System.Windows.Forms.LinkLabel linkProductNews;
-		private ObriRex.EntrySet.Controls.Design.Label labelProductNewsTitle;
-		private ObriRex.EntrySet.Controls.Design.Label labelProductVersion;
+		private ObriRex.EntrySet.Controls.Label labelProductNewsTitle;
+		private ObriRex.EntrySet.Controls.Label labelProductVersion;
 		private System.Windows.Forms.LinkLabel linkLabelTrialExpired;
 		private Label labelRegisteredTo;
 		/// <summary> 
@@ -67,36 +68,36 @@ namespace ObriRex.EntrySet.Controls.Design
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof (aboutAbout));
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle1 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle2 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle3 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle4 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle5 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle6 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.DividerStyle dividerStyle1 = new ObriRex.EntrySet.Controls.Design.DividerStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle7 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle8 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle9 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle10 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.LabelStyle labelStyle11 = new ObriRex.EntrySet.Controls.Design.LabelStyle();
-			ObriRex.EntrySet.Controls.Design.RichLabelStyle richLabelStyle1 = new ObriRex.EntrySet.Controls.Design.RichLabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle1 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle2 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle3 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle4 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle5 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle6 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.DividerStyle dividerStyle1 = new ObriRex.EntrySet.Controls.DividerStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle7 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle8 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle9 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle10 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.LabelStyle labelStyle11 = new ObriRex.EntrySet.Controls.LabelStyle();
+			ObriRex.EntrySet.Controls.RichLabelStyle richLabelStyle1 = new ObriRex.EntrySet.Controls.RichLabelStyle();
 			this.pictureBox2 = new System.Windows.Forms.PictureBox();
-			this.label1 = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelProductVersion = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelRegisteredTo = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelUsername = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelCompany = new ObriRex.EntrySet.Controls.Design.Label();
-			this.label6 = new ObriRex.EntrySet.Controls.Design.Label();
+			this.label1 = new ObriRex.EntrySet.Controls.Label();
+			this.labelProductVersion = new ObriRex.EntrySet.Controls.Label();
+			this.labelRegisteredTo = new ObriRex.EntrySet.Controls.Label();
+			this.labelUsername = new ObriRex.EntrySet.Controls.Label();
+			this.labelCompany = new ObriRex.EntrySet.Controls.Label();
+			this.label6 = new ObriRex.EntrySet.Controls.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.label21 = new System.Windows.Forms.Label();
 			this.linkVersionChecker = new System.Windows.Forms.LinkLabel();
-			this.divider1 = new ObriRex.EntrySet.Controls.Design.Divider();
-			this.labelInstalledVersion = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelCurrentVersion = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelProductNewsTitle = new ObriRex.EntrySet.Controls.Design.Label();
-			this.label13 = new ObriRex.EntrySet.Controls.Design.Label();
-			this.labelVersionCheckerResult = new ObriRex.EntrySet.Controls.Design.Label();
-			this.richLabelProductNews = new ObriRex.EntrySet.Controls.Design.RichLabel();
+			this.divider1 = new ObriRex.EntrySet.Controls.Divider();
+			this.labelInstalledVersion = new ObriRex.EntrySet.Controls.Label();
+			this.labelCurrentVersion = new ObriRex.EntrySet.Controls.Label();
+			this.labelProductNewsTitle = new ObriRex.EntrySet.Controls.Label();
+			this.label13 = new ObriRex.EntrySet.Controls.Label();
+			this.labelVersionCheckerResult = new ObriRex.EntrySet.Controls.Label();
+			this.richLabelProductNews = new ObriRex.EntrySet.Controls.RichLabel();
 			this.linkProductNews = new System.Windows.Forms.LinkLabel();
 			this.linkLabelTrialExpired = new System.Windows.Forms.LinkLabel();
 			((System.ComponentModel.ISupportInitialize)(this.label1)).BeginInit();
@@ -177,7 +178,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.labelUsername.Size = new System.Drawing.Size(312, 16);
 			labelStyle4.BorderColor = System.Drawing.Color.LightGray;
 			labelStyle4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
-			labelStyle4.Shape = ObriRex.EntrySet.Controls.Design.Shape.Rectangle;
+			labelStyle4.Shape = ObriRex.EntrySet.Shape.Rectangle;
 			this.labelUsername.Style = labelStyle4;
 			this.labelUsername.TabIndex = 25;
 			this.labelUsername.TabStop = false;
@@ -192,7 +193,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.labelCompany.Size = new System.Drawing.Size(312, 16);
 			labelStyle5.BorderColor = System.Drawing.Color.LightGray;
 			labelStyle5.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
-			labelStyle5.Shape = ObriRex.EntrySet.Controls.Design.Shape.Rectangle;
+			labelStyle5.Shape = ObriRex.EntrySet.Shape.Rectangle;
 			this.labelCompany.Style = labelStyle5;
 			this.labelCompany.TabIndex = 26;
 			this.labelCompany.TabStop = false;
@@ -251,7 +252,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.divider1.Location = new System.Drawing.Point(12, 152);
 			this.divider1.Name = "divider1";
 			this.divider1.Size = new System.Drawing.Size(529, 8);
-			dividerStyle1.Fading = ObriRex.EntrySet.Controls.Design.DividerFading.None;
+			dividerStyle1.Fading = ObriRex.EntrySet.Controls.DividerFading.None;
 			dividerStyle1.LineColor = System.Drawing.Color.Silver;
 			this.divider1.Style = dividerStyle1;
 			this.divider1.TabIndex = 52;
@@ -266,10 +267,10 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.labelInstalledVersion.Size = new System.Drawing.Size(140, 20);
 			labelStyle7.BackColor = System.Drawing.Color.Honeydew;
 			labelStyle7.BorderColor = System.Drawing.Color.DarkSeaGreen;
-			labelStyle7.BorderStyle = BorderStyle.FixedSingle;
+			labelStyle7.BorderStyle = ObriRex.EntrySet.BorderStyle.FixedSingle;
 			labelStyle7.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			labelStyle7.ForeColor = System.Drawing.Color.SeaGreen;
-			labelStyle7.Shape = ObriRex.EntrySet.Controls.Design.Shape.Rectangle;
+			labelStyle7.Shape = ObriRex.EntrySet.Shape.Rectangle;
 			this.labelInstalledVersion.Style = labelStyle7;
 			this.labelInstalledVersion.TabIndex = 53;
 			this.labelInstalledVersion.TabStop = false;
@@ -285,9 +286,9 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.labelCurrentVersion.Size = new System.Drawing.Size(136, 20);
 			labelStyle8.BackColor = System.Drawing.Color.WhiteSmoke;
 			labelStyle8.BorderColor = System.Drawing.Color.Silver;
-			labelStyle8.BorderStyle = BorderStyle.FixedSingle;
+			labelStyle8.BorderStyle = ObriRex.EntrySet.BorderStyle.FixedSingle;
 			labelStyle8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			labelStyle8.Shape = ObriRex.EntrySet.Controls.Design.Shape.Rectangle;
+			labelStyle8.Shape = ObriRex.EntrySet.Shape.Rectangle;
 			this.labelCurrentVersion.Style = labelStyle8;
 			this.labelCurrentVersion.TabIndex = 54;
 			this.labelCurrentVersion.TabStop = false;
@@ -304,7 +305,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			labelStyle9.BorderColor = System.Drawing.Color.SandyBrown;
 			labelStyle9.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			labelStyle9.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(210)), ((System.Byte)(42)), ((System.Byte)(96)));
-			labelStyle9.Shape = ObriRex.EntrySet.Controls.Design.Shape.Semicircled;
+			labelStyle9.Shape = ObriRex.EntrySet.Shape.Semicircled;
 			this.labelProductNewsTitle.Style = labelStyle9;
 			this.labelProductNewsTitle.TabIndex = 56;
 			this.labelProductNewsTitle.TabStop = false;
@@ -450,7 +451,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				labelProductNewsTitle.Style.ForeColor = Color.Red;
 				labelProductNewsTitle.Style.BorderColor = Color.SandyBrown;
 				labelProductNewsTitle.Style.BackColor = Color.Moccasin;
-				labelProductNewsTitle.Style.BorderStyle = BorderStyle.FixedSingle;
+				labelProductNewsTitle.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.FixedSingle;
 				richLabelProductNews.Style.BackColor = Color.Moccasin;
 				richLabelProductNews.Style.ForeColor = Color.Red;
 				richLabelProductNews.Visible = true;

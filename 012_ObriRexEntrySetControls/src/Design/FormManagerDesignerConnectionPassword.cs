@@ -13,8 +13,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		EditBox txtPasword;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private ObriRex.EntrySet.Button button1;
-		private ObriRex.EntrySet.Button button2;
+		private ObriRex.EntrySet.Controls.Button button1;
+		private ObriRex.EntrySet.Controls.Button button2;
 
 		public FormManagerDesignerConnectionPassword()
 		{
@@ -37,27 +37,27 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// </summary>
 		private void InitializeComponent()
 		{
-			ObriRex.EntrySet.StickyLabel stickyLabel5 = new ObriRex.EntrySet.StickyLabel();
+			ObriRex.EntrySet.Controls.StickyLabel stickyLabel5 = new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Mark mark5 = new ObriRex.EntrySet.Mark();
 			ObriRex.EntrySet.MarkStyle markStyle5 = new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Mark mark6 = new ObriRex.EntrySet.Mark();
 			ObriRex.EntrySet.MarkStyle markStyle6 = new ObriRex.EntrySet.MarkStyle();
-			ObriRex.EntrySet.EditBoxStyle editBoxStyle1 = new ObriRex.EntrySet.EditBoxStyle();
-			ObriRex.EntrySet.StickyLabel stickyLabel1 = new ObriRex.EntrySet.StickyLabel();
+			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle1 = new ObriRex.EntrySet.Controls.EditBoxStyle();
+			ObriRex.EntrySet.Controls.StickyLabel stickyLabel1 = new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Mark mark1 = new ObriRex.EntrySet.Mark();
 			ObriRex.EntrySet.MarkStyle markStyle1 = new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Mark mark2 = new ObriRex.EntrySet.Mark();
 			ObriRex.EntrySet.MarkStyle markStyle2 = new ObriRex.EntrySet.MarkStyle();
-			ObriRex.EntrySet.EditBoxStyle editBoxStyle2 = new ObriRex.EntrySet.EditBoxStyle();
-			ObriRex.EntrySet.ButtonStyle buttonStyle1 = new ObriRex.EntrySet.ButtonStyle();
-			ObriRex.EntrySet.ButtonStyle buttonStyle2 = new ObriRex.EntrySet.ButtonStyle();
+			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle2 = new ObriRex.EntrySet.Controls.EditBoxStyle();
+			ObriRex.EntrySet.Controls.ButtonStyle buttonStyle1 = new ObriRex.EntrySet.Controls.ButtonStyle();
+			ObriRex.EntrySet.Controls.ButtonStyle buttonStyle2 = new ObriRex.EntrySet.Controls.ButtonStyle();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(FormManagerDesignerConnectionPassword));
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.txtUsername = new ObriRex.EntrySet.EditBox();
-			this.txtPasword = new ObriRex.EntrySet.EditBox();
-			this.button1 = new ObriRex.EntrySet.Button();
-			this.button2 = new ObriRex.EntrySet.Button();
+			this.txtUsername = new ObriRex.EntrySet.Controls.EditBox();
+			this.txtPasword = new ObriRex.EntrySet.Controls.EditBox();
+			this.button1 = new ObriRex.EntrySet.Controls.Button();
+			this.button2 = new ObriRex.EntrySet.Controls.Button();
 			((System.ComponentModel.ISupportInitialize)(this.txtUsername)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtPasword)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.button1)).BeginInit();

@@ -7,6 +7,8 @@ using Microsoft.Win32 ;
 using ObriRex.EntrySet;
 
 using ObriRex.EntrySet.Controls;
+using LicenseKit;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls.Design
 {
@@ -441,7 +443,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.richLabel1.Size = new System.Drawing.Size(508, 188);
 			richLabelStyle1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			richLabelStyle1.BorderColor = System.Drawing.Color.Silver;
-			richLabelStyle1.BorderStyle = BorderStyle.FixedSingle;
+			richLabelStyle1.BorderStyle = ObriRex.EntrySet.BorderStyle.FixedSingle;
 			richLabelStyle1.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			richLabelStyle1.Shape = Shape.Rectangle;
 			this.richLabel1.Style = richLabelStyle1;
@@ -459,7 +461,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.richLabel2.Size = new System.Drawing.Size(508, 188);
 			this.richLabel2.Style.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.richLabel2.Style.BorderColor = System.Drawing.Color.Silver;
-			this.richLabel2.Style.BorderStyle = BorderStyle.FixedSingle;
+			this.richLabel2.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.FixedSingle;
 			this.richLabel2.Style.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(238)));
 			this.richLabel2.Visible = false;
 			this.richLabel2.Style.Shape = Shape.Rectangle;
@@ -588,7 +590,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				// throws here, and the outer catch reports it as invalid.
 				string code=key.Substring(0,9);
 				key=key.Substring(9);
-				_license=GetLicenseProvider().InstallLicense(typeof(EditBox), key);
+				_license=GetLicenseProvider().InstallLicense(typeof(EditBox), key) as EncryptedLicense;
 				RuntimeEngine.SetLicense(_license);
 				// A null license means the provider rejected the key, and the return value reports
 				// the same.

@@ -60,8 +60,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.richEditBox1.ReadOnly = true;
 			this.richEditBox1.Size = new System.Drawing.Size(540, 268);
 			this.richEditBox1.StickyLabel = entrysetStickyLabel1;
-			entrysetStyle2.BorderStyle = ObriRex.EntrySet.Controls.BorderStyle.None;
-			entrysetStyle2.FillStyle = ObriRex.EntrySet.Controls.FillStyle.Solid;
+			entrysetStyle2.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+			entrysetStyle2.FillStyle = ObriRex.EntrySet.FillStyle.Solid;
 			entrysetStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			entrysetStyle2.ForeColor = System.Drawing.Color.Gray;
 			this.richEditBox1.Style = entrysetStyle2;

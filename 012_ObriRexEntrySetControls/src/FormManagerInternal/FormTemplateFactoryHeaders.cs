@@ -5,12 +5,7 @@ using System.ComponentModel.Design ;
 
 using System.Windows.Forms;
 
-using ObriRex.EntrySet.Common.SerializableTypes;
-using ObriRex.EntrySet.Common.Web;
 
-using ObriRex.EntrySet.Controls.Data;
-using ObriRex.EntrySet.Controls.Collections;
-using ObriRex.EntrySet.Controls.NetControls;
 
 namespace ObriRex.EntrySet.Controls.FormManagerInternal
 {

@@ -8,8 +8,6 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	using System.ComponentModel.Design;
 	using ObriRex.EntrySet;
 	using ObriRex.EntrySet.Controls;
-	using ObriRex.EntrySet.Data;
-	using ObriRex.EntrySet.Printing;
 	using ObriRex.EntrySet.Controls.FormManagerInternal;
 	
 	/// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using ObriRex.EntrySet;
-using ObriRex.EntrySet.FormManagerInternal;
 
 namespace ObriRex.EntrySet.Controls.FormManagerInternal
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using ObriRex.EntrySet.Common;
-using ObriRex.EntrySet.Controls.FormManager;
 using ObriRex.EntrySet.Controls.FormManagerInternal;
 
 namespace ObriRex.EntrySet.Controls.FormManagerInternal

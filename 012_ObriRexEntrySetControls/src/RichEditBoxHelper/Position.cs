@@ -1,7 +1,6 @@
 namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 {
 	using System;
-	using ObriRex.EntrySet.Common.Assistance;
 	using ObriRex.EntrySet.Controls;
 
 	/// <summary>

@@ -460,7 +460,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common
 
                 Rectangle rect = this.ClientRectangle;
                 Image image = VisualManager.Instance.GetImage(
-                    IsRestoreBtn ? ImageTarget.NavigatorRestoreBtn : ImageTarget.NavigatorMinimizeBtn);
+                    IsRestoreBtn ? ImageTarget.NavigatorRestoreArrow : ImageTarget.NavigatorMinimizeArrow);
                 e.Graphics.DrawImage(image, CommonProcs.CenterRectInRect(rect, image.Size));
             }
 

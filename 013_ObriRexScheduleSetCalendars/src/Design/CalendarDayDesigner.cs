@@ -6,6 +6,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using ObriRex.ScheduleSet.Calendars.Common.Common;
 
 namespace ObriRex.ScheduleSet.Calendars.Design
 {

@@ -202,7 +202,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 					// time.
 					if (m.HWnd == ms.Handle || m.HWnd == ms.MonthSelector.Handle)
 					{
-						Cursor.Current = Cursors.Arrow;
+						Cursor.Current = System.Windows.Forms.Cursors.Arrow;
 						this.DefWndProc(ref m);
 						return;
 					}
@@ -220,7 +220,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 				{
 					if (m.HWnd == c.Handle)
 					{
-						Cursor.Current = Cursors.Arrow;
+						Cursor.Current = System.Windows.Forms.Cursors.Arrow;
 						DefWndProc(ref m);
 						return;
 					}
@@ -231,7 +231,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 				{
 					if (m.HWnd == c.Handle)
 					{
-						Cursor.Current = Cursors.Arrow;
+						Cursor.Current = System.Windows.Forms.Cursors.Arrow;
 						DefWndProc(ref m);
 						return;
 					}

@@ -107,7 +107,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
             {
                 if (Cursor.Current != System.Windows.Forms.Cursors.Hand)
                 {
-                    Cursor.Current = Cursors.Hand;
+                    Cursor.Current = System.Windows.Forms.Cursors.Hand;
                 }
 
                 this.m_Select = true;

@@ -12,6 +12,7 @@ namespace ObriRex.EntrySet.Extenders.ItemBindingExtender
 	using ObriRex.EntrySet.Extenders.Design;
 	using System.Collections.Specialized;
 	using System.Reflection;
+using LicenseKit;
 
 	[
 	Serializable(),

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Collections;
 using ObriRex.EntrySet.Extenders.Design;
 using ObriRex.EntrySet.Extenders.VisualExtender;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Extenders.ValidationExtender
 {

@@ -20,15 +20,14 @@ namespace JaldaVia.UI.TabViews
         private void BackupSchedule_Load(object sender, EventArgs e)
         {
             {
-                // Fully qualified because this tab view class is also named BackupSchedule; the
-                // short name would resolve to the tab view itself.
-                var withBlock = default(JaldaVia.UI.Controls.BackupSchedule);
+                // One BackupJob tile per scheduled job.
+                var withBlock = default(JaldaVia.UI.Controls.BackupJob);
                 int i = 1;
 
                 for (i = 1; i <= 5; i += 1)
                 {
                     // A new control each pass gives every entry its own instance and title.
-                    withBlock = new JaldaVia.UI.Controls.BackupSchedule();
+                    withBlock = new JaldaVia.UI.Controls.BackupJob();
                     withBlock.LabelTitle.Text = "Backup Job " + i;
                     ScrollablePanelBackup.ControlItems.Add(withBlock);
                 }

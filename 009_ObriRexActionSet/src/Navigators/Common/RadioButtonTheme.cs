@@ -6,5 +6,6 @@ namespace ObriRex.ActionSet.Navigators.Common {
 	internal enum RadioButtonTheme {
 		Flat,
 		Glass,
+		Default,
 		}
 }

@@ -67,7 +67,7 @@ namespace ObriRex.ActionSet.Navigators.Helpers
             StringDrawUtils.Instance.DrawStringInRectangle(e.Graphics,
                 Text,
                 ClientRectangle,
-                new CharacterFormat(Common.VisualManager.Instance.Font, textColor),
+                new CharacterFormat(VisualManager.Instance.Font, textColor),
                 new ParagraphFormat(ParagraphAlignment.Left, ParagraphVerticalAlignment.Center,
                 true, false, StringTrimming.EllipsisCharacter, null));
 

@@ -46,7 +46,7 @@ namespace ObriRex.ActionSet.Navigators.Helpers
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            Color sepcolor = Common.VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparator);
+            Color sepcolor = VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparator);
 
             // Build appropriate rectangle for drawing
             Size space = new Size(28, 0);

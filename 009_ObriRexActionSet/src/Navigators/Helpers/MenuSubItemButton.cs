@@ -52,7 +52,7 @@ namespace ObriRex.ActionSet.Navigators.Helpers
 
             // Without a description the title is drawn in the regular font instead of bold.
             if (showDescription == false)
-                m_textFont = Common.VisualManager.Instance.Font;
+                m_textFont = VisualManager.Instance.Font;
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace ObriRex.ActionSet.Navigators.Helpers
             Background.Paint(g, ClientRectangle, ravestate);
             // Title and description both use this navigator band color, not the ForeColor set on
             // appearance reload.
-            Color textcolor = Common.VisualManager.Instance.GetColor(ColorTarget.AccessNavigatorBandText);
+            Color textcolor = VisualManager.Instance.GetColor(ColorTarget.AccessNavigatorBandText);
 
             // Draw text
             StringDrawUtils.Instance.DrawStringInRectangle(g,
@@ -158,7 +158,7 @@ namespace ObriRex.ActionSet.Navigators.Helpers
             StringDrawUtils.Instance.DrawStringInRectangle(g,
                 Description,
                 GetDescriptionRect(),
-                new CharacterFormat(Common.VisualManager.Instance.Font, textcolor),
+                new CharacterFormat(VisualManager.Instance.Font, textcolor),
                 new ParagraphFormat(ParagraphAlignment.Left, ParagraphVerticalAlignment.Top,
                 true, false, StringTrimming.EllipsisCharacter, null));
 

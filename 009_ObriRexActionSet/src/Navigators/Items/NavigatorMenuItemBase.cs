@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI;
-using ObriRex.ActionSet.RibbonUI.Common;
 using ObriRex.ActionSet.RibbonUI.Elements;
 using System.ComponentModel.Design.Serialization;
 using System.ComponentModel.Design;

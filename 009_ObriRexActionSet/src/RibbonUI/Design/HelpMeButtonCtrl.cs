@@ -5,6 +5,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Diagnostics;
 using ObriRex.ActionSet.Common;
+using ObriRex.ActionSet.Navigators.Design;
 
 namespace ObriRex.ActionSet.RibbonUI.Design
 {
@@ -73,7 +74,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 this.Invalidate();
                 return false;
             }
-            if (Cursor.Current != Cursors.Hand) Cursor.Current = Cursors.Hand;
+            if (Cursor.Current != System.Windows.Forms.Cursors.Hand) Cursor.Current = System.Windows.Forms.Cursors.Hand;
             m_Select = true;
             this.Invalidate();
             return true;

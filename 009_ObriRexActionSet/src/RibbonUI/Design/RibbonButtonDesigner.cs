@@ -45,7 +45,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
             finally
             {
                 // Runs whether the dialog succeeds, is cancelled or throws.
-                Cursor.Current = Cursors.Default;
+                Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
         }
 

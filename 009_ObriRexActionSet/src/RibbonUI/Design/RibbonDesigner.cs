@@ -5,7 +5,6 @@ namespace ObriRex.ActionSet.RibbonUI.Design
     using System.ComponentModel.Design;
     using System.Drawing;
     using System.Collections;
-    using ObriRex.ActionSet.Common.Design;
     using ObriRex.ActionSet.Common;
     using System;
     using System.Windows.Forms.Design;
@@ -137,15 +136,15 @@ namespace ObriRex.ActionSet.RibbonUI.Design
             // The base hit test is tried first. After that, the designer keeps mouse input only
             // over the resize handles and the tab-size area, so those can be dragged while the
             // ribbon is being designed.
-            Ribbon.HTResult ht = Modifier.GetHitTest(Modifier.PointToClient(point));
+            ObriRex.ActionSet.RibbonUI.Ribbon.HTResult ht = Modifier.GetHitTest(Modifier.PointToClient(point));
             switch (ht)
             {
-                case Ribbon.HTResult.SizeE:
-                case Ribbon.HTResult.SizeS:
+                case ObriRex.ActionSet.RibbonUI.Ribbon.HTResult.SizeE:
+                case ObriRex.ActionSet.RibbonUI.Ribbon.HTResult.SizeS:
                 // SizeE and SizeS are combined with a bitwise OR for the corner grip, so that case
                 // covers a hit on both edges at once.
-                case Ribbon.HTResult.SizeE | Ribbon.HTResult.SizeS:
-                case Ribbon.HTResult.RibbonTabSize:
+                case ObriRex.ActionSet.RibbonUI.Ribbon.HTResult.SizeE | ObriRex.ActionSet.RibbonUI.Ribbon.HTResult.SizeS:
+                case ObriRex.ActionSet.RibbonUI.Ribbon.HTResult.RibbonTabSize:
                     return true;
                 default:
                     return false;

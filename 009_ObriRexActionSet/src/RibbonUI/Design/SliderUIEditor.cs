@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Items;
+using ObriRex.ActionSet.Navigators.Design;
 
 namespace ObriRex.ActionSet.RibbonUI.Design
 {

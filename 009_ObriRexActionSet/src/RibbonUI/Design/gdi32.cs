@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using ObriRex.ActionSet.Navigators.Design;
 
 namespace ObriRex.ActionSet.RibbonUI.Design
 {

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.ActionSet.Common;
+using Padding = ObriRex.ActionSet.Common.Padding;
 
 namespace ObriRex.ActionSet.RibbonUI.Elements
 {

@@ -225,7 +225,7 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 
         public Paragraph GetParagraph()
         {
-            return GetParagraph(this.Where.Parent);
+            return GetParagraph((IContainable)this.Where.Parent);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
         static public Paragraph GetParagraph(IContainable obj)
         {
             while (!(obj is Paragraph))
-                obj = obj.Parent;
+                obj = (IContainable)obj.Parent;
             return (Paragraph)obj;
         }
 
@@ -245,7 +245,7 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
         {
             IContainable w = this.Where;
             while (!(w.Parent is Paragraph))
-                w = w.Parent;
+                w = (IContainable)w.Parent;
             return w.SelfIndex;
         }
 
@@ -302,16 +302,16 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
             if (a0.Parent == b0.Parent)
                 return a0.SelfIndex < b0.SelfIndex;
 
-            if (a0.Parent.Parent == b0.Parent.Parent)
-                return a0.Parent.SelfIndex < b0.Parent.SelfIndex;
+            if (((IContainable)a0.Parent).Parent == ((IContainable)b0.Parent).Parent)
+                return ((IContainable)a0.Parent).SelfIndex < ((IContainable)b0.Parent).SelfIndex;
 
 
             if (a0 is Element && b0 is Element || a0 is ParagraphEndpoint && b0 is ParagraphEndpoint)
             {
                 do
                 {
-                    a0 = a0.Parent;
-                    b0 = b0.Parent;
+                    a0 = (IContainable)a0.Parent;
+                    b0 = (IContainable)b0.Parent;
                 } while (a0.Parent != b0.Parent);
                 return a0.SelfIndex < b0.SelfIndex;
             }

@@ -12,13 +12,13 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 	/// </summary>
     [System.ComponentModel.DesignTimeVisible(false)]
     [System.ComponentModel.ToolboxItem(false)]
-    internal class ComboBoxButton : Common.ControlWithBackground
+    internal class ComboBoxButton : ObriRex.EntrySet.Common.ControlWithBackground
 	{
 		/// <summary>
 		/// Each button keeps one background built from the shared images, and RetrieveBackground
 		/// returns it instead of a BackColor fill.
 		/// </summary>
-		private Common.NiceImageButtonBackground m_Background;
+		private ObriRex.EntrySet.Common.NiceImageButtonBackground m_Background;
 
         /// <summary>
         /// The images are static and shared by every button, loaded once by the static constructor.
@@ -31,9 +31,9 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 
         static ComboBoxButton()
         {
-            m_Image = Common.ImageStore.Instance.GetImage("dropdown");
-            m_ImageHovered = Common.ImageStore.Instance.GetImage("offButtonBgHover");
-            m_ImagePushed = Common.ImageStore.Instance.GetImage("offButtonBgPushed");
+            m_Image = ObriRex.EntrySet.Common.ImageStore.Instance.GetImage("dropdown");
+            m_ImageHovered = ObriRex.EntrySet.Common.ImageStore.Instance.GetImage("offButtonBgHover");
+            m_ImagePushed = ObriRex.EntrySet.Common.ImageStore.Instance.GetImage("offButtonBgPushed");
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 		/// </summary>
 		public ComboBoxButton() : base()
 		{
-			m_Background = new Common.NiceImageButtonBackground(m_Image, m_ImageHovered, m_ImagePushed);
+			m_Background = new ObriRex.EntrySet.Common.NiceImageButtonBackground(m_Image, m_ImageHovered, m_ImagePushed);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -69,7 +69,7 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 			base.Dispose (disposing);
 		}
 
-		protected override Common.Background RetrieveBackground()
+		protected override ObriRex.EntrySet.Lists.Background RetrieveBackground()
 		{
 			return m_Background;
 		}
@@ -80,7 +80,7 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
             // The base call may have set hover or default, so the pushed state is forced again
             // while the list is open.
             if (DropDown)
-                this.SetState(Common.ControlState.Pushed, false);
+                this.SetState(ObriRex.EntrySet.Lists.ControlState.Pushed, false);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -147,14 +147,14 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
             base.OnMouseEnter(e);
             // Hover and leave would otherwise change the face of an open drop-down button.
             if (DropDown)
-                this.SetState(Common.ControlState.Pushed, false);
+                this.SetState(ObriRex.EntrySet.Lists.ControlState.Pushed, false);
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
             base.OnMouseLeave(e);
             if(DropDown)
-                this.SetState(Common.ControlState.Pushed, false);
+                this.SetState(ObriRex.EntrySet.Lists.ControlState.Pushed, false);
 		}
 
 		/// <summary>

@@ -141,7 +141,7 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnAbout(object sender, EventArgs e)
 		{
-			ObriRex.EntrySet.Common.AboutForm frm = new ObriRex.EntrySet.Common.AboutForm();
+			ObriRex.EntrySet.Controls.Design.AboutForm frm = new ObriRex.EntrySet.Controls.Design.AboutForm();
 			frm.ShowDialog();
 		}
 		protected override void Dispose(bool disposing)

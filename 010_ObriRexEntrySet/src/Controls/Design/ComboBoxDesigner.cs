@@ -231,7 +231,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnAbout(object sender, EventArgs e)
 		{
-			ObriRex.EntrySet.Common.AboutForm oFrm = new ObriRex.EntrySet.Common.AboutForm();
+			ObriRex.EntrySet.Controls.Design.AboutForm oFrm = new ObriRex.EntrySet.Controls.Design.AboutForm();
 			oFrm.ShowDialog();
 		}
 

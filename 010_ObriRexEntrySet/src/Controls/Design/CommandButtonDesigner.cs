@@ -137,7 +137,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnAbout(object sender, EventArgs e)
         {
-            ObriRex.EntrySet.Common.AboutForm a = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm a = new ObriRex.EntrySet.Controls.Design.AboutForm();
             a.ShowDialog();
         }
 

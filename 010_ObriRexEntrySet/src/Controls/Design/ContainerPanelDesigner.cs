@@ -115,7 +115,7 @@ namespace ObriRex.EntrySet.Controls.Design
         private void OnAbout(object sender, EventArgs e)
         {
             //Show about form
-            ObriRex.EntrySet.Common.AboutForm frm = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm frm = new ObriRex.EntrySet.Controls.Design.AboutForm();
             frm.ShowDialog();
         }
 
@@ -125,7 +125,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
             // The dashed outline is drawn only at design time, when the panel has no visible
             // border, so its bounds stay visible on the design surface.
-            if (m_ContainerPanel.Style.BorderColor == Color.Transparent || m_ContainerPanel.Style.BorderStyle == ObriRex.EntrySet.Controls.BorderStyle.None)
+            if (m_ContainerPanel.Style.BorderColor == Color.Transparent || m_ContainerPanel.Style.BorderStyle == ObriRex.EntrySet.BorderStyle.None)
             {
                 Pen pen = new Pen(Color.DarkGray, 1.0f);
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;

@@ -42,7 +42,7 @@ namespace ObriRex.EntrySet.Controls.Design
             this.m_Service = service;
 			this.m_ReferenceService = referenceService;
 			this.m_List = list;
-            richListBox1.BorderStyle = BorderStyle.None;
+            richListBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         /// <summary> 

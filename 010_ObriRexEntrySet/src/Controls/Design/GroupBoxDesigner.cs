@@ -88,7 +88,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
   private void OnAbout(object sender, EventArgs e)
   {
-   ObriRex.EntrySet.Common.AboutForm af = new ObriRex.EntrySet.Common.AboutForm();
+   ObriRex.EntrySet.Controls.Design.AboutForm af = new ObriRex.EntrySet.Controls.Design.AboutForm();
    af.ShowDialog();
   }
 

@@ -5,6 +5,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls.Common;
+using ObriRex.EntrySet.Design;
 
 
 namespace ObriRex.EntrySet.Controls.Design

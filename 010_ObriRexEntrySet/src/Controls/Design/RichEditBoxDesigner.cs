@@ -20,6 +20,7 @@ namespace ObriRex.EntrySet.Controls.Design
     using ObriRex.EntrySet;
     using ObriRex.EntrySet.Controls;
     using ObriRex.EntrySet.Common;
+    using Label = ObriRex.EntrySet.Controls.Label;
     using IDataObject = System.Windows.Forms.IDataObject;
 
     #endregion
@@ -305,7 +306,7 @@ namespace ObriRex.EntrySet.Controls.Design
                                     if (o is System.Windows.Forms.Label)
                                     {
                                         System.Windows.Forms.Label oLabel = o as System.Windows.Forms.Label;
-                                        System.Windows.Forms.Label oSameLabel = GetSameControl(oLabel) as Label;
+                                        System.Windows.Forms.Label oSameLabel = GetSameControl(oLabel) as System.Windows.Forms.Label;
                                         m_oSelectionService.SetSelectedComponents(new Control[] { m_EditBox }, SelectionTypes.Replace);
                                         m_EditBox.StickyLabel.LabelControl = oSameLabel;
                                         m_EditBox.UpdateLabelControl();

@@ -111,7 +111,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnAbout(object sender, EventArgs e)
         {
-            new Common.AboutForm().ShowDialog();
+            new ObriRex.EntrySet.Controls.Design.AboutForm().ShowDialog();
         }
 
         /// <summary>

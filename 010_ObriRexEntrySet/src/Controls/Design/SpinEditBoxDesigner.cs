@@ -224,7 +224,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		void OnAbout(object sender, System.EventArgs e)
 		{
-			ObriRex.EntrySet.Common.AboutForm form = new ObriRex.EntrySet.Common.AboutForm();
+			ObriRex.EntrySet.Controls.Design.AboutForm form = new ObriRex.EntrySet.Controls.Design.AboutForm();
 			form.ShowDialog();
 		}
 

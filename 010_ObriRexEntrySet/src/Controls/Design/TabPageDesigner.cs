@@ -84,8 +84,8 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnAbout(object sender, EventArgs e)
         {
-            ObriRex.EntrySet.Common.AboutForm frm = new
-            ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm frm = new
+            ObriRex.EntrySet.Controls.Design.AboutForm();
             frm.ShowDialog();
         }
 

@@ -144,7 +144,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnAbout(object sender, EventArgs e)
         {
-            EntrySet.Common.AboutForm frmAbout = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm frmAbout = new ObriRex.EntrySet.Controls.Design.AboutForm();
             frmAbout.ShowDialog();
         }
 
@@ -153,7 +153,7 @@ namespace ObriRex.EntrySet.Controls.Design
             base.OnPaintAdornments(pe);
 
             // Only if no border style set...
-            if (m_TaskPanel.Style.PanelStyle.BorderStyle == System.Windows.Forms.BorderStyle.None)
+            if (m_TaskPanel.Style.PanelStyle.BorderStyle == ObriRex.EntrySet.BorderStyle.None)
             {
                 pe.Graphics.DrawRectangle(m_BorderPen, 0, 0, m_TaskPanel.Width - 1, m_TaskPanel.Height - 1);
             }

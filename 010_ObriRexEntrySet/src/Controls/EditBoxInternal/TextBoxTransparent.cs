@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Controls.EditBoxInternal
 {
@@ -896,7 +897,7 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
             base.Dispose(disposing);
         }
 
-        public BorderStyle BorderStyle
+        public System.Windows.Forms.BorderStyle BorderStyle
         {
             get { return base.BorderStyle; }
             set

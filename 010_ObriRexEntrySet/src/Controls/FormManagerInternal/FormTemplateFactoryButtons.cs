@@ -95,7 +95,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel1.Size = new System.Drawing.Size(436, 40);
             containerPanel1.Style.BackColor = System.Drawing.Color.CornflowerBlue;
             containerPanel1.Style.FadeColor = System.Drawing.Color.RoyalBlue;
-            containerPanel1.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.VerticalFading;
+            containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.VerticalFading;
             containerPanel1.TabIndex = 5;
             containerPanel1.Text = "containerPanel1";
 
@@ -146,7 +146,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             // three buttons together.
             buttonOK.Style.BackColor = System.Drawing.Color.DarkGray;
             buttonOK.Style.FadeColor = System.Drawing.Color.WhiteSmoke;
-            buttonOK.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.DiagonalForward;
+            buttonOK.Style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
             buttonOK.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             buttonOK.Style.Theme = ObriRex.EntrySet.Controls.ButtonTheme.Standard;
             buttonOK.TabIndex = 0;
@@ -160,7 +160,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             buttonCancel.Size = new System.Drawing.Size(72, 24);
             buttonCancel.Style.BackColor = System.Drawing.Color.DarkGray;
             buttonCancel.Style.FadeColor = System.Drawing.Color.WhiteSmoke;
-            buttonCancel.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.DiagonalForward;
+            buttonCancel.Style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
             buttonCancel.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             buttonCancel.Style.Theme = ObriRex.EntrySet.Controls.ButtonTheme.Standard;
             buttonCancel.TabIndex = 1;
@@ -174,7 +174,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             buttonHelp.Size = new System.Drawing.Size(72, 24);
             buttonHelp.Style.BackColor = System.Drawing.Color.DarkGray;
             buttonHelp.Style.FadeColor = System.Drawing.Color.WhiteSmoke;
-            buttonHelp.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.DiagonalForward;
+            buttonHelp.Style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
             buttonHelp.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             buttonHelp.Style.Theme = ObriRex.EntrySet.Controls.ButtonTheme.Standard;
             buttonHelp.TabIndex = 2;
@@ -196,9 +196,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             // and gray colour set here.
             containerPanel1.Style.BackColor = System.Drawing.Color.LightGray;
             containerPanel1.Style.BorderColor = System.Drawing.Color.Gray;
-            containerPanel1.Style.BorderStyle = ObriRex.EntrySet.Controls.BorderStyle.Solid;
+            containerPanel1.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
             containerPanel1.Style.FadeColor = System.Drawing.Color.Gray;
-            containerPanel1.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.HorizontalFading;
+            containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading;
             containerPanel1.TabIndex = 6;
             containerPanel1.Text = "containerPanel1";
 
@@ -287,9 +287,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             // which is the same value as the border colour.
             containerPanel1.Style.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(111)), ((System.Byte)(215)));
             containerPanel1.Style.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(51)), ((System.Byte)(102)));
-            containerPanel1.Style.BorderStyle = ObriRex.EntrySet.Controls.BorderStyle.Solid;
+            containerPanel1.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
             containerPanel1.Style.FadeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(51)), ((System.Byte)(102)));
-            containerPanel1.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.HorizontalFading;
+            containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading;
             containerPanel1.TabIndex = 7;
             containerPanel1.Text = "containerPanel1";
 
@@ -416,7 +416,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel1.Size = new System.Drawing.Size(156, 272);
             containerPanel1.Style.BackColor = System.Drawing.Color.RoyalBlue;
             containerPanel1.Style.FadeColor = System.Drawing.Color.Transparent;
-            containerPanel1.Style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.VerticalFading;
+            containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.VerticalFading;
             containerPanel1.TabIndex = 0;
             containerPanel1.Text = "containerPanel1";
 

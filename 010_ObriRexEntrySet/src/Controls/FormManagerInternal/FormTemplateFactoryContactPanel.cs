@@ -1563,7 +1563,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			headerContact1panel5CP5.Style.BorderBottom.FadeColor = System.Drawing.Color.LightCyan;
 			// Only the bottom border is drawn, 2 pixels wide with a side fade. The other three
 			// borders have width 0.
-			headerContact1panel5CP5.Style.BorderBottom.Fading = ObriRex.EntrySet.HeaderBorderFading.SideFade;
+			headerContact1panel5CP5.Style.BorderBottom.Fading = ObriRex.EntrySet.Controls.HeaderBorderFading.SideFade;
 			headerContact1panel5CP5.Style.BorderBottom.LineColor = System.Drawing.Color.PaleTurquoise;
 			headerContact1panel5CP5.Style.BorderBottom.Width = 2;
 			headerContact1panel5CP5.Style.BorderLeft.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(191)))), ((int)(((byte)(245)))));

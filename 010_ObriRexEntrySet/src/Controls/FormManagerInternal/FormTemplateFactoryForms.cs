@@ -29,8 +29,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label4.Name = "lblDescription";
             label4.Size = new System.Drawing.Size(346, 32);
             label4.Style.BackColor = System.Drawing.Color.Transparent;
-            label4.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label4.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label4.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label4.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label4.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label4.Style.ForeColor = System.Drawing.Color.White;
             label4.TabIndex = 8;
@@ -75,10 +75,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label5.Size = new System.Drawing.Size(164, 270);
             label5.Style.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(120)))), ((int)(((byte)(255)))));
             label5.Style.BorderColor = System.Drawing.Color.LightCyan;
-            label5.Style.BorderStyle = PCComponents.BorderStyle.Solid;
+            label5.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
             label5.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label5.Style.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(78)))), ((int)(((byte)(161)))));
-            label5.Style.Shape = PCComponents.Shape.Rounded;
+            label5.Style.Shape = ObriRex.EntrySet.Shape.Rounded;
             label5.TabIndex = 6;
             label5.TabStop = false;
             label5.Text = "Place your image here";
@@ -157,7 +157,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             header2.Style.BorderTop.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(191)))), ((int)(((byte)(245)))));
             header2.Style.BorderTop.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(245)))));
             header2.Style.BorderTop.Width = 0;
-            header2.Style.FillStyle = PCComponents.FillStyle.Flat;
+            header2.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             header2.Style.Font = new System.Drawing.Font("Verdana", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             header2.TabIndex = 11;
             header2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -204,7 +204,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             header3.Style.BorderTop.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(191)))), ((int)(((byte)(245)))));
             header3.Style.BorderTop.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(245)))));
             header3.Style.BorderTop.Width = 0;
-            header3.Style.FillStyle = PCComponents.FillStyle.Flat;
+            header3.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             header3.Style.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             header3.Style.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(214)))), ((int)(((byte)(242)))));
             header3.TabIndex = 14;
@@ -218,8 +218,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label1.Name = "lblInstruction";
             label1.Size = new System.Drawing.Size(346, 16);
             label1.Style.BackColor = System.Drawing.Color.Transparent;
-            label1.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label1.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label1.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label1.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label1.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label1.Style.ForeColor = System.Drawing.Color.White;
             label1.TabIndex = 9;
@@ -235,8 +235,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label2.Name = "label1";
             label2.Size = new System.Drawing.Size(268, 38);
             label2.Style.BackColor = System.Drawing.Color.Transparent;
-            label2.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label2.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label2.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label2.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label2.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label2.Style.ForeColor = System.Drawing.Color.White;
             label2.TabIndex = 11;
@@ -360,7 +360,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel1.Size = new System.Drawing.Size(542, 292);
             containerPanel1.Style.BackColor = System.Drawing.Color.CornflowerBlue;
             containerPanel1.Style.FadeColor = System.Drawing.Color.RoyalBlue;
-            containerPanel1.Style.FillStyle = PCComponents.FillStyle.DiagonalForward;
+            containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
             containerPanel1.TabIndex = 12;
             containerPanel1.Text = "containerPanel1";
 
@@ -453,7 +453,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
              editbox1.Style.BackColor = System.Drawing.Color.LemonChiffon;
              editbox1.Style.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(165)))), ((int)(((byte)(124)))), ((int)(((byte)(60)))));
              editbox1.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-             editbox1.Style.Theme = PCComponents.Theme.Classic;
+             editbox1.Style.Theme = ObriRex.EntrySet.Theme.Classic;
              editbox1.TabIndex = 0;
              editbox1.Text = "";
 
@@ -565,10 +565,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
              label4.Size = new System.Drawing.Size(164, 268);
              label4.Style.BackColor = System.Drawing.Color.Silver;
              label4.Style.BorderColor = System.Drawing.Color.WhiteSmoke;
-             label4.Style.BorderStyle = PCComponents.BorderStyle.Solid;
+             label4.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
              label4.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
              label4.Style.ForeColor = System.Drawing.Color.Gray;
-             label4.Style.Shape = PCComponents.Shape.Rounded;
+             label4.Style.Shape = ObriRex.EntrySet.Shape.Rounded;
              label4.TabIndex = 6;
              label4.TabStop = false;
              label4.Text = "Place your image here";
@@ -595,7 +595,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
              headerTop2.Style.BorderTop.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(191)))), ((int)(((byte)(245)))));
              headerTop2.Style.BorderTop.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(245)))));
              headerTop2.Style.BorderTop.Width = 0;
-             headerTop2.Style.FillStyle = PCComponents.FillStyle.Flat;
+             headerTop2.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
              headerTop2.Style.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
              headerTop2.Style.ForeColor = System.Drawing.Color.Gainsboro;
              headerTop2.TabIndex = 22;
@@ -692,10 +692,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
              groupbox1.Style.BorderColor = System.Drawing.Color.Gainsboro;
              groupbox1.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
              groupbox1.Style.HeaderStyle.BackColor = System.Drawing.Color.Gainsboro;
-             groupbox1.Style.HeaderStyle.BorderStyle = PCComponents.BorderStyle.None;
+             groupbox1.Style.HeaderStyle.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
              groupbox1.Style.HeaderStyle.FadeColor = System.Drawing.Color.Silver;
              groupbox1.Style.HeaderStyle.ForeColor = System.Drawing.Color.Black;
-             groupbox1.Style.Theme = PCComponents.Theme.Classic;
+             groupbox1.Style.Theme = ObriRex.EntrySet.Theme.Classic;
              groupbox1.TabIndex = 14;
              groupbox1.Text = "groupBox1";
 
@@ -714,7 +714,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
              containerPanel1.Size = new System.Drawing.Size(540, 290);
              containerPanel1.Style.BackColor = System.Drawing.Color.DarkGray;
              containerPanel1.Style.FadeColor = System.Drawing.Color.Gray;
-             containerPanel1.Style.FillStyle = PCComponents.FillStyle.DiagonalForward;
+             containerPanel1.Style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
              containerPanel1.TabIndex = 21;
              containerPanel1.Text = "containerPanel1";
 
@@ -768,8 +768,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label1.Name = "lblPassword";
             label1.Size = new System.Drawing.Size(201, 24);
             label1.Style.BackColor = System.Drawing.Color.Transparent;
-            label1.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label1.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label1.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label1.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label1.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label1.Style.ForeColor = System.Drawing.Color.White;
             label1.TabIndex = 7;
@@ -785,8 +785,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label2.Name = "lblUsername";
             label2.Size = new System.Drawing.Size(204, 24);
             label2.Style.BackColor = System.Drawing.Color.Transparent;
-            label2.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label2.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label2.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label2.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label2.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label2.Style.ForeColor = System.Drawing.Color.White;
             label2.TabIndex = 7;
@@ -857,8 +857,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label3.Name = "lblDescription";
             label3.Size = new System.Drawing.Size(236, 52);
             label3.Style.BackColor = System.Drawing.Color.Transparent;
-            label3.Style.BorderStyle = PCComponents.BorderStyle.None;
-            label3.Style.FillStyle = PCComponents.FillStyle.Flat;
+            label3.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
+            label3.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             label3.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             label3.Style.ForeColor = System.Drawing.Color.White;
             label3.TabIndex = 8;
@@ -915,9 +915,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             lblPicture.Size = new System.Drawing.Size(64, 64);
             lblPicture.Style.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(120)))), ((int)(((byte)(255)))));
             lblPicture.Style.BorderColor = System.Drawing.Color.LightCyan;
-            lblPicture.Style.BorderStyle = PCComponents.BorderStyle.Solid;
+            lblPicture.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
             lblPicture.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            lblPicture.Style.Shape = PCComponents.Shape.Rounded;
+            lblPicture.Style.Shape = ObriRex.EntrySet.Shape.Rounded;
             lblPicture.TabIndex = 6;
             lblPicture.TabStop = false;
 
@@ -941,7 +941,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             headerBottom.Style.BorderTop.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(191)))), ((int)(((byte)(245)))));
             headerBottom.Style.BorderTop.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(245)))));
             headerBottom.Style.BorderTop.Width = 0;
-            headerBottom.Style.FillStyle = PCComponents.FillStyle.Flat;
+            headerBottom.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             headerBottom.Style.Font = new System.Drawing.Font("Verdana", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             headerBottom.TabIndex = 6;
             headerBottom.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1009,7 +1009,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel1.Size = new System.Drawing.Size(374, 204);
             style.BackColor = System.Drawing.Color.CornflowerBlue;
             style.FadeColor = System.Drawing.Color.RoyalBlue;
-            style.FillStyle = ObriRex.EntrySet.Controls.FillStyle.DiagonalForward;
+            style.FillStyle = ObriRex.EntrySet.FillStyle.DiagonalForward;
             // Assigning the style replaces whatever style the component was created with. Any
             // setting not copied into the new object is reset to that object's defaults.
             containerPanel1.Style = style;
@@ -1097,7 +1097,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editbox2.Size = new System.Drawing.Size(164, 20);
             editbox2.StickyLabel.LabelControl = label1;
             editbox2.Style.BackColor = System.Drawing.Color.White;
-            editbox2.Style.FillStyle = PCComponents.FillStyle.Flat;
+            editbox2.Style.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
             editbox2.Style.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             editbox2.TabIndex = 6;
 
@@ -1164,7 +1164,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel2.Location = new System.Drawing.Point(0, 166);
             containerPanel2.Name = "containerPanelButtons";
             containerPanel2.Size = new System.Drawing.Size(348, 48);
-            containerPanel2.Style.BorderStyle = PCComponents.BorderStyle.Solid;
+            containerPanel2.Style.BorderStyle = ObriRex.EntrySet.BorderStyle.Solid;
             containerPanel2.TabIndex = 0;
             containerPanel2.Text = "containerPanelButtons";
 

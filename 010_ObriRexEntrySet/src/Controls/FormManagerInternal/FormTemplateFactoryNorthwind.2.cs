@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
     /// builder, and callers must supply a live designer host, because every component below is
     /// created through it.
     /// </summary>
-    [ToolboxItem(false), DesignTimeVisible(false)]
-    internal class FormTemplateFactoryNorthwind
+    internal partial class FormTemplateFactoryNorthwind
     {
 
         #region Create Customers2 Controls

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data.Common;
 using ObriRex.EntrySet.Controls;
-using ObriRex.EntrySet.Controls.RepositoryItems;
-using ObriRex.EntrySet.Controls.ComponentModel;
-using ObriRex.EntrySet.Data;
 
 namespace ObriRex.EntrySet.Controls.FormManagerInternal 
 {
@@ -63,7 +60,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label13.Style.BackColor = Color.FromArgb(65, 163, 255);
             label13.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label13.Style.ForeColor = Color.White;
-            label13.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label13.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label13.TabIndex = 30;
 			// With TabStop false, tabbing skips the labels, so their TabIndex values do not change
 			// the keyboard path through the inputs.
@@ -81,7 +78,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label1.Style.BackColor = Color.FromArgb(65, 163, 255);
             label1.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label1.Style.ForeColor = Color.White;
-            label1.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label1.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label1.TabIndex = 22;
 			label1.TabStop = false;
 			label1.Text = "Title:";
@@ -97,7 +94,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label2.Style.BackColor = Color.FromArgb(65, 163, 255);
             label2.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label2.Style.ForeColor = Color.White;
-            label2.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label2.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label2.TabIndex = 29;
 			label2.TabStop = false;
 			label2.Text = "Region:";
@@ -113,7 +110,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label3.Style.BackColor = Color.FromArgb(65, 163, 255);
             label3.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label3.Style.ForeColor = Color.White;
-            label3.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label3.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label3.TabIndex = 36;
 			label3.TabStop = false;
 			label3.Text = "Fax:";
@@ -133,7 +130,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label4.Style.BackColor = Color.FromArgb(65, 163, 255);
             label4.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label4.Style.ForeColor = Color.White;
-            label4.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label4.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label4.TabIndex = 2;
 			label4.TabStop = false;
 			label4.Text = "Contact Name:";
@@ -149,7 +146,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label5.Style.BackColor = Color.FromArgb(65, 163, 255);
             label5.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label5.Style.ForeColor = Color.White;
-            label5.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label5.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label5.TabIndex = 26;
 			label5.TabStop = false;
 			label5.Text = "City:";
@@ -165,7 +162,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label6.Style.BackColor = Color.FromArgb(65, 163, 255);
             label6.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label6.Style.ForeColor = Color.White;
-            label6.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label6.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label6.TabIndex = 27;
 			label6.TabStop = false;
 			label6.Text = "Postal Code:";
@@ -181,7 +178,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label7.Style.BackColor = Color.FromArgb(65, 163, 255);
             label7.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label7.Style.ForeColor = Color.White;
-            label7.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label7.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label7.TabIndex = 34;
 			label7.TabStop = false;
 			label7.Text = "Phone:";
@@ -199,7 +196,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label8.Style.BackColor = Color.FromArgb(65, 163, 255);
             label8.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label8.Style.ForeColor = Color.White;
-            label8.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label8.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label8.TabIndex = 25;
 			label8.TabStop = false;
 			label8.Text = "Address:";
@@ -217,7 +214,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label10.Style.BackColor = Color.FromArgb(210, 130, 77);
             label10.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label10.Style.ForeColor = Color.White;
-            label10.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label10.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label10.TabIndex = 3;
 			label10.TabStop = false;
 			label10.Text = "Customer ID:";
@@ -232,7 +229,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             label11.Style.BackColor = Color.FromArgb(210, 130, 77);
             label11.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
             label11.Style.ForeColor = Color.White;
-            label11.Style.Shape = ObriRex.EntrySet.Controls.Shape.Chamfered;
+            label11.Style.Shape = ObriRex.EntrySet.Shape.Chamfered;
 			label11.TabIndex = 5;
 			label11.TabStop = false;
 			label11.Text = "Company Name:";
@@ -252,7 +249,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox1.Style.BackColor = Color.LightCyan;
             editBox1.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox1.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox1.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox1.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox1.TabIndex = 8;
 
 			// comboBox1
@@ -266,7 +263,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			comboBox1.StickyLabel.Size = 60;
             comboBox1.Style.BackColor = Color.LightCyan;
             comboBox1.Style.BorderColor = Color.FromArgb(65, 163, 255);
-            comboBox1.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            comboBox1.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			comboBox1.TabIndex = 7;
 
 			// editBox4
@@ -282,7 +279,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox4.Style.BackColor = Color.LightCyan;
             editBox4.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox4.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox4.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox4.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox4.TabIndex = 6;
 
 			// editBox5
@@ -298,7 +295,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox5.Style.BackColor = Color.LightCyan;
             editBox5.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox5.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox5.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox5.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox5.TabIndex = 1;
 
 			// editBox6
@@ -318,7 +315,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox6.Style.BackColor = Color.LightCyan;
             editBox6.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox6.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox6.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox6.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox6.TabIndex = 2;
 
 			// editBox7
@@ -334,7 +331,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox7.Style.BackColor = Color.LightCyan;
 			editBox7.Style.BorderColor = Color.DodgerBlue;
             editBox7.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox7.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox7.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			// Within the outer panel, tab order runs contact name 0, title 1, address 2, city 3,
 			// postal code 4, phone 5, region 6, country 7, fax 8. Renumber all of them together to
 			// keep a gap-free sequence.
@@ -353,7 +350,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox8.Style.BackColor = Color.LightCyan;
             editBox8.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox8.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox8.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox8.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox8.TabIndex = 4;
 
 			// editBox9
@@ -369,7 +366,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox9.Style.BackColor = Color.LightCyan;
             editBox9.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox9.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox9.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox9.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox9.TabIndex = 3;
 
 			// editBox10
@@ -385,7 +382,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox10.Style.BackColor = Color.LightCyan;
             editBox10.Style.BorderColor = Color.FromArgb(65, 163, 255);
             editBox10.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox10.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox10.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox10.TabIndex = 5;
 
 			// editBox11
@@ -403,7 +400,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox11.Style.BackColor = Color.PapayaWhip;
             editBox11.Style.BorderColor = Color.FromArgb(210, 130, 77);
             editBox11.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox11.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox11.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox11.TabIndex = 1;
 
 			// editBox12
@@ -418,7 +415,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             editBox12.Style.BackColor = Color.PapayaWhip;
             editBox12.Style.BorderColor = Color.FromArgb(210, 130, 77);
             editBox12.Style.Font = new Font("Microsoft Sans Serif", 8.25f);
-            editBox12.Style.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+            editBox12.Style.Theme = ObriRex.EntrySet.Theme.Classic;
 			// Within containerPanel2, customer ID comes first and company name second. The strip
 			// as a whole takes TabIndex 4 in the outer panel.
 			editBox12.TabIndex = 0;

@@ -11,12 +11,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// Hidden from the toolbox and from the designer's component view. This class only supplies a
 	/// template through its static method.
 	/// </summary>
-	[
-	ToolboxItem(false),
-	DesignTimeVisible(false)
-	]
 
-	internal class FormTemplateFactoryNorthwind
+	internal partial class FormTemplateFactoryNorthwind
 	{
 		/// <summary>
 		/// Builds the product panel on the given design surface and returns it with every other
@@ -39,62 +35,62 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			LabelStyle labelStyle11=new LabelStyle();
 			LabelStyle labelStyle12=new LabelStyle();
 			ObriRex.EntrySet.Controls.ContainerPanelStyle containerPanelStyle3=new ObriRex.EntrySet.Controls.ContainerPanelStyle();
-			ObriRex.EntrySet.Controls.Mark mark5=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle5=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark6=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle6=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark5=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle5=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark6=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle6=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel9=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle9=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark7=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle7=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark8=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle8=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark7=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle7=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark8=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle8=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel10=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle10=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark9=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle9=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark10=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle10=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark9=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle9=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark10=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle10=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel11=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle11=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark11=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle11=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark12=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle12=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark11=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle11=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark12=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle12=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel12=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle12=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark13=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle13=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark14=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle14=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark13=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle13=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark14=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle14=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel13=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle13=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark15=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle15=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark16=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle16=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark15=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle15=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark16=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle16=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel14=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.ComboBoxStyle comboBoxStyle4=new ObriRex.EntrySet.Controls.ComboBoxStyle();
 			ObriRex.EntrySet.Controls.ComboBoxStyleList comboBoxStyleList4=new ObriRex.EntrySet.Controls.ComboBoxStyleList();
 			ObriRex.EntrySet.Controls.ComboBoxStyleListItem comboBoxStyleListItem4=new ObriRex.EntrySet.Controls.ComboBoxStyleListItem();
-			ObriRex.EntrySet.Controls.Mark mark17=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle17=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark18=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle18=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark17=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle17=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark18=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle18=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel15=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.ComboBoxStyle comboBoxStyle5=new ObriRex.EntrySet.Controls.ComboBoxStyle();
 			ObriRex.EntrySet.Controls.ComboBoxStyleList comboBoxStyleList5=new ObriRex.EntrySet.Controls.ComboBoxStyleList();
 			ObriRex.EntrySet.Controls.ComboBoxStyleListItem comboBoxStyleListItem5=new ObriRex.EntrySet.Controls.ComboBoxStyleListItem();
-			ObriRex.EntrySet.Controls.Mark mark19=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle19=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark20=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle20=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark19=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle19=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark20=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle20=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel16=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle14=new ObriRex.EntrySet.Controls.EditBoxStyle();
-			ObriRex.EntrySet.Controls.Mark mark21=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle21=new ObriRex.EntrySet.Controls.MarkStyle();
-			ObriRex.EntrySet.Controls.Mark mark22=new ObriRex.EntrySet.Controls.Mark();
-			ObriRex.EntrySet.Controls.MarkStyle markStyle22=new ObriRex.EntrySet.Controls.MarkStyle();
+			ObriRex.EntrySet.Mark mark21=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle21=new ObriRex.EntrySet.MarkStyle();
+			ObriRex.EntrySet.Mark mark22=new ObriRex.EntrySet.Mark();
+			ObriRex.EntrySet.MarkStyle markStyle22=new ObriRex.EntrySet.MarkStyle();
 			ObriRex.EntrySet.Controls.StickyLabel stickyLabel17=new ObriRex.EntrySet.Controls.StickyLabel();
 			ObriRex.EntrySet.Controls.EditBoxStyle editBoxStyle15=new ObriRex.EntrySet.Controls.EditBoxStyle();
 			ObriRex.EntrySet.Controls.ButtonStyle buttonStyle6=new ObriRex.EntrySet.Controls.ButtonStyle();
@@ -150,7 +146,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelProductID.Size=new Size(132,21);
 			labelStyle4.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle4.ForeColor=Color.DarkOrange;
-			labelStyle4.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle4.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelProductID.Style=labelStyle4;
 			// Labels carry TabIndex values 10 to 19 but have TabStop off. Tab never stops on them,
 			// so their indexes do not decide the order among the fields and buttons.
@@ -168,7 +164,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelProductName.Size=new Size(298,21);
 			labelStyle5.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle5.ForeColor=Color.DimGray;
-			labelStyle5.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle5.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelProductName.Style=labelStyle5;
 			labelProductName.TabIndex=11;
 			labelProductName.TabStop=false;
@@ -184,7 +180,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelSupplier.Size=new Size(268,21);
 			labelStyle6.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle6.ForeColor=Color.DimGray;
-			labelStyle6.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle6.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelSupplier.Style=labelStyle6;
 			labelSupplier.TabIndex=18;
 			labelSupplier.TabStop=false;
@@ -200,7 +196,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelCategory.Size=new Size(221,21);
 			labelStyle7.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle7.ForeColor=Color.DimGray;
-			labelStyle7.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle7.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelCategory.Style=labelStyle7;
 			labelCategory.TabIndex=19;
 			labelCategory.TabStop=false;
@@ -216,7 +212,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelUnitPrice.Size=new Size(127,21);
 			labelStyle8.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle8.ForeColor=Color.DimGray;
-			labelStyle8.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle8.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelUnitPrice.Style=labelStyle8;
 			labelUnitPrice.TabIndex=14;
 			labelUnitPrice.TabStop=false;
@@ -232,7 +228,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelUnitsInStock.Size=new Size(148,21);
 			labelStyle9.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle9.ForeColor=Color.DimGray;
-			labelStyle9.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle9.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelUnitsInStock.Style=labelStyle9;
 			labelUnitsInStock.TabIndex=15;
 			labelUnitsInStock.TabStop=false;
@@ -250,7 +246,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelQuantityPerUnit.Size=new Size(259,21);
 			labelStyle10.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle10.ForeColor=Color.DimGray;
-			labelStyle10.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle10.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelQuantityPerUnit.Style=labelStyle10;
 			labelQuantityPerUnit.TabIndex=13;
 			labelQuantityPerUnit.TabStop=false;
@@ -266,7 +262,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelUnitsOnOrder.Size=new Size(151,21);
 			labelStyle11.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle11.ForeColor=Color.DimGray;
-			labelStyle11.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle11.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelUnitsOnOrder.Style=labelStyle11;
 			labelUnitsOnOrder.TabIndex=16;
 			labelUnitsOnOrder.TabStop=false;
@@ -282,7 +278,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			labelReorderLevel.Size=new Size(148,21);
 			labelStyle12.Font=new Font("Microsoft Sans Serif",8.25f);
 			labelStyle12.ForeColor=Color.DimGray;
-			labelStyle12.Shape=ObriRex.EntrySet.Controls.Shape.Rounded;
+			labelStyle12.Shape=ObriRex.EntrySet.Shape.Rounded;
 			labelReorderLevel.Style=labelStyle12;
 			labelReorderLevel.TabIndex=17;
 			labelReorderLevel.TabStop=false;

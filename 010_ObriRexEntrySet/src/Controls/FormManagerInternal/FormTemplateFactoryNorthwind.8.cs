@@ -66,7 +66,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelProductID.BackColor = System.Drawing.Color.FromArgb(223, 123, 98);
 			_labelstyle_labelProductID.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelProductID.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelProductID.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelProductID.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelProductID.Style = _labelstyle_labelProductID;
 			labelProductID.TabIndex = 10;
 			labelProductID.TabStop = false;
@@ -88,7 +88,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelProductName.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelProductName.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelProductName.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelProductName.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelProductName.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelProductName.Style = _labelstyle_labelProductName;
 			labelProductName.TabIndex = 11;
 			labelProductName.TabStop = false;
@@ -106,7 +106,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelSupplier.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelSupplier.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelSupplier.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelSupplier.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelSupplier.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelSupplier.Style = _labelstyle_labelSupplier;
 			labelSupplier.TabIndex = 18;
 			labelSupplier.TabStop = false;
@@ -126,7 +126,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelCategory.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelCategory.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelCategory.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelCategory.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelCategory.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelCategory.Style = _labelstyle_labelCategory;
 			labelCategory.TabIndex = 19;
 			labelCategory.TabStop = false;
@@ -146,7 +146,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelUnitPrice.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelUnitPrice.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelUnitPrice.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelUnitPrice.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelUnitPrice.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelUnitPrice.Style = _labelstyle_labelUnitPrice;
 			labelUnitPrice.TabIndex = 14;
 			labelUnitPrice.TabStop = false;
@@ -164,7 +164,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelUnitsInStock.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelUnitsInStock.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelUnitsInStock.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelUnitsInStock.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelUnitsInStock.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelUnitsInStock.Style = _labelstyle_labelUnitsInStock;
 			labelUnitsInStock.TabIndex = 15;
 			labelUnitsInStock.TabStop = false;
@@ -182,7 +182,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelQuantityPerUnit.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelQuantityPerUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelQuantityPerUnit.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelQuantityPerUnit.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelQuantityPerUnit.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelQuantityPerUnit.Style = _labelstyle_labelQuantityPerUnit;
 			labelQuantityPerUnit.TabIndex = 13;
 			labelQuantityPerUnit.TabStop = false;
@@ -200,7 +200,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelUnitsOnOrder.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelUnitsOnOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelUnitsOnOrder.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelUnitsOnOrder.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelUnitsOnOrder.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelUnitsOnOrder.Style = _labelstyle_labelUnitsOnOrder;
 			labelUnitsOnOrder.TabIndex = 16;
 			labelUnitsOnOrder.TabStop = false;
@@ -218,7 +218,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_labelstyle_labelReorderLevel.BackColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_labelstyle_labelReorderLevel.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
 			_labelstyle_labelReorderLevel.ForeColor = System.Drawing.Color.White;
-			_labelstyle_labelReorderLevel.Shape = ObriRex.EntrySet.Controls.Shape.Rounded;
+			_labelstyle_labelReorderLevel.Shape = ObriRex.EntrySet.Shape.Rounded;
 			labelReorderLevel.Style = _labelstyle_labelReorderLevel;
 			labelReorderLevel.TabIndex = 17;
 			labelReorderLevel.TabStop = false;
@@ -298,9 +298,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxProductID = new EditBoxStyle();
 			_editboxstyle_editBoxProductID.BackColor = System.Drawing.Color.LemonChiffon;
 			_editboxstyle_editBoxProductID.BorderColor = System.Drawing.Color.FromArgb(223, 123, 98);
-			_editboxstyle_editBoxProductID.FillStyle = ObriRex.EntrySet.Controls.FillStyle.Flat;
+			_editboxstyle_editBoxProductID.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
 			_editboxstyle_editBoxProductID.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxProductID.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxProductID.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxProductID.Style = _editboxstyle_editBoxProductID;
 			// Tab order across the fields is: Product ID 1, Product Name 2, Quantity Per Unit 3,
 			// Unit Price 4, Units In Stock 5, editBox6 6, Reorder Level 7, Supplier 8, Category 9.
@@ -328,7 +328,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxProductName = new EditBoxStyle();
 			_editboxstyle_editBoxProductName.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBoxProductName.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxProductName.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxProductName.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxProductName.Style = _editboxstyle_editBoxProductName;
 			editBoxProductName.TabIndex = 2;
 			// 
@@ -355,7 +355,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			ComboBoxStyleListItem _combostylelistitem_comboBoxSupplier = new ComboBoxStyleListItem();
 			_comboboxstylelist_comboBoxSupplier.ItemStyle = _combostylelistitem_comboBoxSupplier;
 			_comboboxstyle_comboBoxSupplier.ListStyle = _comboboxstylelist_comboBoxSupplier;
-			_comboboxstyle_comboBoxSupplier.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_comboboxstyle_comboBoxSupplier.Theme = ObriRex.EntrySet.Theme.Classic;
 			comboBoxSupplier.Style = _comboboxstyle_comboBoxSupplier;
 			// TabIndex 8 comes after all seven edit boxes (1 to 7), even though this combo sits on
 			// the third row at y = 100.
@@ -384,7 +384,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			ComboBoxStyleListItem _combostylelistitem_comboBoxCategory = new ComboBoxStyleListItem();
 			_comboboxstylelist_comboBoxCategory.ItemStyle = _combostylelistitem_comboBoxCategory;
 			_comboboxstyle_comboBoxCategory.ListStyle = _comboboxstylelist_comboBoxCategory;
-			_comboboxstyle_comboBoxCategory.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_comboboxstyle_comboBoxCategory.Theme = ObriRex.EntrySet.Theme.Classic;
 			comboBoxCategory.Style = _comboboxstyle_comboBoxCategory;
 			comboBoxCategory.TabIndex = 9;
 			// 
@@ -409,7 +409,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxUnitPrice = new EditBoxStyle();
 			_editboxstyle_editBoxUnitPrice.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBoxUnitPrice.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxUnitPrice.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxUnitPrice.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxUnitPrice.Style = _editboxstyle_editBoxUnitPrice;
 			editBoxUnitPrice.TabIndex = 4;
 			// Unit Price, Units In Stock, editBox6 and Reorder Level are right-aligned. Product
@@ -437,7 +437,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxUnitsInStock = new EditBoxStyle();
 			_editboxstyle_editBoxUnitsInStock.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBoxUnitsInStock.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxUnitsInStock.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxUnitsInStock.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxUnitsInStock.Style = _editboxstyle_editBoxUnitsInStock;
 			editBoxUnitsInStock.TabIndex = 5;
 			editBoxUnitsInStock.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -463,7 +463,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxQuantityPerUnit = new EditBoxStyle();
 			_editboxstyle_editBoxQuantityPerUnit.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBoxQuantityPerUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxQuantityPerUnit.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxQuantityPerUnit.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxQuantityPerUnit.Style = _editboxstyle_editBoxQuantityPerUnit;
 			// This field is on the row at y = 156, below Category, yet it takes TabIndex 3,
 			// straight after Product Name.
@@ -492,7 +492,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBox6 = new EditBoxStyle();
 			_editboxstyle_editBox6.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBox6.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBox6.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBox6.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBox6.Style = _editboxstyle_editBox6;
 			editBox6.TabIndex = 6;
 			editBox6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -518,7 +518,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			EditBoxStyle _editboxstyle_editBoxReorderLevel = new EditBoxStyle();
 			_editboxstyle_editBoxReorderLevel.BorderColor = System.Drawing.Color.FromArgb(189, 162, 128);
 			_editboxstyle_editBoxReorderLevel.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)8.25000000E+000);
-			_editboxstyle_editBoxReorderLevel.Theme = ObriRex.EntrySet.Controls.Theme.Classic;
+			_editboxstyle_editBoxReorderLevel.Theme = ObriRex.EntrySet.Theme.Classic;
 			editBoxReorderLevel.Style = _editboxstyle_editBoxReorderLevel;
 			editBoxReorderLevel.TabIndex = 7;
 			editBoxReorderLevel.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -598,7 +598,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			_headerborderstyle_header1_2.LineColor = System.Drawing.Color.FromArgb(158, 190, 245);
 			_headerborderstyle_header1_2.Width = 0;
 			_headerstyle_header1.BorderTop = _headerborderstyle_header1_2;
-			_headerstyle_header1.FillStyle = ObriRex.EntrySet.Controls.FillStyle.Flat;
+			_headerstyle_header1.FillStyle = ObriRex.EntrySet.FillStyle.Flat;
 			// This is the only font here other than 8.25 pt Microsoft Sans Serif: 12.75 pt bold
 			// Verdana for the heading text.
 			_headerstyle_header1.Font = new System.Drawing.Font("Verdana", (float)1.27500000E+001, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 
 namespace ObriRex.EntrySet.Controls.FormManagerInternal
 {
-	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal class FormTemplateFactoryNorthwind
+	internal partial class FormTemplateFactoryNorthwind
 	{
 		/// <summary>
 		/// Builds the product entry panel on the design surface. Every control comes from

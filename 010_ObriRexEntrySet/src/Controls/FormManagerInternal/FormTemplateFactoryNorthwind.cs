@@ -10,7 +10,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// static factory.
 	/// </summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal class FormTemplateFactoryNorthwind
+	internal partial class FormTemplateFactoryNorthwind
 	{
 		/// <summary>
 		/// Builds the customers template inside one outer panel, containerPanel1, and returns it.

@@ -10,8 +10,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
     /// Keeps this factory out of the toolbox and off the design surface. It only builds controls
     /// for the designer host.
     /// </summary>
-    [DesignTimeVisible(false), ToolboxItem(false)]
-    internal class FormTemplateFactorySmallBusiness
+    internal partial class FormTemplateFactorySmallBusiness
     {
         public static Control CreateBusinessContactForm1Controls(IDesignerHost designerHost, IReferenceService referenceService)
         {

@@ -10,9 +10,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// These attributes keep the class off the toolbox and out of the designer's component list. It
 	/// is only called on to build controls.
 	/// </summary>
-	[DesignTimeVisible(false),
-	ToolboxItem(false)]
-	internal class FormTemplateFactorySmallBusiness
+	internal partial class FormTemplateFactorySmallBusiness
 	{
 		/// <summary>
 		/// Builds the product entry form inside the designer. Every component comes from

@@ -12,9 +12,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// from designers, and ToolboxItem(false) keeps it out of the toolbox. The class holds only a
 	/// static builder method.
 	/// </summary>
-	[DesignTimeVisible(false)]	
-	[ToolboxItem(false)]
-	internal class FormTemplateFactorySmallBusiness
+	internal partial class FormTemplateFactorySmallBusiness
 	{
 		#region Business Controls
 
@@ -924,9 +922,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			//
 			// containerPanelPurchaseOrderForm
 			//
-			containerPanelPurchaseOrderForm.Border = (ObriRex.EntrySet.ContainerPanelBorder)(((((ObriRex.EntrySet.ContainerPanelBorder.Left | ObriRex.EntrySet.ContainerPanelBorder.Right)
-						| ObriRex.EntrySet.ContainerPanelBorder.Top)
-						| ObriRex.EntrySet.ContainerPanelBorder.Bottom)));
+			containerPanelPurchaseOrderForm.Border = (ObriRex.EntrySet.Controls.ContainerPanelBorder)(((((ObriRex.EntrySet.Controls.ContainerPanelBorder.Left | ObriRex.EntrySet.Controls.ContainerPanelBorder.Right)
+						| ObriRex.EntrySet.Controls.ContainerPanelBorder.Top)
+						| ObriRex.EntrySet.Controls.ContainerPanelBorder.Bottom)));
 			// Windows Forms layers children by their position in Controls. The control added first
 			// sits in front, and each later Add places the new control behind the earlier ones.
 			// Every editor is added before any label, and that order has to stay. Each label's
@@ -1838,7 +1836,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			//
 			// containerPanel2
 			//
-			containerPanel2.Border = ObriRex.EntrySet.ContainerPanelBorder.Top;
+			containerPanel2.Border = ObriRex.EntrySet.Controls.ContainerPanelBorder.Top;
 			// Both buttons live in containerPanel2, not in the outer panel. Their Locations are
 			// therefore relative to the bar. They do not overlap, so the Add order affects only
 			// layering, not layout.
@@ -1881,7 +1879,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			buttonStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
 			// Both buttons use the same small rounded theme. The only differences between them are
 			// Location, TabIndex, Text and DialogResult.
-			buttonStyle1.Theme = (ObriRex.EntrySet.ButtonTheme.RoundedSmall);
+			buttonStyle1.Theme = (ObriRex.EntrySet.Controls.ButtonTheme.RoundedSmall);
 			buttonCancel.Style = buttonStyle1;
 			buttonCancel.TabIndex = 1;
 			buttonCancel.Text = "Cancel";
@@ -1900,7 +1898,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			buttonStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f);
 			// This setting is identical to Cancel's style. Keep the two in step if the bar's look
 			// is changed.
-			buttonStyle2.Theme = (ObriRex.EntrySet.ButtonTheme.RoundedSmall);
+			buttonStyle2.Theme = (ObriRex.EntrySet.Controls.ButtonTheme.RoundedSmall);
 			buttonSave.Style = buttonStyle2;
 			// Inside the bar, Save takes index 0 and Cancel 1, so Save receives focus before
 			// Cancel.

@@ -8,8 +8,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 {
 	///<summary>Factory holding definitions of form templates</summary>
 	///<remarks>Typically, FormTemplateFactory class will contain definitions of different form templates as static methods.</remarks>
-	[DesignTimeVisible(false), ToolboxItem(false)]
-	internal class FormTemplateFactorySmallBusiness
+	internal partial class FormTemplateFactorySmallBusiness
 	{
 		///<summary>Creates Task form controls</summary>
 		public static System.Windows.Forms.Control CreateBusinessTaskForm1Controls(IDesignerHost designerHost, IReferenceService referenceService)

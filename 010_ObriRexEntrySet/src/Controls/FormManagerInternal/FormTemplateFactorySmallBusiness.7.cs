@@ -6,8 +6,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
     /// <summary>
     /// Keeps this factory out of the toolbox and off the design surface.
     /// </summary>
-    [System.ComponentModel.ToolboxItem(false), System.ComponentModel.DesignTimeVisible(false)]
-    internal class FormTemplateFactorySmallBusiness
+    internal partial class FormTemplateFactorySmallBusiness
 	{
     #region CreateBusinessTodoForm1Controls method
 
@@ -55,7 +54,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelNote.Name = "labelNote";
       labelNote.Size = new System.Drawing.Size(434, 64);
       labelNote.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelNote.TabIndex = 40;
       // Labels have TabStop false, so their TabIndex values play no part in keyboard navigation.
@@ -73,7 +72,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelCategory.Name = "labelCategory";
       labelCategory.Size = new System.Drawing.Size(241, 20);
       labelCategory.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelCategory.TabIndex = 48;
       labelCategory.TabStop = false;
@@ -88,7 +87,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelStatus.Name = "labelStatus";
       labelStatus.Size = new System.Drawing.Size(229, 20);
       labelStatus.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelStatus.TabIndex = 46;
       labelStatus.TabStop = false;
@@ -103,7 +102,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelPriority.Name = "labelPriority";
       labelPriority.Size = new System.Drawing.Size(230, 20);
       labelPriority.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelPriority.TabIndex = 47;
       labelPriority.TabStop = false;
@@ -120,7 +119,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelItem.Name = "labelItem";
       labelItem.Size = new System.Drawing.Size(431, 20);
       labelItem.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelItem.TabIndex = 7;
       labelItem.TabStop = false;
@@ -137,7 +136,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelCreationDate.Name = "labelCreationDate";
       labelCreationDate.Size = new System.Drawing.Size(164, 20);
       labelCreationDate.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelCreationDate.TabIndex = 42;
       labelCreationDate.TabStop = false;
@@ -152,7 +151,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelDueDate.Name = "labelDueDate";
       labelDueDate.Size = new System.Drawing.Size(145, 20);
       labelDueDate.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelDueDate.TabIndex = 10;
       labelDueDate.TabStop = false;
@@ -167,7 +166,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       labelDateCompleted.Name = "labelDateCompleted";
       labelDateCompleted.Size = new System.Drawing.Size(175, 20);
       labelDateCompleted.Style =
-        new ObriRex.EntrySet.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
+        new ObriRex.EntrySet.Controls.LabelStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F),
         ForeColor = System.Drawing.Color.DimGray };
       labelDateCompleted.TabIndex = 9;
       labelDateCompleted.TabStop = false;
@@ -176,9 +175,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       //
       // containerPanelAssetForm
       //
-      containerPanelAssetForm.Border = ObriRex.EntrySet.ContainerPanelBorder.Left |
-        ObriRex.EntrySet.ContainerPanelBorder.Right |
-        ObriRex.EntrySet.ContainerPanelBorder.Top | ObriRex.EntrySet.ContainerPanelBorder.Bottom;
+      containerPanelAssetForm.Border = ObriRex.EntrySet.Controls.ContainerPanelBorder.Left |
+        ObriRex.EntrySet.Controls.ContainerPanelBorder.Right |
+        ObriRex.EntrySet.Controls.ContainerPanelBorder.Top | ObriRex.EntrySet.Controls.ContainerPanelBorder.Bottom;
       // Add order sets the z-order: earlier entries are drawn in front. All fields are added
       // before the labels because each label reaches under its field, and the field must cover
       // that part.
@@ -205,7 +204,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       // Height 254 is 32 for the header, 182 for the field area and 40 for the footer. The docked
       // header and footer take their width from this 472.
       containerPanelAssetForm.Size = new System.Drawing.Size(472, 254);
-      containerPanelAssetForm.Style = new ObriRex.EntrySet.ContainerPanelStyle();
+      containerPanelAssetForm.Style = new ObriRex.EntrySet.Controls.ContainerPanelStyle();
       containerPanelAssetForm.TabIndex = 4;
       //
       // datePickerDueDate
@@ -219,10 +218,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       datePickerDueDate.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       datePickerDueDate.Size = new System.Drawing.Size(88, 20);
-      datePickerDueDate.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelDueDate };
+      datePickerDueDate.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelDueDate };
       datePickerDueDate.Style =
-        new ObriRex.EntrySet.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
-        CalendarStyle = new ObriRex.EntrySet.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
+        new ObriRex.EntrySet.Controls.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        CalendarStyle = new ObriRex.EntrySet.Controls.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
         Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) },
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading };
       datePickerDueDate.TabIndex = 5;
@@ -241,10 +240,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       datePickerDateCompleted.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       datePickerDateCompleted.Size = new System.Drawing.Size(88, 20);
-      datePickerDateCompleted.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelDateCompleted };
+      datePickerDateCompleted.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelDateCompleted };
       datePickerDateCompleted.Style =
-        new ObriRex.EntrySet.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
-        CalendarStyle = new ObriRex.EntrySet.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
+        new ObriRex.EntrySet.Controls.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        CalendarStyle = new ObriRex.EntrySet.Controls.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
         Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) },
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading };
       datePickerDateCompleted.TabIndex = 6;
@@ -261,10 +260,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       datePickerCreationDate.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       datePickerCreationDate.Size = new System.Drawing.Size(88, 20);
-      datePickerCreationDate.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelCreationDate };
+      datePickerCreationDate.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelCreationDate };
       datePickerCreationDate.Style =
-        new ObriRex.EntrySet.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
-        CalendarStyle = new ObriRex.EntrySet.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
+        new ObriRex.EntrySet.Controls.DatePickerStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        CalendarStyle = new ObriRex.EntrySet.Controls.DatePickerCalendarStyle { BackColor = System.Drawing.SystemColors.Window,
         Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) },
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading };
       datePickerCreationDate.TabIndex = 4;
@@ -288,9 +287,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       editBoxNote.RightToLeft = System.Windows.Forms.RightToLeft.No;
       editBoxNote.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
       editBoxNote.Size = new System.Drawing.Size(400, 64);
-      editBoxNote.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelNote };
+      editBoxNote.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelNote };
       editBoxNote.Style =
-        new ObriRex.EntrySet.EditBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        new ObriRex.EntrySet.Controls.EditBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading,
         Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) };
       editBoxNote.TabIndex = 7;
@@ -308,9 +307,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       editBoxItem.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       editBoxItem.Size = new System.Drawing.Size(400, 20);
-      editBoxItem.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelItem };
+      editBoxItem.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelItem };
       editBoxItem.Style =
-        new ObriRex.EntrySet.EditBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        new ObriRex.EntrySet.Controls.EditBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading,
         Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F) };
       // Tab order runs down the left column first: item 0, category 1, priority 2, status 3. The
@@ -328,12 +327,12 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       comboBoxStatus.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       comboBoxStatus.Size = new System.Drawing.Size(188, 20);
-      comboBoxStatus.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelStatus };
+      comboBoxStatus.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelStatus };
       comboBoxStatus.Style =
-        new ObriRex.EntrySet.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        new ObriRex.EntrySet.Controls.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading,
-        ListStyle = new ObriRex.EntrySet.ComboBoxStyleList {
-          ItemStyle = new ObriRex.EntrySet.ComboBoxStyleListItem() } };
+        ListStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleList {
+          ItemStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleListItem() } };
       comboBoxStatus.TabIndex = 3;
       //
       // comboBoxPriority
@@ -347,12 +346,12 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       comboBoxPriority.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       comboBoxPriority.Size = new System.Drawing.Size(188, 20);
-      comboBoxPriority.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelPriority };
+      comboBoxPriority.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelPriority };
       comboBoxPriority.Style =
-        new ObriRex.EntrySet.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        new ObriRex.EntrySet.Controls.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading,
-        ListStyle = new ObriRex.EntrySet.ComboBoxStyleList {
-          ItemStyle = new ObriRex.EntrySet.ComboBoxStyleListItem() } };
+        ListStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleList {
+          ItemStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleListItem() } };
       comboBoxPriority.TabIndex = 2;
       //
       // comboBoxCategory
@@ -367,12 +366,12 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       comboBoxCategory.RightMark =
         new ObriRex.EntrySet.Mark { Style = new ObriRex.EntrySet.MarkStyle() };
       comboBoxCategory.Size = new System.Drawing.Size(188, 20);
-      comboBoxCategory.StickyLabel = new ObriRex.EntrySet.StickyLabel { LabelControl = labelCategory };
+      comboBoxCategory.StickyLabel = new ObriRex.EntrySet.Controls.StickyLabel { LabelControl = labelCategory };
       comboBoxCategory.Style =
-        new ObriRex.EntrySet.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
+        new ObriRex.EntrySet.Controls.ComboBoxStyle { BackColor = System.Drawing.Color.White, BorderColor = System.Drawing.Color.SteelBlue,
         FadeColor = System.Drawing.Color.AliceBlue, FillStyle = ObriRex.EntrySet.FillStyle.HorizontalFading,
-        ListStyle = new ObriRex.EntrySet.ComboBoxStyleList {
-          ItemStyle = new ObriRex.EntrySet.ComboBoxStyleListItem() } };
+        ListStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleList {
+          ItemStyle = new ObriRex.EntrySet.Controls.ComboBoxStyleListItem() } };
       comboBoxCategory.TabIndex = 1;
       //
       // header1
@@ -387,11 +386,11 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       header1.Name = "header1";
       header1.Size = new System.Drawing.Size(472, 32);
       header1.Style =
-        new ObriRex.EntrySet.HeaderStyle {
-          BorderBottom = new ObriRex.EntrySet.HeaderBorderStyle { Width = 3 },
-          BorderLeft = new ObriRex.EntrySet.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), Width = 0 },
-          BorderRight = new ObriRex.EntrySet.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(158)), ((byte)(190)), ((byte)(245))), Width = 0 },
-          BorderTop = new ObriRex.EntrySet.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(158)), ((byte)(190)), ((byte)(245))), Width = 0 },
+        new ObriRex.EntrySet.Controls.HeaderStyle {
+          BorderBottom = new ObriRex.EntrySet.Controls.HeaderBorderStyle { Width = 3 },
+          BorderLeft = new ObriRex.EntrySet.Controls.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), Width = 0 },
+          BorderRight = new ObriRex.EntrySet.Controls.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(158)), ((byte)(190)), ((byte)(245))), Width = 0 },
+          BorderTop = new ObriRex.EntrySet.Controls.HeaderBorderStyle { FadeColor = System.Drawing.Color.FromArgb(((byte)(160)), ((byte)(191)), ((byte)(245))), LineColor = System.Drawing.Color.FromArgb(((byte)(158)), ((byte)(190)), ((byte)(245))), Width = 0 },
           Font = new System.Drawing.Font("Verdana", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238))) };
       header1.TabIndex = 2;
       header1.Text = "To Do Form";
@@ -399,7 +398,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       //
       // containerPanel2
       //
-      containerPanel2.Border = ObriRex.EntrySet.ContainerPanelBorder.Top;
+      containerPanel2.Border = ObriRex.EntrySet.Controls.ContainerPanelBorder.Top;
       containerPanel2.Controls.Add(buttonCancel);
       containerPanel2.Controls.Add(buttonSave);
       // Docked to the bottom, so 214 is just 254 - 40 and moves with the outer panel's height.
@@ -408,7 +407,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       containerPanel2.Name = "containerPanel2";
       containerPanel2.Size = new System.Drawing.Size(472, 40);
       containerPanel2.Style =
-        new ObriRex.EntrySet.ContainerPanelStyle { BackColor = System.Drawing.Color.Gainsboro, BorderColor = System.Drawing.Color.Silver,
+        new ObriRex.EntrySet.Controls.ContainerPanelStyle { BackColor = System.Drawing.Color.Gainsboro, BorderColor = System.Drawing.Color.Silver,
         BorderStyle = ObriRex.EntrySet.BorderStyle.Solid };
       containerPanel2.TabIndex = 1;
       //
@@ -424,8 +423,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       buttonCancel.Name = "buttonCancel";
       buttonCancel.Size = new System.Drawing.Size(84, 24);
       buttonCancel.Style =
-        new ObriRex.EntrySet.ButtonStyle { BackColor = System.Drawing.Color.WhiteSmoke, BorderColor = System.Drawing.Color.Gray, FadeColor = System.Drawing.Color.DarkGray,
-        Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), Theme = ObriRex.EntrySet.ButtonTheme.RoundedSmall };
+        new ObriRex.EntrySet.Controls.ButtonStyle { BackColor = System.Drawing.Color.WhiteSmoke, BorderColor = System.Drawing.Color.Gray, FadeColor = System.Drawing.Color.DarkGray,
+        Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), Theme = ObriRex.EntrySet.Controls.ButtonTheme.RoundedSmall };
       buttonCancel.TabIndex = 1;
       buttonCancel.Text = "Cancel";
       //
@@ -438,8 +437,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       buttonSave.Name = "buttonSave";
       buttonSave.Size = new System.Drawing.Size(84, 24);
       buttonSave.Style =
-        new ObriRex.EntrySet.ButtonStyle { BackColor = System.Drawing.Color.WhiteSmoke, BorderColor = System.Drawing.Color.Gray, FadeColor = System.Drawing.Color.DarkGray,
-        Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), Theme = ObriRex.EntrySet.ButtonTheme.RoundedSmall };
+        new ObriRex.EntrySet.Controls.ButtonStyle { BackColor = System.Drawing.Color.WhiteSmoke, BorderColor = System.Drawing.Color.Gray, FadeColor = System.Drawing.Color.DarkGray,
+        Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), Theme = ObriRex.EntrySet.Controls.ButtonTheme.RoundedSmall };
       // Save takes tab index 0, so inside the footer it is reached before Cancel.
       buttonSave.TabIndex = 0;
       buttonSave.Text = "Save";

@@ -10,7 +10,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 {
 	[DesignTimeVisible(false)]
 	[ToolboxItem(false)]
-	internal class FormTemplateFactorySmallBusiness
+	internal partial class FormTemplateFactorySmallBusiness
 	{
 		/// <summary>
 		/// Builds the whole asset form as designer components and returns its outer ContainerPanel,

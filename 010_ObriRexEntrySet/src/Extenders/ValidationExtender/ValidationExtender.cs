@@ -15,6 +15,7 @@ using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Extenders.VisualExtender;
 using ObriRex.EntrySet.Extenders.NotifyWindow;
 using ObriRex.EntrySet.Common.CalcEngine;
+using LicenseKit;
 
 namespace ObriRex.EntrySet.Extenders.ValidationExtender
 {

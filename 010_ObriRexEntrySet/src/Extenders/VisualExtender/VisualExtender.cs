@@ -6,6 +6,5 @@ using System.Data.Design;
 using System.ComponentModel.Design.Serialization;
 using System.CodeDom;
 using ObriRex.EntrySet.Common;
-using ObriRex.EntrySet.Controls.TextBoxSupport;
 
 namespace ObriRex.EntrySet.Extenders.VisualExtender {}

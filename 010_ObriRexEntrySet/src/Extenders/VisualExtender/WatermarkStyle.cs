@@ -80,7 +80,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
         }
 
         [Description("Gets/sets watermark color.")]
-        [Editor(typeof(Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public Color Color
         {
             get { return this.m_Color; }

@@ -136,7 +136,7 @@ namespace ObriRex.EntrySet.Lists.Design
 			List<HelpMeItem> items = new List<HelpMeItem>();
 
 			// Style preset commands are added only while Common.RuntimeEngine.EvalEnd is false.
-			if(!Common.RuntimeEngine.EvalEnd)
+			if(!ObriRex.EntrySet.Common.RuntimeEngine.EvalEnd)
 			{
 				m_StyleManager.CreateHelpMeMenuCommands(items, "Color Scheme", this, typeof(ColorListColorStyleTheme));
 				m_StyleManager.CreateHelpMeMenuCommands(items, "View Mode", this, typeof(ColorListViewModeTheme));
@@ -194,7 +194,7 @@ namespace ObriRex.EntrySet.Lists.Design
 
 		private void OnAbout(object sender, EventArgs e)
 		{
-			Common.AboutForm f = new Common.AboutForm();
+			ObriRex.EntrySet.Controls.Design.AboutForm f = new ObriRex.EntrySet.Controls.Design.AboutForm();
 			f.ShowDialog();
 		}
 

@@ -1,4 +1,3 @@
-using ObriRex.StyleManager;
 using ObriRex.EntrySet;
 
 namespace ObriRex.EntrySet.Lists.Design

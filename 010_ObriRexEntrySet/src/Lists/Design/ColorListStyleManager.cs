@@ -2,7 +2,6 @@
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
-using ObriRex.Focus.Emulsion.Theming;
 #endregion
 
 namespace ObriRex.EntrySet.Lists.Design

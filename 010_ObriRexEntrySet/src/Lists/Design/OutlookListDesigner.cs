@@ -6,11 +6,9 @@ using ObriRex.EntrySet.Common;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Design;
-using ObriRex.EntrySet.Lists.Binding;
 using System.Collections;
 using ObriRex.EntrySet.Design;
 using ContextMenus = ObriRex.EntrySet.Common.ContextMenus;
-using ObriRex.EntrySet.Lists.Editors;
 using System.Collections.Generic;
 using ObriRex.EntrySet.Controls;
 

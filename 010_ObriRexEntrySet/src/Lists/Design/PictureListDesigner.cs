@@ -394,7 +394,7 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnAbout(object sender, EventArgs e)
         {
-            ObriRex.EntrySet.Common.AboutForm oForm = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm oForm = new ObriRex.EntrySet.Controls.Design.AboutForm();
             oForm.ShowDialog();
         }
 

@@ -107,7 +107,7 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnAbout(object sender, EventArgs e)
         {
-            ObriRex.EntrySet.Common.AboutForm oAboutForm = new ObriRex.EntrySet.Common.AboutForm();
+            ObriRex.EntrySet.Controls.Design.AboutForm oAboutForm = new ObriRex.EntrySet.Controls.Design.AboutForm();
             oAboutForm.ShowDialog();
         }
 

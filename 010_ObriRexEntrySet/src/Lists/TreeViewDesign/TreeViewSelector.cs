@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
     /// <summary>

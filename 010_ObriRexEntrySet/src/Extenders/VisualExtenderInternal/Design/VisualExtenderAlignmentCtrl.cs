@@ -136,15 +136,15 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 			// Reads the resources embedded for this type. Every key below has the form "<control
 			// name>.<property>", so renaming a button means renaming its resource keys too.
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(VisualExtenderAlignmentCtrl));
-			this.rbnTopLeft = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnTopCenter = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnTopRight = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnMidleLeft = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnMiddleCenter = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnMiddleRight = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnBottomLeft = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnBottomCenter = new ObriRex.EntrySet.Extenders.ImageRadioButton();
-			this.rbnBottomRight = new ObriRex.EntrySet.Extenders.ImageRadioButton();
+			this.rbnTopLeft = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnTopCenter = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnTopRight = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnMidleLeft = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnMiddleCenter = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnMiddleRight = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnBottomLeft = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnBottomCenter = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
+			this.rbnBottomRight = new ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design.ImageRadioButton();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			// Layout is suspended while the nine children are configured and added, then resumed
 			// once at the end.

@@ -508,7 +508,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             _lblDefault_Style.ForeColor = Color.FromArgb(255, 255, 255);
             _lblDefault_Style.Shape = Shape.Classic;
             _lblDefault_Style.UnderlineColor = Color.Red;
-            _lblDefault_Style.UnderlineStyle = ObriRex.EntrySet.Extenders.VisualExtender.UnderlineStyle.Tilde;
+            _lblDefault_Style.UnderlineStyle = ObriRex.EntrySet.UnderlineStyle.Tilde;
             this.lblDefault.Style = _lblDefault_Style;
             this.lblDefault.TabIndex = 20;
             this.lblDefault.TabStop = false;
@@ -537,7 +537,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             _lblDisabled_Style.ForeColor = Color.FromArgb(255, 255, 255);
             _lblDisabled_Style.Shape = Shape.Classic;
             _lblDisabled_Style.UnderlineColor = Color.Red;
-            _lblDisabled_Style.UnderlineStyle = ObriRex.EntrySet.Extenders.VisualExtender.UnderlineStyle.Tilde;
+            _lblDisabled_Style.UnderlineStyle = ObriRex.EntrySet.UnderlineStyle.Tilde;
             this.lblDisabled.Style = _lblDisabled_Style;
             this.lblDisabled.TabIndex = 21;
             this.lblDisabled.TabStop = false;
@@ -566,7 +566,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             _lblFocus_Style.ForeColor = Color.FromArgb(255, 255, 255);
             _lblFocus_Style.Shape = Shape.Classic;
             _lblFocus_Style.UnderlineColor = Color.Red;
-            _lblFocus_Style.UnderlineStyle = ObriRex.EntrySet.Extenders.VisualExtender.UnderlineStyle.Tilde;
+            _lblFocus_Style.UnderlineStyle = ObriRex.EntrySet.UnderlineStyle.Tilde;
             this.lblFocus.Style = _lblFocus_Style;
             this.lblFocus.TabIndex = 22;
             this.lblFocus.TabStop = false;
@@ -595,7 +595,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             _lblHover_Style.ForeColor = Color.FromArgb(255, 255, 255);
             _lblHover_Style.Shape = Shape.Classic;
             _lblHover_Style.UnderlineColor = Color.Red;
-            _lblHover_Style.UnderlineStyle = ObriRex.EntrySet.Extenders.VisualExtender.UnderlineStyle.Tilde;
+            _lblHover_Style.UnderlineStyle = ObriRex.EntrySet.UnderlineStyle.Tilde;
             this.lblHover.Style = _lblHover_Style;
             this.lblHover.TabIndex = 23;
             this.lblHover.TabStop = false;
@@ -2593,11 +2593,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                     else if (_style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Double)
                         m_rbnBorderDouble = rbnBorderDouble.Checked = true;
 
-                    if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Classic)
+                    if (_style.Shape == ObriRex.EntrySet.Shape.Classic)
                         m_rbnShapeClassic = rbnShapeClassic.Checked = true;
-                    else if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Rounded)
+                    else if (_style.Shape == ObriRex.EntrySet.Shape.Rounded)
                         m_rbnShapeRounded = rbnShapeRounded.Checked = true;
-                    else if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Chamfered)
+                    else if (_style.Shape == ObriRex.EntrySet.Shape.Chamfered)
                         m_rbnShapeChamfered = rbnShapeChamfered.Checked = true;
                 }
                 if (m_SelectedControl != null)
@@ -2659,11 +2659,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                     else if (_style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Double)
                         m_rbnBorderDouble = rbnBorderDouble.Checked = true;
 
-                    if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Classic)
+                    if (_style.Shape == ObriRex.EntrySet.Shape.Classic)
                         m_rbnShapeClassic = rbnShapeClassic.Checked = true;
-                    else if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Rounded)
+                    else if (_style.Shape == ObriRex.EntrySet.Shape.Rounded)
                         m_rbnShapeRounded = rbnShapeRounded.Checked = true;
-                    else if (_style.Shape == ObriRex.EntrySet.Extenders.VisualExtender.Shape.Chamfered)
+                    else if (_style.Shape == ObriRex.EntrySet.Shape.Chamfered)
                         m_rbnShapeChamfered = rbnShapeChamfered.Checked = true;
 
                     m_alignCaption = alignCaption.Alignment = caption.Alignment;

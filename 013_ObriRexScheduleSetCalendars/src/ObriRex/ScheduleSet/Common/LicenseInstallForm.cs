@@ -6,6 +6,7 @@ using System.Drawing.Design;
 using System.Drawing;
 using System.Diagnostics;
 using ObriRex.ActionSet.RibbonUI;
+using LicenseKit;
 
 namespace ObriRex.ScheduleSet.Common
 { 
@@ -300,7 +301,7 @@ namespace ObriRex.ScheduleSet.Common
 				string ProductType = key.Substring(0, 13);
 				key = key.Substring(13);
 
-				_license = GetLicenseProvider().InstallLicense(key);
+				_license = GetLicenseProvider().InstallLicense(key) as EncryptedLicense;
 
 				//Show invalid key message box only if key is set, otherwise form is closed only.
 				if (_license == null)

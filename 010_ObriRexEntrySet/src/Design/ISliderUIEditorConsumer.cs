@@ -1,0 +1,11 @@
+namespace ObriRex.EntrySet.Design
+{
+	/// <summary>
+	/// An object edited with the slider editor that takes each slider value as the slider moves,
+	/// named by the property being edited. Written from SliderUIEditorCtrl and its implementers.
+	/// </summary>
+	public interface ISliderUIEditorConsumer
+	{
+		void ReturnSliderValue(double val, string propertyName);
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using ObriRex.ScheduleSet.Calendars;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.ScheduleSet
+{
+    public class CalendarTests
+    {
+        [Fact]
+        public void SelectingADayRaisesDateSelectedWithTheDate()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (RichCalendar calendar = new RichCalendar())
+            {
+                List<DateTime> selected = new List<DateTime>();
+                calendar.DateSelected += delegate(object sender, CalendarDayEventArgs e) { selected.Add(e.Date); };
+
+                DateTime day = DateTime.Today.AddDays(2);
+                calendar.SelectDate(day.AddHours(15));
+
+                Assert.Equal(new DateTime[] { day }, selected.ToArray());
+                Assert.True(calendar.IsSelected(day));
+                Assert.Equal(new DateTime[] { day }, calendar.SelectedDates);
+            }
+        }
+
+        [Fact]
+        public void SelectionModesAndMonthRangesLimitWhatCanBeSelected()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (RichCalendar calendar = new RichCalendar())
+            {
+                DateTime day = new DateTime(2026, 5, 12);
+
+                // Continuous: only days touching the selection.
+                calendar.SelectionMode = CalendarSelectionMode.Continuous;
+                calendar.SelectDate(day);
+                calendar.SelectDate(day.AddDays(1));
+                calendar.SelectDate(day.AddDays(3));
+                Assert.Equal(new DateTime[] { day, day.AddDays(1) }, calendar.SelectionRange);
+
+                // MaxSelectionCount caps the number of selected days.
+                calendar.ClearSelection();
+                calendar.SelectionMode = CalendarSelectionMode.Random;
+                calendar.MaxSelectionCount = 2;
+                calendar.SelectDate(day);
+                calendar.SelectDate(day.AddDays(5));
+                calendar.SelectDate(day.AddDays(9));
+                Assert.Equal(2, calendar.SelectedDates.Length);
+
+                // Days of a month range with DatesEnabled off are never selected.
+                calendar.ClearSelection();
+                calendar.MaxSelectionCount = 0;
+                CalendarMonthRange range = new CalendarMonthRange(new DateTime(2026, 6, 1), new DateTime(2026, 7, 1), "");
+                range.DatesEnabled = false;
+                calendar.MonthRanges.Add(range);
+                calendar.SelectDate(new DateTime(2026, 7, 20));
+                calendar.SelectDate(new DateTime(2026, 8, 1));
+                Assert.Equal(new DateTime[] { new DateTime(2026, 8, 1) }, calendar.SelectedDates);
+            }
+        }
+
+        [Fact]
+        public void MonthLayoutStartsOnTheFirstDayOfWeek()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (LightCalendar calendar = new LightCalendar())
+            {
+                calendar.ShowMode = CalendarShowMode.DefaultDate;
+                calendar.DefaultDate = new DateTime(2026, 4, 15);
+
+                // 1 April 2026 is a Wednesday.
+                calendar.FirstDayOfWeek = DayOfWeek.Monday;
+                Assert.Equal(new DateTime(2026, 3, 30), calendar.FirstVisibleDate);
+                calendar.FirstDayOfWeek = DayOfWeek.Sunday;
+                Assert.Equal(new DateTime(2026, 3, 29), calendar.FirstVisibleDate);
+                calendar.FirstDayOfWeek = DayOfWeek.Wednesday;
+                Assert.Equal(new DateTime(2026, 4, 1), calendar.FirstVisibleDate);
+
+                // Six rows of the trailing days; without them the month ends on its last day.
+                Assert.Equal(new DateTime(2026, 5, 12), calendar.LastVisibleDate);
+                calendar.ShowTrailingDays = false;
+                Assert.Equal(new DateTime(2026, 4, 1), calendar.FirstVisibleDate);
+                Assert.Equal(new DateTime(2026, 4, 30), calendar.LastVisibleDate);
+            }
+        }
+
+        [Fact]
+        public void DateItemStyleKeepsTheDayColorsItLeavesUnset()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (RichCalendar calendar = new RichCalendar())
+            {
+                calendar.InitDefaultDateItemStyles();
+                DateTime day = calendar.FirstVisibleDate.AddDays(10);
+                CalendarDateItem item = new CalendarDateItem(day);
+                item.StyleName = "RedText";
+                calendar.DateItems.Add(item);
+
+                CalendarSpecialDayStyle style = calendar.m_DayStyles[day];
+                Assert.Equal(Color.Red, style.ForeColor);
+                Assert.True(style.Bold);
+                Assert.Equal(calendar.Style.DayStyle.BackColor, style.BackColor);
+                Assert.Equal(calendar.Style.DayStyle.FillStyle, style.FillStyle);
+
+                // Selecting the day lays the selection style over it.
+                calendar.SelectDate(day);
+                style = calendar.m_DayStyles[day];
+                Assert.Equal(calendar.Style.SelectedDatesStyle.BackColor, style.BackColor);
+                Assert.True(style.Bold);
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using ObriRex.ScheduleSet.Calendars;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.ScheduleSet
+{
+    public class PickerTests
+    {
+        [Fact]
+        public void DateTimePickerValueRoundTripsDateAndTime()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (DateTimePicker picker = new DateTimePicker())
+            {
+                int changes = 0;
+                picker.ValueChanged += delegate { changes++; };
+
+                DateTime value = new DateTime(2026, 3, 14, 9, 26, 0);
+                picker.Value = value;
+
+                Assert.Equal(value, picker.Value);
+                Assert.Equal(2, changes);
+            }
+        }
+
+        [Fact]
+        public void DatePickerTakesTheDayOfItsValueAndParsesItsText()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (DatePicker picker = new DatePicker())
+            {
+                picker.CustomFormat = "yyyy-MM-dd";
+                picker.Value = new DateTime(2026, 11, 5, 17, 45, 0);
+                Assert.Equal(new DateTime(2026, 11, 5), picker.Value);
+                Assert.Equal("2026-11-05", picker.Text);
+
+                picker.Text = "2027-01-31";
+                Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
+
+                // Text that is no date is refused and the value is kept.
+                picker.Text = "not a date";
+                Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
+                Assert.Equal("2027-01-31", picker.Text);
+            }
+        }
+    }
+}
