@@ -126,6 +126,7 @@ namespace ObriRex.EntrySet
 		RectangleOffice2000Shape,
 		RectangleOfficeXPShape,
 		RoundedOffice2006,
+		Cropped,
 		Rectangle = Classic,
 		RoundedRectangle = Rounded,
 	}

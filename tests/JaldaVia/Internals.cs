@@ -56,11 +56,16 @@ namespace Tests.JaldaVia
         }
 
         /// <summary>
-        /// Raises an event of a control as the control itself does: through the delegate behind
-        /// the event, or else through its On... method.
+        /// Raises an event of a control as the control itself does: a button's Click through
+        /// PerformClick, another event through the delegate behind it, or else its On... method.
         /// </summary>
         public static void Raise(object source, string eventName, EventArgs e)
         {
+            if (eventName == "Click" && source is IButtonControl)
+            {
+                ((IButtonControl)source).PerformClick();
+                return;
+            }
             for (Type t = source.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(eventName, Any);

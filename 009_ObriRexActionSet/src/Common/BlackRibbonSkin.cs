@@ -21,6 +21,8 @@ namespace ObriRex.ActionSet.Common
             {
                 case ImageTarget.NavigatorDefaultIconLarge:
                     return ImageStore.Instance.GetImage("NavigatorsDefaultIcon_32");
+                case ImageTarget.NavigatorGroupDefaultIconLarge:
+                    return ImageStore.Instance.GetImage("NavigatorGroupDefaultIconLarge");
                 case ImageTarget.NavigatorDefaultIconSmall:
                     return ImageStore.Instance.GetImage("NavigatorsDefaultIcon_16");
                 case ImageTarget.AccessNavigatorFilterBarSelected:

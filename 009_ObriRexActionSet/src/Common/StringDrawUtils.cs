@@ -179,17 +179,6 @@ namespace ObriRex.ActionSet.Common
 		}
 
 		/// <summary>
-		/// The text without its markup.
-		/// </summary>
-		private string StripFormatting(string text, CharacterFormat cf)
-		{
-			StringBuilder sb = new StringBuilder();
-			foreach (Run r in Parse(text, cf))
-				sb.Append(r.LineBreak ? "\n" : r.Text);
-			return sb.ToString();
-		}
-
-		/// <summary>
 		/// Lays out formatted runs into lines within maxWidth (no wrapping when wrap is false);
 		/// each line is an ArrayList of {Run, RectangleF} pairs placed from x 0, y 0.
 		/// </summary>

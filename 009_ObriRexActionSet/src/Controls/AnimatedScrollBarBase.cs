@@ -325,11 +325,11 @@ namespace ObriRex.ActionSet.Controls
 
 		private void DoScroll(int value, ScrollEventType type)
 		{
+			// The value is set before Scroll: the navigators read Value in their handlers.
 			int oldValue = m_Value;
 			value = Math.Max(m_Minimum, Math.Min(MaxValue, value));
-			ScrollEventArgs se = new ScrollEventArgs(type, oldValue, value, IsHorizontal ? ScrollOrientation.HorizontalScroll : ScrollOrientation.VerticalScroll);
-			OnScroll(se);
-			Value = se.NewValue;
+			Value = value;
+			OnScroll(new ScrollEventArgs(type, oldValue, value, IsHorizontal ? ScrollOrientation.HorizontalScroll : ScrollOrientation.VerticalScroll));
 		}
 
 		protected virtual void OnScroll(ScrollEventArgs e)

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.EntrySet;
+using ObriRex.EntrySet.Common;
 
 #endregion
 

@@ -1,3 +1,4 @@
+using ObriRex.EntrySet.Common;
 namespace ObriRex.EntrySet.Lists
 {
 	#region [ ///// using /////]

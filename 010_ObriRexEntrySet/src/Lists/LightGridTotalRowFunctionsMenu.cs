@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 
 using System.Windows.Forms.Design;
 using ObriRex.EntrySet.Controls;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

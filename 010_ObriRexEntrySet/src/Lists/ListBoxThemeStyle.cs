@@ -1,6 +1,7 @@
 using ObriRex.EntrySet.Design;
 using System;
 using System.ComponentModel;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

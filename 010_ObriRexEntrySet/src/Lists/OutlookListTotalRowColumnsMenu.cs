@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Lists
 {

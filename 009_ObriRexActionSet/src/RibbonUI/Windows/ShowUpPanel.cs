@@ -35,10 +35,13 @@ namespace ObriRex.ActionSet.RibbonUI.Windows
 		{
 			if (disposing && m_showUpForm != null)
 			{
-				m_showUpForm.HideUp();
-				m_showUpForm.Tag = null;
-				m_showUpForm.Dispose();
+				// The panel leaves its window before the window is disposed.
+				PopupForm form = m_showUpForm;
 				m_showUpForm = null;
+				form.HideUp();
+				form.Tag = null;
+				form.Controls.Remove(this);
+				form.Dispose();
 			}
 			m_realParent = null;
 			base.Dispose(disposing);

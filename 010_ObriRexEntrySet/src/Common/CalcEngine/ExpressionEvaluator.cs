@@ -31,8 +31,13 @@ namespace ObriRex.EntrySet.Common.CalcEngine
             compilerParams.GenerateExecutable = false;
             compilerParams.IncludeDebugInformation = false;
             
-            compilerParams.ReferencedAssemblies.Add("system.dll");
-            compilerParams.ReferencedAssemblies.Add(Process.GetCurrentProcess().MainModule.FileName);
+            compilerParams.ReferencedAssemblies.Add("System.dll");
+            string host = Process.GetCurrentProcess().MainModule.FileName;
+            // Under Mono the main module is the runtime itself, not an assembly: the entry
+            // assembly (or, in a domain without one, this library) is referenced instead.
+            if (Type.GetType("Mono.Runtime") != null)
+                host = (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(ExpressionEvaluator).Assembly).Location;
+            compilerParams.ReferencedAssemblies.Add(host);
 
             // Generate code to execute the user-entered expression.
             object evaluatedExpression = null;
@@ -76,12 +81,13 @@ namespace ObriRex.EntrySet.Common.CalcEngine
 
             CompilerResults results = compiler.CompileAssemblyFromSource(compilerParams, exprCode);
 
-            if (results.Errors.Count != 0)
+            // Errors also lists the compiler warnings (an unused variable field gives one).
+            if (results.Errors.HasErrors)
             {
                 throw new Exception("Failed to compile evaluation expression class.");
             }
 
-            if (results.Errors.Count == 0 && results.CompiledAssembly != null)
+            if (!results.Errors.HasErrors && results.CompiledAssembly != null)
             {
                 Type expressionEvaluatorClassBuilder = results.CompiledAssembly.GetType("ExpressionEvaluatorClassBuilder");
 
@@ -119,7 +125,7 @@ namespace ObriRex.EntrySet.Common.CalcEngine
             compilerParams.GenerateInMemory = true;
             compilerParams.GenerateExecutable = false;
             
-            compilerParams.ReferencedAssemblies.Add("system.dll");
+            compilerParams.ReferencedAssemblies.Add("System.dll");
 
             CompilerResults results = compiler.CompileAssemblyFromSource(compilerParams, source);
 

@@ -10,6 +10,7 @@ using System.ComponentModel.Design.Serialization;
 using System.Reflection;
 using ObriRex.EntrySet.Lists;
 using ObriRex.EntrySet.Common;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Lists.Design
 {

@@ -11,6 +11,7 @@ using System.Windows.Forms.Design;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 #endregion
 
 namespace ObriRex.EntrySet.Lists.Design

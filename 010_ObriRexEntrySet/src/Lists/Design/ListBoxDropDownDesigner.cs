@@ -10,6 +10,7 @@ using System.ComponentModel;
 using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Lists;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Lists.Design
 {

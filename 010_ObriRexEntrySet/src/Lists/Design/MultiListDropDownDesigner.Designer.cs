@@ -12,6 +12,7 @@ using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Reflection;
 using System.ComponentModel;
+using ObriRex.EntrySet.Controls.Design;
 
 
 namespace ObriRex.EntrySet.Lists.Design

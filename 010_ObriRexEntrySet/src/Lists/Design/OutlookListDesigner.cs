@@ -11,6 +11,7 @@ using ObriRex.EntrySet.Design;
 using ContextMenus = ObriRex.EntrySet.Common.ContextMenus;
 using System.Collections.Generic;
 using ObriRex.EntrySet.Controls;
+using ObriRex.EntrySet.Controls.Design;
 
 
 

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using ObriRex.EntrySet.Common;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Extenders.ValidationExtender;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Extenders.ValidationExtenderInternal.Design
 {

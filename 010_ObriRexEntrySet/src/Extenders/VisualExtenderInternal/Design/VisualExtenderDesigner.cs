@@ -5,6 +5,7 @@ using ObriRex.EntrySet.Design;
 using ObriRex.EntrySet.Extenders.VisualExtender;
 using ObriRex.EntrySet.Extenders.VisualExtenderInternal;
 using ObriRex.EntrySet.Extenders.VisualExtender.Serialization;
+using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 {

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Extenders.VisualExtender;
 using ObriRex.EntrySet.Design;
+using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 {
