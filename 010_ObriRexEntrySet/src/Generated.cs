@@ -127,6 +127,7 @@ namespace ObriRex.EntrySet
 		RectangleOfficeXPShape,
 		RoundedOffice2006,
 		Cropped,
+		Standard,
 		Rectangle = Classic,
 		RoundedRectangle = Rounded,
 	}
@@ -173,15 +174,16 @@ namespace ObriRex.EntrySet
 		None,
 		Filled,
 		Mirror,
-		Glassy,
-		WinXP,
-		Diagonal1,
-		Diagonal2,
-		GradientHorizontal,
-		GradientVertical,
 		Fixed = Flat,
 		Solid = Flat,
 		OneColor = Flat,
+		// The area painter's names for the same fills.
+		Glassy = VistaFading,
+		WinXP = VerticalFading2,
+		Diagonal1 = DiagonalBackward,
+		Diagonal2 = DiagonalForward,
+		GradientHorizontal = HorizontalFading,
+		GradientVertical = VerticalFading,
 	}
 
 	/// <summary>

@@ -120,7 +120,18 @@ namespace  ObriRex.EntrySet
 		{
 			// GDI takes the ellipse width and height, so the radius is doubled. The right and
 			// bottom edges are exclusive.
-			IntPtr hRgn = CreateRoundRectRgn(rct.Left, rct.Top, rct.Right, rct.Bottom, r*2, r*2);
+			IntPtr hRgn;
+			try
+			{
+				hRgn = CreateRoundRectRgn(rct.Left, rct.Top, rct.Right, rct.Bottom, r*2, r*2);
+			}
+			catch (DllNotFoundException)
+			{
+				// No gdi32 (Mono): the same rounded rectangle as a managed path.
+				GraphicsPath path = new GraphicsPath();
+				AddRoundRect(path, rct, r);
+				return new Region(path);
+			}
 			Region rgn = null;
 			try
 			{

@@ -347,7 +347,7 @@ namespace ObriRex.EntrySet
 
 				return;
 			}
-			else if (fillStyle == FillStyle.WinXP) 
+			else if (fillStyle == FillStyle.WinXP || fillStyle == FillStyle.VerticalFading3) 
 			{
 				// As in the glassy branch, one is taken off so the right edge at x + width falls
 				// on the last column.
@@ -722,7 +722,7 @@ namespace ObriRex.EntrySet
 				mBrushForeTop.Dispose();
 
 			}
-			else if (fillStyle == FillStyle.WinXP) 
+			else if (fillStyle == FillStyle.WinXP || fillStyle == FillStyle.VerticalFading3) 
 			{
 				Brush mBrushBackTop;
 				Brush mBrushBackBottom;
@@ -1124,7 +1124,7 @@ namespace ObriRex.EntrySet
 				// leaves these fills with no outline.
 				return;
 			}
-			else if (fillStyle == FillStyle.WinXP) 
+			else if (fillStyle == FillStyle.WinXP || fillStyle == FillStyle.VerticalFading3) 
 			{
 				if (borderStyle == BorderStyle.Dotted)
 				{
@@ -1714,7 +1714,7 @@ namespace ObriRex.EntrySet
 
 				}
 			}
-			else if (fillStyle == FillStyle.WinXP) 
+			else if (fillStyle == FillStyle.WinXP || fillStyle == FillStyle.VerticalFading3) 
 			{
 				width -= 1;
 
@@ -1995,6 +1995,17 @@ namespace ObriRex.EntrySet
 			Color backColor, Color fadeColor, BorderStyle borderStyle, Color borderColor)
 		{
 			PaintRectangle(graphics, (int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height, shape, fillStyle, backColor, fadeColor, borderStyle, borderColor);
+		}
+
+		/// <summary>
+		/// The same, with the colours tinted by a theme's saturation and hue shift first.
+		/// </summary>
+		public static void PaintRectangle(Graphics graphics, int x, int y, int width, int height, Shape shape,
+			FillStyle fillStyle, Color backColor, Color fadeColor, BorderStyle borderStyle, Color borderColor,
+			double saturation, double hueShift)
+		{
+			PaintRectangle(graphics, x, y, width, height, shape, fillStyle, AlterColor(backColor, hueShift, saturation),
+				AlterColor(fadeColor, hueShift, saturation), borderStyle, AlterColor(borderColor, hueShift, saturation));
 		}
 
 		/// <summary>

@@ -31,6 +31,28 @@ namespace ObriRex.EntrySet.Common
 			return FromHsl(color.A, color.GetHue(), color.GetSaturation(), Math.Max(0.0, Math.Min(1.0, brightness)));
 		}
 
+		/// <summary>
+		/// A colour's hue (0-360), lightness and saturation (0-1).
+		/// </summary>
+		public struct HLS
+		{
+			public double H;
+			public double L;
+			public double S;
+		}
+
+		/// <summary>
+		/// The hue, lightness and saturation of a colour.
+		/// </summary>
+		public static HLS RGB_to_HLS(Color color)
+		{
+			HLS hls;
+			hls.H = color.GetHue();
+			hls.L = color.GetBrightness();
+			hls.S = color.GetSaturation();
+			return hls;
+		}
+
 		private static Color FromHsl(int alpha, double hue, double saturation, double lightness)
 		{
 			double q = lightness < 0.5 ? lightness * (1 + saturation) : lightness + saturation - lightness * saturation;

@@ -145,7 +145,15 @@ namespace ObriRex.EntrySet.Common
 			m_rgn=GetRegion();
 			// The native window takes the region handle; redraw is requested so the new shape
 			// shows at once.
-			Win32.SetWindowRgn(FormHandle,m_rgn.GetHrgn(StringDrawUtils.GetInstance().DummyGraphics), true);
+			try
+				{
+				Win32.SetWindowRgn(FormHandle,m_rgn.GetHrgn(StringDrawUtils.GetInstance().DummyGraphics), true);
+				}
+			catch(EntryPointNotFoundException)
+				{
+				// No SetWindowRgn (Mono): the container itself takes the shape.
+				Region=m_rgn.Clone();
+				}
 
 			}
 

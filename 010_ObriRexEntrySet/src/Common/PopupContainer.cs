@@ -194,8 +194,30 @@ namespace ObriRex.EntrySet.Common
 		protected override void OnPaint(PaintEventArgs e)
 			{
 			base.OnPaint (e);
-			// draw the black border
-			e.Graphics.DrawRectangle(Pens.Black,0,0,Width-1, Height-1);
+			// draw the border, black unless BorderColor is set
+			using(Pen pen=new Pen(m_borderColor))
+				e.Graphics.DrawRectangle(pen,0,0,Width-1, Height-1);
+			}
+
+		private Color m_borderColor=Color.Black;
+		private Control m_parentControl;
+
+		/// <summary>
+		/// Gets or sets the color of the border.
+		/// </summary>
+		public Color BorderColor
+			{
+			get{return m_borderColor;}
+			set{m_borderColor=value;Invalidate();}
+			}
+
+		/// <summary>
+		/// Gets or sets the control that drops this container down.
+		/// </summary>
+		public Control ParentControl
+			{
+			get{return m_parentControl;}
+			set{m_parentControl=value;}
 			}
 
 		/// <summary>
@@ -285,6 +307,8 @@ namespace ObriRex.EntrySet.Common
 			public void Create()
 				{
 				CreateParams cp=new CreateParams();
+				// Mono's X11 backend cannot create a window with a null caption.
+				cp.Caption=string.Empty;
 
 				// Drop shadow class style is only requested on Windows versions after 5.0; earlier
 				// versions get the same styles without it.

@@ -21,7 +21,7 @@ namespace ObriRex.EntrySet.Common
         #endregion
 
         #region License System
-        private static string m_LicenseParams = "<LicenseParameters><RSAKeyValue><Modulus>q3ufpJ12bvGYxhkg8EtTfdhieXduxoRJ3UDAbrbUIJDno5B5uXLTKijpsEtCQx/lceaY/RWRB1Vl6Os37iSdO8V7XDZLJBio2QFif+IXNivoldAypRg6ERDwqbaJqFt6l30AkWz6a/AmTeaCcc7Yf5S9Pk70xsM+Pnl2o3Fsix0=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue><DesignSignature>ghcHh2929R8syPDvvAGS5FbiHtxPAIzjpuamieHBffS5b2w54+XOxf6gvLnAU+1bZV3QaHoTPXoR5QR4eo7XQttExx91kdddIaIo1pPpc2Gv6JdWf5Hcy/xtF8KMT07I7vH8AuqRdJjfXTldly0/Vwrm/rxuCQuEjVCfBvvOfFc=</DesignSignature><RuntimeSignature>d0jLJtaULq93tu3JNtOWqsbXvYJRTNHmbMzaCDjZaNjdE5NiiOx20gK15AHlhhUPbEYfvPInIm3JRTuaj2mz9+ZUUieOzwOMRxhQuKXHFSZZgy+jn0W1N7XJxfkOYTj6jRMKbEQrPzJc4nRU3hGPxYBIu3102RYy9kiKD9Mr9gQ=</RuntimeSignature></LicenseParameters>";
+        internal static string m_LicenseParams = "<LicenseParameters><RSAKeyValue><Modulus>q3ufpJ12bvGYxhkg8EtTfdhieXduxoRJ3UDAbrbUIJDno5B5uXLTKijpsEtCQx/lceaY/RWRB1Vl6Os37iSdO8V7XDZLJBio2QFif+IXNivoldAypRg6ERDwqbaJqFt6l30AkWz6a/AmTeaCcc7Yf5S9Pk70xsM+Pnl2o3Fsix0=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue><DesignSignature>ghcHh2929R8syPDvvAGS5FbiHtxPAIzjpuamieHBffS5b2w54+XOxf6gvLnAU+1bZV3QaHoTPXoR5QR4eo7XQttExx91kdddIaIo1pPpc2Gv6JdWf5Hcy/xtF8KMT07I7vH8AuqRdJjfXTldly0/Vwrm/rxuCQuEjVCfBvvOfFc=</DesignSignature><RuntimeSignature>d0jLJtaULq93tu3JNtOWqsbXvYJRTNHmbMzaCDjZaNjdE5NiiOx20gK15AHlhhUPbEYfvPInIm3JRTuaj2mz9+ZUUieOzwOMRxhQuKXHFSZZgy+jn0W1N7XJxfkOYTj6jRMKbEQrPzJc4nRU3hGPxYBIu3102RYy9kiKD9Mr9gQ=</RuntimeSignature></LicenseParameters>";
 
         private static System.ComponentModel.License m_License;
         internal static void SetParameters()

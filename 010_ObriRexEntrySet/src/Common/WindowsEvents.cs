@@ -131,6 +131,8 @@ namespace ObriRex.EntrySet.Common
 				// WM_ACTIVATEAPP is sent straight to windows rather than posted, so the message
 				// filter never sees it. This hidden window exists to receive it.
 				CreateParams cp = new CreateParams(); 
+				// Mono's X11 backend cannot create a window with a null caption.
+				cp.Caption = string.Empty;
 
 				// Create the actual window 
 				this.CreateHandle(cp); 

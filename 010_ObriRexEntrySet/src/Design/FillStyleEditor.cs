@@ -96,19 +96,15 @@ namespace ObriRex.EntrySet.Design
 				case FillStyle.VerticalFading2:
 				case FillStyle.VerticalFading3:
 				case FillStyle.VistaFading:
-				case FillStyle.GradientVertical:
 					mode = LinearGradientMode.Vertical;
 					break;
 				case FillStyle.HorizontalFading:
-				case FillStyle.GradientHorizontal:
 					mode = LinearGradientMode.Horizontal;
 					break;
 				case FillStyle.DiagonalBackward:
-				case FillStyle.Diagonal1:
 					mode = LinearGradientMode.BackwardDiagonal;
 					break;
 				case FillStyle.DiagonalForward:
-				case FillStyle.Diagonal2:
 					mode = LinearGradientMode.ForwardDiagonal;
 					break;
 				default:

@@ -723,25 +723,25 @@ namespace ObriRex.EntrySet.Lists
 				Shadow == Shadow.Top ||
 				Shadow == Shadow.Full )
 			{
-				DrawUtils.DrawShadowTop( e.Graphics, x1, y1, w, Style.ListStyle.ShadowColor );
+				ObriRex.EntrySet.Common.DrawUtils.DrawShadowTop( e.Graphics, x1, y1, w, Style.ListStyle.ShadowColor );
 			}
 			if( Shadow == Shadow.TopLeft ||
 				Shadow == Shadow.Left ||
 				Shadow == Shadow.Full )
 			{
-				DrawUtils.DrawShadowLeft( e.Graphics, x1, y1, h, Style.ListStyle.ShadowColor );
+				ObriRex.EntrySet.Common.DrawUtils.DrawShadowLeft( e.Graphics, x1, y1, h, Style.ListStyle.ShadowColor );
 			}
 			if( Shadow == Shadow.Right ||
 				Shadow == Shadow.BottomRight ||
 				Shadow == Shadow.Full )
 			{
-				DrawUtils.DrawShadowRight( e.Graphics, w, y1, h, Style.ListStyle.ShadowColor );
+				ObriRex.EntrySet.Common.DrawUtils.DrawShadowRight( e.Graphics, w, y1, h, Style.ListStyle.ShadowColor );
 			}
 			if( Shadow == Shadow.Bottom ||
 				Shadow == Shadow.BottomRight ||
 				Shadow == Shadow.Full )
 			{
-				DrawUtils.DrawShadowBottom( e.Graphics, x1, h2, w, Style.ListStyle.ShadowColor );
+				ObriRex.EntrySet.Common.DrawUtils.DrawShadowBottom( e.Graphics, x1, h2, w, Style.ListStyle.ShadowColor );
 			}
 		}
 

@@ -734,7 +734,15 @@ namespace ObriRex.EntrySet.Lists
         /// </summary>
         [Obsolete]
         Office12,
-        System
+        System,
+        /// <summary>
+        /// The office-themed scroll bar: the name the lists use for Office12.
+        /// </summary>
+        Office = 0,
+        /// <summary>
+        /// The lists' default theme, the office-themed scroll bar.
+        /// </summary>
+        Default = 0
     }
 
     /// <summary>

@@ -564,19 +564,19 @@ namespace ObriRex.EntrySet.Lists
             }
 
             if( this.Shadow == Shadow.TopLeft || this.Shadow == Shadow.Top || this.Shadow == Shadow.Full ) {
-                DrawUtils.DrawShadowTop( e.Graphics, l, t, w, this.Style.ListStyle.ShadowColor );
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowTop( e.Graphics, l, t, w, this.Style.ListStyle.ShadowColor );
             }
 
             if( this.Shadow == Shadow.TopLeft || this.Shadow == Shadow.Left || this.Shadow == Shadow.Full ) {
-                DrawUtils.DrawShadowLeft( e.Graphics, l, t, h, this.Style.ListStyle.ShadowColor );
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowLeft( e.Graphics, l, t, h, this.Style.ListStyle.ShadowColor );
             }
 
             if( this.Shadow == Shadow.Right || this.Shadow == Shadow.BottomRight || this.Shadow == Shadow.Full ) {
-                DrawUtils.DrawShadowRight( e.Graphics, w, t, h, this.Style.ListStyle.ShadowColor );
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowRight( e.Graphics, w, t, h, this.Style.ListStyle.ShadowColor );
             }
 
             if( this.Shadow == Shadow.Bottom || this.Shadow == Shadow.BottomRight || this.Shadow == Shadow.Full ) {
-                DrawUtils.DrawShadowBottom( e.Graphics, l, realHeight, w, this.Style.ListStyle.ShadowColor );
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowBottom( e.Graphics, l, realHeight, w, this.Style.ListStyle.ShadowColor );
             }
         }
 

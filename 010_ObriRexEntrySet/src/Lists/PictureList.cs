@@ -628,25 +628,25 @@ namespace ObriRex.EntrySet.Lists
             #region top
             if(this.Shadow == EntrySet.Shadow.TopLeft || this.Shadow == EntrySet.Shadow.Top || this.Shadow == EntrySet.Shadow.Full)
             {
-                DrawUtils.DrawShadowTop(e.Graphics, left, top, width, Style.ListStyle.ShadowColor);
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowTop(e.Graphics, left, top, width, Style.ListStyle.ShadowColor);
             }
             #endregion
             #region left
             if(this.Shadow == EntrySet.Shadow.TopLeft || this.Shadow == EntrySet.Shadow.None || this.Shadow == EntrySet.Shadow.Full)
             {
-                DrawUtils.DrawShadowLeft(e.Graphics, left, top, height, Style.ListStyle.ShadowColor);
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowLeft(e.Graphics, left, top, height, Style.ListStyle.ShadowColor);
             }
             #endregion
             #region right
             if(this.Shadow == EntrySet.Shadow.Right || this.Shadow == EntrySet.Shadow.BottomRight || this.Shadow == EntrySet.Shadow.Full)
             {
-                DrawUtils.DrawShadowRight(e.Graphics, width, top, height, Style.ListStyle.ShadowColor);
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowRight(e.Graphics, width, top, height, Style.ListStyle.ShadowColor);
             }
             #endregion
             #region bottom
             if(this.Shadow == EntrySet.Shadow.Bottom || this.Shadow == EntrySet.Shadow.BottomRight || this.Shadow == EntrySet.Shadow.Full)
             {
-                DrawUtils.DrawShadowBottom(e.Graphics, left, shadowHeight, width, Style.ListStyle.ShadowColor);
+                ObriRex.EntrySet.Common.DrawUtils.DrawShadowBottom(e.Graphics, left, shadowHeight, width, Style.ListStyle.ShadowColor);
             }
             #endregion
         }
@@ -775,7 +775,7 @@ namespace ObriRex.EntrySet.Lists
                 return;
             }
             this.m_ShapeSet = true;
-            if(Style.BackgroundStyle.Shape == Shape.Classic)
+            if(Style.BackgroundStyle.Shape == Theme.Classic)
             {
                 Region region = new Region(new Rectangle(0, 0, this.Width, this.Height));
                 if(this.Region != null)
@@ -784,7 +784,7 @@ namespace ObriRex.EntrySet.Lists
                 }
                 this.Region = region;
             }
-            else if(Style.BackgroundStyle.Shape == Shape.Vista)
+            else if(Style.BackgroundStyle.Shape == Theme.Vista)
             {
                 System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
                 path.StartFigure();
@@ -821,7 +821,7 @@ namespace ObriRex.EntrySet.Lists
             int top = 0;
             int width = this.Width;
             int height = this.Height;
-            if(Style.BackgroundStyle.Shape == Shape.Classic)
+            if(Style.BackgroundStyle.Shape == Theme.Classic)
             {
                 if(this.m_Style.BackgroundStyle.BorderStyle == BorderStyle.Solid)
                 {
@@ -839,7 +839,7 @@ namespace ObriRex.EntrySet.Lists
                     pen = null;
                 }
             }
-            else if(Style.BackgroundStyle.Shape == Shape.Vista)
+            else if(Style.BackgroundStyle.Shape == Theme.Vista)
             {
                 System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
                 path.StartFigure();
@@ -1439,7 +1439,7 @@ namespace ObriRex.EntrySet.Lists
 
             if(m_Style.BackgroundStyle.FillStyle == FillStyle.VerticalFading3)
             {
-                if(this.Style.BackgroundStyle.Shape == Shape.Classic)
+                if(this.Style.BackgroundStyle.Shape == Theme.Classic)
                 {
                     AreaPainter.PaintRectangle(pevent.Graphics, new Rectangle(0, 0, this.Width, this.Height), Shape.Classic, FillStyle.VerticalFading3, this.Style.BackgroundStyle.BackColor, this.Style.BackgroundStyle.FadeColor, BorderStyle.None, Color.Transparent);
                 }

@@ -74,7 +74,7 @@ namespace ObriRex.EntrySet.Extenders.Design
 		
 		public void OnVisualAbout(object sender, EventArgs e)
 		{
-			AboutBox oAbout = new AboutBox();
+			ObriRex.EntrySet.Controls.Design.AboutForm oAbout = new ObriRex.EntrySet.Controls.Design.AboutForm();
 			oAbout.ShowDialog();
 		}
 

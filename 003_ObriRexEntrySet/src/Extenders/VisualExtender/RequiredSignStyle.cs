@@ -18,7 +18,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 	DesignTimeVisible(false), 
 	ToolboxItem(false)
 	]
-	public class RequiredSignStyle
+	public class RequiredSignStyle : IDisposable
 	{
 		public RequiredSignStyle()
 		{
@@ -45,6 +45,14 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		public override string ToString()
 		{
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// Drops the listeners; the style holds nothing else to release.
+		/// </summary>
+		public void Dispose()
+		{
+			InvalidateStyle=null;
 		}
 
 		/// <summary>

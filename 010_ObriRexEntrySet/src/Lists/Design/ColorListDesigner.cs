@@ -153,7 +153,7 @@ namespace ObriRex.EntrySet.Lists.Design
 
 			// The help button is created here but is only added to the list on the first mouse
 			// move, in WndProc.
-			m_HelpMeButtonCtrl = new HelpMeButtonCtrl("ColorList", items, (int) Entities.CommandIcons.Mode_Extended);
+			m_HelpMeButtonCtrl = new HelpMeButtonCtrl("ColorList", items, 170);
 			m_HelpMeButtonCtrl.Width = 14;
 			m_HelpMeButtonCtrl.Height = 14;
 			#endregion // HelpMe

@@ -259,7 +259,7 @@ namespace ObriRex.EntrySet.Lists.Design
 				
 				// Messages for the list's scroll bar bypass the designer, so it can be scrolled at
 				// design time.
-				Control oScrollBar = ((ListBox)Control).ScrollBar;
+				Control oScrollBar = (Control)((ListBox)Control).ScrollBar;
 
 				if (oScrollBar != null)
 				{

@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet.Lists.Design
     /// <summary>
     /// Applies color and view mode themes to a PictureList at design time.
     /// </summary>
-    class PictureListStyleManager : Common.Design.DesignerStyleManager
+    class PictureListStyleManager : DesignerStyleManager
     {  
           /// <summary>
           /// control must be a PictureList, or the cast throws InvalidCastException. A themeStyle

@@ -9,6 +9,8 @@ using ObriRex.EntrySet.Controls.Design;
 
 namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 {
+	using Theme = ObriRex.EntrySet.Extenders.VisualExtender.Theme;
+	using Shadow = ObriRex.EntrySet.Extenders.VisualExtender.Shadow;
 	/// <summary>
 	/// Component designer for the VisualExtender. It keeps the designer's context-menu verbs in
 	/// step with the current selection and wires the shared editor forms to the active extender.
@@ -89,7 +91,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 		internal  static VisualExtenderDesignerCaptionForm m_DesignerCaptionForm	= new VisualExtenderDesignerCaptionForm();
 		internal  static VisualExtenderDesignerBackgroundForm m_DesignerBackgroundForm= new VisualExtenderDesignerBackgroundForm();
 		internal  static VisualExtenderDesignerTitleForm m_DesignerTitleForm	= new VisualExtenderDesignerTitleForm();
-		internal  static VisualExtenderDesignerMiscForm m_DesignerMiscForm		= new VisualExtenderDesignerMiscForm();
+		internal  static VisualExtenderDesignerThemeForm m_DesignerMiscForm		= new VisualExtenderDesignerThemeForm();
 
 		/// <summary>
 		/// Per instance, so only the first Show from this designer positions the editor. Later

@@ -412,7 +412,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblDefault.Size = new System.Drawing.Size(99, 14);
             labelStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(167)))), ((int)(((byte)(79)))));
             labelStyle1.BorderColor = System.Drawing.Color.DarkBlue;
-            labelStyle1.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            labelStyle1.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             labelStyle1.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(251)))), ((int)(((byte)(125)))), ((int)(((byte)(0)))));
             labelStyle1.FillStyle = ObriRex.EntrySet.FillStyle.VerticalFading;
             labelStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -440,7 +440,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblDisabled.Size = new System.Drawing.Size(98, 14);
             labelStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(145)))), ((int)(((byte)(215)))));
             labelStyle2.BorderColor = System.Drawing.Color.DarkBlue;
-            labelStyle2.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            labelStyle2.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             labelStyle2.FadeColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(68)))), ((int)(((byte)(149)))));
             labelStyle2.FillStyle = ObriRex.EntrySet.FillStyle.VerticalFading;
             labelStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);

@@ -9,6 +9,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
     using System.Windows.Forms.Design;
     using System.Windows.Forms.ComponentModel;
     using ObriRex.EntrySet.Extenders.VisualExtender;
+    using Label = ObriRex.EntrySet.Extenders.Label;
 
     [DesignTimeVisible(false)]
     [ToolboxItem(false)]
@@ -501,7 +502,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblDefault.Size = new System.Drawing.Size(52, 18);
             _lblDefault_Style.BackColor = Color.FromArgb(102, 145, 215);
             _lblDefault_Style.BorderColor = Color.DarkBlue;
-            _lblDefault_Style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            _lblDefault_Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             _lblDefault_Style.FadeColor = Color.FromArgb(34, 68, 149);
             _lblDefault_Style.FillStyle = FillStyle.VerticalFading;
             _lblDefault_Style.Font = new Font("Microsoft Sans Serif", 8.25F);
@@ -530,7 +531,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblDisabled.Size = new System.Drawing.Size(52, 18);
             _lblDisabled_Style.BackColor = Color.FromArgb(102, 145, 215);
             _lblDisabled_Style.BorderColor = Color.DarkBlue;
-            _lblDisabled_Style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            _lblDisabled_Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             _lblDisabled_Style.FadeColor = Color.FromArgb(34, 68, 149);
             _lblDisabled_Style.FillStyle = FillStyle.VerticalFading;
             _lblDisabled_Style.Font = new Font("Microsoft Sans Serif", 8.25F);
@@ -559,7 +560,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblFocus.Size = new System.Drawing.Size(52, 18);
             _lblFocus_Style.BackColor = Color.FromArgb(102, 145, 215);
             _lblFocus_Style.BorderColor = Color.DarkBlue;
-            _lblFocus_Style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            _lblFocus_Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             _lblFocus_Style.FadeColor = Color.FromArgb(34, 68, 149);
             _lblFocus_Style.FillStyle = FillStyle.VerticalFading;
             _lblFocus_Style.Font = new Font("Microsoft Sans Serif", 8.25F);
@@ -588,7 +589,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             this.lblHover.Size = new System.Drawing.Size(52, 18);
             _lblHover_Style.BackColor = Color.FromArgb(102, 145, 215);
             _lblHover_Style.BorderColor = Color.DarkBlue;
-            _lblHover_Style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.None;
+            _lblHover_Style.BorderStyle = ObriRex.EntrySet.BorderStyle.None;
             _lblHover_Style.FadeColor = Color.FromArgb(34, 68, 149);
             _lblHover_Style.FillStyle = FillStyle.VerticalFading;
             _lblHover_Style.Font = new Font("Microsoft Sans Serif", 8.25F);

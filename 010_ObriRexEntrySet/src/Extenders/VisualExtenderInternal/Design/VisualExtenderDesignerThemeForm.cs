@@ -11,6 +11,8 @@ using ObriRex.EntrySet.Common;
 
 namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 {
+	using Theme = ObriRex.EntrySet.Extenders.VisualExtender.Theme;
+	using Shadow = ObriRex.EntrySet.Extenders.VisualExtender.Shadow;
 	/// <summary>
 	/// Floating design-time panel that edits the back, fore and selection colours and the
 	/// brightness, either for the extender's own theme or for the selected controls.
