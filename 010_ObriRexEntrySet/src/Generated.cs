@@ -397,6 +397,14 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		XP = 3,
 		Rectangle,
+		/// <summary>
+		/// Specifies a theme whose tab page headers stand grouped in one strip.
+		/// </summary>
+		Grouped,
+		/// <summary>
+		/// Specifies a theme with white card tab pages.
+		/// </summary>
+		WhiteCard,
 	}
 
 	/// <summary>

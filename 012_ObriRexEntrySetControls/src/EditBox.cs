@@ -45,6 +45,10 @@ namespace ObriRex.EntrySet.Controls
     private bool m_DesignDisabled = false;
     private SystemVScrollBar m_VScrollBar = new SystemVScrollBar();
     private SystemHScrollBar m_HScrollBar = new SystemHScrollBar();
+        private ScreenTip m_ScreenTip = new ScreenTip();
+        private ScreenTipCtrlImpl m_ToolTip = null;
+        private bool m_MouseHover = false;
+        Control m_Tooltip = new Control();
 
 		public EditBox()
 		{
@@ -2010,6 +2014,50 @@ namespace ObriRex.EntrySet.Controls
 	
 		#region Forward TextBox Events with Modification of Arguments
 
+        #region ScreenTip and AutoComplete
+
+        /// <summary>
+        /// Runs from the timing callback: shows the tip when the hover is still pending and the
+        /// tip is active, through Invoke so that the window is created on the UI thread.
+        /// </summary>
+        private void OnTooltipProc(TimingData sender, TimingEventArgs a)
+        {
+            if (!m_MouseHover) return;
+            m_MouseHover = false;
+            if (!m_ScreenTip.Active) return;
+
+            m_ToolTip = new ScreenTipCtrlImpl(m_ScreenTip, this);
+            this.Invoke(new MethodInvoker(delegate { m_ToolTip.ShowUp(false, 3000); }));
+        }
+
+        [Category("Appearance")]
+        [Description("Gets or sets the screen tip.")]
+        public ScreenTip ScreenTip
+        {
+            get { return m_ScreenTip; }
+            set { m_ScreenTip = value; }
+        }
+
+        [Category("Behavior")]
+        [Description("Gets or sets how automatic completion works for the text box.")]
+        [DefaultValue(AutoCompleteMode.None)]
+        public AutoCompleteMode AutoCompleteMode
+        {
+            get { return m_TextBox.AutoCompleteMode; }
+            set { m_TextBox.AutoCompleteMode = value; }
+        }
+
+        [Category("Behavior")]
+        [Description("Gets or sets the source of the strings used for automatic completion.")]
+        [DefaultValue(AutoCompleteSource.None)]
+        public AutoCompleteSource AutoCompleteSource
+        {
+            get { return m_TextBox.AutoCompleteSource; }
+            set { m_TextBox.AutoCompleteSource = value; }
+        }
+
+        #endregion
+
     #region Mouse Forwarding
     private void OnTextBoxMouseDown(object sender, MouseEventArgs e)
     {
@@ -2020,6 +2068,13 @@ namespace ObriRex.EntrySet.Controls
        // The base method is called directly so the control's own cursor handling applies to the
        // inner box.
        base.OnMouseEnter(EventArgs.Empty); //Must use event otherwise my custom cursor is not set
+            if (!m_ScreenTip.Active || m_MouseHover) return;
+            m_MouseHover = true;
+            TimingData data = TimingManager.Instance.Data[m_Tooltip];
+            lock (data)
+            {
+                data.InitTiming(new TimingEventHandler(OnTooltipProc), 1300, 1299);
+            }
     }
     private void OnTextBoxMouseHover(object sender, EventArgs e)
     {
@@ -2030,6 +2085,13 @@ namespace ObriRex.EntrySet.Controls
     }
     private void OnTextBoxMouseLeave(object sender, EventArgs e)
     {
+            m_MouseHover = false;
+            TimingData data = TimingManager.Instance.Data[m_Tooltip];
+            lock (data)
+            {
+                data.FinishTiming(2001);
+                if (m_ToolTip != null && m_ToolTip.ShownUp) m_ToolTip.HideUp();
+            }
     }
     private void OnTextBoxMouseMove(object sender, MouseEventArgs e)
     {

@@ -359,4 +359,544 @@ namespace ObriRex.EntrySet.Lists
 			return base.ConvertTo(context, culture, value, destinationType);
 		}
 	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridColumnHeaderStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridColumnHeaderStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridColumnHeaderStyle")
+			{
+				ConstructorInfo ci = typeof(LightGridColumnHeaderStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridFilterStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridFilterStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridFilterStyle")
+			{
+				ConstructorInfo ci = typeof(LightGridFilterStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridLocalizationTotalRow through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridLocalizationTotalRowConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridLocalizationTotalRow")
+			{
+				ConstructorInfo ci = typeof(LightGridLocalizationTotalRow).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridFlag through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridFlagConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridFlag")
+			{
+				ConstructorInfo ci = typeof(LightGridFlag).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridStatusRowStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridStatusRowStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridStatusRowStyle")
+			{
+				ConstructorInfo ci = typeof(LightGridStatusRowStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridInsertStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridInsertStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridInsertStyle")
+			{
+				ConstructorInfo ci = typeof(LightGridInsertStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListColumnHeaderStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListColumnHeaderStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListColumnHeaderStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListColumnHeaderStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a LightGridLocalizationFilterRow through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class LightGridLocalizationFilterRowConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridLocalizationFilterRow")
+			{
+				ConstructorInfo ci = typeof(LightGridLocalizationFilterRow).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListFilterStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListFilterStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListFilterStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListFilterStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListStatusRowStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListStatusRowStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListStatusRowStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListStatusRowStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a MultiListBackgroundStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class MultiListBackgroundStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.MultiListBackgroundStyle")
+			{
+				ConstructorInfo ci = typeof(MultiListBackgroundStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListInsertStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListInsertStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListInsertStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListInsertStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListThemeStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListThemeStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListThemeStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListThemeStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a MultiListItemStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class MultiListItemStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.MultiListItemStyle")
+			{
+				ConstructorInfo ci = typeof(MultiListItemStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListTotalRowStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListTotalRowStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListTotalRowStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListTotalRowStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListListNavigatorStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListListNavigatorStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListListNavigatorStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListListNavigatorStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListLocalizationFilterMenu through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListLocalizationFilterMenuConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListLocalizationFilterMenu")
+			{
+				ConstructorInfo ci = typeof(OutlookListLocalizationFilterMenu).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListLocalizationListNavigatorRow through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListLocalizationListNavigatorRowConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListLocalizationListNavigatorRow")
+			{
+				ConstructorInfo ci = typeof(OutlookListLocalizationListNavigatorRow).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListProgressBarStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListProgressBarStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListProgressBarStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListProgressBarStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
+	/// <summary>
+	/// Lets the designer write a OutlookListColumnStyle through its parameterless constructor; the
+	/// changed properties are then written one by one.
+	/// </summary>
+	internal sealed class OutlookListColumnStyleConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor))
+				return true;
+			return base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+											object value, Type destinationType)
+		{
+			if (destinationType == typeof(InstanceDescriptor) &&
+				value.GetType().FullName == "ObriRex.EntrySet.Lists.OutlookListColumnStyle")
+			{
+				ConstructorInfo ci = typeof(OutlookListColumnStyle).GetConstructor(System.Type.EmptyTypes);
+				return new InstanceDescriptor(ci, null, false);
+			}
+
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
 }
