@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+using global::JaldaVia;
+using ObriRex.ActionSet.Navigators;
+using ObriRex.ActionSet.Navigators.Items;
+using ObriRex.ActionSet.RibbonUI;
+using Xunit;
+using Titles = global::JaldaVia.UI.Base.Common;
+
+namespace Tests.JaldaVia
+{
+    /// <summary>
+    /// The Options and storage-account dialogs, opened from the main window.
+    /// </summary>
+    public class DialogTests
+    {
+        [Fact]
+        public void TheOptionsDialogOpensFromTheApplicationMenuAndItsNavigatorSwitchesPages()
+        {
+            using (Launch launch = LaunchTests.ShowLaunch())
+            {
+                Internals.ResetMyForm("OptionDialog");
+                Internals.Raise(Internals.Get<Ribbon>(launch, "RibbonForm"), "RibbonApplicationMenuOptionsButtonClick", EventArgs.Empty);
+
+                Form options = Internals.MyForm("OptionDialog");
+                Assert.Equal(Titles.TitleOptionDialog, options.Text);
+                SimpleNavigator navigator = Internals.Get<SimpleNavigator>(options, "SimpleNavigator1");
+                Panel page = Internals.Get<Panel>(options, "Panel1");
+                Assert.Equal("General", page.Controls[0].GetType().Name);
+                foreach (string name in new[] { "Connection", "Proxy", "Purging", "Advanced", "General" })
+                {
+                    foreach (NavigatorGroupBase item in navigator.Items)
+                        if (item.Text == name)
+                            navigator.SelectedItem = item;
+                    Assert.Equal(1, page.Controls.Count);
+                    Assert.Equal(name, page.Controls[0].GetType().Name);
+                }
+                // The pages not on show are not among the dialog's controls: dispose them too.
+                foreach (string field in new[] { "OptionsGeneral", "OptionsConnection", "OptionsProxy", "OptionsPurging", "OptionsAdvanced" })
+                    Internals.Get<Control>(options, field).Dispose();
+                Internals.ResetMyForm("OptionDialog");
+            }
+        }
+
+        /// <summary>
+        /// Opens a dialog through the program and tells whether it was shown: its Load gives its
+        /// ribbon the dialog's title.
+        /// </summary>
+        static void AssertOpens(string form, string title, Action open)
+        {
+            Internals.ResetMyForm(form);
+            open();
+            Assert.Equal(title, Internals.Get<RibbonForm>(Internals.MyForm(form), "RibbonFormCreate").Text);
+        }
+
+        [Fact]
+        public void TheStorageAccountDialogsOpenFromTheirButtonsAndLaunchersAndAddAndEditOpenTheS3Dialog()
+        {
+            using (Launch launch = LaunchTests.ShowLaunch())
+            {
+                foreach (string button in new[] { "RibbonButtonStorageAccount", "RibbonButtonStorageAccount2" })
+                    AssertOpens("CreateStorageAccount", Titles.TitleCreateStorageAccountDialog, () => Internals.Raise(Internals.Get<Control>(launch, button), "Click", EventArgs.Empty));
+                AssertOpens("CreateStorageAccount", Titles.TitleCreateStorageAccountDialog, () => Internals.Raise(Internals.Get<RibbonGroupPanel>(launch, "RibbonGroupPanelStorage"), "DialogLauncherClick", EventArgs.Empty));
+                AssertOpens("CreateAmazonS3", Titles.TitleCreateAmazonS3Dialog, () => Internals.Raise(Internals.Get<Control>(launch, "RibbonButtonAmazonS3"), "Click", EventArgs.Empty));
+                AssertOpens("CreateAmazonS3", Titles.TitleCreateAmazonS3Dialog, () => Internals.Raise(Internals.Get<RibbonGroupPanel>(launch, "RibbonGroupPanelAmazonS3"), "DialogLauncherClick", EventArgs.Empty));
+
+                Form accounts = Internals.MyForm("CreateStorageAccount");
+                foreach (string button in new[] { "Button1", "Button2" })
+                    AssertOpens("CreateAmazonS3", Titles.TitleCreateAmazonS3Dialog, () => Internals.Raise(Internals.Get<Control>(accounts, button), "Click", EventArgs.Empty));
+                Internals.ResetMyForm("CreateAmazonS3");
+                Internals.ResetMyForm("CreateStorageAccount");
+            }
+        }
+    }
+}
