@@ -283,6 +283,9 @@ namespace ObriRex.EntrySet.Common
 		protected internal class PNForm: NativeWindow
 			{
 			private PopupContainer m_inside;	// hosted control
+			// Mono lacks SetParent, ShowWindow, AnimateWindow and GetAncestor (and only stubs
+			// SetWindowPos): there a borderless form hosts the popup instead of this window.
+			private Form m_host;
 			private HidingMsgFilter m_msgFilter;// object which reports about activation of another window
 
 			private bool m_shown;				// value that indicates if the window is shown
@@ -368,6 +371,17 @@ namespace ObriRex.EntrySet.Common
 					// failure here is ignored and the control is still placed at 0,0.
 					Win32.SetParent(c.Handle, Handle);
 					}
+				catch(EntryPointNotFoundException)
+					{
+					m_host=new Form();
+					m_host.FormBorderStyle=FormBorderStyle.None;
+					m_host.ShowInTaskbar=false;
+					m_host.StartPosition=FormStartPosition.Manual;
+					m_host.TopMost=true;
+					// The container stays only in a parent whose Tag points back to it.
+					m_host.Tag=c;
+					m_host.Controls.Add(c);
+					}
 				catch{}
 				c.Top=0;
 				c.Left=0;
@@ -386,6 +400,8 @@ namespace ObriRex.EntrySet.Common
 					Handle,IntPtr.Zero,
 					rect.Left,rect.Top,rect.Width,rect.Height,
 					Win32.SWP_NOACTIVATE | Win32.SWP_NOZORDER);
+				if(m_host!=null)
+					m_host.Bounds=rect;
 				}
 
 			/// <summary>
@@ -396,6 +412,8 @@ namespace ObriRex.EntrySet.Common
 				{
 				Win32.SetWindowPos(Handle,IntPtr.Zero,0,0,sz.Width,sz.Height,
 					Win32.SWP_ASYNCWINDOWPOS | Win32.SWP_DEFERERASE | Win32.SWP_NOCOPYBITS | Win32.SWP_NOACTIVATE | Win32.SWP_NOMOVE | Win32.SWP_NOZORDER);
+				if(m_host!=null)
+					m_host.Size=sz;
 				}
 
 			/// <summary>
@@ -409,10 +427,17 @@ namespace ObriRex.EntrySet.Common
 					// Shown is set before the window appears and before handlers attach, so a
 					// click caught during the animation still sees the window as shown.
 					m_shown=true;
-					if(animate)
-						Win32.AnimateWindow(Handle,200, Win32.AnimateWindowFlags.AW_BLEND);
-					else
-						Win32.ShowWindow(Handle, Win32.WindowShowStyle.ShowNoActivate);
+					try
+						{
+						if(animate)
+							Win32.AnimateWindow(Handle,200, Win32.AnimateWindowFlags.AW_BLEND);
+						else
+							Win32.ShowWindow(Handle, Win32.WindowShowStyle.ShowNoActivate);
+						}
+					catch(EntryPointNotFoundException)
+						{
+						m_host.Show();
+						}
 					AttachHandlers();
 					// Cleared last so Hide, which returns early while this flag is set, works
 					// again after this show.
@@ -432,7 +457,14 @@ namespace ObriRex.EntrySet.Common
 					if(m_wasHidden)
 						return;
 					m_wasHidden=true;
-					Win32.ShowWindow(Handle, Win32.WindowShowStyle.Hide);
+					try
+						{
+						Win32.ShowWindow(Handle, Win32.WindowShowStyle.Hide);
+						}
+					catch(EntryPointNotFoundException)
+						{
+						m_host.Hide();
+						}
 					m_shown=false;
 					DetachHandlers();
 					}
@@ -521,8 +553,22 @@ namespace ObriRex.EntrySet.Common
 						case Win32.WM_RBUTTONDOWN:
 						case Win32.WM_NCLBUTTONDOWN:
 						case Win32.WM_NCRBUTTONDOWN:
-							IntPtr formInThread=Win32.GetAncestor(m.HWnd, Win32.GA_ROOT);
-							if(m_formToHide!=null && formInThread!=m_formToHide.Handle)
+							if(m_formToHide==null)
+								break;
+							IntPtr formInThread;
+							IntPtr popup=m_formToHide.Handle;
+							try
+								{
+								formInThread=Win32.GetAncestor(m.HWnd, Win32.GA_ROOT);
+								}
+							catch(EntryPointNotFoundException)
+								{
+								Control target=Control.FromChildHandle(m.HWnd);
+								Control root=target==null ? null : target.TopLevelControl;
+								formInThread=root==null ? IntPtr.Zero : root.Handle;
+								popup=m_formToHide.m_host.Handle;
+								}
+							if(formInThread!=popup)
 								m_formToHide.Hide();
 							break;
 						}

@@ -1,0 +1,112 @@
+using System.Data;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using ObriRex.EntrySet.Lists;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.EntrySet
+{
+    public class MultiListTests
+    {
+        [Fact]
+        public void BoundToADataTableShowsItsRowsAndReportsTheSelection()
+        {
+            LicenceDialogs.CloseWhenShown();
+            DataTable table = new DataTable("Tasks");
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Due", typeof(decimal));
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("Done", typeof(int));
+            table.Columns.Add("Mark", typeof(int));
+            table.Rows.Add("Write", 1.5m, 10, 1, 3);
+            table.Rows.Add("Test", 2m, 20, 0, 0);
+
+            using (MultiList list = new MultiList())
+            {
+                list.DataSource = table;
+                list.DisplayMemberText = "Name";
+                list.DisplayMemberDescription = "Due";
+                list.FormatDescription = "{0:0.00} days";
+                list.ValueMember = "Id";
+                list.CheckMember = "Done";
+                list.FlagMember = "Mark";
+                list.DataBind();
+
+                Assert.Equal(2, list.Items.Count);
+                Assert.Equal("Write", list.Items[0].Text);
+                Assert.Equal("1.50 days", list.Items[0].Description);
+                Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
+                Assert.True(list.Items[0].Flag.Visible);
+                Assert.Equal(FlagShape.Diamond, list.Items[0].Flag.Shape);
+                Assert.Equal(new[] { list.Items[0] }, list.CheckedItems);
+
+                MultiListItem reported = null;
+                list.SelectedIndexChanged += delegate(object s, MultiList.SelectedIndexEventArgs e) { reported = e.Item; };
+                list.SelectedValue = 20;
+                Assert.Same(list.Items[1], reported);
+                Assert.Equal(1, list.SelectedIndex);
+                Assert.Equal(20, list.SelectedValue);
+                Assert.Equal("Test", list.DropDownSelectionText);
+            }
+        }
+
+        [Fact]
+        public void DropDownPicksAnItemFromItsList()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                MultiListDropDown dropDown = new MultiListDropDown();
+                foreach (string text in new string[] { "North", "South", "East" })
+                    dropDown.Items.Add(new MultiListItem(text, ""));
+                form.Controls.Add(dropDown);
+                form.Show();
+                int changes = 0;
+                dropDown.SelectionChanged += delegate { changes++; };
+
+                // The arrow button opens the list on mouse press.
+                Control button = dropDown.Controls[0];
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                Assert.True(dropDown.PopUpContainer.Visible);
+                Assert.Same(dropDown.MultiList, dropDown.PopUpContainer.Controls[0]);
+
+                dropDown.MultiList.SelectedIndex = 1;
+                Assert.Equal("South", dropDown.Text);
+                Assert.Same(dropDown.Items[1], dropDown.SelectedItem);
+                Assert.Equal(1, changes);
+                Assert.False(dropDown.PopUpContainer.Visible);
+            }
+        }
+
+        [Fact]
+        public void SortingKeepsTheItemsAndRemovingTheSelectedOneClearsTheSelection()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (MultiList list = new MultiList())
+            {
+                Bitmap image = new Bitmap(4, 4);
+                MultiListItem beta = list.Items.Add(new MultiListItem("Beta", "", image, CheckState.Unchecked, null));
+                MultiListItem alpha = list.Items.Add(new MultiListItem("Alpha"));
+                list.Sorted = true;
+                list.Sort();
+                Assert.Same(alpha, list.Items[0]);
+                Assert.Same(beta, list.Items[1]);
+                // Sorting moves items; it does not close them as a removal does.
+                Assert.Same(image, beta.Image);
+                Assert.NotNull(beta.Style);
+                Assert.Same(list, beta.Parent);
+
+                list.SelectedItem = beta;
+                list.ItemDeleting += delegate(object s, MultiList.ItemDeletingCancelEventArgs e) { e.Cancel = e.DeletingItem == alpha; };
+                list.Items.Remove(alpha);
+                Assert.Equal(2, list.Items.Count);
+                list.Items.Remove(beta);
+                Assert.Null(list.SelectedItem);
+                Assert.Equal(-1, list.SelectedIndex);
+            }
+        }
+    }
+}
