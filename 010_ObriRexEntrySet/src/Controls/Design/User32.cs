@@ -41,6 +41,10 @@ namespace ObriRex.EntrySet.Controls.Design
 		[DllImport("user32.dll", CharSet = CharSet.Auto)]
 		internal static extern bool PeekMessage(ref MSG msg, IntPtr hWnd, uint wFilterMin, uint wFilterMax, uint wFlag);
 		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		internal static extern bool GetMessage(ref MSG msg, int hWnd, uint wFilterMin, uint wFilterMax);
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		internal static extern bool PeekMessage(ref MSG msg, int hWnd, uint wFilterMin, uint wFilterMax, uint wFlag);
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
 		internal static extern bool TranslateMessage(ref MSG msg);
 		[DllImport("user32.dll", CharSet = CharSet.Auto)]
 		internal static extern IntPtr DispatchMessage(ref MSG msg);
@@ -153,6 +157,33 @@ namespace ObriRex.EntrySet.Controls.Design
 	{
 		SW_HIDE = 0,
 		SW_SHOWNOACTIVATE = 4,
+		Hide = 0,
+		ShowNoActivate = 4,
+	}
+
+	/// <summary>
+	/// The window messages the tree view's selector window reads.
+	/// </summary>
+	internal enum WindowsMessage
+	{
+		WM_ACTIVATEAPP = 0x001C,
+		WM_NCLBUTTONDOWN = 0x00A1,
+		WM_NCLBUTTONUP = 0x00A2,
+		WM_NCRBUTTONDOWN = 0x00A4,
+		WM_NCRBUTTONUP = 0x00A5,
+		WM_NCMBUTTONDOWN = 0x00A7,
+		WM_NCMBUTTONUP = 0x00A8,
+		WM_NCXBUTTONDOWN = 0x00AB,
+		WM_NCXBUTTONUP = 0x00AC,
+		WM_MOUSEMOVE = 0x0200,
+		WM_LBUTTONUP = 0x0202,
+	}
+
+	[Flags]
+	internal enum WindowStylesEx
+	{
+		WS_EX_TOPMOST = 0x00000008,
+		WS_EX_TOOLWINDOW = 0x00000080,
 	}
 
 	internal enum GdiCommands

@@ -26,6 +26,10 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
 
         Image                       m_SelectorImage;
 
+        // Mono lacks ShowWindow and the message calls of Show's loop: there a borderless form
+        // shows the image instead of this window, and a click on it or its deactivation hides it.
+        Form                        m_Host;
+
         /// <summary>
         /// Returns null when the named resource is not embedded in the assembly.
         /// </summary>
@@ -146,10 +150,29 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
             m_oCurrentSize = size;
             m_oCurrentPoint = point;
             // Shown without activation so the window that has focus keeps it.
-            User32.ShowWindow(Handle, (int)ShowWindowCommands.ShowNoActivate);
+            try {
+                User32.ShowWindow(Handle, (int)ShowWindowCommands.ShowNoActivate);
+            } catch (EntryPointNotFoundException) {
+                if (m_Host == null) {
+                    m_Host = new Form();
+                    m_Host.FormBorderStyle = FormBorderStyle.None;
+                    m_Host.ShowInTaskbar = false;
+                    m_Host.StartPosition = FormStartPosition.Manual;
+                    m_Host.TopMost = true;
+                    m_Host.MouseUp += delegate { Hide(); };
+                    m_Host.Deactivate += delegate { Hide(); };
+                }
+                m_Host.BackgroundImage = m_SelectorImage;
+                m_Host.Bounds = new Rectangle(point, size);
+                m_Host.Show();
+            }
             UpdateLayeredWindow();
             MSG msg = new MSG();
             m_exitLoop = false;
+            while (m_Host != null && !m_exitLoop) {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             // This loop blocks Show until Hide sets m_exitLoop, from the button-up below or from
             // WndProc.
             while (!m_exitLoop) {
@@ -202,7 +225,12 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
         public void Hide()  {
             m_exitLoop = true;
             Visible = false;
-            User32.ShowWindow(Handle, (int)ShowWindowCommands.Hide);
+            try {
+                User32.ShowWindow(Handle, (int)ShowWindowCommands.Hide);
+            } catch (EntryPointNotFoundException) {
+                if (m_Host != null)
+                    m_Host.Hide();
+            }
         }
 
         protected override void WndProc(ref Message m) {
