@@ -16,19 +16,19 @@ namespace Tests.EntrySet
             LicenceDialogs.CloseWhenShown();
             DataTable table = new DataTable("Tasks");
             table.Columns.Add("Name", typeof(string));
-            table.Columns.Add("Due", typeof(decimal));
+            table.Columns.Add("Due", typeof(int));
             table.Columns.Add("Id", typeof(int));
             table.Columns.Add("Done", typeof(int));
             table.Columns.Add("Mark", typeof(int));
-            table.Rows.Add("Write", 1.5m, 10, 1, 3);
-            table.Rows.Add("Test", 2m, 20, 0, 0);
+            table.Rows.Add("Write", 7, 10, 1, 3);
+            table.Rows.Add("Test", 12, 20, 0, 0);
 
             using (MultiList list = new MultiList())
             {
                 list.DataSource = table;
                 list.DisplayMemberText = "Name";
                 list.DisplayMemberDescription = "Due";
-                list.FormatDescription = "{0:0.00} days";
+                list.FormatDescription = "in {0:00} days";
                 list.ValueMember = "Id";
                 list.CheckMember = "Done";
                 list.FlagMember = "Mark";
@@ -36,7 +36,7 @@ namespace Tests.EntrySet
 
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal("Write", list.Items[0].Text);
-                Assert.Equal("1.50 days", list.Items[0].Description);
+                Assert.Equal("in 07 days", list.Items[0].Description);
                 Assert.Equal(CheckState.Checked, list.Items[0].CheckState);
                 Assert.True(list.Items[0].Flag.Visible);
                 Assert.Equal(FlagShape.Diamond, list.Items[0].Flag.Shape);
