@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.Design;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Common.CalcEngine;
@@ -13,6 +14,7 @@ using Label = ObriRex.EntrySet.Controls.Label;
 using ListBox = ObriRex.EntrySet.Lists.ListBox;
 using TabPage = System.Windows.Forms.TabPage;
 using GroupBox = ObriRex.EntrySet.Controls.GroupBox;
+using TreeView = ObriRex.EntrySet.Lists.TreeView;
 
 namespace ObriRex.EntrySet.Example
 {
@@ -147,6 +149,34 @@ namespace ObriRex.EntrySet.Example
             richList.Items.Add(new RichListBoxItem("<b>Rich</b> item"));
             richList.Items.Add(new RichListBoxItem("Plain item"));
             panel.Controls.Add(richList);
+
+            DataTable tasks = new DataTable();
+            tasks.Columns.Add("Name");
+            tasks.Columns.Add("Note");
+            tasks.Columns.Add("Done", typeof(int));
+            tasks.Rows.Add("Write the report", "Due on Friday", 1);
+            tasks.Rows.Add("Call the bank", "About the loan", 0);
+            MultiList multi = new MultiList();
+            multi.Size = new Size(200, 160);
+            multi.DataSource = tasks;
+            multi.DisplayMemberText = "Name";
+            multi.DisplayMemberDescription = "Note";
+            multi.CheckMember = "Done";
+            multi.DataBind();
+            panel.Controls.Add(multi);
+
+            MultiListDropDown multiDropDown = new MultiListDropDown();
+            multiDropDown.Size = new Size(160, 22);
+            foreach (string text in new string[] { "Low", "Normal", "High" })
+                multiDropDown.Items.Add(new MultiListItem(text, ""));
+            panel.Controls.Add(multiDropDown);
+
+            TreeView tree = new TreeView();
+            tree.Size = new Size(200, 160);
+            Node documents = tree.Nodes.Add(new Node("Documents"));
+            documents.Nodes.Add(new Node("Reports"));
+            documents.Expanded = true;
+            panel.Controls.Add(tree);
 
             return panel;
         }
