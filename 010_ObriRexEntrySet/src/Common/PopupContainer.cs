@@ -27,6 +27,11 @@ namespace ObriRex.EntrySet.Common
 		public event EventHandler Hidden;
 
 		/// <summary>
+		/// Reports that the size of the container has changed, after the minimum size is applied.
+		/// </summary>
+		public event EventHandler OnPopupResizing;
+
+		/// <summary>
 		/// Gents the HWND of the created window.
 		/// </summary>
 		public IntPtr FormHandle{get{return ShowUpForm.Handle;}}
@@ -127,6 +132,15 @@ namespace ObriRex.EntrySet.Common
 			}
 
 		/// <summary>
+		/// Gives the window a new size, keeping its place.
+		/// </summary>
+		/// <param name="size">New size of the window.</param>
+		public void SetPosition(Size size)
+			{
+			Size=size;
+			}
+
+		/// <summary>
 		/// Hides the control using Win API.
 		/// </summary>
 		public virtual void Hide()
@@ -179,6 +193,8 @@ namespace ObriRex.EntrySet.Common
 				Height=MinHeight;
 
 			base.OnResize (e);
+			if(OnPopupResizing!=null)
+				OnPopupResizing(this, EventArgs.Empty);
 			// While hidden the native window is resized on the next ShowUp, so only a shown window
 			// is resized here.
 			if(!ShowUpForm.Shown)
@@ -409,10 +425,15 @@ namespace ObriRex.EntrySet.Common
 					// Shown is set before the window appears and before handlers attach, so a
 					// click caught during the animation still sees the window as shown.
 					m_shown=true;
-					if(animate)
-						Win32.AnimateWindow(Handle,200, Win32.AnimateWindowFlags.AW_BLEND);
-					else
-						Win32.ShowWindow(Handle, Win32.WindowShowStyle.ShowNoActivate);
+					try
+						{
+						if(animate)
+							Win32.AnimateWindow(Handle,200, Win32.AnimateWindowFlags.AW_BLEND);
+						else
+							Win32.ShowWindow(Handle, Win32.WindowShowStyle.ShowNoActivate);
+						}
+					// Mono's user32 has neither call: the popup works but is not shown there.
+					catch(EntryPointNotFoundException){}
 					AttachHandlers();
 					// Cleared last so Hide, which returns early while this flag is set, works
 					// again after this show.
@@ -432,7 +453,11 @@ namespace ObriRex.EntrySet.Common
 					if(m_wasHidden)
 						return;
 					m_wasHidden=true;
-					Win32.ShowWindow(Handle, Win32.WindowShowStyle.Hide);
+					try
+						{
+						Win32.ShowWindow(Handle, Win32.WindowShowStyle.Hide);
+						}
+					catch(EntryPointNotFoundException){}
 					m_shown=false;
 					DetachHandlers();
 					}

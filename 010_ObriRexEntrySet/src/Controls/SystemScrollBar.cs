@@ -81,6 +81,15 @@ namespace ObriRex.EntrySet.Controls
 			set { m_ScrollBar.LargeChange = value; }
 		}
 
+		/// <summary>
+		/// The highest value the user can scroll to: Maximum - LargeChange + 1.
+		/// </summary>
+		[Browsable(false)]
+		public int RealMaximum
+		{
+			get { return Math.Max(Minimum, Maximum - LargeChange + 1); }
+		}
+
 		protected virtual void OnScroll(ScrollEventArgs e)
 		{
 			if (Scroll != null)

@@ -184,6 +184,14 @@ namespace ObriRex.EntrySet.Lists
 			get { return Math.Max(m_Minimum, m_Maximum - m_LargeChange); }
 		}
 
+		/// <summary>
+		/// The highest value the thumb reaches, as the lists read it while they scroll.
+		/// </summary>
+		public int RealMaximum
+		{
+			get { return MaxValue; }
+		}
+
 		private int ThumbPos
 		{
 			get

@@ -590,7 +590,11 @@ namespace ObriRex.EntrySet.Lists
     {
         Header,
         Client,
-        Nonclient
+        Nonclient,
+        /// <summary>
+        /// No region is tracked, as while a column header is dragged.
+        /// </summary>
+        None
     }
 
     public enum OutlookListSelectionMode
@@ -598,7 +602,12 @@ namespace ObriRex.EntrySet.Lists
         None,
         One,
         MultiSimple,
-        MultiExtended
+        MultiExtended,
+        /// <summary>
+        /// One row at a time, as One; a row's selection also drops its item from the selected
+        /// items first.
+        /// </summary>
+        OnePerGroup
     }
 
     public enum OutlookListShadowMode

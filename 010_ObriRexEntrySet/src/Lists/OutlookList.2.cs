@@ -236,7 +236,7 @@ namespace ObriRex.EntrySet.Lists
                     }
                 }
 
-                if (m_Style.ListStyle.LineVerticalStyle != OutlookListLineStyle.None)
+                if (m_Style.ListStyle.LineVerticalStyle != OutlookListGridLineStyle.None)
                 {
                     // Only the Office and Flat themes draw this separator line at the row header
                     // edge. The other themes rely on their own header borders.
@@ -267,7 +267,7 @@ namespace ObriRex.EntrySet.Lists
                 return;
             }
 
-            if (m_Style.ListStyle.LineHorizontalStyle == OutlookListLineStyle.None)
+            if (m_Style.ListStyle.LineHorizontalStyle == OutlookListGridLineStyle.None)
             {
                 return;
             }
@@ -326,8 +326,8 @@ namespace ObriRex.EntrySet.Lists
                 {
                     Rectangle rectSorting;
 
-                    // A LastSortState of None selects the A-Z image. Any other state selects Z-A.
-                    if (outlookListColumn.LastSortState == SortOrder.None)
+                    // An ascending LastSortState selects the A-Z image. Descending selects Z-A.
+                    if (outlookListColumn.LastSortState == SortDirection.Ascending)
                     {
                         // The plain sort icon is 11 by 10 and sits ROWHEADERWIDTH from the right
                         // edge, vertically centred.
@@ -378,7 +378,7 @@ namespace ObriRex.EntrySet.Lists
                 {
                     if (m_DataNavigatorFilter == true)
                     {
-                        if (outlookListColumn.LastSortState == SortOrder.None)
+                        if (outlookListColumn.LastSortState == SortDirection.Ascending)
                         {
                             Rectangle rectSortingFiltered = new Rectangle(rectColumn.Right - 18 + xPos, rectColumn.Top + rectColumn.Height / 2 - 5 + yPos, 15, 11);
 
@@ -563,7 +563,7 @@ namespace ObriRex.EntrySet.Lists
 
                     // XP theme part 1. The state id is 1 for normal, 2 for hot and 3 for pressed.
                     // A state outside these three draws no background.
-                    if (outlookListColumn.State == OutlookListColumnState.Normal)
+                    if (outlookListColumn.State == OutlookListColumnState.None)
                     {
                         OutlookListSystemTheme.DrawThemeBackground(
                     m_ThemeHeaderHandle,
@@ -633,7 +633,7 @@ namespace ObriRex.EntrySet.Lists
 
             // These are the left and right separators of the cell, for the Office and Flat themes
             // only.
-            if (m_Style.ListStyle.LineVerticalStyle != OutlookListLineStyle.None)
+            if (m_Style.ListStyle.LineVerticalStyle != OutlookListGridLineStyle.None)
             {
                 if (ThemeStyle.Theme == OutlookListTheme.OfficeBlack || ThemeStyle.Theme == OutlookListTheme.OfficeBlue || ThemeStyle.Theme == OutlookListTheme.Flat)
                 {
@@ -641,7 +641,7 @@ namespace ObriRex.EntrySet.Lists
 
                     graphicsColumn.DrawLine(columnHeaderLine, rectColumn.Left - 1, rectColumn.Top - 1, rectColumn.Left - 1, rectColumn.Bottom - 1);
 
-                    if (m_Style.ListStyle.LineVerticalStyle != OutlookListLineStyle.None)
+                    if (m_Style.ListStyle.LineVerticalStyle != OutlookListGridLineStyle.None)
                     {
                         graphicsColumn.DrawLine(columnHeaderLine, rectColumn.X + rectColumn.Width - 1, rectColumn.Y - 1, rectColumn.X + rectColumn.Width - 1, rectColumn.Bottom - 1);
                     }
@@ -870,7 +870,7 @@ namespace ObriRex.EntrySet.Lists
 
                     Pen selectionPen = new Pen(m_Style.ListStyle.SelectionBorderColor);
 
-                    if (m_Style.ListStyle.LineVerticalStyle != OutlookListLineStyle.None)
+                    if (m_Style.ListStyle.LineVerticalStyle != OutlookListGridLineStyle.None)
                     {
                         // The vertical sides of the selection are drawn only when vertical grid
                         // lines are on, and the horizontal sides only when horizontal lines are
@@ -879,7 +879,7 @@ namespace ObriRex.EntrySet.Lists
                         graphicsRows.DrawLine(selectionPen, OutlookListRow.RectRow.X + RowHeaderWidth, OutlookListRow.RectRow.Y, OutlookListRow.RectRow.X + RowHeaderWidth, OutlookListRow.RectRow.Bottom);
                     }
 
-                    if (m_Style.ListStyle.LineHorizontalStyle != OutlookListLineStyle.None)
+                    if (m_Style.ListStyle.LineHorizontalStyle != OutlookListGridLineStyle.None)
                     {
                         graphicsRows.DrawLine(selectionPen, this.RowHeaderWidth + OutlookListRow.RectRow.X - 1, OutlookListRow.RectRow.Y, OutlookListRow.RectRow.X - 1 + RowHeaderWidth + OutlookListRow.RectRow.Width, OutlookListRow.RectRow.Y);
                         graphicsRows.DrawLine(selectionPen, this.RowHeaderWidth + OutlookListRow.RectRow.X - 1, OutlookListRow.RectRow.Bottom, OutlookListRow.RectRow.X - 1 + RowHeaderWidth + OutlookListRow.RectRow.Width, OutlookListRow.RectRow.Bottom);

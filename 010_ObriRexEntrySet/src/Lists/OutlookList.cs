@@ -611,7 +611,7 @@ namespace ObriRex.EntrySet.Lists
 				// marshalling helper.
 				Point pt = this.PointToClientEx(loc);
 				int maximum = 0;
-				if (ThemeStyle.ScrollbarTheme == ThemeTemplateMode.ResponderOffice)
+				if (ThemeStyle.ScrollbarTheme == ScrollbarTheme.Office)
 				{
 					maximum = ((OfficeHScrollBar)m_ScrollBarH).RealMaximum;
 				}

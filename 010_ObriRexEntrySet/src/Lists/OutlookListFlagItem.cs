@@ -16,7 +16,7 @@ namespace ObriRex.EntrySet.Lists
 	[DesignTimeVisible(false)]
 	[TypeConverter(typeof(OutlookListFlagItemConverter))]
 	[ToolboxItem(false)]
-	public class OutlookListFlagItem
+	public partial class OutlookListFlagItem
 	{
 
 		#region Properites
@@ -76,28 +76,6 @@ namespace ObriRex.EntrySet.Lists
 		void ResetDividerStyle()
 		{
 			m_DividerStyle = DividerStyle.Solid;
-		}
-		/// <summary>
-		/// The same MultiListItem is created on first read and reused, and every read copies in the
-		/// current settings, so changes made to this entry show on the next read. Description is
-		/// always cleared.
-		/// </summary>
-		internal MultiListItem Item
-		{
-			get
-			{
-				if (m_Item == null)
-					m_Item = new MultiListItem();
-				m_Item.Flag.Visible = m_FlagVisible;
-				m_Item.Flag.Color = m_FlagColor;
-				m_Item.Flag.Shape = m_FlagStyle;
-				m_Item.Text = m_Text;
-				m_Item.Description = "";
-				m_Item.ShowDivider = m_DividerVisible;
-				m_Item.DividerColor = m_DividerColor;
-				m_Item.DividerStyle = m_DividerStyle;
-				return m_Item;
-			}
 		}
 		[Description("Gets or sets the color of the flag.")]
 		[Editor(typeof(ObriRex.EntrySet.Design.ColorUIEditor), typeof(UITypeEditor))]
@@ -209,7 +187,6 @@ namespace ObriRex.EntrySet.Lists
 		#region Private Variables
 		private FlagShape m_FlagStyle;
 		private bool m_DividerVisible;
-		private MultiListItem m_Item;
 		private string m_Text = "Flag";
 		private Color m_FlagColor = Color.Red;
 		private bool m_FlagVisible = true;

@@ -222,13 +222,16 @@ namespace ObriRex.EntrySet.Lists
                 }
                 if (ee.Cancel == false)
                 {
+                    // The row is taken before List.Remove, whose OnRemove closes the item and so
+                    // clears its Row.
+                    OutlookListRow row = value.Row;
                     // List.Remove on an item not in the list does nothing, but the steps below
                     // still run for it.
                     List.Remove(value);
                     value.ChangedEvent -= new OutlookList.ChangeEventHandler(this.Item_Changed);
                     if (Parent != null)
                     {
-                        Parent.Rows.Remove(value.Row);
+                        Parent.Rows.Remove(row);
                         // The filter row is looked up by RowGuid, which needs a primary key on
                         // that column; a missing row is skipped.
                         DataRow dr = Parent.FilterDataTable.Rows.Find(value.RowGuid);
@@ -239,9 +242,9 @@ namespace ObriRex.EntrySet.Lists
                         if (Parent.SelectedItemsArrayList.Contains(value))
                             Parent.SelectedItemsArrayList_Remove(value);
 
-                        if (Parent.SelectedRow == value.Row)
+                        if (Parent.SelectedRow == row)
                             Parent.SelectedRow = null;
-                        if (Parent.FocusedRow == value.Row)
+                        if (Parent.FocusedRow == row)
                             Parent.FocusedRow = null;
                         // The filter is run again so the visible rows reflect the removal.
                         Parent.FilterProcessing();

@@ -72,24 +72,38 @@ namespace ObriRex.EntrySet.Lists
             m_ColumnPoints = new ArrayList();
             m_ColumnPointsWidth = new ArrayList();
 
-            // PaperSize is always given in portrait, so landscape swaps width and height.
-            if (!m_PrintDocument.DefaultPageSettings.Landscape)
+            try
             {
-                m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
-                m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
-            }
-            else
-            {
-                m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
-                m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
-            }
+                // PaperSize is always given in portrait, so landscape swaps width and height.
+                if (!m_PrintDocument.DefaultPageSettings.Landscape)
+                {
+                    m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
+                    m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
+                }
+                else
+                {
+                    m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
+                    m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
+                }
 
-            m_LeftMargin = m_PrintDocument.DefaultPageSettings.Margins.Left;
-            m_TopMargin = m_PrintDocument.DefaultPageSettings.Margins.Top;
-            m_RightMargin = m_PrintDocument.DefaultPageSettings.Margins.Right;
-            m_BottomMargin = m_PrintDocument.DefaultPageSettings.Margins.Bottom;
+                m_LeftMargin = m_PrintDocument.DefaultPageSettings.Margins.Left;
+                m_TopMargin = m_PrintDocument.DefaultPageSettings.Margins.Top;
+                m_RightMargin = m_PrintDocument.DefaultPageSettings.Margins.Right;
+                m_BottomMargin = m_PrintDocument.DefaultPageSettings.Margins.Bottom;
+            }
+            catch (InvalidPrinterException)
+            {
+                // Mono without CUPS printers has no page settings: a letter page (hundredths of an
+                // inch) with the default one-inch margins stands in.
+                m_PageWidth = 850;
+                m_PageHeight = 1100;
+                m_LeftMargin = m_TopMargin = m_RightMargin = m_BottomMargin = 100;
+            }
 
             m_CurrentRow = 0;
+
+            // A document handed in prints the list whenever its owner prints it.
+            m_PrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
         }
 
         /// <summary>
@@ -419,7 +433,7 @@ namespace ObriRex.EntrySet.Lists
                         float width = (float)m_ColumnsWidth[i];
 
                         RectangleF textArea = new RectangleF(startX, m_CurrentY, width, (float)m_RowsHeight[m_CurrentRow]);
-                        Cell cell = m_OutlookList.Rows[m_CurrentRow].Cells[i];
+                        OutlookListCell cell = m_OutlookList.Rows[m_CurrentRow].Cells[i];
 
                         //Draw the row text
                         g.DrawString(m_OutlookList.Rows[m_CurrentRow].Cells[i].Text, f, foreBrush, textArea, stringFormat);

@@ -259,7 +259,7 @@ namespace ObriRex.EntrySet.Lists {
 
 				OutlookListMenuItem rItem = m_MenuItemCollection[i];
 				if (rItem == m_HotTrackItem) {
-					AreaPainter.PaintRectangle(g, XCount + 1, YCount, this.Width - 2, 20, Shape.Vista, FillStyle.VistaFading, Color.FromArgb(255, 215, 112), Color.White, BorderStyle.Solid, Color.FromArgb(219, 206, 153));
+					AreaPainter.PaintRectangle(g, XCount + 1, YCount, this.Width - 2, 20, Shape.Vista, FillStyle.VistaFading, Color.FromArgb(255, 215, 112), Color.White, ObriRex.EntrySet.BorderStyle.Solid, Color.FromArgb(219, 206, 153));
 				}
 
 				if (rItem.Image != null) {

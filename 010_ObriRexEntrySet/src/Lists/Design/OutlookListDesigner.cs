@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Collections;
 using ObriRex.EntrySet.Design;
-using ContextMenus = ObriRex.EntrySet.Common.ContextMenus;
+
 using System.Collections.Generic;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Controls.Design;
@@ -421,7 +421,7 @@ namespace ObriRex.EntrySet.Lists.Design
 					// ScrollbarTheme decides the concrete scrollbar type, so SystemVScrollBar and
 					// SystemHScrollBar are cast to the Office or the system class before their
 					// handles are read.
-					if ( (OutlookListTheme) m_List.ThemeStyle.ScrollbarTheme == OutlookListTheme.Office2007 )
+					if ( m_List.ThemeStyle.ScrollbarTheme == ScrollbarTheme.Office )
 					{
 						hVScroll = ((OfficeVScrollBar)this.m_List.SystemVScrollBar).Handle;
 					}
@@ -430,7 +430,7 @@ namespace ObriRex.EntrySet.Lists.Design
 						hVScroll = ((SystemVScrollBar)this.m_List.SystemVScrollBar).Handle;
 					}
 
-					if ( (OutlookListTheme) m_List.ThemeStyle.ScrollbarTheme == OutlookListTheme.Office2007 )
+					if ( m_List.ThemeStyle.ScrollbarTheme == ScrollbarTheme.Office )
 					{
 						hHScroll = ((OfficeHScrollBar)this.m_List.SystemHScrollBar).Handle;
 					}
