@@ -21,13 +21,26 @@ namespace Tests.EntrySet
             table.Columns.Add("Size", typeof(string));
             table.Rows.Add("bob@example.org", "Budget", new DateTime(2024, 3, 9), "12");
             table.Rows.Add("ann@example.org", "Minutes", new DateTime(2024, 3, 10), "30");
-            table.Rows.Add("bob@example.org", "Agenda", new DateTime(2024, 2, 28), "8");
+            table.Rows.Add("bob@example.org", "Agenda", new DateTime(2023, 12, 31), "8");
             return table;
         }
 
         static string[] Subjects(OutlookList list)
         {
             return list.VisibleItems.Select(i => i.Subject).ToArray();
+        }
+
+        static OutlookListColumn Column(OutlookList list, string name)
+        {
+            return list.Columns.Cast<OutlookListColumn>().First(c => c.Name == name);
+        }
+
+        static OutlookList BoundList()
+        {
+            OutlookList list = new OutlookList();
+            list.DataSource = Mails();
+            list.DataBind();
+            return list;
         }
 
         [Fact]
@@ -47,7 +60,7 @@ namespace Tests.EntrySet
 
                 list.Items.Add(new OutlookListItem("Lunch"));
                 Assert.Equal(4, list.VisibleItems.Length);
-                Assert.Equal("Lunch", list.Items[3].Row.Cells[list.Columns.Cast<OutlookListColumn>().First(c => c.Name == "Subject").Index].Text);
+                Assert.Equal("Lunch", list.Items[3].Row.Cells[Column(list, "Subject").Index].Text);
 
                 using (Bitmap bitmap = new Bitmap(list.Width, list.Height))
                     list.DrawToBitmap(bitmap, new Rectangle(0, 0, list.Width, list.Height));
@@ -58,12 +71,9 @@ namespace Tests.EntrySet
         public void FilterMenuFilters()
         {
             LicenceDialogs.CloseWhenShown();
-            using (OutlookList list = new OutlookList())
+            using (OutlookList list = BoundList())
             {
-                list.DataSource = Mails();
-                list.DataBind();
-                int from = list.Columns.Cast<OutlookListColumn>().First(c => c.Name == "From").Index;
-                OutlookListFilterMenu menu = list.ShowFilterMenu(from);
+                OutlookListFilterMenu menu = list.ShowFilterMenu(Column(list, "From").Index);
                 CheckedListBox box = menu.FilterMenuButtonOK.Parent.Controls.OfType<CheckedListBox>().First();
                 box.SetItemChecked(box.Items.IndexOf("bob@example.org"), false);
                 menu.FilterMenuButtonOK.PerformClick();
@@ -107,10 +117,8 @@ namespace Tests.EntrySet
         public void PrinterPrints()
         {
             LicenceDialogs.CloseWhenShown();
-            using (OutlookList list = new OutlookList())
+            using (OutlookList list = BoundList())
             {
-                list.DataSource = Mails();
-                list.DataBind();
                 PageDocument document = new PageDocument();
                 new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true);
                 Assert.Equal(1, document.PrintPages());
@@ -121,6 +129,57 @@ namespace Tests.EntrySet
                 document = new PageDocument();
                 new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true);
                 Assert.True(document.PrintPages() > 2);
+            }
+        }
+
+        [Fact]
+        public void SortsDatesAsDatesAndClearsTheSort()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (OutlookList list = BoundList())
+            {
+                // Dates sort as dates: 10 March after 9 March, and both after the end of 2023.
+                list.Sort(Column(list, "Received"), SortDirection.Descending);
+                Assert.Equal(new[] { "Minutes", "Budget", "Agenda" }, Subjects(list));
+                list.ClearSort(Column(list, "Received").Index);
+                Assert.Equal(new[] { "Budget", "Minutes", "Agenda" }, Subjects(list));
+            }
+        }
+
+        [Fact]
+        public void TextFilterMatchesLiterallyAndReplacesTheCheckList()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (OutlookList list = BoundList())
+            {
+                list.Items[2].Subject = "Agenda*[1]'s";
+                OutlookListColumn subject = Column(list, "Subject");
+                subject.FilterMenuCheckboxItems["Budget"] = false;
+                subject.IsFilterMenuActive = true;
+                Assert.Equal(new[] { "Minutes", "Agenda*[1]'s" }, Subjects(list));
+
+                OutlookListFilterMenu menu = list.ShowFilterMenu(subject.Index);
+                OutlookListFilterMenuTextFilter textFilter = new OutlookListFilterMenuTextFilter();
+                textFilter.Parent = menu;
+                textFilter.Column = subject;
+                textFilter.SelectItem(OutlookListFilterMenuItemType.Contains, "*[1]'");
+                Assert.Equal(new[] { "Agenda*[1]'s" }, Subjects(list));
+                textFilter.SelectItem(OutlookListFilterMenuItemType.DoesNotBeginWith, "Ag");
+                Assert.Equal(new[] { "Budget", "Minutes" }, Subjects(list));
+            }
+        }
+
+        [Fact]
+        public void RemovedItemTakesItsRowAlong()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (OutlookList list = BoundList())
+            {
+                list.Items.Remove(list.Items[0]);
+                Assert.Equal(2, list.Rows.Count);
+                list.Items[0].Subject = "Notes";
+                Assert.Equal("Notes", list.Items[0].Row.Cells[Column(list, "Subject").Index].Text);
+                Assert.Equal(new[] { "Notes", "Agenda" }, Subjects(list));
             }
         }
     }

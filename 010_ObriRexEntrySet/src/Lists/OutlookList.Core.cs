@@ -328,13 +328,15 @@ namespace ObriRex.EntrySet.Lists
 			if (!m_Disposed)
 			{
 				DestroyAll();
+				// Marked first, so clearing the items leaves their icons and controls to their
+				// owners, as the items and cells expect of a disposed list.
+				m_Disposed = true;
 				if (disposing)
 				{
 					Items.Clear();
 					if (m_ToolTip != null)
 						m_ToolTip.Dispose();
 				}
-				m_Disposed = true;
 				CloseThemeData();
 			}
 			base.Dispose(disposing);
@@ -385,6 +387,8 @@ namespace ObriRex.EntrySet.Lists
 		{
 			if (m_Columns == null || m_ColumnsName == null || m_ColumnsWidth == null || m_ColumnsVisibility == null || m_ColumnsBandIndex == null)
 				return;
+			m_SortedColumnsHeader = null;
+			m_SortedColumnsHeaderBandingAllowed = null;
 			foreach (OutlookListColumn column in m_Columns)
 			{
 				string text = string.Empty;
@@ -2518,6 +2522,7 @@ namespace ObriRex.EntrySet.Lists
 			set
 			{
 				m_AllowBanding = value;
+				m_SortedColumnsHeaderBandingAllowed = null;
 				IsColumnSizeChanged = true;
 				Invalidate();
 			}
