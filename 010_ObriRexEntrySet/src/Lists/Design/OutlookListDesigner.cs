@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Collections;
 using ObriRex.EntrySet.Design;
-
 using System.Collections.Generic;
 using ObriRex.EntrySet.Controls;
 using ObriRex.EntrySet.Controls.Design;
