@@ -38,6 +38,7 @@ namespace ObriRex.EntrySet.Example
             tabs.Dock = DockStyle.Fill;
             tabs.TabPages.Add(Page("Controls", ControlsPage()));
             tabs.TabPages.Add(Page("Lists", ListsPage()));
+            tabs.TabPages.Add(Page("Grids", GridsPage()));
             tabs.TabPages.Add(Page("Extenders", ExtendersPage()));
             tabs.TabPages.Add(Page("Templates", TemplatesPage()));
             form.Controls.Add(tabs);
@@ -104,6 +105,30 @@ namespace ObriRex.EntrySet.Example
             result.Size = new Size(220, 22);
             result.Text = "2 * (3 + 4) = " + new ExpressionEvaluator().Calculate("2 * (3 + 4)", "0");
             panel.Controls.Add(result);
+
+            return panel;
+        }
+
+        /// <summary>
+        /// An OutlookList bound to a table of mails.
+        /// </summary>
+        static Control GridsPage()
+        {
+            FlowLayoutPanel panel = new FlowLayoutPanel();
+
+            DataTable mails = new DataTable();
+            mails.Columns.Add("From");
+            mails.Columns.Add("Subject");
+            mails.Columns.Add("Received", typeof(DateTime));
+            mails.Rows.Add("ann@example.org", "Lunch", DateTime.Now);
+            mails.Rows.Add("bob@example.org", "Report", DateTime.Now.AddDays(-1));
+            OutlookList mailList = new OutlookList();
+            mailList.Size = new Size(360, 200);
+            mailList.ShowStatusRow = true;
+            mailList.StatusRowText = "Inbox";
+            mailList.DataSource = mails;
+            mailList.DataBind();
+            panel.Controls.Add(mailList);
 
             return panel;
         }

@@ -27,6 +27,11 @@ namespace ObriRex.EntrySet.Common
 		public event EventHandler Hidden;
 
 		/// <summary>
+		/// Reports that the size of the container has changed, after the minimum size is applied.
+		/// </summary>
+		public event EventHandler OnPopupResizing;
+
+		/// <summary>
 		/// Gents the HWND of the created window.
 		/// </summary>
 		public IntPtr FormHandle{get{return ShowUpForm.Handle;}}
@@ -127,6 +132,15 @@ namespace ObriRex.EntrySet.Common
 			}
 
 		/// <summary>
+		/// Gives the window a new size, keeping its place.
+		/// </summary>
+		/// <param name="size">New size of the window.</param>
+		public void SetPosition(Size size)
+			{
+			Size=size;
+			}
+
+		/// <summary>
 		/// Hides the control using Win API.
 		/// </summary>
 		public virtual void Hide()
@@ -179,6 +193,8 @@ namespace ObriRex.EntrySet.Common
 				Height=MinHeight;
 
 			base.OnResize (e);
+			if(OnPopupResizing!=null)
+				OnPopupResizing(this, EventArgs.Empty);
 			// While hidden the native window is resized on the next ShowUp, so only a shown window
 			// is resized here.
 			if(!ShowUpForm.Shown)
