@@ -27,6 +27,12 @@ namespace ObriRex.EntrySet.Common
 		public event EventHandler Hidden;
 
 		/// <summary>
+		/// Reports that the shown container has been resized; a handler may correct the size
+		/// through SetPosition.
+		/// </summary>
+		public event EventHandler OnPopupResizing;
+
+		/// <summary>
 		/// Gents the HWND of the created window.
 		/// </summary>
 		public IntPtr FormHandle{get{return ShowUpForm.Handle;}}
@@ -184,7 +190,17 @@ namespace ObriRex.EntrySet.Common
 			if(!ShowUpForm.Shown)
 				return;
 			ShowUpForm.SetSize(Size);
+			if(OnPopupResizing!=null)
+				OnPopupResizing(this, EventArgs.Empty);
 			Refresh();
+			}
+
+		/// <summary>
+		/// Gives the container a new size; a shown window follows it.
+		/// </summary>
+		public void SetPosition(Size size)
+			{
+			Size=size;
 			}
 
 		/// <summary>

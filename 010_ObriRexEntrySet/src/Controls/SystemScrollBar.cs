@@ -81,6 +81,14 @@ namespace ObriRex.EntrySet.Controls
 			set { m_ScrollBar.LargeChange = value; }
 		}
 
+		/// <summary>
+		/// The highest Value the thumb reaches, as with the system bar: Maximum - LargeChange + 1.
+		/// </summary>
+		internal int RealMaximum
+		{
+			get { return Math.Max(Minimum, Maximum - LargeChange + 1); }
+		}
+
 		protected virtual void OnScroll(ScrollEventArgs e)
 		{
 			if (Scroll != null)

@@ -184,6 +184,14 @@ namespace ObriRex.EntrySet.Lists
 			get { return Math.Max(m_Minimum, m_Maximum - m_LargeChange); }
 		}
 
+		/// <summary>
+		/// The largest value the thumb can reach, as the lists read it.
+		/// </summary>
+		internal int RealMaximum
+		{
+			get { return MaxValue; }
+		}
+
 		private int ThumbPos
 		{
 			get

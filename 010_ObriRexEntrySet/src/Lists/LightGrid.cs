@@ -770,9 +770,9 @@ namespace ObriRex.EntrySet.Lists
 					return;
 				}
 
-				// In SecondClick mode, a click on the focused row (or the insert row) in the same
-				// cell opens the editor instead of changing the selection.
-				if (EditMode == LightGridEditMode.SecondClick)
+				// In AfterFocus mode, a second click on the focused row (or the insert row) in the
+				// same cell opens the editor instead of changing the selection.
+				if (EditMode == LightGridEditMode.AfterFocus)
 				{
 					if (FocusedRow == gridRow || gridRow.IsInsertRow)
 					{

@@ -222,7 +222,7 @@ namespace ObriRex.EntrySet.Lists
                 m_listBox.Items.Insert(0, m_Localization.SelectAll);
                 m_listBox.SetItemChecked(0, any);
                 m_listBox.CheckOnClick = true;
-                m_listBox.BorderStyle = BorderStyle.FixedSingle;
+                m_listBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 m_listBox.ThreeDCheckBoxes = false;
                 m_listBox.IntegralHeight = false;
                 m_listBox.SelectedIndexChanged += new System.EventHandler(this.m_listBox_SelectedIndexChanged);
@@ -518,7 +518,7 @@ namespace ObriRex.EntrySet.Lists
                 if (item == m_HotTrackItem)
                 {
                     AreaPainter.PaintRectangle(g, left + 1, top, this.Width - 2, 20, Shape.Vista, FillStyle.VistaFading,
-                        Color.FromArgb(255, 215, 112), Color.White, ButtonBorderStyle.Solid, Color.FromArgb(219, 206, 153));
+                        Color.FromArgb(255, 215, 112), Color.White, EntrySet.BorderStyle.Solid, Color.FromArgb(219, 206, 153));
                 }
                 else
                 {
@@ -527,7 +527,7 @@ namespace ObriRex.EntrySet.Lists
                         if (((LightGrid)Parent).Columns[this.ColumnIndex].IsSorted &&
                             ((LightGrid)Parent).Columns[this.ColumnIndex].LastSortState == SortDirection.Ascending)
                             AreaPainter.PaintRectangle(g, left + 1, top + 1, 24, 18, Shape.Vista, FillStyle.VistaFading,
-                                Color.FromArgb(255, 215, 112), Color.White, ButtonBorderStyle.Solid, Color.FromArgb(219, 206, 153));
+                                Color.FromArgb(255, 215, 112), Color.White, EntrySet.BorderStyle.Solid, Color.FromArgb(219, 206, 153));
 
                     }
 
@@ -536,7 +536,7 @@ namespace ObriRex.EntrySet.Lists
                         if (((LightGrid)Parent).Columns[this.ColumnIndex].IsSorted &&
                             ((LightGrid)Parent).Columns[this.ColumnIndex].LastSortState == SortDirection.Descending)
                             AreaPainter.PaintRectangle(g, left + 1, top + 1, 24, 18, Shape.Vista, FillStyle.VistaFading,
-                                Color.FromArgb(255, 215, 112), Color.White, ButtonBorderStyle.Solid, Color.FromArgb(219, 206, 153));
+                                Color.FromArgb(255, 215, 112), Color.White, EntrySet.BorderStyle.Solid, Color.FromArgb(219, 206, 153));
 
                     }
 

@@ -209,7 +209,7 @@ namespace ObriRex.EntrySet.Lists
 			{
 				if (it == m_HotTrackItem)
 				{
-          AreaPainter.PaintRectangle(g, left + 1, top, Width - 2, 20, Shape.Vista, FillStyle.VistaFading, Color.FromArgb(255, 215, 112), Color.White, BorderStyle.Solid, Color.FromArgb(219, 206, 153));
+          AreaPainter.PaintRectangle(g, left + 1, top, Width - 2, 20, Shape.Vista, FillStyle.VistaFading, Color.FromArgb(255, 215, 112), Color.White, EntrySet.BorderStyle.Solid, Color.FromArgb(219, 206, 153));
 				}
 				
 				if (it.Image != null)

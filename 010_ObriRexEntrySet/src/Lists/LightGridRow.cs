@@ -548,11 +548,11 @@ namespace ObriRex.EntrySet.Lists
                 {
                     if (m_Parent != null)
                     {
-                        // In both Multi and One mode, any change, selecting or deselecting, first
-                        // clears the whole selection with events suspended. If ClearSelection
-                        // changes rows through this setter, the SuspendEvents check stops them
-                        // from starting another clear.
-                        if (this.m_Parent.SelectionMode == LightGridSelectionMode.Multi || this.m_Parent.SelectionMode == LightGridSelectionMode.One)
+                        // In One mode, any change, selecting or deselecting, first clears the
+                        // whole selection with events suspended. If ClearSelection changes rows
+                        // through this setter, the SuspendEvents check stops them from starting
+                        // another clear.
+                        if (this.m_Parent.SelectionMode == LightGridSelectionMode.One)
                         {
                             if (!this.m_Parent.Rows.SuspendEvents)
                             {

@@ -269,7 +269,7 @@ namespace ObriRex.EntrySet.Lists
                     }
                     return CheckCellsInRow((LightGridRow) m_VirtualRows[nItemIndex]);
                 }
-                return CheckCellsInRow(this[nItemIndex]);
+                return CheckCellsInRow((LightGridRow) Parent.m_DataSourceInternal[nItemIndex]);
             }
 	   	    set
    		    {
@@ -580,7 +580,7 @@ namespace ObriRex.EntrySet.Lists
 			    }
 			    else
 			    {
-				    Insert(nIndex,item);
+				    Parent.m_DataSourceInternal.Insert(nIndex,item);
 			    }
 		    }
 
@@ -657,7 +657,7 @@ namespace ObriRex.EntrySet.Lists
 			{
                 if(m_Parent.Mode != LightGridMode.Virtual)
 	                {
-                    Remove(item);
+                    Parent.m_DataSourceInternal.Remove(item);
 	            }
 
 				item.ChangedEvent -= new LightGrid.ChangeEventHandler(ItemChanged);

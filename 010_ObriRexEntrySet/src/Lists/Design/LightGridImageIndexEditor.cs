@@ -1,0 +1,67 @@
+using System.Drawing.Design;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ObriRex.EntrySet.Lists.Design
+{
+    /// <summary>
+    /// Provides an image preview editor for image indexes of the LightGrid control
+    /// </summary>
+    internal class LightGridImageIndexEditor : UITypeEditor
+    {
+        /// <summary>
+        /// Overrides <see cref="UITypeEditor"/>
+        /// </summary>
+        /// <param name="context">see base class</param>
+        /// <returns>see base class</returns>
+        public override bool GetPaintValueSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Overrides <see cref="UITypeEditor"/>
+        /// </summary>
+        /// <param name="pe">see base class</param>
+        public override void PaintValue(PaintValueEventArgs pe)
+        {
+            Image img = null;
+            int val = (int)pe.Value;
+
+
+            ImageList list = null;
+            LightGrid myControl = null;
+            if (pe.Context.Instance is LightGridCell)
+            {
+                myControl = ((LightGridCell)pe.Context.Instance).Parent;
+            }
+            else if (pe.Context.Instance is LightGrid)
+            {
+                myControl = (LightGrid)pe.Context.Instance;
+            }
+
+            if (myControl != null && val >= 0)
+            {
+                PropertyDescriptorCollection propColl = TypeDescriptor.GetProperties(myControl);
+                PropertyDescriptor propDesc;
+                if ((propDesc = propColl.Find("ImageList", false)) != null)
+                {
+                    list = (ImageList)propDesc.GetValue(myControl);
+                }
+                if (list != null)
+                {
+                    if (list.Images.Count > val)
+                    {
+                        img = list.Images[val];
+                    }
+                }
+            }
+
+            if (val >= 0 && img != null)
+            {
+                pe.Graphics.DrawImage(img, pe.Bounds);
+            }
+        }
+    }
+}
