@@ -42,7 +42,11 @@ namespace ObriRex.EntrySet.Lists
 		private List<LightGridRow> m_DrawedRows = new List<LightGridRow>();
 
 		// selection
-		private int m_SelectedRowIndex = -1;
+		/// <summary>
+		/// The index in Rows of the row selected last; it starts at the first row, since the
+		/// selection reads the row at this index whenever the rows reach it.
+		/// </summary>
+		private int m_SelectedRowIndex = 0;
 		internal int m_SelectedCellIndex = -1;
 		private List<LightGridRow> m_SelectedRows = new List<LightGridRow>();
 		private LightGridRow[] m_LastSelectedRows = new LightGridRow[0];
@@ -700,8 +704,7 @@ namespace ObriRex.EntrySet.Lists
 		/// <summary>
 		/// Gets the rows that pass the filters, in the order they are shown.
 		/// </summary>
-		[Browsable(false)]
-		public LightGridRow[] VisibleRows
+		internal LightGridRow[] VisibleRows
 		{
 			get
 			{
@@ -794,6 +797,12 @@ namespace ObriRex.EntrySet.Lists
 					if (row != null)
 						AddNewFilterDataTableRow(row, i, false);
 				}
+			}
+			else if (m_DataSourceInternal.Count > 0)
+			{
+				// Virtual rows live only in the filter table, so a new table is filled by binding
+				// again.
+				m_BindData = true;
 			}
 
 			string sort = (m_FilterDataView != null) ? m_FilterDataView.Sort : string.Empty;
@@ -1425,8 +1434,6 @@ namespace ObriRex.EntrySet.Lists
 		internal void SetSelectedRow(LightGridRow row)
 		{
 			m_Selected = row;
-			if (row == null)
-				m_SelectedRowIndex = -1;
 		}
 
 		/// <summary>
@@ -1484,16 +1491,6 @@ namespace ObriRex.EntrySet.Lists
 			}
 			m_FocusedCell = row.Cells[0];
 			m_SelectedCellIndex = 0;
-		}
-
-		/// <summary>
-		/// Selects a row as a click on it would.
-		/// </summary>
-		public void SelectRow(LightGridRow row)
-		{
-			if (row == null)
-				return;
-			SelectProcessing(row);
 		}
 
 		#endregion
@@ -1638,7 +1635,7 @@ namespace ObriRex.EntrySet.Lists
 		/// </summary>
 		private void CurrencyManager_PositionChanged(object sender, EventArgs e)
 		{
-			if (!m_BindingSynchronization || m_BindingContextPositionChanging)
+			if (!m_BindingSynchronization || m_BindingContextPositionChanging || m_BindingContextEditingRow)
 				return;
 			int position = m_CurrencyManager.Position;
 			if (position < 0 || position >= m_Rows.Count)
@@ -1654,11 +1651,6 @@ namespace ObriRex.EntrySet.Lists
 			{
 				m_BindingContextPositionChanging = false;
 			}
-		}
-
-		internal void InvokeOnRowsChange(object sender, ChangeEventArgs e)
-		{
-			OnRowsChange(sender, e);
 		}
 
 		#endregion
