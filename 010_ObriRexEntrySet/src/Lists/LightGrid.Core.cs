@@ -1689,8 +1689,8 @@ namespace ObriRex.EntrySet.Lists
 		/// <summary>
 		/// Makes the editor of the cell marked by ActivateEmbeddedControl and puts it over the
 		/// cell; the paint that follows the click does this, when the cell rectangles are
-		/// current. A check box or radio button cell is changed at once, with the RowChecking and
-		/// RowChecked events, and gets no editor.
+		/// current. A check box or radio button cell is changed at once, a data cell with the
+		/// RowChecking and RowChecked events, and gets no editor.
 		/// </summary>
 		internal void ShowActivatedEmbedded()
 		{
@@ -1726,14 +1726,22 @@ namespace ObriRex.EntrySet.Lists
 				return;
 			}
 
-			if (cell != null && (column.EditControlType == LightGridEditControlType.CheckBox || column.EditControlType == LightGridEditControlType.RadioButton))
+			if (column.EditControlType == LightGridEditControlType.CheckBox || column.EditControlType == LightGridEditControlType.RadioButton)
 			{
-				// The editor took the next state when it was initialized.
-				RowCheckingEvent(editControl);
-				if (!m_CancelCheck)
+				// The editor took the next state when it was initialized; a data cell raises the
+				// check events around the change.
+				if (cell == null)
 				{
 					EndEditControl(editControl);
-					RowCheckedEvent(editControl);
+				}
+				else
+				{
+					RowCheckingEvent(editControl);
+					if (!m_CancelCheck)
+					{
+						EndEditControl(editControl);
+						RowCheckedEvent(editControl);
+					}
 				}
 				this.Controls.Remove(control);
 				if (column.EditControl != control)
