@@ -226,7 +226,7 @@ namespace ObriRex.EntrySet.Lists
             // this branch from matching.
             if ((destinationType == typeof(InstanceDescriptor)) && (value.GetType().FullName == "ObriRex.EntrySet.Lists.LightGridColumnButton"))
             {
-                return new InstanceDescriptor(typeof(LightGridColumn).GetConstructor(System.Type.EmptyTypes), null, false);
+                return new InstanceDescriptor(typeof(LightGridColumnButton).GetConstructor(System.Type.EmptyTypes), null, false);
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }
