@@ -110,7 +110,8 @@ namespace ObriRex.EntrySet.Example
         }
 
         /// <summary>
-        /// An OutlookList bound to a table of mails.
+        /// An OutlookList bound to a table of mails and a LightGrid bound to a table of orders,
+        /// with its insert and total rows.
         /// </summary>
         static Control GridsPage()
         {
@@ -129,6 +130,21 @@ namespace ObriRex.EntrySet.Example
             mailList.DataSource = mails;
             mailList.DataBind();
             panel.Controls.Add(mailList);
+
+            DataTable orders = new DataTable();
+            orders.Columns.Add("Name", typeof(string));
+            orders.Columns.Add("Amount", typeof(int));
+            orders.Rows.Add("Apple", 20);
+            orders.Rows.Add("Banana", 5);
+            LightGrid grid = new LightGrid();
+            grid.Size = new Size(360, 200);
+            grid.Text = "Orders";
+            grid.DataSource = orders;
+            grid.DataBind();
+            grid.ShowInsertRow = true;
+            grid.TotalRowColumn = grid.Columns[1];
+            grid.TotalRowFunction = LightGridTotalRowFunction.Sum;
+            panel.Controls.Add(grid);
 
             return panel;
         }
