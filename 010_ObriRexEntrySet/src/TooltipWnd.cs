@@ -39,6 +39,7 @@ namespace ObriRex.EntrySet
 		private bool					m_bExitLoop;
 		private bool					m_Visible;
 		private int						m_Interval = 1000;	// default ShowAlwaysTime
+		private Form					m_Host;
 
 		private enum PaintItem
 		{
@@ -187,22 +188,39 @@ namespace ObriRex.EntrySet
 
 			if ( m_bLayered )
 			{
-				// The fade runs on a background thread so this thread can reach the message pump
-				// below while the alpha steps are pushed.
-				if ( animate )
+				try
 				{
-					User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);			// show the whole window all at once
-					Thread thr = new Thread( new ThreadStart( UpdateLayeredWindow ) );
-					thr.IsBackground = true;
-					thr.Start();
+					// The fade runs on a background thread so this thread can reach the message pump
+					// below while the alpha steps are pushed.
+					if ( animate )
+					{
+						User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);			// show the whole window all at once
+						Thread thr = new Thread( new ThreadStart( UpdateLayeredWindow ) );
+						thr.IsBackground = true;
+						thr.Start();
+					}
+					else 
+					{
+						UpdateLayeredWindow(m_oCurrentPoint, m_oCurrentSize, 255, wrap);
+						User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);			// show the whole window all at once
+						StartClosingTimer();
+						// Sleep for 100 ms after showing the window at full alpha.
+						Thread.Sleep( 100 );
+					}
 				}
-				else 
+				catch ( EntryPointNotFoundException )
 				{
-					UpdateLayeredWindow(m_oCurrentPoint, m_oCurrentSize, 255, wrap);
-					User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);			// show the whole window all at once
+					// Mono lacks ShowWindow and the layered window calls: a borderless form shows
+					// the drawn tooltip instead of this window until the closing timer ends the loop.
+					m_Host = new Form();
+					m_Host.FormBorderStyle = FormBorderStyle.None;
+					m_Host.ShowInTaskbar = false;
+					m_Host.StartPosition = FormStartPosition.Manual;
+					m_Host.TopMost = true;
+					m_Host.Bounds = new Rectangle( m_oCurrentPoint, m_oCurrentSize );
+					m_Host.Paint += delegate( object sender, PaintEventArgs e ) { Draw( e.Graphics, new Rectangle( Point.Empty, m_oCurrentSize ), wrap ); };
+					m_Host.Show();
 					StartClosingTimer();
-					// Sleep for 100 ms after showing the window at full alpha.
-					Thread.Sleep( 100 );
 				}
 			}
 
@@ -214,6 +232,11 @@ namespace ObriRex.EntrySet
 				Application.DoEvents();
 			}
 			m_Visible = false;
+			if ( m_Host != null )
+			{
+				m_Host.Dispose();
+				m_Host = null;
+			}
 		}
 
 		/// <summary>
@@ -525,7 +548,14 @@ namespace ObriRex.EntrySet
 
 		public void Hide()
 		{
-			User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_HIDE);
+			try
+			{
+				User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_HIDE);
+			}
+			catch ( EntryPointNotFoundException )
+			{
+				// Mono: the host form closes when Show's loop ends.
+			}
 			ReleaseHandle();
 			// Setting the flag ends the message pump in Show, which then returns.
 			m_bExitLoop					= true;

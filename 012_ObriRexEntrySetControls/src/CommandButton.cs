@@ -1169,6 +1169,14 @@ namespace ObriRex.EntrySet.Controls
 			m_VistaFadeInProgress=false;
 		}
 		/// <summary>
+		/// Records where the press was, so that the click can tell the arrow strip from the caption.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			m_MouseDown=new Point(e.X,e.Y);
+			base.OnMouseDown(e);
+		}
+		/// <summary>
 		/// Handles the click event for the control.
 		/// </summary>
 		/// <param name="e">Event Argument.</param>
@@ -1176,9 +1184,7 @@ namespace ObriRex.EntrySet.Controls
 		{
 
 			// Only a press whose recorded X lies past Width-17 counts as a click on the arrow
-			// strip, the same 17 pixels the dotted line marks off in OnPaintForeground. This
-			// method only ever sets m_MouseDown to Point.Empty, where X is 0, and that passes the
-			// test only when the button is narrower than 17 pixels.
+			// strip, the same 17 pixels the dotted line marks off in OnPaintForeground.
 			if(this.m_MouseDown.X>this.Width-17)
 			{
 				// show sub-menu

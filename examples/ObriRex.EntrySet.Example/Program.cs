@@ -61,7 +61,7 @@ namespace ObriRex.EntrySet.Example
 
             RichLabel richLabel = new RichLabel();
             richLabel.Size = new Size(220, 40);
-            richLabel.Text = "<b>RichLabel</b> with <i>tags</i>";
+            richLabel.Text = "#B+RichLabel#B- with #I+tags#I-";
             panel.Controls.Add(richLabel);
 
             GroupBox group = new GroupBox();
@@ -187,7 +187,7 @@ namespace ObriRex.EntrySet.Example
 
             RichListBox richList = new RichListBox();
             richList.Size = new Size(200, 160);
-            richList.Items.Add(new RichListBoxItem("<b>Rich</b> item"));
+            richList.Items.Add(new RichListBoxItem("#B+Rich#B- item"));
             richList.Items.Add(new RichListBoxItem("Plain item"));
             panel.Controls.Add(richList);
 

@@ -329,7 +329,36 @@ namespace ObriRex.EntrySet.Controls
 				UpdateLayeredWindow();
 			}
 
-			User32.ShowWindow(Handle, ShowWindowStyles.SW_SHOWNOACTIVATE);
+			try
+			{
+				User32.ShowWindow(Handle, ShowWindowStyles.SW_SHOWNOACTIVATE);
+			}
+			catch (EntryPointNotFoundException)
+			{
+				// Mono lacks ShowWindow and the message calls of the loop below: a borderless form
+				// shows the drawn menu and takes its mouse and keys until Hide ends this loop.
+				m_Host = new Form();
+				m_Host.FormBorderStyle = FormBorderStyle.None;
+				m_Host.ShowInTaskbar = false;
+				m_Host.StartPosition = FormStartPosition.Manual;
+				m_Host.TopMost = true;
+				m_Host.MouseMove += delegate(object sender, MouseEventArgs e) { OnWM_MOUSEMOVE(m_oCurrentPoint.X + e.X, m_oCurrentPoint.Y + e.Y); };
+				m_Host.MouseUp += delegate(object sender, MouseEventArgs e) { OnWM_LBUTTONUP(e.X, e.Y); };
+				m_Host.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Hide(); };
+				m_Host.Deactivate += delegate { if (!_exitLoop) Hide(); };
+				_exitLoop = false;
+				m_Host.Bounds = new Rectangle(m_oCurrentPoint, m_oCurrentSize);
+				UpdateLayeredWindow();
+				m_Host.Show();
+				while (!_exitLoop)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(10);
+				}
+				m_Host.Dispose();
+				m_Host = null;
+				return;
+			}
 
 			MSG message = new MSG();
 			_exitLoop = false;
@@ -513,7 +542,18 @@ namespace ObriRex.EntrySet.Controls
 				DrawBackground(gr, rect);
 				DrawAllCommands(gr);
 				DrawDesignHandles(gr);
-				IntPtr screenDC = User32.GetDC(IntPtr.Zero);
+				IntPtr screenDC;
+				try
+				{
+					screenDC = User32.GetDC(IntPtr.Zero);
+				}
+				catch (EntryPointNotFoundException)
+				{
+					// Mono lacks the layered window calls: the host form of Show shows the drawing.
+					if (m_Host != null)
+						m_Host.BackgroundImage = tmpBitmap;
+					return;
+				}
 
 				IntPtr dc = Gdi32.CreateCompatibleDC(screenDC);
 				// Color.FromArgb(0) makes undrawn areas fully transparent, so the shadow edges
@@ -812,7 +852,15 @@ namespace ObriRex.EntrySet.Controls
 		{
 			// Stops the message loop in Show. Closing is raised on every call.
 			_exitLoop = true;
-			User32.ShowWindow(Handle, ShowWindowStyles.SW_HIDE);
+			try
+			{
+				User32.ShowWindow(Handle, ShowWindowStyles.SW_HIDE);
+			}
+			catch (EntryPointNotFoundException)
+			{
+				if (m_Host != null)
+					m_Host.Hide();
+			}
 			if (ClosingEvent != null)
 			{
 				ClosingEvent(this, EventArgs.Empty);
@@ -821,6 +869,7 @@ namespace ObriRex.EntrySet.Controls
 
 		private CommandButton m_oButton;
 		private Boolean _exitLoop;
+		private Form m_Host;
 		private Boolean m_bLayered;
 		private Color m_oBackColor;
 		private Size m_oCurrentSize;

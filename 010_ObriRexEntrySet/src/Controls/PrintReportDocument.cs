@@ -156,24 +156,37 @@ namespace ObriRex.EntrySet.Controls
             PageSettings pageSettings = this.DefaultPageSettings;
             // PaperSize is always portrait, so landscape swaps width and height. For example,
             // 850x1100 hundredths of an inch becomes 1100 wide by 850 high.
-            if (this.DefaultPageSettings.Landscape == true)
+            Margins margins;
+            try
             {
-                // With landscape orientation, flip the paper width / height..
-                this.PrintAreaHeight = pageSettings.PaperSize.Width;
-                this.PrintAreaWidth = pageSettings.PaperSize.Height;
+                if (this.DefaultPageSettings.Landscape == true)
+                {
+                    // With landscape orientation, flip the paper width / height..
+                    this.PrintAreaHeight = pageSettings.PaperSize.Width;
+                    this.PrintAreaWidth = pageSettings.PaperSize.Height;
+                }
+                else
+                {
+                    this.PrintAreaHeight = pageSettings.PaperSize.Height;
+                    this.PrintAreaWidth = pageSettings.PaperSize.Width;
+                }
+                margins = pageSettings.Margins;
             }
-            else
+            catch (InvalidPrinterException)
             {
-                this.PrintAreaHeight = pageSettings.PaperSize.Height;
-                this.PrintAreaWidth = pageSettings.PaperSize.Width;
+                // Mono without CUPS printers has no page settings: the page and margin bounds
+                // handed to this page stand in.
+                this.PrintAreaHeight = e.PageBounds.Height;
+                this.PrintAreaWidth = e.PageBounds.Width;
+                margins = new Margins(e.MarginBounds.Left, e.PageBounds.Right - e.MarginBounds.Right, e.MarginBounds.Top, e.PageBounds.Bottom - e.MarginBounds.Bottom);
             }
             // margins have to be substracted from page size
-            this.PrintAreaHeight -= (pageSettings.Margins.Top + pageSettings.Margins.Bottom);
-            this.PrintAreaWidth -= (pageSettings.Margins.Left + pageSettings.Margins.Right);
+            this.PrintAreaHeight -= (margins.Top + margins.Bottom);
+            this.PrintAreaWidth -= (margins.Left + margins.Right);
 
             // Left current draw position at the beginning
-            float xPos = pageSettings.Margins.Left;
-            float yPos = pageSettings.Margins.Top;
+            float xPos = margins.Left;
+            float yPos = margins.Top;
             float lineHeight = _printFont.GetHeight(gfx);
             float fontHeaderFooter = _headerFooterFont.GetHeight(gfx);
             // The header band is one header-font line plus one body line, leaving room for the

@@ -495,7 +495,7 @@ namespace ObriRex.EntrySet.Controls
 					// checked. EndInit clears them once the form loads.
 					if(!this.DesignMode)
 					{
-						if (value && (Parent != null))
+						if (value && (Parent != null) && !(this is CheckBox))
 						{
 							// Walks the parent's children in tab order starting after this one.
 							// When the walk runs past the last child, GetNextControl returns null,
@@ -1506,11 +1506,11 @@ namespace ObriRex.EntrySet.Controls
 			// still goes on.
 			try
 			{
-				if (m_Checked)
+				if (m_Checked && !(this is CheckBox))
 				{
 					for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 					{
-						if (c is RadioButton)
+						if (c is RadioButton && !(c is CheckBox))
 						{
 							RadioButton r = c as RadioButton;
 							r.Checked = false;

@@ -265,6 +265,7 @@ namespace ObriRex.EntrySet.Controls
             m_DataSourceItems.Clear();
             m_DataSourceCollection = null;
             m_MapItem2Value.Clear();
+            m_List.Items.Clear();
             if (m_DataSource == null)
                 return;
             if (m_DataSource != null && !(m_DataSource is IList) && !(m_DataSource is IListSource))

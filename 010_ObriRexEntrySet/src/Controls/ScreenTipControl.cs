@@ -71,7 +71,7 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public void Hide()
 			{
-			m_Control.Hide();
+			m_Control.HideUp();
 			}
 
 		/// <summary>

@@ -58,7 +58,16 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
                     m.Msg == 0x02A1)   // WM_MOUSEHOVER
                 {
                     // forward the mouse messages to the parent
-                    Win32.PostMessage(Parent.Handle, (uint)m.Msg, m.WParam, m.LParam);
+                    try
+                    {
+                        Win32.PostMessage(Parent.Handle, (uint)m.Msg, m.WParam, m.LParam);
+                    }
+                    catch (EntryPointNotFoundException)
+                    {
+                        // Mono has no PostMessage: the message is handed to the TextBox directly.
+                        Message forwarded = Message.Create(Parent.Handle, m.Msg, m.WParam, m.LParam);
+                        ((TextBoxTransparent)Parent).WndProc(ref forwarded);
+                    }
                 }
                 else if (m.Msg == 0x0202) // WM_LBUTTONUP
                 {
@@ -732,7 +741,15 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
             {
                 if (m_Timer != null) m_Timer.Dispose();
                 m_Timer = new Timer(components);
-                m_Timer.Interval = (int)Win32.GetCaretBlinkTime();
+                try
+                {
+                    m_Timer.Interval = (int)Win32.GetCaretBlinkTime();
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono has no GetCaretBlinkTime; WinForms reads the same setting.
+                    m_Timer.Interval = SystemInformation.CaretBlinkTime;
+                }
                 m_Timer.Tick += new EventHandler(OnTimer);
                 m_Timer.Enabled = true;
             }

@@ -84,16 +84,24 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             // it. Without the field, the garbage collector could reclaim the delegate while the
             // hook is still installed.
             this.m_MouseHookProc = new HOOKPROC(this.OnMouseEvent);
-            // Hook id 14 is WH_MOUSE_LL, and thread id 0 makes it global. The callback therefore
-            // receives screen coordinates for every mouse event on the desktop, not just those
-            // over this window.
-            this.m_MouseHook = SetWindowsHookEx(14, this.m_MouseHookProc, Marshal.GetHINSTANCE(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0]), 0);
-            if (this.m_Sticky)
+            try
             {
-                this.m_KeyboardHookProc = new HOOKPROC(this.OnKeyboardEvent);
-                // Hook id 13 is WH_KEYBOARD_LL. Its only job is to clear m_Waiting on any key
-                // press.
-                this.m_KeyboardHook = SetWindowsHookEx(13, this.m_KeyboardHookProc, Marshal.GetHINSTANCE(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0]), 0);
+                // Hook id 14 is WH_MOUSE_LL, and thread id 0 makes it global. The callback therefore
+                // receives screen coordinates for every mouse event on the desktop, not just those
+                // over this window.
+                this.m_MouseHook = SetWindowsHookEx(14, this.m_MouseHookProc, Marshal.GetHINSTANCE(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0]), 0);
+                if (this.m_Sticky)
+                {
+                    this.m_KeyboardHookProc = new HOOKPROC(this.OnKeyboardEvent);
+                    // Hook id 13 is WH_KEYBOARD_LL. Its only job is to clear m_Waiting on any key
+                    // press.
+                    this.m_KeyboardHook = SetWindowsHookEx(13, this.m_KeyboardHookProc, Marshal.GetHINSTANCE(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0]), 0);
+                }
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono has no global hooks: without them the window does not wait and closes on
+                // its own.
             }
             base.Width = this.m_ActualWidth;
             base.Height = this.m_ActualHeight;
@@ -201,16 +209,28 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             base.Region = region;
             // Index -20 is GWL_EXSTYLE and 0x80000 is WS_EX_LAYERED. This must be set before
             // SetLayeredWindowAttributes, which has no effect on a window that is not layered.
-            SetWindowLong(base.Handle, -20, GetWindowLong(base.Handle, -20) | 0x80000);
-            // Command 4 is SW_SHOWNOACTIVATE, so the toast appears without stealing focus from the
-            // user's window.
-            ShowWindow(base.Handle, 4);
-            // -1 is HWND_TOPMOST and 0x10 is SWP_NOACTIVATE. The toast stays above other windows,
-            // still without activating.
-            SetWindowPos(base.Handle, -1, (right - this.m_ActualWidth) - 11, (bottom - this.m_ActualHeight) - 4, this.m_ActualWidth, this.m_ActualHeight, 0x10);
-            // Flag 3 turns on both the colour key and per-window alpha. Alpha 0 starts the window
-            // fully invisible, ready for the fade-in.
-            SetLayeredWindowAttributes(base.Handle, 0xffffff, 0, 3);
+            try
+            {
+                SetWindowLong(base.Handle, -20, GetWindowLong(base.Handle, -20) | 0x80000);
+                // Command 4 is SW_SHOWNOACTIVATE, so the toast appears without stealing focus from the
+                // user's window.
+                ShowWindow(base.Handle, 4);
+                // -1 is HWND_TOPMOST and 0x10 is SWP_NOACTIVATE. The toast stays above other windows,
+                // still without activating.
+                SetWindowPos(base.Handle, -1, (right - this.m_ActualWidth) - 11, (bottom - this.m_ActualHeight) - 4, this.m_ActualWidth, this.m_ActualHeight, 0x10);
+                // Flag 3 turns on both the colour key and per-window alpha. Alpha 0 starts the window
+                // fully invisible, ready for the fade-in.
+                SetLayeredWindowAttributes(base.Handle, 0xffffff, 0, 3);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono lacks the layered window calls: the form's opacity carries the fades.
+                base.Opacity = 0;
+                base.TopMost = true;
+                base.Show();
+                // Showing scales the form to Mono's font; the toast keeps its own size and place.
+                base.Bounds = new Rectangle(this.m_ActWndPosition, new Size(this.m_ActualWidth, this.m_ActualHeight));
+            }
             this.m_ViewClock = new Timer();
             this.m_ViewClock.Tick += new EventHandler(this.OnViewTimer);
             // A 1 ms interval just means "as fast as the timer fires". The Windows Forms timer is
@@ -342,7 +362,14 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
                     else
                     {
                         this.m_Alpha = (byte)(this.m_Alpha + 8);
-                        SetLayeredWindowAttributes(base.Handle, 0xffffff, this.m_Alpha, 3);
+                        try
+                        {
+                            SetLayeredWindowAttributes(base.Handle, 0xffffff, this.m_Alpha, 3);
+                        }
+                        catch (EntryPointNotFoundException)
+                        {
+                            base.Opacity = this.m_Alpha / 255.0;
+                        }
                         base.Invalidate();
                     }
                     break;
@@ -367,7 +394,14 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
                     {
                         this.m_Alpha = 0;
                     }
-                    SetLayeredWindowAttributes(base.Handle, 0xffffff, this.m_Alpha, 3);
+                    try
+                    {
+                        SetLayeredWindowAttributes(base.Handle, 0xffffff, this.m_Alpha, 3);
+                    }
+                    catch (EntryPointNotFoundException)
+                    {
+                        base.Opacity = this.m_Alpha / 255.0;
+                    }
                     base.Invalidate();
                     if ((this.m_Alpha <= 0) || (this.m_Alpha == 0xff))
                     {
