@@ -30,6 +30,14 @@ namespace ObriRex.EntrySet.Controls
 		}
 
 		/// <summary>
+		/// A check box leaves the other buttons of its container alone.
+		/// </summary>
+		internal override bool ExcludesOthers
+		{
+			get { return false; }
+		}
+
+		/// <summary>
 		/// Gets or sets the state of the check box; Indeterminate is never set by a click.
 		/// </summary>
 		[Browsable(false)]

@@ -473,6 +473,14 @@ namespace ObriRex.EntrySet.Controls
 		}
 
 		/// <summary>
+		/// Whether checking this button unchecks the other buttons of its container that do the same.
+		/// </summary>
+		internal virtual bool ExcludesOthers
+		{
+			get { return true; }
+		}
+
+		/// <summary>
 		/// Gets or sets the cjecked state of the control.
 		/// </summary>
 		[
@@ -495,7 +503,7 @@ namespace ObriRex.EntrySet.Controls
 					// checked. EndInit clears them once the form loads.
 					if(!this.DesignMode)
 					{
-						if (value && (Parent != null) && !(this is CheckBox))
+						if (value && (Parent != null) && ExcludesOthers)
 						{
 							// Walks the parent's children in tab order starting after this one.
 							// When the walk runs past the last child, GetNextControl returns null,
@@ -505,7 +513,7 @@ namespace ObriRex.EntrySet.Controls
 							// CheckedChanged.
 							for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 							{
-								if (c is RadioButton && !(c is CheckBox))
+								if (c is RadioButton && ((RadioButton)c).ExcludesOthers)
 								{
 									RadioButton r = c as RadioButton;
 									// Setting false on a sibling never reaches this loop again,
@@ -1506,11 +1514,11 @@ namespace ObriRex.EntrySet.Controls
 			// still goes on.
 			try
 			{
-				if (m_Checked && !(this is CheckBox))
+				if (m_Checked && ExcludesOthers)
 				{
 					for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 					{
-						if (c is RadioButton && !(c is CheckBox))
+						if (c is RadioButton && ((RadioButton)c).ExcludesOthers)
 						{
 							RadioButton r = c as RadioButton;
 							r.Checked = false;

@@ -1,4 +1,5 @@
 using System;
+using ObriRex.EntrySet.Common;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 
@@ -9,20 +10,7 @@ namespace ObriRex.EntrySet.Extenders.PopupExtender
 	/// "new PopupExtenderFadeToolbar()" followed by its properties. Written from
 	/// PopupExtenderFadeToolbar.
 	/// </summary>
-	internal sealed class PopupExtenderFadeToolbarConverter : ExpandableObjectConverter
+	internal sealed class PopupExtenderFadeToolbarConverter : EmptyConstructorConverter<PopupExtenderFadeToolbar>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is PopupExtenderFadeToolbar)
-				return new InstanceDescriptor(typeof(PopupExtenderFadeToolbar).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 }

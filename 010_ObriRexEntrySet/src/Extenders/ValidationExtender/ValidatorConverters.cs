@@ -1,6 +1,6 @@
 using System;
+using ObriRex.EntrySet.Common;
 using System.ComponentModel;
-using System.ComponentModel.Design.Serialization;
 
 namespace ObriRex.EntrySet.Extenders.ValidationExtender
 {
@@ -10,92 +10,27 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 	// those attributes, after the converters of the other validators.
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal sealed class ConditionValidatorConverter : ExpandableObjectConverter
+	internal sealed class ConditionValidatorConverter : EmptyConstructorConverter<ConditionValidator>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is ConditionValidator)
-				return new InstanceDescriptor(typeof(ConditionValidator).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal sealed class DataTypeValidatorConverter : ExpandableObjectConverter
+	internal sealed class DataTypeValidatorConverter : EmptyConstructorConverter<DataTypeValidator>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is DataTypeValidator)
-				return new InstanceDescriptor(typeof(DataTypeValidator).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal sealed class LengthValidatorConverter : ExpandableObjectConverter
+	internal sealed class LengthValidatorConverter : EmptyConstructorConverter<LengthValidator>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is LengthValidator)
-				return new InstanceDescriptor(typeof(LengthValidator).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal sealed class RegionalSettingsConverter : ExpandableObjectConverter
+	internal sealed class RegionalSettingsConverter : EmptyConstructorConverter<RegionalSettings>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is RegionalSettings)
-				return new InstanceDescriptor(typeof(RegionalSettings).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	internal sealed class ErrorModeConverter : ExpandableObjectConverter
+	internal sealed class ErrorModeConverter : EmptyConstructorConverter<ErrorMode>
 	{
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor))
-				return true;
-			return base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(InstanceDescriptor) && value is ErrorMode)
-				return new InstanceDescriptor(typeof(ErrorMode).GetConstructor(Type.EmptyTypes), null, false);
-			return base.ConvertTo(context, culture, value, destinationType);
-		}
 	}
 }
