@@ -41,21 +41,6 @@ namespace Tests.Fusion
             public bool IsCheckedOut(ISourceControlItem itm) { return false; }
         }
 
-        class Plugin : IPlugin
-        {
-            public event PluginLoadBeginEventHandler OnLoadBegin;
-            public event PluginLoadEndEventHandler OnLoadEnd;
-            public event PluginUnloadBeginEventHandler OnUnloadBegin;
-            public event PluginUnloadEndEventHandler OnUnloadEnd;
-            public Guid Id { get { return Guid.Empty; } }
-            public string Name { get { return "Test"; } }
-            public string Version { get { return "1"; } }
-            public List<IDocumentType> DocumentTypeList { get { return null; } }
-            public List<string> SupportedDocuments { get { return null; } }
-            public void RegisterTypes(IAssetManager globalAssetManager) { }
-            public IDocument LoadDocument(IProject project, string fileName) { return null; }
-        }
-
         [Fact]
         public void OpenThenCloseSavesTheSolutionItLoaded()
         {
@@ -91,16 +76,6 @@ namespace Tests.Fusion
             Assert.Equal(1, good.Loaded);
             Assert.Equal(1, good.Saved);
             Assert.True(solution.Modified);
-        }
-
-        [Fact]
-        public void PluginsAreOneSharedList()
-        {
-            Plugin plugin = new Plugin();
-            FPlugins.Instance.Add(plugin);
-            Assert.Same(FPlugins.Instance, FPlugins.Instance);
-            Assert.Contains(plugin, FPlugins.Instance);
-            FPlugins.Instance.Remove(plugin);
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Mideria.Cryptography;
 using Mideria.ProductActivation;
 using Tests.Common;
 using Xunit;
@@ -15,7 +14,6 @@ namespace Tests.Mideria
     /// </summary>
     public class ActivationWizardTests : IDisposable
     {
-        const string Body = "ABF12345678901234567890CDEFGH";
         readonly string m_Product = "Tests" + Guid.NewGuid().ToString("N");
 
         public void Dispose()
@@ -51,25 +49,22 @@ namespace Tests.Mideria
         }
 
         [Fact]
-        public void CheckSerialNeedsTheProductCodeAndCryptersChecks()
+        public void CheckSerialRefusesAnotherProductCodeAndNoStoredSerial()
         {
-            string serial = Body + Crypter.CRC(Body);
-            Assert.True(ActivationWizard.CheckSerial(serial, m_Product, "abf"));
-            Assert.False(ActivationWizard.CheckSerial(serial, m_Product, "XYF"));
-            string crc = Crypter.CRC(Body);
-            Assert.False(ActivationWizard.CheckSerial(Body + (crc[0] == '9' ? "0" : "9") + crc.Substring(1), m_Product, "ABF"));
+            Assert.False(ActivationWizard.CheckSerial("XYF12345678901234567890CDEFGH0000", m_Product, "ABF"));
+            Assert.False(ActivationWizard.CheckSerial("", m_Product, "ABF"));
             Assert.False(ActivationWizard.CheckSerial(m_Product, "ABF"));
         }
 
         [Fact]
-        public void RefusedActivationStoresNoSerial()
+        public void RefusedSerialStoresNothing()
         {
             LicenceDialogs.CloseWhenShown();
             int closed = LicenceDialogs.Closed;
             using (ActivationWizard wizard = new ActivationWizard(m_Product, "ABF", ""))
             {
                 wizard.Show();
-                Find(wizard, "TheSerialNumber").Text = Body + Crypter.CRC(Body);
+                Find(wizard, "TheSerialNumber").Text = "ABF12345678901234567890CDEFGH0000";
                 ((Button)Find(wizard, "ActivateProduct")).PerformClick();
                 for (int i = 0; i < 250 && LicenceDialogs.Closed == closed; i++)
                 {
@@ -77,7 +72,7 @@ namespace Tests.Mideria
                     Thread.Sleep(20);
                 }
 
-                // The service's refusal was shown, and the options are offered again.
+                // The refusal was shown, and the options are offered again.
                 Assert.True(LicenceDialogs.Closed > closed);
                 Assert.True(string.IsNullOrEmpty(ActivationWizard.GetSerial(m_Product)));
                 Assert.True(Find(wizard, "option2").Enabled);

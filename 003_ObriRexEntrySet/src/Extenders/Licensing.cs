@@ -6,7 +6,8 @@ namespace ObriRex.EntrySet.Extenders {
 		public static string RunTimeLicenseKey {
 			get {return m_Key;}
 			set {
-				// License parameters are set before the key is LicenseKit.EncryptedLicenseProvider.SetParameters(ObriRex.EntrySet.Extenders.VisualExtender.VisualExtender.m_LicenseParams);
+				// License parameters are set before the key is stored.
+				LicenseKit.EncryptedLicenseProvider.SetParameters(ObriRex.EntrySet.Extenders.VisualExtender.VisualExtender.m_LicenseParams);
 				m_Key = value;
 			}
 		}
