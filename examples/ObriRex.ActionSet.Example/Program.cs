@@ -154,7 +154,7 @@ namespace ObriRex.ActionSet.Example
         {
             RibbonGroupPanel group = new RibbonGroupPanel();
             group.Text = "Edit";
-            group.Size = new Size(330, 99);
+            group.Size = new Size(467, 99);
             RibbonTextBox text = new RibbonTextBox();
             text.Bounds = new Rectangle(3, 3, 150, 22);
             text.Text = "##Formatted #Btext#B-";

@@ -21,8 +21,8 @@ namespace ObriRex.ActionSet.Common
         #endregion
 
         #region License System
-        // ActionSet's licence parameters (its public key and signatures) are not part of the code
-        // base; the licensing kit grants no licence whatever they hold.
+        // ActionSet's licence parameters (its public key and signatures) are empty; the licensing
+        // kit grants no licence whatever they hold.
         private static string m_LicenseParams = "<LicenseParameters></LicenseParameters>";
 
         private static System.ComponentModel.License m_License;

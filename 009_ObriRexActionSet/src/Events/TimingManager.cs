@@ -4,8 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
-// Brought over from ObriRex.EntrySet (010 Common/utils.cs): the timing worker that drives the
-// animations, delayed calls and gradual property changes.
+// The timing worker that drives the animations, delayed calls and gradual property changes.
 namespace ObriRex.ActionSet.Events {
     #region TimingEventArgs
     internal class TimingEventArgs : EventArgs {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.RibbonUI.Helpers;
 
-// Written after ObriRex.EntrySet's RichEditBox (012 RichEditBox.cs), the control over the same
-// formatted-text engine; the parts the ribbon's text boxes use are kept.
 namespace ObriRex.ActionSet.RibbonUI
 {
 	/// <summary>

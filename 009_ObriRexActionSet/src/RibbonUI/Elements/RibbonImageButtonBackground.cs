@@ -1,7 +1,6 @@
 using System.Drawing;
 using ObriRex.ActionSet.Common;
 
-// Brought over from ObriRex.EntrySet (010 Lists/ImageFrame.cs).
 namespace ObriRex.ActionSet.RibbonUI.Elements
 {
     /// <summary>

@@ -6,8 +6,7 @@ using ObriRex.ActionSet.Common;
 using ObriRex.ActionSet.Events;
 using ObriRex.ActionSet.RibbonUI.Elements;
 
-// Brought over from ObriRex.EntrySet (010 Common/OfficePopupContainer.cs); the window region and
-// the test for clicks outside the popup go through the popup's own window.
+// The window region and the test for clicks outside the popup go through the popup's own window.
 namespace ObriRex.ActionSet.RibbonUI.Windows
 {
 	/// <summary>

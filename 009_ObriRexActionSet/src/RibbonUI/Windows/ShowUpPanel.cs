@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-// Written after ObriRex.EntrySet's PopupContainer (010 Common/PopupContainer.cs); the popup
-// window is a borderless top-most form that does not take the focus, so no window API is called.
+// The popup window is a borderless top-most form that does not take the focus, so no window API
+// is called.
 namespace ObriRex.ActionSet.RibbonUI.Windows
 {
 	/// <summary>

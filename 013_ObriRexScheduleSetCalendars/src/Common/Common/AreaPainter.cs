@@ -9,8 +9,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
 	/// Stateless painter of the calendars' areas: a rectangle of the given shape filled in the
 	/// given fill style and outlined in the given border style. The Graphics belongs to the
 	/// caller: it is drawn on but never disposed, and its SmoothingMode and Clip are restored.
-	/// Brought over from EntrySet's AreaPainter (003) with the calendar fill styles and shapes,
-	/// and a theme hue shift and saturation applied to every color.
+	/// The theme's hue shift and saturation are applied to every color.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

@@ -20,8 +20,8 @@ namespace ObriRex.ScheduleSet.Common
         #endregion
 
         #region License System
-        // ScheduleSet's licence parameters (its public key and signatures) are not part of the
-        // code base; the licensing kit grants no licence whatever they hold.
+        // ScheduleSet's licence parameters (its public key and signatures) are empty; the
+        // licensing kit grants no licence whatever they hold.
         private static string m_LicenseParams = "<LicenseParameters></LicenseParameters>";
 
         private static System.ComponentModel.License m_License;
