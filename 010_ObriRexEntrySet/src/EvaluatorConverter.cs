@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet
 {
 	/// <summary>
 	/// Shows an Evaluator as an expandable object and lets the designer write it as
-	/// "new Evaluator(expression, format)". Written from Evaluator.
+	/// "new Evaluator(expression, format)".
 	/// </summary>
 	internal sealed class EvaluatorConverter : ExpandableObjectConverter
 	{

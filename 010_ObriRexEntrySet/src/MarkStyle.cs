@@ -6,8 +6,7 @@ namespace ObriRex.EntrySet
 {
 	/// <summary>
 	/// The look of a Mark: its colour, where it is drawn on the edit control and the colours of its
-	/// tooltip. Every change raises Invalidate, which the Mark passes on to its control. Written
-	/// from its callers (Mark and the edit controls that draw marks).
+	/// tooltip. Every change raises Invalidate, which the Mark passes on to its control.
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(MarkConverter))]

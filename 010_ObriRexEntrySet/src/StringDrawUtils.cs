@@ -13,7 +13,7 @@ namespace ObriRex.EntrySet
 	/// (CharacterFormat.Formatted) carries the same inline tags as RichEditBox.TextFormatted:
 	/// "#CRRGGBB" sets the colour and "#C-" restores the previous one, "#B+"/"#B-", "#I+"/"#I-",
 	/// "#U+"/"#U-" and "#S+"/"#S-" switch bold, italic, underline and strikeout, "##" is a literal '#'.
-	/// Written from its callers; one shared instance (GetInstance).
+	/// One shared instance (GetInstance).
 	/// </summary>
 	internal class StringDrawUtils
 	{

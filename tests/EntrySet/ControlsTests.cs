@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using ObriRex.EntrySet.Common;
 using ObriRex.EntrySet.Controls;
+using ObriRex.EntrySet.Controls.ComboBoxInternal;
 using ObriRex.EntrySet.Design;
 using Tests.Common;
 using Xunit;
@@ -178,6 +181,66 @@ namespace Tests.EntrySet
 
                 picker.CustomFormat = "MM/dd/yyyy";
                 Assert.Equal("12/24/2023", picker.Text);
+            }
+        }
+
+        /// <summary>
+        /// A mouse press as the popups hear it from the application's message filter.
+        /// </summary>
+        static void Press(Control target)
+        {
+            typeof(WindowsEvents).GetMethod("OnMouseButtonMessage", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(WindowsEvents.Instance, new object[] { Message.Create(target.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero) });
+        }
+
+        [Fact]
+        public void DatePickerDropDownShowsTheMonthAndClosesOnAPressOutside()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                DatePicker picker = new DatePicker();
+                form.Controls.Add(picker);
+                form.Show();
+                Ui.Raise(picker.Controls.OfType<ComboBoxButton>().First(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+
+                // The default theme's popup is as large as the month it shows.
+                MonthCalendar calendar = Ui.Find<MonthCalendar>(c => true);
+                Assert.True(calendar.Parent.Height > calendar.SingleMonthSize.Height);
+                Press(calendar);
+                Assert.Same(calendar, Ui.Find<MonthCalendar>(c => true));
+                Press(form);
+                Assert.Null(Ui.Find<MonthCalendar>(c => true));
+            }
+        }
+
+        static string Ink(Image image)
+        {
+            Bitmap bitmap = (Bitmap)image;
+            return string.Concat(Enumerable.Range(0, bitmap.Width * bitmap.Height)
+                .Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).GetBrightness() < 0.5f ? '1' : '0'));
+        }
+
+        [Fact]
+        public void DatePickerShowsItsTextAfterAChange()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                form.Controls.Add(new System.Windows.Forms.TextBox());
+                DatePicker picker = new DatePicker();
+                picker.Top = 40;
+                picker.Value = new DateTime(2024, 3, 5);
+                form.Controls.Add(picker);
+                form.Show();
+                PictureBox shown = picker.Controls.OfType<TextBox>().First().Controls.OfType<PictureBox>().First();
+                Ui.Until(() => false, 300);
+                string before = Ink(shown.Image);
+
+                picker.Value = new DateTime(2025, 7, 9);
+                Ui.Until(() => false, 300);
+                Assert.NotEqual(before, Ink(shown.Image));
+                Assert.Contains('1', Ink(shown.Image));
             }
         }
 

@@ -120,14 +120,15 @@ namespace Tests.EntrySet
             using (OutlookList list = BoundList())
             {
                 PageDocument document = new PageDocument();
-                new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true);
+                // Print joins the list to the document; the print dialog it opens is closed, as the licence dialogs are.
+                new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true).Print();
                 Assert.Equal(1, document.PrintPages());
                 Assert.True(document.NonWhitePixels > 0);
 
                 for (int i = 0; i < 100; i++)
                     list.Items.Add(new OutlookListItem("Mail " + i));
                 document = new PageDocument();
-                new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true);
+                new OutlookListPrinter(list, document, false, true, "Inbox", new Font(FontFamily.GenericSansSerif, 10), Color.Black, true).Print();
                 Assert.True(document.PrintPages() > 2);
             }
         }

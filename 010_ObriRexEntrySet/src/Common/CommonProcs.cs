@@ -8,8 +8,7 @@ using ObriRex.EntrySet.Lists;
 namespace ObriRex.EntrySet.Common
 {
 	/// <summary>
-	/// Some common static method collection (brought over from ActionSet, with the members
-	/// EntrySet calls).
+	/// Some common static method collection.
 	/// </summary>
 	/// <exclude/>
 	internal class CommonProcs

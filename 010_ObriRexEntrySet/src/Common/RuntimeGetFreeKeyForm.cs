@@ -7,8 +7,7 @@ namespace ObriRex.EntrySet.Common
 {
 	/// <summary>
 	/// The dialog RuntimeEngine shows at run time while the evaluation lasts: it tells how many
-	/// evaluation days are left and that a licence key is needed after that. A plain dialog,
-	/// written from its caller.
+	/// evaluation days are left and that a licence key is needed after that. A plain dialog.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

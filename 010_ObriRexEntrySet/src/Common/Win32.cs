@@ -7,7 +7,7 @@ namespace ObriRex.EntrySet.Common
 {
 	/// <summary>
 	/// The user32 and gdi32 calls, styles and message numbers that the popups, the window event
-	/// filter and the transparent text box use. Written from their callers.
+	/// filter and the transparent text box use.
 	/// </summary>
 	internal class Win32
 	{

@@ -11,8 +11,7 @@ namespace ObriRex.EntrySet.Controls
 	/// Represents a check box. It shares the radio button's label, image, style (CheckBoxStyle with
 	/// its CheckStyle and LabelStyle), value binding and linked controls; a click or the space
 	/// key toggles it instead of checking it, it leaves the other buttons of its container alone,
-	/// and its sign is a check mark. Written from its callers (the designers, the form templates
-	/// and the program's forms).
+	/// and its sign is a check mark.
 	/// </summary>
 	[
 	LicenseProvider(typeof(EncryptedLicenseProvider)),

@@ -585,7 +585,7 @@ namespace ObriRex.EntrySet.Controls
 				// Both theme branches give the same size.
 				m_CalendarSize = new Size(m_Calendar2.SingleMonthSize.Width + 4, m_Calendar2.SingleMonthSize.Height + 4);
 			}
-			else if (m_Style.Theme == Theme.Flat)
+			else
 			{
 				m_CalendarSize = new Size(m_Calendar2.SingleMonthSize.Width + 4, m_Calendar2.SingleMonthSize.Height + 4);
 			}

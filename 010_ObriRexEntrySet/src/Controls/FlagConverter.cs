@@ -7,7 +7,7 @@ namespace ObriRex.EntrySet.Controls
 {
 	/// <summary>
 	/// Shows a ControlsFlag as an expandable object and lets the designer write it as
-	/// "new ControlsFlag()" followed by its properties. Written from ControlsFlag.
+	/// "new ControlsFlag()" followed by its properties.
 	/// </summary>
 	internal sealed class FlagConverter : EmptyConstructorConverter<ControlsFlag>
 	{

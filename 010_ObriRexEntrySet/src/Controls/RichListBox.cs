@@ -11,8 +11,7 @@ namespace ObriRex.EntrySet.Controls
 	/// A list of RichListBoxItem whose texts may carry format tags (see StringDrawUtils), drawn in
 	/// the colours of its RichListBoxStyle: selection, hot tracking and alternate rows come from
 	/// the style's item style. It scrolls with a vertical scroll bar, the mouse wheel and the arrow
-	/// keys. It is the list of the combo boxes' drop-downs. Written from its callers (ComboBox,
-	/// RichComboBox, its designer and its items collection).
+	/// keys. It is the list of the combo boxes' drop-downs.
 	/// </summary>
 	[
 	LicenseProvider(typeof(EncryptedLicenseProvider)),

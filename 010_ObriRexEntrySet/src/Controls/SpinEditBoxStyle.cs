@@ -8,7 +8,7 @@ namespace ObriRex.EntrySet.Controls
 	/// <summary>
 	/// Style of a SpinEditBox: theme, fill, border, colours, font, shadow and the style of the
 	/// progress bar drawn behind the value. Every change raises Invalidate, which the box listens
-	/// to. Written from SpinEditBox, after EditBoxStyle.
+	/// to.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

@@ -8,7 +8,7 @@ namespace ObriRex.EntrySet.Controls
 	/// <summary>
 	/// The common part of SystemHScrollBar and SystemVScrollBar: a control that hosts the
 	/// system's own horizontal or vertical scroll bar (IsHorizontal decides) and passes its values
-	/// and its Scroll event through. Written from the two subclasses and their callers.
+	/// and its Scroll event through.
 	/// </summary>
 	[ToolboxItem(false)]
 	public abstract class SystemScrollBar : Control

@@ -7,7 +7,7 @@ namespace ObriRex.EntrySet.Controls
 {
 	/// <summary>
 	/// Draws parts of the system theme (visual styles) for the controls that follow it, such as
-	/// SystemProgressBar. Written from its callers.
+	/// SystemProgressBar.
 	/// </summary>
 	internal class ThemeFactory
 	{

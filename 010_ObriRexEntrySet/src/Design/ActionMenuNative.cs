@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Design
 	/// <summary>
 	/// The small action menu the designers pop up (Help Me, colour schemes): a titled list of
 	/// groups, each with its items. A click on an item raises ItemClick and calls the item's
-	/// Handler; clicking a group title folds or unfolds it. Hiding it raises MenuHide. Written
-	/// from its callers.
+	/// Handler; clicking a group title folds or unfolds it. Hiding it raises MenuHide.
 	/// </summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
 	internal class ActionMenuNative : Form

@@ -6,8 +6,7 @@ using System.Windows.Forms.Design;
 
 namespace ObriRex.EntrySet.Design
 {
-	// The colour choosers of the editors and of the ColorPicker control, written from their
-	// callers: a palette of swatches (ColorUIEditorPaletteCtrl), a strip of lighter and darker
+	// The colour choosers of the editors and of the ColorPicker control: a palette of swatches (ColorUIEditorPaletteCtrl), a strip of lighter and darker
 	// shades of one colour (ColorUIEditorPaletteLightCtrl), the palette with OK and Cancel
 	// (ColorUIEditorCtrl) and a dialog around it (ColorUIEditorForm).
 

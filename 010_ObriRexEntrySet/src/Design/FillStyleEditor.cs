@@ -11,7 +11,6 @@ namespace ObriRex.EntrySet.Design
 	/// <summary>
 	/// Design-time editor for FillStyle properties: a drop-down list of the fill styles, each shown
 	/// with a small sample of its fading, and the same sample beside the value in the property grid.
-	/// Written from the properties that name it.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

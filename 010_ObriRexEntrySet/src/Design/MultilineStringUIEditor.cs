@@ -5,8 +5,7 @@ using System.Drawing.Design;
 namespace ObriRex.EntrySet.Design
 {
 	/// <summary>
-	/// Modal editor for a multiline string property in MultilineStringUIEditorForm. Written from the
-	/// properties that name it, after FormattedStringUIEditor.
+	/// Modal editor for a multiline string property in MultilineStringUIEditorForm.
 	/// </summary>
 	[DesignTimeVisible(false), ToolboxItem(false)]
 	internal class MultilineStringUIEditor : UITypeEditor

@@ -7,7 +7,6 @@ namespace ObriRex.EntrySet.Design
 {
 	/// <summary>
 	/// Drop-down editor for a StringCollection: one string per line in StringCollectionUIEditorCtrl.
-	/// Written from the properties that name it, after SliderUIEditor.
 	/// </summary>
 	internal class StringCollectionUIEditor : UITypeEditor
 	{

@@ -7,8 +7,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// One entry of a ColorList: a color box with a text and a description below it, an optional
-	/// divider line, and the sizes ColorList measured at the last paint. Written from ColorList
-	/// and its binding manager, after PictureListItem.
+	/// divider line, and the sizes ColorList measured at the last paint.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

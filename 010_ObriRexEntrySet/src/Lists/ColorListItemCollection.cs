@@ -4,7 +4,7 @@ namespace ObriRex.EntrySet.Lists
 {
 
 	/// <summary>
-	/// List items collection for ColorList (written after PictureListItemCollection)
+	/// List items collection for ColorList
 	/// </summary>
 	[System.ComponentModel.DesignTimeVisible(false)]
 	[System.ComponentModel.ToolboxItem(false)]

@@ -5,8 +5,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// The lookup items of a DataLookupProvider. Every change raises CollectionModified, through
-	/// which the provider links the items back to itself. Written from DataLookupProvider, after
-	/// the other item collections of the lists.
+	/// which the provider links the items back to itself.
 	/// </summary>
 	[System.ComponentModel.DesignTimeVisible(false)]
 	[System.ComponentModel.ToolboxItem(false)]

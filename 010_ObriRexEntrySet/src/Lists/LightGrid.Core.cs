@@ -19,9 +19,7 @@ namespace ObriRex.EntrySet.Lists
 	/// table behind rows, filtering, sorting and totals, the binding to a data source, the cell
 	/// editors and the filter and total row menus. LightGrid.cs holds the selection and total
 	/// functions, LightGrid.2.cs and LightGrid.3.cs the events, LightGrid_Class.cs the automatic
-	/// column resizing and LightGrid.Paint.cs the layout, painting, mouse and keyboard. Written
-	/// from how those pieces, the row, cell and column collections, the editors, the menus and the
-	/// designer use the grid, after the sibling lists.
+	/// column resizing and LightGrid.Paint.cs the layout, painting, mouse and keyboard.
 	/// </summary>
 	public partial class LightGrid
 	{

@@ -8,7 +8,6 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// The event data classes of the grid and the events that LightGrid.2.cs and LightGrid.3.cs do
 	/// not declare (horizontal scroll, row deleting and deleted, fx row custom calculation, error).
-	/// Written from the grid's pieces, its collections and the event data of the sibling lists.
 	/// </summary>
 	public partial class LightGrid
 	{

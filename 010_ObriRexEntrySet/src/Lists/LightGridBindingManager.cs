@@ -10,7 +10,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// This class handles data binding for the <see cref="LightGrid"/>: it fills the rows from the
 	/// grid's DataSource and DataMember, each cell from the members its column's binding names,
-	/// and makes columns for the properties of the data. Written after ListBoxBindingManager.
+	/// and makes columns for the properties of the data.
 	/// </summary>
 	internal class LightGridBindingManager
 	{

@@ -10,8 +10,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// A column of a <see cref="LightGrid"/>: its header, width and place in a band, the type of
 	/// its data and how the data is bound, edited, filtered, sorted and totalled. The grid keeps
-	/// one filter-table column per grid column, named by the column's GUID. Written from the
-	/// grid's pieces, the collections and editors that use columns and the column designers.
+	/// one filter-table column per grid column, named by the column's GUID.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

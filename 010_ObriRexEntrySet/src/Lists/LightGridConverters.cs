@@ -4,8 +4,7 @@ using System.ComponentModel;
 
 namespace ObriRex.EntrySet.Lists
 {
-	// The type converters the LightGrid classes name, written after the converters in
-	// StyleConverters.cs.
+	// The type converters the LightGrid classes name.
 
 	internal sealed class LightGridStyleConverter : EmptyConstructorConverter<LightGridStyle>
 	{

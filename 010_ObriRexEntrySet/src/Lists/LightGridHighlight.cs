@@ -8,8 +8,7 @@ namespace ObriRex.EntrySet.Lists
 {
     /// <summary>
     /// Represents the highlight of a <see cref="LightGridCell"/>: a rounded frame, or a filled
-    /// rounded frame, drawn over the cell in the given colour while Visible is set. Written after
-    /// <see cref="LightGridFlag"/>.
+    /// rounded frame, drawn over the cell in the given colour while Visible is set.
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(LightGridHighlightConverter))]

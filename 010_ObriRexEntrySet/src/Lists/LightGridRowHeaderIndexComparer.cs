@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// Orders banded columns for the header layout: by band row (BandVerticalIndex) when banding
 	/// is allowed, then by band (its place in the parent's band names), then by position in the
-	/// parent's Columns list. Written after OutlookListRowHeaderIndexComparer.
+	/// parent's Columns list.
 	/// </summary>
 	internal class LightGridRowHeaderIndexComparer : IComparer<LightGridColumn>
 	{

@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// Contains the styles of every part of a <see cref="LightGrid"/>: background, grid header,
 	/// column header, bands, row header, filter, insert, fx, total and status rows, the list
-	/// navigator, the list itself and the row header images. Written from the grid, its style
-	/// manager and the child style classes beside it.
+	/// navigator, the list itself and the row header images.
 	/// </summary>
 	[Serializable()]
 	[TypeConverter(typeof(LightGridStyleConverter))]

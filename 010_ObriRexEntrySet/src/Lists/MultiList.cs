@@ -14,7 +14,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// List control whose items show a check box, a flag, an image, a text and a description, with
-	/// an optional action item after the last item (written after ColorList, its sibling).
+	/// an optional action item after the last item.
 	/// </summary>
 	[Serializable]
 	[ToolboxBitmap( typeof( MultiList ), "Toolbox_EntrySet.bmp" ),

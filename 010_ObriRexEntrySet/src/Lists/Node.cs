@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// A node of the <see cref="TreeView"/>: a text with an optional plus/minus box, check box,
 	/// image and flag, and its child nodes. Each setter repaints the tree view the node belongs
-	/// to, if any (written from its callers: the tree view's data access, the drag popup and the
-	/// node flag).
+	/// to, if any.
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

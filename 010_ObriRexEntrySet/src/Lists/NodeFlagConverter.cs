@@ -8,7 +8,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// Converts a NodeFlag to code through its parameterless constructor; the designer then writes
-	/// the flag's properties one by one (written after FlagConverter).
+	/// the flag's properties one by one.
 	/// </summary>
 	internal sealed class NodeFlagConverter : ExpandableObjectConverter
 	{

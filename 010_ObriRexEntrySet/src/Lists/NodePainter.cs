@@ -11,8 +11,7 @@ namespace ObriRex.EntrySet.Lists
 	/// one indent further in, and records where each part went for hit-testing. The eight maps are
 	/// four rectangles per node, each kept both ways: the text ("sub item" and its rect), the whole
 	/// row ("sub item bounds"), the plus/minus box ("item box" and its rect) and the check box
-	/// ("item box" and its "item bounds"). Written from its callers, the tree view and the drag
-	/// popup.
+	/// ("item box" and its "item bounds").
 	/// </summary>
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]

@@ -5,8 +5,7 @@ using System.Drawing;
 namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
-	/// Colours and font of a node's tooltip window (NodeTooltipWnd); written from that window,
-	/// which reads these four values.
+	/// Colours and font of a node's tooltip window (NodeTooltipWnd), which reads these four values.
 	/// </summary>
 	[Serializable()]
 	[DesignTimeVisible(false)]

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace ObriRex.EntrySet.Lists
 {
-	// The type converters the OutlookList classes name, written after those in StyleConverters.cs.
+	// The type converters the OutlookList classes name.
 
 	internal sealed class OutlookListStyleConverter : EmptyConstructorConverter<OutlookListStyle>
 	{

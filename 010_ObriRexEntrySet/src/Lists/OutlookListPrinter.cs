@@ -101,9 +101,6 @@ namespace ObriRex.EntrySet.Lists
             }
 
             m_CurrentRow = 0;
-
-            // A document handed in prints the list whenever its owner prints it.
-            m_PrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
         }
 
         /// <summary>

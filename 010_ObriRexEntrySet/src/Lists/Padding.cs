@@ -3,8 +3,7 @@ using System.Drawing;
 namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
-	/// The widths of the four edges of a border or of the blank around a tiled image. Written from
-	/// its callers (the backgrounds, frames and tiled images).
+	/// The widths of the four edges of a border or of the blank around a tiled image.
 	/// </summary>
 	internal struct Padding
 	{

@@ -8,8 +8,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// The look of the items of a PictureList: item, selection and alternating colors, the image
-	/// borders, the text alignment and the item size. Written from PictureList, its drop-down,
-	/// popup and designer, after ColorListListStyle.
+	/// borders, the text alignment and the item size.
 	/// </summary>
 	[Serializable()]
 	[ToolboxItem(false), DesignTimeVisible(false)]
@@ -503,8 +502,7 @@ namespace ObriRex.EntrySet.Lists
 	}
 
 	/// <summary>
-	/// The background of a PictureList. Written from PictureList, after ListBoxBackgroundStyle,
-	/// with the Shape type the list compares it with.
+	/// The background of a PictureList, with the Shape type the list compares it with.
 	/// </summary>
 	[Serializable()]
 	[ToolboxItem(false), DesignTimeVisible(false)]

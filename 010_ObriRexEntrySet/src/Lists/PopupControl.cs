@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// A list that pops up on its own, without a drop-down button: ShowUp asks the derived class
 	/// (through OnPopupShowing) for the control to show, hosts it in a PopupContainer at the given
-	/// screen point, and closes when the control reports a selection. Written from ListBoxPopup,
-	/// ColorListPopup, MultiListPopup, PictureListPopup and their callers, after DropDownControl.
+	/// screen point, and closes when the control reports a selection.
 	/// </summary>
 	[ToolboxItem(false)]
 	public class PopupControl : Component

@@ -4,7 +4,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// A fill object per control state (an image, colour, brush descriptor, frame, tiled image or
-	/// an array of them), as the skins hand them out. Written from its callers.
+	/// an array of them), as the skins hand them out.
 	/// </summary>
 	internal class StateDependentFill
 	{

@@ -4,8 +4,7 @@ using System.ComponentModel;
 
 namespace ObriRex.EntrySet.Lists
 {
-	// The type converters the style classes of this folder name, written from them after the
-	// converters beside them.
+	// The type converters the style classes of this folder name.
 
 	internal sealed class DropDownControlStyleConverter : EmptyConstructorConverter<DropDownControlStyle>
 	{

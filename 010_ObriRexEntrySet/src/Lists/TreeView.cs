@@ -11,8 +11,7 @@ namespace ObriRex.EntrySet.Lists
 	/// <summary>
 	/// Tree of <see cref="Node"/> objects, painted by the <see cref="NodePainter"/>: a click on a
 	/// plus/minus box expands or collapses a node, a click on a check box checks or unchecks it.
-	/// Its nodes are saved and loaded by TreeViewDataAccess. Written from its callers, after the
-	/// list controls beside it.
+	/// Its nodes are saved and loaded by TreeViewDataAccess.
 	/// </summary>
 	[Serializable]
 	[ToolboxBitmap(typeof(TreeView), "Toolbox_EntrySet.bmp"),

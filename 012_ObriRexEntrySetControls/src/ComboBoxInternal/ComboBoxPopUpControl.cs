@@ -13,7 +13,7 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 
 	/// <summary>
 	/// Watches the window of a form and reports each message it gets, so a drop-down can close
-	/// when the form is clicked or typed into. Written from ComboBoxPopUpForm.
+	/// when the form is clicked or typed into.
 	/// </summary>
 	[DesignTimeVisible(false), ToolboxItem(false)]
 	internal class ComboBoxPopUpControlNative : NativeWindow
@@ -56,7 +56,7 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 	/// The drop-down part of the combo box: a bordered panel placed under the box in the box's
 	/// parent, holding the list. ShowPopUp shows it on top; once StartEventHandlers has run, a
 	/// click elsewhere on the form, moving, resizing or leaving the form closes it (HidePopUp),
-	/// which raises PopupClose. Written from ComboBox, after ComboBoxPopUpForm.
+	/// which raises PopupClose.
 	/// </summary>
 	[DesignTimeVisible(false), ToolboxItem(false)]
 	internal class ComboBoxPopUpControl : UserControl

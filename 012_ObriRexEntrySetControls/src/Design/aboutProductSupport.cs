@@ -6,7 +6,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 	/// <summary>
 	/// The product support page of the about form: a title and a read-only text, laid out like aboutFAQ.
-	/// Written from AboutForm, which shows it.
 	/// </summary>
 	[System.ComponentModel.DesignTimeVisibleAttribute(false), System.ComponentModel.ToolboxItemAttribute(false)]
 	internal class aboutProductSupport : UserControl

@@ -65,7 +65,6 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// <summary>
 	/// The form builder's list view: a click on a sub-item raises SubItemClicked, and
 	/// StartEditing places an editor control over a sub-item until EndEditing takes its text.
-	/// Written from FormBuilderToolForm.
 	/// </summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
 	internal class ListView : System.Windows.Forms.ListView

@@ -5,8 +5,7 @@ namespace ObriRex.EntrySet.Common.CalcEngine
 {
 	/// <summary>
 	/// The named values an expression of the ExpressionEvaluator can use, in the order they were
-	/// added; adding a name again replaces its value. Written from ExpressionEvaluator and its
-	/// callers.
+	/// added; adding a name again replaces its value.
 	/// </summary>
 	public class Variable
 	{

@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet.Controls.Design
 {
 	/// <summary>
 	/// Designer of the button hosted inside an edit box: it can be moved but not resized on its own,
-	/// and its Text property is not offered. Written from EditBoxButton.
+	/// and its Text property is not offered.
 	/// </summary>
 	internal class EditBoxButtonDesigner : ControlDesigner
 	{

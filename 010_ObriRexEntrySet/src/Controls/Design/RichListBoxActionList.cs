@@ -8,7 +8,7 @@ namespace ObriRex.EntrySet.Controls.Design
 {
 	/// <summary>
 	/// Smart-tag list for RichListBox: edits the items and sets whether they are sorted and may
-	/// hold formatted text. Written from RichListBoxDesigner, after RichComboBoxActionList.
+	/// hold formatted text.
 	/// </summary>
 	class RichListBoxActionList : DesignerActionList
 	{

@@ -5,7 +5,6 @@ namespace ObriRex.EntrySet.Controls.Design
 {
 	// The user32 wrapper and the message, blend and paint structures and constants that the
 	// tooltip windows and the button menu pass to it, beside POINT, SIZE and RECT (Generated.cs).
-	// Written from their callers.
 
 	/// <summary>
 	/// Provides a wrapper class for the USER32.DLL.

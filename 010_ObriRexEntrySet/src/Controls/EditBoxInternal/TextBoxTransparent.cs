@@ -1231,6 +1231,14 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
                 // it, so repeated passes do not compound the transparency.
                 BackColor = Color.FromArgb(this.m_Transparency, this.m_BackColor);
                 ForeColor = Color.FromArgb(this.m_Transparency, this.m_ForeColor);
+                // Windows' text box ignores these alphas; Mono's paints with them, so the text would
+                // vanish and each capture keep the last one's pixels: under Mono both stay opaque
+                // (the remap below still turns the back color see-through).
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    BackColor = Color.FromArgb(255, this.m_BackColor);
+                    ForeColor = Color.FromArgb(255, this.m_ForeColor);
+                }
             }
 
             Rectangle dstRect = new Rectangle(0, 0, ClientRectangle.Width, ClientRectangle.Height); // dest pos. rect

@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 	/// <summary>
 	/// Creates the dialog box templates of the form manager (royal blue, Vista 1 and Vista 2 in the
 	/// templates form): a panel with a header, a message label and OK and Cancel buttons. Every
-	/// control is created through the designer host, as in the other template factories. Written
-	/// from FormManagerDesigner and FormTemplatesForm.
+	/// control is created through the designer host, as in the other template factories.
 	/// </summary>
 	[DesignTimeVisible(false), ToolboxItem(false)]
 	internal class FormTemplateFactoryDialogBoxes

@@ -1,8 +1,6 @@
 namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 {
-    // The text engine's interfaces, brought over from ActionSet's editor helpers
-    // (ObriRex.ActionSet.RibbonUI.Helpers), which EntrySet does not reference. IInterval is
-    // written from its callers (TextContainer, Interval).
+    // The text engine's interfaces.
 
     /// <summary>
     /// Anything with a measurable length in the editor's document model.

@@ -7,8 +7,7 @@ namespace ObriRex.EntrySet.Extenders.PopupExtender
 {
 	/// <summary>
 	/// Shows a PopupExtenderFadeToolbar as an expandable object and lets the designer write it as
-	/// "new PopupExtenderFadeToolbar()" followed by its properties. Written from
-	/// PopupExtenderFadeToolbar.
+	/// "new PopupExtenderFadeToolbar()" followed by its properties.
 	/// </summary>
 	internal sealed class PopupExtenderFadeToolbarConverter : EmptyConstructorConverter<PopupExtenderFadeToolbar>
 	{

@@ -10,7 +10,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 	/// The rules of one control: one validator of each kind (compare, condition, data type,
 	/// expression, length, list, range, required), the error text used when a failing rule has
 	/// none, and the rules that are switched on. A data type change of the data type or compare
-	/// rule is passed on through DataTypeChange. Written from ValidationExtender and its info.
+	/// rule is passed on through DataTypeChange.
 	/// </summary>
 	[Serializable]
 	[ToolboxItem(false), DesignTimeVisible(false)]
@@ -108,8 +108,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 
 	/// <summary>
 	/// The error provider of the error mode: the system ErrorProvider (Provider) that shows the
-	/// errors, with the icon, its alignment and padding set beside each failing control. Written
-	/// from ValidationExtender and ErrorModeStyle.
+	/// errors, with the icon, its alignment and padding set beside each failing control.
 	/// </summary>
 	[Serializable]
 	[ToolboxItem(false), DesignTimeVisible(false)]

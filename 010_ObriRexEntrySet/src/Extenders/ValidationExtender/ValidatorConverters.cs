@@ -6,8 +6,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 {
 	// The converters named in the TypeConverter attributes of the validators, the regional
 	// settings and the error mode: each shows its object as an expandable object and lets the
-	// designer write it as a parameterless construction followed by its properties. Written from
-	// those attributes, after the converters of the other validators.
+	// designer write it as a parameterless construction followed by its properties.
 
 	[ToolboxItem(false), DesignTimeVisible(false)]
 	internal sealed class ConditionValidatorConverter : EmptyConstructorConverter<ConditionValidator>

@@ -5,8 +5,8 @@ using System.ComponentModel;
 namespace ObriRex.EntrySet.Extenders.VisualExtender
 {
     /// <summary>
-    /// The flag a VisualExtender keeps for a control: a color, a shape and a value. Written after
-    /// ControlsFlag, the flag of the FlagBox, with the extender's FlagShape.
+    /// The flag a VisualExtender keeps for a control: a color, a shape (the extender's FlagShape)
+    /// and a value.
     /// </summary>
     [Serializable]
     [ToolboxItem(false), DesignTimeVisible(false)]

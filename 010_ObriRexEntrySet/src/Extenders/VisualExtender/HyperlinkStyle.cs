@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 {
     /// <summary>
     /// The look of a hyperlink caption: its color, its color under the mouse and when it is
-    /// underlined. Written from Hyperlink, Hyperlinks and the hyperlink serializer.
+    /// underlined.
     /// </summary>
     [Serializable]
     [ToolboxItem(false), DesignTimeVisible(false)]

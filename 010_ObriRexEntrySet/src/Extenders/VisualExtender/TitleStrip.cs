@@ -6,7 +6,6 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 {
     /// <summary>
     /// The strip of a title style: a colored band of a given size on one side of the control.
-    /// Written from TitleStyle and the title serializer and designer form that read it.
     /// </summary>
     [Serializable]
     [ToolboxItem(false), DesignTimeVisible(false)]

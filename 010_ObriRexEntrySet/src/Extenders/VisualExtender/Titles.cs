@@ -5,8 +5,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 {
     /// <summary>
     /// The title settings a VisualExtender shares with the controls whose style source is
-    /// Extender: one title style and a general visibility. Written after Captions, from the title
-    /// designer form that uses it.
+    /// Extender: one title style and a general visibility.
     /// </summary>
     [ToolboxItem(false), DesignTimeVisible(false), Serializable()]
     public class Titles : IDisposable

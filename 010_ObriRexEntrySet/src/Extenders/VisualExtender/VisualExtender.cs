@@ -19,7 +19,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
     /// are kept here and handed out through the Get methods; a caption is painted on the control's
     /// parent beside the control, a shadow under it, and a background on a scrollable control.
     /// Controls whose style source is Extender take the styles of Captions, Titles and
-    /// Backgrounds. Written from its callers (the designer, its forms and the settings classes).
+    /// Backgrounds.
     /// </summary>
     [ProvideProperty("Caption", typeof(Control)),
     ProvideProperty("Title", typeof(Control)),

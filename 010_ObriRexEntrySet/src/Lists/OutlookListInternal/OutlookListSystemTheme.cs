@@ -24,7 +24,7 @@ namespace ObriRex.EntrySet.Lists.OutlookListInternal
 	}
 
 	/// <summary>
-	/// Provides access to the native theme API, after the grid's LightGridSystemTheme.
+	/// Provides access to the native theme API.
 	/// </summary>
 	internal sealed class OutlookListSystemTheme
 	{

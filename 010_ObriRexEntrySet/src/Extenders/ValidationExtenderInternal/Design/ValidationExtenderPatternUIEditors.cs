@@ -9,8 +9,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtenderInternal.Design
 {
 	/// <summary>
 	/// Drop-down editor offering the current culture's patterns for a DataTypeValidator pattern
-	/// property. Written from the properties that name the editors below; a typed value stays
-	/// editable in the grid.
+	/// property; a typed value stays editable in the grid.
 	/// </summary>
 	internal abstract class ValidationExtenderPatternUIEditor : UITypeEditor
 	{

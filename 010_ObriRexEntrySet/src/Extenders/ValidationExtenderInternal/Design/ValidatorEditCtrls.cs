@@ -9,7 +9,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtenderInternal.Design
 	/// <summary>
 	/// Edit control of one validator of the selected control in the ValidationExtender designer
 	/// form: a property grid on the validator, shown when the form shows the control. A change
-	/// updates the designer's code. Written from the designer form, after CompareValidatorEditCtrl.
+	/// updates the designer's code.
 	/// </summary>
 	[ToolboxItem( false ), DesignTimeVisible( false )]
 	internal abstract class ValidatorEditCtrl : UserControl

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 {
 	/// <summary>
-	/// Asks for the watermark text of a background and its font. Written from the background
-	/// designer form, which reads Watermark and WatermarkFont after OK.
+	/// Asks for the watermark text of a background and its font; the background designer form
+	/// reads Watermark and WatermarkFont after OK.
 	/// </summary>
 	internal class VisualExtenderWatermarkForm : Form
 	{
