@@ -59,7 +59,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			InitNavigation();
 
 			Size = new Size(140, 205);
-			m_SelectedDate = DateTime.Today;
+			SelectedDate = DateTime.Today;
 			StartYear = DateTime.Today.Year;
 		}
 

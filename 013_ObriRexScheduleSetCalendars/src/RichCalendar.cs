@@ -58,6 +58,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			m_HeaderText = "ObriRex RichCalendar";
 
 			InitNavigation();
+			UpdateNavigationValues();
 
 			this.Style = new RichCalendarStyle();
 			this.Size = new Size(400, 172);

@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using ObriRex.ScheduleSet.Calendars;
+using ObriRex.ScheduleSet.Calendars.EditBoxInternal;
 using Tests.Common;
 using Xunit;
 
@@ -42,6 +45,31 @@ namespace Tests.ScheduleSet
                 picker.Text = "not a date";
                 Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
                 Assert.Equal("2027-01-31", picker.Text);
+            }
+        }
+
+        [Fact]
+        public void DatePickerShowsItsTextAfterAChange()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                DatePicker picker = new DatePicker();
+                form.Controls.Add(picker);
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                picker.Value = new DateTime(2027, 1, 2);
+                System.Windows.Forms.Application.DoEvents();
+
+                // The box shows the bitmap it paints from its text box's look: the text is dark.
+                TextBoxTransparent box = picker.Controls.OfType<TextBoxTransparent>().Single();
+                Bitmap shown = (Bitmap)box.Controls.OfType<System.Windows.Forms.PictureBox>().Single().Image;
+                int dark = 0;
+                for (int x = 0; x < shown.Width; x++)
+                    for (int y = 0; y < shown.Height; y++)
+                        if (shown.GetPixel(x, y).A > 128 && shown.GetPixel(x, y).GetBrightness() < 0.3f)
+                            dark++;
+                Assert.True(dark > 20, dark + " dark pixels");
             }
         }
     }

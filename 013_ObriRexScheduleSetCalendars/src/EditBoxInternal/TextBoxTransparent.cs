@@ -1230,7 +1230,12 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                 // m_ForeColor. Color.FromArgb(alpha, color) replaces the alpha rather than scaling
                 // it, so repeated passes do not compound the transparency.
                 BackColor = Color.FromArgb(this.m_Transparency, this.m_BackColor);
-                ForeColor = Color.FromArgb(this.m_Transparency, this.m_ForeColor);
+                // Mono's TextBox draws the text with ForeColor's alpha, which Windows' ignores:
+                // there the text stays opaque.
+                if (Type.GetType("Mono.Runtime") != null)
+                    ForeColor = Color.FromArgb(255, this.m_ForeColor);
+                else
+                    ForeColor = Color.FromArgb(this.m_Transparency, this.m_ForeColor);
             }
 
             Rectangle dstRect = new Rectangle(0, 0, ClientRectangle.Width, ClientRectangle.Height); // dest pos. rect
