@@ -6,7 +6,7 @@ namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
 	/// Lets the designer write a MultiListItem through its parameterless constructor; the changed
-	/// properties are then written one by one (written after PictureListItemConverter).
+	/// properties are then written one by one.
 	/// </summary>
 	internal sealed class MultiListItemConverter : ExpandableObjectConverter
 	{
