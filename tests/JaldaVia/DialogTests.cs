@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using global::JaldaVia;
 using ObriRex.ActionSet.Navigators;
@@ -15,7 +16,7 @@ namespace Tests.JaldaVia
     public class DialogTests
     {
         [Fact]
-        public void TheOptionsDialogOpensFromTheApplicationMenuAndItsNavigatorSwitchesPages()
+        public void TheOptionsDialogOpensFromTheApplicationMenuItsNavigatorSwitchesPagesAndShutdownDisposesThem()
         {
             using (Launch launch = LaunchTests.ShowLaunch())
             {
@@ -35,10 +36,9 @@ namespace Tests.JaldaVia
                     Assert.Equal(1, page.Controls.Count);
                     Assert.Equal(name, page.Controls[0].GetType().Name);
                 }
-                // The pages not on show are not among the dialog's controls: dispose them too.
-                foreach (string field in new[] { "OptionsGeneral", "OptionsConnection", "OptionsProxy", "OptionsPurging", "OptionsAdvanced" })
-                    Internals.Get<Control>(options, field).Dispose();
-                Internals.ResetMyForm("OptionDialog");
+                // The program's shutdown disposes the dialog with the pages not on show.
+                Internals.Call(Internals.Type("JaldaVia.My.MyProject").GetProperty("Application", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null), "OnShutdown");
+                Assert.True(Internals.Get<Control>(options, "OptionsProxy").IsDisposed);
             }
         }
 

@@ -47,6 +47,7 @@ namespace JaldaVia.My {
         public MyApplication() : 
                 base(global::Microsoft.VisualBasic.ApplicationServices.AuthenticationMode.Windows) {
             this.Startup += new global::Microsoft.VisualBasic.ApplicationServices.StartupEventHandler(this.MyApplication_Startup);
+            this.Shutdown += new global::Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(this.MyApplication_Shutdown);
             __ENCAddToList(this);
             this.IsSingleInstance = false;
             this.EnableVisualStyles = true;
@@ -65,6 +66,16 @@ namespace JaldaVia.My {
             ObriRex.ActionSet.Licensing.RunTimeLicenseKey = "<ACTIONSET_RUNTIME_LICENSE_KEY>";
             ObriRex.EntrySet.Licensing.RunTimeLicenseKey = "<ENTRYSET_RUNTIME_LICENSE_KEY>";
             ObriRex.ScheduleSet.Licensing.RunTimeLicenseKey = "<SCHEDULESET_RUNTIME_LICENSE_KEY>";
+        }
+
+        private void MyApplication_Shutdown(object sender, global::System.EventArgs e)
+        {
+            // Dialogs shown modally stay undisposed; under Mono their controls' finalizers throw once the X11 driver has gone.
+            MyProject.Forms.OptionDialog = null;
+            MyProject.Forms.CreateAmazonS3 = null;
+            MyProject.Forms.CreateStorageAccount = null;
+            MyProject.Forms.BackupWizard = null;
+            MyProject.Forms.RestoreWizard = null;
         }
     }
 }

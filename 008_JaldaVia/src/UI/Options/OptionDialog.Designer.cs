@@ -40,6 +40,15 @@ namespace JaldaVia.UI.Options
 				{
 					components.Dispose();
 				}
+				// The pages not on show are not among the dialog's controls: dispose them too.
+				if (disposing && OptionsGeneral != null)
+				{
+					OptionsGeneral.Dispose();
+					OptionsConnection.Dispose();
+					OptionsProxy.Dispose();
+					OptionsPurging.Dispose();
+					OptionsAdvanced.Dispose();
+				}
 			}
 			finally
 			{
