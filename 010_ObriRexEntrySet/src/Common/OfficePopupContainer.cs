@@ -212,20 +212,7 @@ namespace ObriRex.EntrySet.Common
 			{
 			// Clicks inside the popup itself keep it open; any click whose root window differs
 			// closes it.
-			if(!Shown)
-				return;
-			IntPtr root;
-			try
-				{
-				root=(IntPtr)Win32.GetAncestor(msg.HWnd, Win32.GA_ROOT);
-				}
-			catch(EntryPointNotFoundException)
-				{
-				// Mono lacks GetAncestor: a click inside has the popup's host form as its top level.
-				Control target=Control.FromChildHandle(msg.HWnd);
-				root=target!=null && target.TopLevelControl==TopLevelControl ? FormHandle : IntPtr.Zero;
-				}
-			if(root!=FormHandle)
+			if(Shown &&	ShowUpForm.GetRoot(msg.HWnd)!=FormHandle)
 				Hide();
 			}
 

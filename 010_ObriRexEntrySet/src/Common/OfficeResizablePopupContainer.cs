@@ -111,19 +111,7 @@ namespace ObriRex.EntrySet.Common
         {
             // A mouse click whose root window is not the popup's form counts as a click outside,
             // so the popup closes.
-            if (!Shown) return;
-            IntPtr root;
-            try
-            {
-                root = Win32.GetAncestor(msg.HWnd, Win32.GA_ROOT);
-            }
-            catch (EntryPointNotFoundException)
-            {
-                // Mono lacks GetAncestor: a click inside has the popup's host form as its top level.
-                Control target = Control.FromChildHandle(msg.HWnd);
-                root = target != null && target.TopLevelControl == TopLevelControl ? FormHandle : IntPtr.Zero;
-            }
-            if (root != FormHandle)
+            if (Shown && (ShowUpForm.GetRoot(msg.HWnd) != FormHandle))
                 Hide();
         }
 

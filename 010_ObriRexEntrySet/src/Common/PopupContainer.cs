@@ -405,6 +405,23 @@ namespace ObriRex.EntrySet.Common
 				}
 
 			/// <summary>
+			/// Gets the root window of hWnd. Mono lacks GetAncestor: there it is this window when
+			/// hWnd lies in the host form, otherwise none.
+			/// </summary>
+			public IntPtr GetRoot(IntPtr hWnd)
+				{
+				try
+					{
+					return Win32.GetAncestor(hWnd, Win32.GA_ROOT);
+					}
+				catch(EntryPointNotFoundException)
+					{
+					Control target=Control.FromChildHandle(hWnd);
+					return target!=null && target.TopLevelControl==m_host ? Handle : IntPtr.Zero;
+					}
+				}
+
+			/// <summary>
 			/// Sets position of the host to Win API.
 			/// </summary>
 			/// <param name="rect"></param>
@@ -569,22 +586,7 @@ namespace ObriRex.EntrySet.Common
 						case Win32.WM_RBUTTONDOWN:
 						case Win32.WM_NCLBUTTONDOWN:
 						case Win32.WM_NCRBUTTONDOWN:
-							if(m_formToHide==null)
-								break;
-							IntPtr formInThread;
-							IntPtr popup=m_formToHide.Handle;
-							try
-								{
-								formInThread=Win32.GetAncestor(m.HWnd, Win32.GA_ROOT);
-								}
-							catch(EntryPointNotFoundException)
-								{
-								Control target=Control.FromChildHandle(m.HWnd);
-								Control root=target==null ? null : target.TopLevelControl;
-								formInThread=root==null ? IntPtr.Zero : root.Handle;
-								popup=m_formToHide.m_host.Handle;
-								}
-							if(formInThread!=popup)
+							if(m_formToHide!=null && m_formToHide.GetRoot(m.HWnd)!=m_formToHide.Handle)
 								m_formToHide.Hide();
 							break;
 						}

@@ -1229,8 +1229,6 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
                 // These setters store the translucent colors back into m_BackColor and
                 // m_ForeColor. Color.FromArgb(alpha, color) replaces the alpha rather than scaling
                 // it, so repeated passes do not compound the transparency.
-                BackColor = Color.FromArgb(this.m_Transparency, this.m_BackColor);
-                ForeColor = Color.FromArgb(this.m_Transparency, this.m_ForeColor);
                 // Windows' text box ignores these alphas; Mono's paints with them, so the text would
                 // vanish and each capture keep the last one's pixels: under Mono both stay opaque
                 // (the remap below still turns the back color see-through).
@@ -1238,6 +1236,11 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
                 {
                     BackColor = Color.FromArgb(255, this.m_BackColor);
                     ForeColor = Color.FromArgb(255, this.m_ForeColor);
+                }
+                else
+                {
+                    BackColor = Color.FromArgb(this.m_Transparency, this.m_BackColor);
+                    ForeColor = Color.FromArgb(this.m_Transparency, this.m_ForeColor);
                 }
             }
 
