@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.ActionSet.RibbonUI;
 using Tests.Common;
@@ -76,8 +75,7 @@ namespace Tests.ActionSet
                         foreach (Control inner in c.Controls)
                             if (inner is ListBox)
                                 list = (ListBox)inner;
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, list.GetItemRectangle(2).Top + 2, 0) });
+                Ui.Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, list.GetItemRectangle(2).Top + 2, 0));
 
                 Assert.Equal(2, combo.SelectedIndex);
                 Assert.Equal("Silver", combo.Text);
@@ -95,8 +93,7 @@ namespace Tests.ActionSet
                 Assert.Equal("a bold #1", box.Text);
                 Assert.Equal("a #B+bold#B- ##1", box.TextFormatted);
 
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(box, new object[] { new KeyPressEventArgs('X') });
+                Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('X'));
                 Assert.Equal("Xa bold #1", box.Text);
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
+using Tests.Common;
 
 namespace Tests.ActionSet
 {
@@ -19,15 +19,9 @@ namespace Tests.ActionSet
         public static void Click(Control c, Point at)
         {
             MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-            Call(c, "OnMouseDown", args);
-            Call(c, "OnClick", EventArgs.Empty);
-            Call(c, "OnMouseUp", args);
-        }
-
-        static void Call(Control c, string name, EventArgs e)
-        {
-            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null)
-                .Invoke(c, new object[] { e });
+            Ui.Raise(c, "OnMouseDown", args);
+            Ui.Raise(c, "OnClick", EventArgs.Empty);
+            Ui.Raise(c, "OnMouseUp", args);
         }
 
         /// <summary>

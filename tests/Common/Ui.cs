@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace Tests.EntrySet
+namespace Tests.Common
 {
     /// <summary>
     /// Gives a control the mouse and key events a user's input would raise, and waits for the

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Lists;
 using Tests.Common;
@@ -68,8 +67,7 @@ namespace Tests.EntrySet
 
                 // The arrow button opens the list on mouse press.
                 Control button = dropDown.Controls[0];
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                Ui.Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
                 Assert.True(dropDown.PopUpContainer.Visible);
                 Assert.Same(dropDown.MultiList, dropDown.PopUpContainer.Controls[0]);
 

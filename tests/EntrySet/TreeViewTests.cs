@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -81,8 +80,7 @@ namespace Tests.EntrySet
                     if (f.Visible && f.Size == new Size(13, 13))
                     {
                         shown = f.Bounds;
-                        typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                        Ui.Raise(f, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     }
                 hiddenByClick = !selector.Visible;
                 // Ends Show's loop whatever happened, as the application's deactivation would.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.ScheduleSet.Calendars;
 using Tests.Common;
@@ -116,12 +115,6 @@ namespace Tests.ScheduleSet
             }
         }
 
-        static void Raise(Control control, string handler, EventArgs e)
-        {
-            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
-        }
-
         [Fact]
         public void MonthClickedFirstSelectsThatMonthOfTheListedYear()
         {
@@ -130,7 +123,7 @@ namespace Tests.ScheduleSet
             {
                 // The third row of the month column, left of the navigation bar, is March.
                 int row = selector.Height / 12;
-                Raise(selector, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, selector.Width - 30, 2 * row + row / 2, 0));
+                Ui.Raise(selector, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, selector.Width - 30, 2 * row + row / 2, 0));
 
                 Assert.Equal(new DateTime(DateTime.Today.Year, 3, 1), selector.SelectedDate);
             }
@@ -145,7 +138,7 @@ namespace Tests.ScheduleSet
                 DateTime shown = new DateTime(calendar.m_StartDate.Year, calendar.m_StartDate.Month, 1);
 
                 // The bar's buttons are page up, up, down, page down.
-                Raise(calendar.m_Navigation.Control.Controls[2], "OnClick", EventArgs.Empty);
+                Ui.Raise(calendar.m_Navigation.Control.Controls[2], "OnClick", EventArgs.Empty);
 
                 Assert.Equal(shown.AddMonths(calendar.m_Navigation.SmallChange), calendar.m_StartDate);
             }
