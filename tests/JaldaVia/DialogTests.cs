@@ -16,7 +16,7 @@ namespace Tests.JaldaVia
     public class DialogTests
     {
         [Fact]
-        public void TheOptionsDialogOpensFromTheApplicationMenuItsNavigatorSwitchesPagesAndShutdownDisposesThem()
+        public void TheOptionsDialogOpensFromTheApplicationMenuItsNavigatorSwitchesPagesAndShowingAgainOrShutdownDisposesThem()
         {
             using (Launch launch = LaunchTests.ShowLaunch())
             {
@@ -36,6 +36,12 @@ namespace Tests.JaldaVia
                     Assert.Equal(1, page.Controls.Count);
                     Assert.Equal(name, page.Controls[0].GetType().Name);
                 }
+                // Showing it again disposes the pages the first showing built and opens on new ones.
+                Control proxy = Internals.Get<Control>(options, "OptionsProxy");
+                Internals.Raise(Internals.Get<Ribbon>(launch, "RibbonForm"), "RibbonApplicationMenuOptionsButtonClick", EventArgs.Empty);
+                Assert.True(proxy.IsDisposed);
+                Assert.Equal("General", page.Controls[0].GetType().Name);
+                Assert.False(page.Controls[0].IsDisposed);
                 // The program's shutdown disposes the dialog with the pages not on show.
                 Internals.Call(Internals.Type("JaldaVia.My.MyProject").GetProperty("Application", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null), "OnShutdown");
                 Assert.True(Internals.Get<Control>(options, "OptionsProxy").IsDisposed);

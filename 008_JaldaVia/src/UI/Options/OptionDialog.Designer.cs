@@ -40,14 +40,9 @@ namespace JaldaVia.UI.Options
 				{
 					components.Dispose();
 				}
-				// The pages not on show are not among the dialog's controls: dispose them too.
-				if (disposing && OptionsGeneral != null)
+				if (disposing)
 				{
-					OptionsGeneral.Dispose();
-					OptionsConnection.Dispose();
-					OptionsProxy.Dispose();
-					OptionsPurging.Dispose();
-					OptionsAdvanced.Dispose();
+					DisposePages();
 				}
 			}
 			finally
@@ -441,6 +436,7 @@ namespace JaldaVia.UI.Options
 			this.Text = Common.TitleOptionDialog;
 			this.RibbonForm1.Text = Common.TitleOptionDialog;
 
+			DisposePages();
 			this.OptionsGeneral = new General();
 			this.OptionsGeneral.Dock = DockStyle.Fill;
 			this.OptionsConnection = new Connection();
@@ -453,6 +449,19 @@ namespace JaldaVia.UI.Options
 			this.OptionsAdvanced.Dock = DockStyle.Fill;
 
 			SimpleNavigator1.SelectedItem = (NavigatorGroupBase)SimpleNavigator1.Items[0];
+		}
+
+		// Dispose the pages a showing built: those not on show are not among the dialog's controls.
+		private void DisposePages()
+		{
+			if (OptionsGeneral != null)
+			{
+				OptionsGeneral.Dispose();
+				OptionsConnection.Dispose();
+				OptionsProxy.Dispose();
+				OptionsPurging.Dispose();
+				OptionsAdvanced.Dispose();
+			}
 		}
 
 		private void Button1_Click(object sender, EventArgs e)
