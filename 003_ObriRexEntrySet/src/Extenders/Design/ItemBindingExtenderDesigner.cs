@@ -100,9 +100,12 @@ namespace ObriRex.EntrySet.Extenders.Design
 					break;
 				}
 			}
-			Point pt = frm.Parent.PointToScreen(frm.Location);
-			pt.Offset(frm.Width + 2, 0);
-			m_DesignerForm.Location = pt;
+			if(frm != null)
+			{
+				Point pt = frm.Parent.PointToScreen(frm.Location);
+				pt.Offset(frm.Width + 2, 0);
+				m_DesignerForm.Location = pt;
+			}
 			m_DesignerForm.Show();
 		}
 		
