@@ -350,7 +350,7 @@ using LicenseKit;
 						}
 						try
 						{
-							dataRow[dc.ColumnName] = o;
+							dataRow[dc.ColumnName] = (o == null) ? (object)System.DBNull.Value : o;
 						}
 						catch(Exception ex3)
 						{
@@ -1067,7 +1067,7 @@ using LicenseKit;
 				}
 				// NameValueCollection stores only strings, so the converted value is written back
 				// as text.
-				nameValueCollection[s]=v.ToString();
+				nameValueCollection[s]=(v == null) ? null : v.ToString();
 			}
 				}	
 			}
