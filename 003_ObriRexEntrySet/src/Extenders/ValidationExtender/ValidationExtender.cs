@@ -51,6 +51,8 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 
         private Thread m_FlashThread = null;
 
+        private NotifyThread m_FlashThreadHandler = null;
+
         private ObriRex.EntrySet.Extenders.NotifyWindow.NotifyTipWindow m_TipWindow = null;
 
         private bool m_Enabled = true;
@@ -262,8 +264,12 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 				m_ErrorTextMsg = string.Empty;
 			}
 			// The saved back colours are dropped so that NotifyControlError records the current
-			// colours again. Only controls that fail in this pass are flashed.
-			m_ControlErrorBackColorMap.Clear();
+			// colours again. Only controls that fail in this pass are flashed. While a flash is
+			// running the map still holds the true colours, so it is kept.
+			if ((m_FlashThreadHandler == null) || !m_FlashThreadHandler.TickRunning)
+			{
+				m_ControlErrorBackColorMap.Clear();
+			}
 			bool bInternRetVal = true;
 			// Every control is validated even after a failure, so that all errors are reported at
 			// once.
@@ -295,11 +301,12 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
                 m_TipWindow.TitleClicked += new EventHandler(OnTipWindow);
                 m_TipWindow.Notify();
 			}
-			// Flashing starts whenever FlashControl is set, even after a successful pass. In that
-			// case the colour map is empty and nothing changes.
-			if (FlashControl)
+			// Flashing starts whenever FlashControl is set and no flash is running, even after a
+			// successful pass. In that case the colour map is empty and nothing changes.
+			if (FlashControl && ((m_FlashThreadHandler == null) || !m_FlashThreadHandler.TickRunning))
 			{
                 NotifyThread nt = new NotifyThread(10, 300);
+                m_FlashThreadHandler = nt;
 				// Only one flash thread runs at a time. A previous one is aborted and any
 				// exception from the abort is ignored.
 				if (m_FlashThread != null)
@@ -901,23 +908,28 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 
 		private void OnFlashThreadHandler(object sender, EventArgs e)
 		{
-			// The keys are copied first, because the map can be cleared by a new Validate while
-			// this runs on the flash thread.
+			// The keys are copied first, because a new Validate can add to the map while this
+			// runs on the flash thread.
 			ArrayList Cols = new ArrayList(m_ControlErrorBackColorMap.Keys);
 			Control[] aCols = (Control[])Cols.ToArray(typeof(Control));
 
             foreach (Control c in aCols)
 			{
-				if (m_Flashing)
+				try
 				{
-					// Ticks arrive on the flash thread, so the colour is set through Invoke on the
-					// control's UI thread.
-					c.Invoke(new ColorDelegate(SetBackColor), m_FlashColor, c);
+					if (m_Flashing)
+					{
+						// Ticks arrive on the flash thread, so the colour is set through Invoke on the
+						// control's UI thread.
+						c.Invoke(new ColorDelegate(SetBackColor), m_FlashColor, c);
+					}
+					else
+					{
+						c.Invoke(new ColorDelegate(SetBackColor), m_ControlErrorBackColorMap[c], c);
+					}
 				}
-				else
-				{
-					c.Invoke(new ColorDelegate(SetBackColor), m_ControlErrorBackColorMap[c], c);
-				}
+				catch (ObjectDisposedException) { }
+				catch (InvalidOperationException) { }
 			}
 			// m_Flashing is static, so the on/off phase is shared by all extenders in the process.
 			m_Flashing = !m_Flashing;
@@ -929,9 +941,15 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
 		/// </summary>
 		private void OnFlashThreadHandlerEnd(object sender, EventArgs e)
 		{
-			foreach (Control ctrl in m_ControlErrorBackColorMap.Keys)
+			ArrayList Ctrls = new ArrayList(m_ControlErrorBackColorMap.Keys);
+			foreach (Control ctrl in Ctrls)
 			{
-				ctrl.Invoke(new ColorDelegate(SetBackColor), m_ControlErrorBackColorMap[ctrl], ctrl);				
+				try
+				{
+					ctrl.Invoke(new ColorDelegate(SetBackColor), m_ControlErrorBackColorMap[ctrl], ctrl);
+				}
+				catch (ObjectDisposedException) { }
+				catch (InvalidOperationException) { }
 			}
 		}
 		#endregion
