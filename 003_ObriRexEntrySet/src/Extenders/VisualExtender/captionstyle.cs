@@ -165,7 +165,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
          get { return m_HoverStyle; }
          set 
          { 
+            if (m_HoverStyle != null)
+               m_HoverStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
             m_HoverStyle = value;
+            if (m_HoverStyle != null)
+               m_HoverStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
          }
       }
 
@@ -183,7 +187,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
          get { return m_FocusStyle; }
          set 
          { 
+            if (m_FocusStyle != null)
+               m_FocusStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
             m_FocusStyle = value;
+            if (m_FocusStyle != null)
+               m_FocusStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
          }
       }
 
@@ -196,7 +204,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
          get { return m_DisabledStyle; }
          set 
          { 
+            if (m_DisabledStyle != null)
+               m_DisabledStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
             m_DisabledStyle = value;
+            if (m_DisabledStyle != null)
+               m_DisabledStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
          }
       }
       
