@@ -186,7 +186,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
          get { return m_TitleColor; }
          set { m_TitleColor = value; OnInvalidateStyle(this, EventArgs.Empty); }
       }
-      private bool ShouldSerializeTitleColor() { return (m_TitleColor == Color.Black) ? false : true; }
+      private bool ShouldSerializeTitleColor() { return (m_TitleColor == Color.White) ? false : true; }
 
 
       /// <summary>
@@ -222,7 +222,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
          get { return m_SubtitleColor; }
          set { m_SubtitleColor = value; OnInvalidateStyle(this, EventArgs.Empty); }
       }
-      private bool ShouldSerializeSubtitleColor() { return (m_SubtitleColor == Color.Black) ? false : true; }
+      private bool ShouldSerializeSubtitleColor() { return (m_SubtitleColor == Color.FromArgb(128, 255,255)) ? false : true; }
 
       /// <summary>
       /// Gets/Sets background title subtitle font.
@@ -254,7 +254,18 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
       public Indent Indent 
       { 
          get { return m_Indent; }
-         set { m_Indent = value; OnInvalidateStyle(this, EventArgs.Empty); }
+         set
+         {
+            if (m_Indent != null)
+               m_Indent.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
+
+            m_Indent = value;
+
+            if (m_Indent != null)
+               m_Indent.InvalidateStyle += new EventHandler(OnInvalidateStyle);
+
+            OnInvalidateStyle(this, EventArgs.Empty);
+         }
       }
       private bool ShouldSerializeIndent() 
       {
@@ -278,7 +289,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 			 get { return m_BackColor; }
 			 set { m_BackColor = value; OnInvalidateStyle(this, EventArgs.Empty); }
 		 }
-		 private bool ShouldSerializeBackColor() { return (m_BackColor == Color.Transparent) ? false : true; }
+		 private bool ShouldSerializeBackColor() { return (m_BackColor == Color.FromArgb(145, 179, 242)) ? false : true; }
 
 
 		 /// <summary>
@@ -291,7 +302,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 			 get { return m_FadeColor; }
 			 set { m_FadeColor = value; OnInvalidateStyle(this, EventArgs.Empty); }
 		 }
-		 private bool ShouldSerializeFadeColor() { return (m_FadeColor == Color.Transparent) ? false : true; }
+		 private bool ShouldSerializeFadeColor() { return (m_FadeColor == Color.FromArgb(26, 97, 226)) ? false : true; }
 
 
 		 /// <summary>
@@ -304,7 +315,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 			 get { return m_FillStyle; }
 			 set { m_FillStyle = value; OnInvalidateStyle(this, EventArgs.Empty); }
 		 }
-		 private bool ShouldSerializeFillStyle() { return (m_FillStyle == FillStyle.Linear4) ? false : true; }
+		 private bool ShouldSerializeFillStyle() { return (m_FillStyle == FillStyle.Linear) ? false : true; }
 
       #endregion
 
