@@ -33,14 +33,14 @@ namespace Fusion.Controls
             xml.XmlResolver = null;
             xml.Load(filename);
 
-            // The document's first child node must be named Theme. Otherwise loading stops and
+            // The document's root element must be named Theme. Otherwise loading stops and
             // every colour keeps its default.
-            if (xml.ChildNodes[0].Name != "Theme")
+            if (xml.DocumentElement.Name != "Theme")
                 return;
 
             // Children other than Standard and Hover are ignored. If a block appears more than
             // once, the later block's values overwrite the earlier ones.
-            foreach (XmlNode node in xml.ChildNodes[0])
+            foreach (XmlNode node in xml.DocumentElement)
             {
                 if (node.Name == "Standard")
                 {
