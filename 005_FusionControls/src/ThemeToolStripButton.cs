@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 
 
 using System.ComponentModel;
+using System.Runtime.InteropServices;
 using Utility.Graphics;
 
 namespace Fusion.Controls
@@ -67,7 +68,10 @@ namespace Fusion.Controls
             if (this._HoverOver == true)
             {
                 // The 90 degree angle runs the gradient from top to bottom.
-                e.Graphics.FillRectangle(new LinearGradientBrush(rect, ThemeManager.Instance.CurrentTheme.BackColorHover, ThemeManager.Instance.CurrentTheme.BackColorBottomHover, 90.0f), rect);
+                if (rect.Width != 0 && rect.Height != 0)
+                {
+                    e.Graphics.FillRectangle(new LinearGradientBrush(rect, ThemeManager.Instance.CurrentTheme.BackColorHover, ThemeManager.Instance.CurrentTheme.BackColorBottomHover, 90.0f), rect);
+                }
                 e.Graphics.SmoothingMode =System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 System.Drawing.Drawing2D.GraphicsPath path = RoundedRectangle.Create(rect, 2);
                 e.Graphics.DrawPath(new Pen(ThemeManager.Instance.CurrentTheme.BorderColorHover), path);
@@ -99,8 +103,12 @@ namespace Fusion.Controls
         {
             if (this.DisplayStyle == ToolStripItemDisplayStyle.Image || this.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText)
             {
-                // Assumes the parent is a ThemeToolStrip. Any other parent fails the cast.
-                ThemeToolStrip toolstrip = (ThemeToolStrip)this.Parent;
+                // The size mode comes from the owning ThemeToolStrip; with any other owner no image is drawn.
+                ThemeToolStrip toolstrip = this.Owner as ThemeToolStrip;
+                if (toolstrip == null)
+                {
+                    return;
+                }
                 Bitmap b = null;
                 switch (toolstrip.ToolbarSizeMode)
                 {
@@ -115,7 +123,25 @@ namespace Fusion.Controls
                 if (b != null)
                 {
                     // The bitmap is drawn through an icon made from its HICON.
-                    DrawImage(g, rc, this.Margin, Icon.FromHandle(b.GetHicon()), this.ImageAlign);
+                    IntPtr hIcon = b.GetHicon();
+                    try
+                    {
+                        using (Icon icon = Icon.FromHandle(hIcon))
+                        {
+                            DrawImage(g, rc, this.Margin, icon, this.ImageAlign);
+                        }
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            DestroyIcon(hIcon);
+                        }
+                        catch (TypeLoadException)
+                        {
+                            // Mono has no DestroyIcon; there the handle is not freed.
+                        }
+                    }
                 }
             }
         }
@@ -206,6 +232,9 @@ namespace Fusion.Controls
         {
             base.Dispose(disposing);
         }
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         #region Component Designer generated code
         /// <summary>
