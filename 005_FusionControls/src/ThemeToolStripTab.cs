@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Fusion.Controls
@@ -69,9 +70,30 @@ namespace Fusion.Controls
                 // = r.X + 3.
                 int x = r.X + ((r.Width - b.Width) /2);
                 int y = r.Y + ((r.Height - b.Height) /2);
-                e.Graphics.DrawIcon(Icon.FromHandle(b.GetHicon()),x,y);
+                IntPtr hIcon = b.GetHicon();
+                try
+                {
+                    using (Icon icon = Icon.FromHandle(hIcon))
+                    {
+                        e.Graphics.DrawIcon(icon,x,y);
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        // Mono has no DestroyIcon; there the handle is not freed.
+                    }
+                }
             }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         private void CustomToolStripTab_MouseLeave(object sender, EventArgs e)
         {
