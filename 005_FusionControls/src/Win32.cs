@@ -43,6 +43,9 @@ namespace Fusion.Controls
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo")]
         static extern IntPtr SHGetFileInfo(string pszPath, UInt32 dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
 
+        [DllImport("user32.dll", SetLastError = true)]
+        static extern bool DestroyIcon(IntPtr hIcon);
+
         public static Icon GetIcon(string FileName)
         {
             if (FileName == null
@@ -75,8 +78,10 @@ namespace Fusion.Controls
                 return null;
             }
 
-            // The returned Icon wraps the native handle returned by the shell.
-            return System.Drawing.Icon.FromHandle(shinfo.hIcon);
+            // The returned Icon owns a copy of the shell's handle; the shell's handle is destroyed here.
+            Icon icon = (Icon)System.Drawing.Icon.FromHandle(shinfo.hIcon).Clone();
+            DestroyIcon(shinfo.hIcon);
+            return icon;
         }
     }
 }
