@@ -21,10 +21,9 @@ namespace JaldaVia.Storage.AmazonS3
 		    foreach(S3Directory tempLoopVar_directoryInfo in S3Directory.GetFileSystemEntries(directoryPath))
             {
 			    S3Directory directoryInfo = tempLoopVar_directoryInfo;
-                TreeNode selectedTreeNode = new TreeNode(directoryInfo.Name);
-                if (!treeNode.Nodes.Contains(selectedTreeNode))
+                if (!treeNode.Nodes.ContainsKey(directoryInfo.Name))
                 {
-                    selectedTreeNode = treeNode.Nodes.Add(directoryInfo.Name);
+                    TreeNode selectedTreeNode = treeNode.Nodes.Add(directoryInfo.Name, directoryInfo.Name);
                     selectedTreeNode.ImageIndex = NodeImageIndex;
                     selectedTreeNode.SelectedImageIndex = NodeSelectedImageIndex;
                     selectedTreeNode.Tag = directoryInfo.FullName;
