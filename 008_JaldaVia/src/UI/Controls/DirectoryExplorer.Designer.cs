@@ -190,6 +190,15 @@ namespace JaldaVia.UI.Controls
 
 		private void trv_Directory_AfterCheck(object sender, TreeViewEventArgs e)
 		{
+			// Recorded before the guard, so the children ticked below are recorded too.
+			if (e.Node.Checked)
+			{
+				FilesSelected.Add(Conversions.ToString(e.Node.Tag));
+			}
+			else
+			{
+				FilesSelected.Remove(Conversions.ToString(e.Node.Tag));
+			}
 			if (this.Cursor == Cursors.WaitCursor)
 			{
 				return;
@@ -197,15 +206,6 @@ namespace JaldaVia.UI.Controls
 			this.Cursor = Cursors.WaitCursor;
 
 			try {
-				if (e.Node.Checked)
-				{
-					FilesSelected.Add(Conversions.ToString(e.Node.Tag));
-				}
-				else
-				{
-					FilesSelected.Remove(Conversions.ToString(e.Node.Tag));
-				}
-
 				if (!e.Node.IsExpanded)
 				{
 					TreeNode checkedNode = e.Node;
