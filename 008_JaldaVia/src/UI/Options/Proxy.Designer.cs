@@ -194,7 +194,7 @@ namespace JaldaVia.UI.Options
 			SpinEditBox1.LeftMark = argMark_Style;
 			SpinEditBox1.Location = new Point(106, 190);
 			SpinEditBox1.Maximum = new decimal(new int[] {
-				100,
+				65535,
 				0,
 				0,
 				0
