@@ -250,7 +250,7 @@ namespace ObriRex.ActionSet.Common
 			region.MakeEmpty();
 			foreach (Control child in c.Controls)
 			{
-				if ((child.Visible) && (child.Region != null))
+				if (child.Visible)
 					region.Union(child.Bounds);
 			}
 			return region;
