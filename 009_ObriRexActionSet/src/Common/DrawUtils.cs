@@ -131,14 +131,14 @@ namespace ObriRex.ActionSet.Common
 				gr.RotateTransform( 90 );
 				// After a +90 degree rotation, +x points down and +y points left, so the image is
 				// drawn at negative y to land inside the bitmap.
-				gr.DrawImage( img, 0, -img.Size.Width );
+				gr.DrawImage( img, 0, -img.Size.Height );
 			}
 			else
 			{
 				gr.RotateTransform( -90 );
 				// After a -90 degree rotation, x is measured upward, so the image is drawn at
 				// negative x. The 1 shifts it by one pixel.
-				gr.DrawImage( img, 1-img.Size.Height, 0 );
+				gr.DrawImage( img, 1-img.Size.Width, 0 );
 			}
 			gr.Dispose();
 			return bmp;
@@ -190,6 +190,7 @@ namespace ObriRex.ActionSet.Common
 			{
 				gr.ReleaseHdc( hdc );
 				Win32.DeleteObject( br );
+				Win32.DeleteObject( hrgn );
 			}
 		}
 		#endregion
@@ -287,9 +288,9 @@ namespace ObriRex.ActionSet.Common
 				double m = l+l-v;
 				double sv = (v-m)/v;
 				h*=6.0;
+				if( h >= 6.0 ) h -= 6.0;
 				// h is scaled to 0..6 and split into a sextant index and a fraction. h == 1.0
-				// gives sextant 6, which matches no case, so r, g and b keep the gray value set
-				// above.
+				// wraps to 0, so it falls in sextant 0 like a hue of 0.
 				int sextant = (int)h;
 				double fct = h-sextant;
 				double vsf = v*sv*fct;
@@ -1153,11 +1154,11 @@ namespace ObriRex.ActionSet.Common
                 else if (Flag.Shape == NavigatorsFlagShape.Information)
                 {
                     Brush br = new SolidBrush(Flag.Color);
-                    // The "i" glyph is drawn at 0, 2, not at x, y.
+                    // The "i" glyph is drawn at x, y + 2.
                     Font fnt = new Font("Webdings", 10.25f);
                     if (fnt != null)
                     {
-                        e.Graphics.DrawString("i", fnt, br, 0.0f, 2.0f);
+                        e.Graphics.DrawString("i", fnt, br, x, y + 2.0f);
                     }
                     br.Dispose();
                     br = null;
