@@ -21,17 +21,19 @@ namespace ObriRex.ActionSet.Common
         private ResourceManager m_clipArtMgrSmall;
         private ResourceManager m_ribbonGalleryMgr;
         /// <summary>
-        /// Keyed by resource name. GetImage, GetRibbonGalleryImage, GetClipArtImage and
-        /// GetClipArtImageSmall all use this one table, so a name cached through one of them is
+        /// Keyed by resource name. GetImage, GetRibbonGalleryImage and GetClipArtImage
+        /// all use this one table, so a name cached through one of them is
         /// returned as is by the others.
         /// </summary>
         private Hashtable m_imageCache;
+        private Hashtable m_clipArtSmallCache;
         private Hashtable m_blackImageCache;
         #endregion
 
         private ImageStore()
         {
             m_imageCache = new Hashtable();
+            m_clipArtSmallCache = new Hashtable();
             m_blackImageCache = new Hashtable();
             // Base names must match embedded resource names in this assembly. A wrong base name
             // fails at the first GetObject call, not here.
@@ -122,11 +124,11 @@ namespace ObriRex.ActionSet.Common
         /// <returns></returns>
         public Image GetClipArtImageSmall(string name)
         {
-            if (!m_imageCache.ContainsKey(name))
+            if (!m_clipArtSmallCache.ContainsKey(name))
             {
-                m_imageCache[name] = m_clipArtMgrSmall.GetObject(name);
+                m_clipArtSmallCache[name] = m_clipArtMgrSmall.GetObject(name);
             }
-            return (Image)m_imageCache[name];
+            return (Image)m_clipArtSmallCache[name];
         }
 
         /// <summary>
