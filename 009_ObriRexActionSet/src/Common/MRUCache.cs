@@ -137,10 +137,11 @@ namespace ObriRex.ActionSet.Common
             {
                 // Reading counts as a use: the key moves to the end and becomes the last to be
                 // evicted. Remove scans the list, so each read is linear in the count.
+                TValue value = this.m_Data[key];
                 this.m_LRUList.Remove(key);
                 this.m_LRUList.Add(key);
 
-                return this.m_Data[key];
+                return value;
             }
         }
     }
