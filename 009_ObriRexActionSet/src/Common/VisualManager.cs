@@ -342,6 +342,7 @@ namespace ObriRex.ActionSet.Common
         {
             //clear image loading cache
             m_cache.Clear();
+            m_cacheDisabled.Clear();
 
             // Count is read on every pass, so handlers added during notification are also called.
             // The i-- after RemoveAt keeps the next entry from being skipped.
