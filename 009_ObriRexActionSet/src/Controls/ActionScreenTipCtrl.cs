@@ -87,14 +87,14 @@ namespace ObriRex.ActionSet.Controls
                 m_ImageSize = m_Image.Size;
             } //if
 
-            Font font = new Font(Common.VisualManager.Instance.Font, FontStyle.Bold);
+            Font font = new Font(Common.VisualManager.Instance.ScreenTipFont, FontStyle.Bold);
             // The header wraps to the full width minus a small margin.
             m_TextSize = gr.MeasureString(m_Header, font, Width - 4);
             font.Dispose();
 
             // The description wraps beside the picture. With Width 200 and a 32 px picture it gets
             // 200 - 12 - 32 = 156 px.
-            m_DescSize = gr.MeasureString(Text, Common.VisualManager.Instance.Font, Width - 12 - m_ImageSize.Width);
+            m_DescSize = gr.MeasureString(Text, Common.VisualManager.Instance.ScreenTipFont, Width - 12 - m_ImageSize.Width);
 
             // The body is as tall as the taller of the description and the picture, plus one
             // pixel.
