@@ -195,7 +195,9 @@ namespace ObriRex.ActionSet.Navigators
                 Image img = StringDrawUtils.Instance.DrawStringInRectangle(Text,
                     new SizeF(rect.Height, rect.Width), cf, ParagraphFormat.Centered);
                 b.Dispose();
+                f.Dispose();
                 gr.DrawImage(img, rect.Left, rect.Top);
+                img.Dispose();
                 Pen p = Pens.White;
                 // Separator lines are placed relative to m_minBtn, so a minimize button must be
                 // assigned before a header with height is drawn.
