@@ -594,8 +594,8 @@ namespace ObriRex.ActionSet.Navigators
 						}
 				}
 				// This cast assumes every group is a NavigatorControlGroup, which
-				// Collection_Change enforces, and that its Control is set.
-				if (bi.Expanded)
+				// Collection_Change enforces. A group without a Control is skipped.
+				if (bi.Expanded && ((NavigatorControlGroup)bi).Control != null)
 					((NavigatorControlGroup)bi).Control.Visible = bi.Visible;
 
 				AbstractNavigatorGroup cbg = FindGroup(bi);
@@ -768,6 +768,7 @@ namespace ObriRex.ActionSet.Navigators
 						System.Drawing.Image fImg = StringDrawUtils.Instance.DrawStringInRectangle(m_Parent.ExpandedGroup.Text, new SizeF(clRect.Height, clRect.Width), cfmt, ParagraphFormat.Centered);
 						brs.Dispose();
 						e.Graphics.DrawImage(fImg, clRect.Left, clRect.Top);
+						fImg.Dispose();
 						e.Graphics.DrawLine(Pens.White, 0, 0, Width - 1, 0);
 						e.Graphics.DrawLine(Pens.White, 0, 0, 0, Height - 1);
 					}
