@@ -454,7 +454,7 @@ namespace ObriRex.ActionSet.Navigators
         /// </summary>
         protected override void OnGroupCollapsed(NavigatorGroupBase newNavigatorGroup)
         {
-            base.OnGroupExpanded(newNavigatorGroup);
+            base.OnGroupCollapsed(newNavigatorGroup);
 
             // find the item control with specified group
             AccessNavigatorItemControlBase ancb = (AccessNavigatorItemControlBase)FindGroup(newNavigatorGroup);
