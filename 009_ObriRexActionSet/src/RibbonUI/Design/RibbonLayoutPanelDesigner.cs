@@ -157,8 +157,9 @@ namespace ObriRex.ActionSet.RibbonUI.Design
 
 		private void OnSelectionServiceChanged(object sender, System.EventArgs e)
 		{			
-			// Any selection change clears the move verbs from the command service; every exception
-			// is swallowed so selection handling never fails.
+			// Any selection change removes this panel's move verbs from the command service and
+			// adds them back when a child of this panel is selected; every exception is swallowed
+			// so selection handling never fails.
 			try
 			{
 				try
@@ -198,13 +199,21 @@ namespace ObriRex.ActionSet.RibbonUI.Design
 						catch
 						{}
 						
-						if (verbPrev != null)
+						// Only the panel holding the selected control removes the other panels'
+						// verbs, so a panel handled later cannot remove the verbs just added.
+						Control selected = m_SelectionService.PrimarySelection as Control;
+						if (selected != null && selected.Parent == Control)
 						{
-							mcs.RemoveVerb(verbPrev);
-						}
-						if (verbNext != null)
-						{
-							mcs.RemoveVerb(verbNext);
+							if (verbPrev != null)
+							{
+								mcs.RemoveVerb(verbPrev);
+							}
+							if (verbNext != null)
+							{
+								mcs.RemoveVerb(verbNext);
+							}
+							mcs.AddVerb(m_ControlMovePrev);
+							mcs.AddVerb(m_ControlMoveNext);
 						}
 					}
 				}
