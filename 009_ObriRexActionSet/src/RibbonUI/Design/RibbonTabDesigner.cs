@@ -155,12 +155,12 @@ namespace ObriRex.ActionSet.RibbonUI.Design
             m_panel.Height = 196;
             Point pt = Cursor.Position;
             // This keeps the panel's right edge 4 pixels inside the working area. For example,
-            // with a width of 1920, a panel width of 380 and a cursor X of 1700: 1700 + 380 + 4 =
+            // with a right edge of 1920, a panel width of 380 and a cursor X of 1700: 1700 + 380 + 4 =
             // 2084, which is more than 1920. X then becomes 1920 - 4 - 380 = 1536. Only X is
             // adjusted here.
-            if (pt.X + m_panel.Width + 4 > Screen.GetWorkingArea(pt).Width)
+            if (pt.X + m_panel.Width + 4 > Screen.GetWorkingArea(pt).Right)
             {
-                pt.X = Screen.GetWorkingArea(pt).Width - 4 - m_panel.Width;
+                pt.X = Screen.GetWorkingArea(pt).Right - 4 - m_panel.Width;
             }
 
             // The dropdown is made visible before ShowUp, so the panel shows its items when it
@@ -503,6 +503,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 Control.Controls.Add(panel);
                 panel.EndInit();
                 panel1.EndInit();
+                panel1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 5")
@@ -559,6 +560,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 Control.Controls.Add(panel);
                 panel.EndInit();
                 panel1.EndInit();
+                panel1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 6")
@@ -648,6 +650,8 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 panel.EndInit();
                 panel1.EndInit();
                 panel2.EndInit();
+                panel1.ResumeLayout();
+                panel2.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 7")
@@ -736,6 +740,8 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 panel.EndInit();
                 panel1.EndInit();
                 panel2.EndInit();
+                panel1.ResumeLayout();
+                panel2.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 8")
@@ -819,6 +825,8 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 panel.EndInit();
                 panel1.EndInit();
                 panel2.EndInit();
+                panel1.ResumeLayout();
+                panel2.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 9")
@@ -901,6 +909,8 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 panel.EndInit();
                 panel1.EndInit();
                 panel2.EndInit();
+                panel1.ResumeLayout();
+                panel2.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 10")
@@ -974,6 +984,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 Control.Controls.Add(panel);
                 panel.EndInit();
                 panel1.EndInit();
+                panel1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 11")
@@ -1043,6 +1054,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 Control.Controls.Add(panel);
                 panel.EndInit();
                 panel1.EndInit();
+                panel1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 12")
@@ -1099,6 +1111,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 Control.Controls.Add(panel);
                 panel.EndInit();
                 panel1.EndInit();
+                panel1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 13")
@@ -1228,8 +1241,12 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 groupItem6.Size = new System.Drawing.Size(24, 21);
                 groupItem6.TabIndex = 1;
                 Control.Controls.Add(panel);
-                // No EndInit is called here for either button group.
+                // Both button groups leave init state after the outer panel.
                 panel.EndInit();
+                group.EndInit();
+                group1.EndInit();
+                group.ResumeLayout();
+                group1.ResumeLayout();
                 panel.ResumeLayout();
             }
             else if (galleryItem.Text == "GroupPanel 14")
@@ -1439,8 +1456,14 @@ namespace ObriRex.ActionSet.RibbonUI.Design
                 groupItem13.Size = new System.Drawing.Size(24, 21);
                 groupItem13.TabIndex = 1;
                 Control.Controls.Add(panel);
-                // No EndInit is called here for any of the three button groups.
+                // All three button groups leave init state after the outer panel.
                 panel.EndInit();
+                group.EndInit();
+                group1.EndInit();
+                group2.EndInit();
+                group.ResumeLayout();
+                group1.ResumeLayout();
+                group2.ResumeLayout();
                 panel.ResumeLayout();
             }
         }
