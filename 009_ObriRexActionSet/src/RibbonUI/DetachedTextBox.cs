@@ -73,6 +73,7 @@ namespace ObriRex.ActionSet.RibbonUI
 		/// </summary>
 		static Form							m_editorRoot;
 		static TextBox						m_editor;
+		static DetachedTextBox				m_editorOwner;
 
 		#endregion
 
@@ -101,8 +102,8 @@ namespace ObriRex.ActionSet.RibbonUI
 			m_autoResize = false;
 			m_autoEnlarge = false;
 			m_minWidth = 0;
-			// The box starts disabled, so typing goes to the detached editor instead of here.
-			Enabled = false;
+			// The box starts read-only, so typing goes to the detached editor instead of here.
+			ReadOnly = true;
 			BackColor = SystemColors.Window;
 		}
 
@@ -122,8 +123,8 @@ namespace ObriRex.ActionSet.RibbonUI
 
 				// Closing an editor that is already open first discards its text before this box
 				// takes over the shared editor.
-				if (m_editorRoot != null)
-					FinishEditing(false);
+				if (m_editorOwner != null)
+					m_editorOwner.FinishEditing(false);
 
 				if (m_editor == null || m_editor.IsDisposed)
 					m_editor = new TextBox();
@@ -165,6 +166,7 @@ namespace ObriRex.ActionSet.RibbonUI
 				Application.AddMessageFilter(m_messageFilter);
 				m_editorRoot.Show();
 				m_editing = true;
+				m_editorOwner = this;
 			}
 		}
 
