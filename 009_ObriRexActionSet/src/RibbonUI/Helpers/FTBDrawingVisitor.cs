@@ -331,7 +331,6 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 					origin.Y+=sz.Height;
 					if (part.HasNext && new Position(part.Where.GetNext())<obj.End)
 					{	p=new Position(part.Where.GetNext());
-						part++;
 					}
 					else
 					{	allConsumed=true;
