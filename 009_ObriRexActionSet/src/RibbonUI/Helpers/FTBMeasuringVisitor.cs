@@ -234,7 +234,6 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 					// next line starts there; otherwise the interval is finished.
 					if (part.HasNext && new Position(part.Where.GetNext())<obj.End)
 					{	p=new Position(part.Where.GetNext());
-						part++;
 					}
 					else
 					{	allConsumed=true;
