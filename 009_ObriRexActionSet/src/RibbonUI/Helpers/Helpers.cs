@@ -83,6 +83,8 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 
         public override bool Equals(object obj)
         {
+            if (obj is Position)
+                return Where.Equals(((Position)obj).Where);
             return Where.Equals(obj);
         }
 
