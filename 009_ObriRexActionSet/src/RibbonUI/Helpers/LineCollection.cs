@@ -61,7 +61,7 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 					lower=i+1;
 			}
 
-			if (this[lower].IsInside(pos))
+			if (lower<this.Count && this[lower].IsInside(pos))
 				return lower;
 
 			return -1;
