@@ -101,6 +101,7 @@ namespace ObriRex.ActionSet.RibbonUI
                 return;
 
             Inside.Controls.Clear();
+            Inside.Width = ClientSize.Width;
 
             Point location = new Point(0, 0);
 
@@ -143,6 +144,12 @@ namespace ObriRex.ActionSet.RibbonUI
                 }
             }
 
+            foreach (RibbonGalleryButton b in Buttons)
+            {
+                if (b != null && !toRedoButtons.Contains(b) && !b.IsDisposed)
+                    b.Dispose();
+            }
+
             // Stored in item order, so the last entry is the lowest row used for the height below.
             m_buttons = (RibbonGalleryButton[])(toRedoButtons.ToArray(typeof(RibbonGalleryButton)));
 
@@ -161,7 +168,6 @@ namespace ObriRex.ActionSet.RibbonUI
             }
 
             Inside.Left = 0;
-            Inside.Width = ClientSize.Width;
             // Content height is the bottom of the last button, or 0 when there are no items.
             // ScrollMax reports this value.
             Inside.Height = (Buttons.Length > 0 ? Buttons[Buttons.Length - 1].Bottom : 0);
