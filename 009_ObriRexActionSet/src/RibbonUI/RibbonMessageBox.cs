@@ -39,7 +39,6 @@ namespace ObriRex.ActionSet.RibbonUI
             dlg.IconImageBox.Top += deltaY / 2;
 
             dlg.ShowDialog();
-            MessageBox.Show(text);
             return DialogResult.OK;
         }
         static public DialogResult Show(string text, string caption)
