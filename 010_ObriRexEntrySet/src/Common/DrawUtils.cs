@@ -107,7 +107,7 @@ namespace ObriRex.EntrySet.Common
                     // Keeps the vertical centering and moves the image so its right edge meets the
                     // right edge of rect; for example, rect 0..100 and an image 20 wide gives an X
                     // of 80.
-                    imgRect.X += rect.Width - imgRect.Right;
+                    imgRect.X += rect.Right - imgRect.Right;
                     gr.DrawImage(img, imgRect);
                     break;
             }
@@ -179,6 +179,7 @@ namespace ObriRex.EntrySet.Common
             {
                 gr.ReleaseHdc(hdc);
                 Win32.DeleteObject(hBrush);
+                rgn.ReleaseHrgn(hRegion);
             }
         }
 
@@ -525,6 +526,11 @@ namespace ObriRex.EntrySet.Common
                                                                 layoutRectangle,
                                                                 strFormat);
             layoutRectangle = regions[0].GetBounds(graphics);
+            if (layoutRectangle.Width < 1 || layoutRectangle.Height < 1)
+            {
+                regionOut = regions[0];
+                return new Point(0, 0);
+            }
             // The region is painted red onto a scratch bitmap so the last covered pixel column can
             // be found.
             Bitmap bmp = new Bitmap((int)layoutRectangle.Width, (int)layoutRectangle.Height, graphics);
