@@ -123,8 +123,8 @@ namespace ObriRex.EntrySet.Common
 			{
 				if (LayoutType != NiceLayoutType.Free)
 				{
-					// Counts the children that take part, including hidden ones, so fill sizing
-					// also divides space among hidden children.
+					// Counts the visible children that take part, so fill sizing divides space
+					// among them only.
 					int sc = 0;
 					for (int i = 0; i < this.Controls.Count; i++)
 					{
@@ -137,7 +137,8 @@ namespace ObriRex.EntrySet.Common
 							else
 								TypeDescriptor.GetProperties(typeof(Control))["Height"].SetValue(this.Controls[i], this.InnerRect.Height);
 						}
-						sc++;
+						if (this.Controls[i].Visible)
+							sc++;
 					}
 
 					// With no participating children there is nothing to divide, which also avoids
@@ -157,6 +158,8 @@ namespace ObriRex.EntrySet.Common
 						for (int i = 0; i < this.Controls.Count; i++)
 						{
 							if (ShouldSkipControl(this.Controls[i]))
+								continue;
+							if (!this.Controls[i].Visible)
 								continue;
 							// Counting down makes sc reach zero exactly at the last participating
 							// child.
@@ -239,11 +242,10 @@ namespace ObriRex.EntrySet.Common
 			bool hassetindex = false;
 			for (int i = 0; i < this.Controls.Count; i++)
 			{
-				// These checks test the moved control rather than Controls[i], so skipped or
-				// hidden siblings still take part in the comparison.
-				if (ShouldSkipControl(caller))
+				// Skipped or hidden siblings take no part in the comparison.
+				if (ShouldSkipControl(this.Controls[i]))
 					continue;
-				if (!caller.Visible)
+				if (!this.Controls[i].Visible)
 					continue;
 				if (caller != this.Controls[i])
 				{
