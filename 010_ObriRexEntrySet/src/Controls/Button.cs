@@ -78,7 +78,7 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         ~Button()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
 
