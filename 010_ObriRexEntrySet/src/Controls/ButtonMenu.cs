@@ -355,8 +355,11 @@ namespace ObriRex.EntrySet.Controls
 					Application.DoEvents();
 					System.Threading.Thread.Sleep(10);
 				}
+				Image shownImage = m_Host.BackgroundImage;
 				m_Host.Dispose();
 				m_Host = null;
+				if (shownImage != null)
+					shownImage.Dispose();
 				return;
 			}
 
@@ -410,6 +413,7 @@ namespace ObriRex.EntrySet.Controls
 									User32.TranslateMessage(ref message);
 									User32.DispatchMessage(ref message);
 								}
+								continue;
 							}
 						}
 						if (message.message == (Int32)WM.LBUTTONDOWN)
@@ -432,7 +436,12 @@ namespace ObriRex.EntrySet.Controls
 								POINT mousePos2 = MousePositionToClient(mousePos);
 								if (OnWM_LBUTTONUP(mousePos2.x, mousePos2.y))
 								{
-									Hide();
+									MSG messageTmp = new MSG();
+									User32.GetMessage(ref messageTmp, (IntPtr)0, 0, 0);
+									if (!_exitLoop)
+									{
+										Hide();
+									}
 									return;
 								}
 							}
@@ -533,7 +542,7 @@ namespace ObriRex.EntrySet.Controls
 			}
 
 			// Create a compatible bitmap;
-			Bitmap tmpBitmap = new Bitmap(size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			using (Bitmap tmpBitmap = new Bitmap(size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
 			using (Graphics gr = Graphics.FromImage(tmpBitmap))
 			{
 
@@ -549,9 +558,15 @@ namespace ObriRex.EntrySet.Controls
 				}
 				catch (EntryPointNotFoundException)
 				{
-					// Mono lacks the layered window calls: the host form of Show shows the drawing.
+					// Mono lacks the layered window calls: the host form of Show shows the drawing, a
+					// copy, as tmpBitmap is disposed on return; the copy it replaces is disposed.
 					if (m_Host != null)
-						m_Host.BackgroundImage = tmpBitmap;
+					{
+						Image oldImage = m_Host.BackgroundImage;
+						m_Host.BackgroundImage = new Bitmap(tmpBitmap);
+						if (oldImage != null)
+							oldImage.Dispose();
+					}
 					return;
 				}
 
@@ -604,11 +619,18 @@ namespace ObriRex.EntrySet.Controls
 
 			foreach (ButtonMenuItem oItem in m_aItems)
 			{
-				SizeF oMeasureString = System.Drawing.Graphics.FromHwnd(Handle).MeasureString(oItem.Text, this.Font);
+				SizeF oMeasureString;
+				Int32 nFontHeight;
+				using (Graphics oMeasureGraphics = System.Drawing.Graphics.FromHwnd(Handle))
+				using (Font oFont = this.Font)
+				{
+					oMeasureString = oMeasureGraphics.MeasureString(oItem.Text, oFont);
+					nFontHeight = oFont.Height;
+				}
 
 				if (oItem.Image != null)
 				{
-					oMeasureString.Width += Font.Height + 4;
+					oMeasureString.Width += nFontHeight + 4;
 				}
 
 				if (m_nWidth < oMeasureString.Width + 14)
@@ -1227,6 +1249,8 @@ namespace ObriRex.EntrySet.Controls
 				using (Graphics gr = Graphics.FromImage(tmpBitmap))
 				{
 					DrawBackground(gr, rectWin);
+					m_mapItem2Rect.Clear();
+					m_mapRect2Item.Clear();
 					this.DrawAllCommands(gr);
 				}
 				dc.DrawImageUnscaled(tmpBitmap, 0, 0);
