@@ -88,6 +88,14 @@ namespace ObriRex.EntrySet.Controls
             // becomes a colour about 10% brighter, as far as ModifyBrightness scales that way.
             m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
             m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
+            m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
+            if (m_Theme == ButtonTheme.Vista)
+            {
+                m_HoverStyle.BackColor = m_BackColor;
+                m_HoverStyle.BorderColor = m_BorderColor;
+                m_HoverStyle.FadeColor = m_FadeColor;
+                m_HoverStyle.ForeColor = m_ForeColor;
+            }
             m_DisableStyle = new ButtonStateStyle();
         }
         #endregion
@@ -279,9 +287,11 @@ namespace ObriRex.EntrySet.Controls
             get { return m_Theme; }
             set 
             { 
-                // Switching away from Vista does not restore the lighter hover colours. They are
-                // recalculated only on the next colour change.
+                // Switching away from Vista restores the lighter hover colours.
                 m_Theme = value;
+                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
+                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
+                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
                 if (m_Theme == ButtonTheme.Vista)
                 {
                     m_HoverStyle.BackColor = m_BackColor;
@@ -361,7 +371,7 @@ namespace ObriRex.EntrySet.Controls
             if (destinationType == typeof(InstanceDescriptor) &&
                 value.GetType().FullName == "ObriRex.EntrySet.Controls.ButtonStyle")
             {
-                return new InstanceDescriptor(typeof(ButtonStyle).GetConstructor(Type.EmptyTypes), null);
+                return new InstanceDescriptor(typeof(ButtonStyle).GetConstructor(Type.EmptyTypes), null, false);
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }
