@@ -143,7 +143,7 @@ namespace ObriRex.EntrySet.Controls
 		~ColorPicker()
 		{
 			// Destroy remains
-			Dispose(true);
+			Dispose(false);
 		}
 
 		/// <summary>
@@ -663,6 +663,9 @@ namespace ObriRex.EntrySet.Controls
 
 		private void DropDown_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (m_ReadOnly)
+				return;
+
 			m_Button.DropDown = true;
 			
 			this.PerformDropDown();
@@ -790,7 +793,7 @@ namespace ObriRex.EntrySet.Controls
 				return true;
 			}
 			// Delete resets the color to white but is still passed on to the base handling.
-			if (keyData == Keys.Delete)
+			if (keyData == Keys.Delete && !m_ReadOnly)
 			{
 				this.ResetValue();
 			}
@@ -1360,13 +1363,13 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public void UpdateLabelControl()
 		{
+			if (m_CanUpdateLabelControl == false)
+				return;
+
 			try
 			{
 				// Nothing is done before EndInit has run or while no label control is attached.
 				if (this.StickyLabel == null || this.StickyLabel.LabelControl == null || m_Initialized == false)
-					return;
-
-				if (m_CanUpdateLabelControl == false)
 					return;
 
 				m_CanUpdateLabelControl = false;			
