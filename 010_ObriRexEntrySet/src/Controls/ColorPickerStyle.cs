@@ -95,7 +95,7 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		[Description("Gets or sets the shadow.")]
 		[DefaultValue(Shadow.None)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Shadow Shadow
 		{
 			// Shadow has DefaultValue, so the designer writes it only when it is not Shadow.None.
