@@ -113,28 +113,28 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 			// draw the arrow
             p.Color = Color.FromArgb(77, 97, 133);
 
-            // The arrow is centred on the clip rectangle, not the client area, so a partial
-            // repaint moves it. Four lines make a V two pixels thick. With a clip of 16×16 the tip
+            // The arrow is centred on the control's area, so a partial repaint does not move it.
+            // Four lines make a V two pixels thick. With a control of 16×16 the tip
             // is at (8,10).
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 3,
-                e.ClipRectangle.Height / 2 - 1,
-                e.ClipRectangle.Width / 2,
-                e.ClipRectangle.Height / 2 + 2);
+            e.Graphics.DrawLine(p, this.Width / 2 - 3,
+                this.Height / 2 - 1,
+                this.Width / 2,
+                this.Height / 2 + 2);
 
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 3,
-                e.ClipRectangle.Height / 2 - 2,
-                e.ClipRectangle.Width / 2,
-                e.ClipRectangle.Height / 2 + 1);
+            e.Graphics.DrawLine(p, this.Width / 2 - 3,
+                this.Height / 2 - 2,
+                this.Width / 2,
+                this.Height / 2 + 1);
 
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 + 3,
-                e.ClipRectangle.Height / 2 - 1,
-                e.ClipRectangle.Width / 2,
-                e.ClipRectangle.Height / 2 + 2);
+            e.Graphics.DrawLine(p, this.Width / 2 + 3,
+                this.Height / 2 - 1,
+                this.Width / 2,
+                this.Height / 2 + 2);
 
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 + 3,
-                e.ClipRectangle.Height / 2 - 2,
-                e.ClipRectangle.Width / 2,
-                e.ClipRectangle.Height / 2 + 1);
+            e.Graphics.DrawLine(p, this.Width / 2 + 3,
+                this.Height / 2 - 2,
+                this.Width / 2,
+                this.Height / 2 + 1);
 
             // The pen is made on every paint and has to be disposed here.
             p.Dispose();
