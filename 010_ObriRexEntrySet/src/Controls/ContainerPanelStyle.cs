@@ -81,7 +81,7 @@ namespace ObriRex.EntrySet.Controls
 			}
 		}
 
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[DefaultValue(Shadow.None), Description("Gets or sets the shadow.")]
 		public Shadow Shadow
 		{
