@@ -99,6 +99,13 @@ namespace ObriRex.EntrySet.Controls
 		{
 			if( disposing )
 			{
+				NotifyThread flashThread = m_FlashThread;
+				if( flashThread != null )
+				{
+					flashThread.OnTick -= new EventHandler(FlashTick);
+					flashThread.OnTickEnd -= new EventHandler(FlashEnd);
+					m_FlashThread = null;
+				}
 				if( components != null )
 					components.Dispose();
 			}
