@@ -569,6 +569,7 @@ namespace ObriRex.EntrySet.Controls
 			// container that is currently showing.
 			m_DropDownControl.Hidden -= m_DropDownControl_Hidden;
 			
+			DropDownPopupContainer oldDropDownControl = m_DropDownControl;
 			m_DropDownControl = new DropDownPopupContainer(false);
 			m_DropDownControl.Hidden += m_DropDownControl_Hidden;
 			m_Calendar2.Font = Style.CalendarStyle.Font;
@@ -622,6 +623,7 @@ namespace ObriRex.EntrySet.Controls
 			m_DropDownControl.Height += 1;
             m_Calendar.CalendarDimensions = new Size(1, 1);
             m_Calendar.Parent = m_DropDownControl;
+            oldDropDownControl.Dispose();
 
             // DropDown is raised before the popup is positioned and shown, so handlers run while
             // the calendar is already styled but not yet visible.
@@ -692,12 +694,11 @@ namespace ObriRex.EntrySet.Controls
         private void m_Calendar_DateSelected(object sender, DateRangeEventArgs e)
 		{
 			m_DropDownControl.Hide();
-			// A date picked in the calendar is always written with CustomFormat and the invariant
-			// culture, even when Format is not Custom. Writing the text box raises TextChanged,
-			// which parses the text back and raises DateSelected. m_Value is then set directly, so
-			// if the text could not be parsed back, the picked date still takes effect.
-			base.Text = m_TextBox.Text = m_Calendar.SelectionStart.ToString(m_CustomFormat, CultureInfo.InvariantCulture);
+			// The picked date is stored first and then written with the current Format. Writing
+			// the text box raises TextChanged, which parses the text back and raises DateSelected,
+			// so handlers already see the picked date.
 			m_Value = m_Calendar.SelectionStart;
+			SetFormatText();
 		}
 
 		private void OnDropDownControl_PopupClose(object sender, EventArgs e)
@@ -779,7 +780,7 @@ namespace ObriRex.EntrySet.Controls
 			}
 			// Delete clears the value to DateTime.MinValue, which SetFormatText shows as empty
 			// text. The key is still passed on to the base handler afterwards.
-			if (keyData == Keys.Delete)
+			if (keyData == Keys.Delete && !m_ReadOnly)
 			{
 				ResetValue();
 			}
@@ -812,11 +813,11 @@ namespace ObriRex.EntrySet.Controls
             m_OriginalText = this.Text;
             if ((this.FocusBehavior & FocusBehavior.DeleteAll) == FocusBehavior.DeleteAll)
 			{
-				base.Text = string.Empty;
+				base.Text = m_TextBox.Text = string.Empty;
 			}
 			if ((this.FocusBehavior & FocusBehavior.DeleteAllRestore) == FocusBehavior.DeleteAllRestore)
 			{
-				base.Text = string.Empty;
+				base.Text = m_TextBox.Text = string.Empty;
 			}
 			if ((this.FocusBehavior & FocusBehavior.MoveFirst) == FocusBehavior.MoveFirst)
 			{
@@ -848,7 +849,7 @@ namespace ObriRex.EntrySet.Controls
                 // text is always restored on focus loss.
                 if (!m_TextEdit || this.Text == string.Empty)
                 {
-                    base.Text = m_OriginalText;
+                    base.Text = m_TextBox.Text = m_OriginalText;
                 }
             }
             m_TextEdit = false;
@@ -922,16 +923,15 @@ namespace ObriRex.EntrySet.Controls
 				DateTime d = this.Value;
 				if (DateTime.TryParseExact(this.Text, "T", CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
 				{
-					m_Value = d;
+					m_Value = (m_Value == DateTime.MinValue ? d.Date : m_Value.Date) + d.TimeOfDay;
 				}
 			}
 			else if (this.Format == DateTimePickerFormat.Long)
 			{
 				DateTime d = this.Value;
-				// The Long format is parsed with the invariant culture, but SetFormatText writes
-				// it with the current culture. A month name that is not in English will therefore
-				// not parse back.
-				if (DateTime.TryParseExact(this.Text, "dd. MMMM yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+				// The Long format is parsed with the current culture, the same culture that
+				// SetFormatText writes it with.
+				if (DateTime.TryParseExact(this.Text, "dd. MMMM yyyy", CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
 				{
 					m_Value = d;
 				}
