@@ -246,17 +246,16 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// </summary>
 		private void OnRoundedStyle(object sender, EventArgs e)
 		{
-			m_Button.SetRoundedStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
 			}
 			catch { }
+			m_Button.SetRoundedStyle();
+			m_Button.OnSetTheme();
 			try
 			{
-				// The old value is passed as null because it is overwritten before the
-				// notification.
+				// The old value is passed as null because the replaced style is not kept.
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style);
 			}
 			catch { }
@@ -265,13 +264,13 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region Rounded Small Style
 		private void OnRoundedSmallStyle(object sender, EventArgs e)
 		{
-			m_Button.SetRoundedSmallStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
 			}
 			catch { }
+			m_Button.SetRoundedSmallStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style);
@@ -282,13 +281,13 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region Flat Style
 		private void OnFlatStyle(object sender, EventArgs e)
 		{
-			m_Button.SetFlatStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
 			}
 			catch { }
+			m_Button.SetFlatStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style);
@@ -299,13 +298,13 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region Standard Style
 		private void OnStandardStyle(object sender, EventArgs e)
 		{
-			m_Button.SetStandardStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
 			}
 			catch { }
+			m_Button.SetStandardStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style);
@@ -316,13 +315,13 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region Default Style
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Button.SetDefaultStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
 			}
 			catch { }
+			m_Button.SetDefaultStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style);
@@ -437,11 +436,16 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				return ((Button)_owner.Control).Style.Theme;
 			}
-			// Assigned without change notifications, so the designer may not mark the form as
+			// Assigned with change notifications on Style, so the designer marks the form as
 			// modified.
 			set
 			{
-				((Button)_owner.Control).Style.Theme = value;
+				Button btn = (Button)_owner.Control;
+				PropertyDescriptor pd = TypeDescriptor.GetProperties(btn)["Style"];
+				IComponentChangeService ccs = GetService(typeof(IComponentChangeService)) as IComponentChangeService;
+				if (ccs != null) ccs.OnComponentChanging(btn, pd);
+				btn.Style.Theme = value;
+				if (ccs != null) ccs.OnComponentChanged(btn, pd, null, btn.Style);
 			}
 		}
 		#endregion
