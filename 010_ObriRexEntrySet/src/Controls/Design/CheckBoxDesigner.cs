@@ -475,13 +475,19 @@ namespace ObriRex.EntrySet.Controls.Design {
             }
             set
             {
+                IComponentChangeService changeService = GetService(typeof(IComponentChangeService)) as IComponentChangeService;
+                PropertyDescriptor styleProp = TypeDescriptor.GetProperties(_owner.Control)["Style"];
                 if (_owner.Control is CheckBox)
                 {
+                    if (changeService != null) changeService.OnComponentChanging(_owner.Control, styleProp);
                     ((CheckBox)_owner.Control).Style.Theme = value;
+                    if (changeService != null) changeService.OnComponentChanged(_owner.Control, styleProp, null, null);
                 }
                 else if (_owner.Control is RadioButton)
                 {
+                    if (changeService != null) changeService.OnComponentChanging(_owner.Control, styleProp);
                     ((RadioButton)_owner.Control).Style.Theme = value;
+                    if (changeService != null) changeService.OnComponentChanged(_owner.Control, styleProp, null, null);
                 }
             }
         }
