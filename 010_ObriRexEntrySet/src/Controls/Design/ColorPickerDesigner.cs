@@ -27,7 +27,7 @@ namespace ObriRex.EntrySet.Controls.Design
         const int WM_LBUTTONUP = 0x0202;
         const int WM_MOUSEMOVE = 0x0200;
         const int WM_MOUSEENTER = 0x0281;
-        const int WM_MOUSELEAVE = 0x0283;
+        const int WM_MOUSELEAVE = 0x02A3;
 
         #endregion
 
@@ -207,6 +207,7 @@ new EventHandler(OnUsingStickyLabels)));
                 oColorPicker.ApplyBox(m_ColorPicker);
                 Control oParent = m_ColorPicker.Parent;
                 oParent.Controls.Remove(m_ColorPicker);
+                oParent.Controls.Add(oColorPicker);
                 m_DesignerHost.DestroyComponent(m_ColorPicker);
                 m_ColorPicker = oColorPicker;
 
@@ -250,8 +251,8 @@ new EventHandler(OnUsingStickyLabels)));
                 m_oSelectionService.GetComponentSelected(m_ColorPicker.StickyLabel.LabelControl) &&
                 m_oSelectionService.GetComponentSelected(m_ColorPicker))
             {
-                List<Control> lstSelectedComponents = new List<Control>();
-                foreach (Control ctrl in m_oSelectionService.GetSelectedComponents())
+                List<object> lstSelectedComponents = new List<object>();
+                foreach (object ctrl in m_oSelectionService.GetSelectedComponents())
                     lstSelectedComponents.Add(ctrl);
                 lstSelectedComponents.Remove(m_ColorPicker.StickyLabel.LabelControl);
                 m_oSelectionService.SetSelectedComponents(lstSelectedComponents,
