@@ -76,6 +76,10 @@ namespace ObriRex.EntrySet.Controls.Design
 					// The replacement Copy command is removed on dispose; any error from the menu
 					// service here is ignored so base disposal always runs.
 					m_MenuService.RemoveCommand (m_CopyCmd);
+					if (m_OldCmdCopy != null)
+					{
+						m_MenuService.AddCommand (m_OldCmdCopy);
+					}
 				}
 				catch
 				{
@@ -111,6 +115,14 @@ namespace ObriRex.EntrySet.Controls.Design
 				// Removing a command that was never registered may throw; the failure is ignored
 				// so the designer still initializes.
 				m_MenuService.RemoveCommand (m_OldCmdCopy);
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				m_MenuService.AddCommand (m_CopyCmd);
 			}
 			catch
 			{
