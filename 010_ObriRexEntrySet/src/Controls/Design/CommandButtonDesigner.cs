@@ -612,7 +612,16 @@ namespace ObriRex.EntrySet.Controls.Design
         public ButtonTheme Theme
         {
             get { return ((CommandButton)_owner.Control).Style.Theme; }
-            set { ((CommandButton)_owner.Control).Style.Theme = value; }
+            set
+            {
+                IComponentChangeService ccs = GetService(typeof(IComponentChangeService)) as IComponentChangeService;
+                PropertyDescriptor pd = TypeDescriptor.GetProperties(this.Component)["Style"];
+                if (ccs != null)
+                    ccs.OnComponentChanging(this.Component, pd);
+                ((CommandButton)_owner.Control).Style.Theme = value;
+                if (ccs != null)
+                    ccs.OnComponentChanged(this.Component, pd, null, null);
+            }
         }
     }
 }
