@@ -148,9 +148,8 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            // Each predefined style handler follows the same order: apply the style, then raise
-            // Changing and Changed for "Style".
-            m_ContainerPanel.SetLightSkyStyle();
+            // Each predefined style handler follows the same order: raise Changing, apply the
+            // style, then raise Changed for "Style".
 
             // The Changing and Changed notifications tell the designer host the Style property was
             // modified, so the change is serialized and marked dirty; failures are swallowed so a
@@ -162,6 +161,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetLightSkyStyle();
 
             try
             {
@@ -176,8 +177,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnRoyalBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetRoyalBlueStyle();
-
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
@@ -185,6 +184,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetRoyalBlueStyle();
 
             try
             {
@@ -197,8 +198,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetMoneyBlueStyle();
-
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
@@ -206,6 +205,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetMoneyBlueStyle();
 
             try
             {
@@ -218,8 +219,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnOutlookBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetOutlookBlueStyle();
-
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
@@ -227,6 +226,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetOutlookBlueStyle();
 
             try
             {
@@ -239,8 +240,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnOutlookWhiteStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetOutlookWhiteStyle();
-
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
@@ -248,6 +247,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetOutlookWhiteStyle();
 
             try
             {
@@ -260,8 +261,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetDefaultStyle();
-
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
@@ -269,6 +268,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+
+            m_ContainerPanel.SetDefaultStyle();
 
             try
             {
@@ -431,7 +432,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
         public void InvokeDock()
         {
-            (_owner.Control as ContainerPanel).Dock = DockStyle.Fill;
+            TypeDescriptor.GetProperties(Component)["Dock"].SetValue(Component, DockStyle.Fill);
         }
     }
 }
