@@ -113,6 +113,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			try
 			{
 				m_MenuService.RemoveCommand(m_OldCmdCopy);
+				m_MenuService.AddCommand(m_CopyCmd);
 			}
 			catch
 			{}
