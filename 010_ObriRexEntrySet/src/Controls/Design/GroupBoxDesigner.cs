@@ -98,93 +98,99 @@ namespace ObriRex.EntrySet.Controls.Design
 
   private void OnLightSkyStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetLightSkyStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
-    // The style is applied before the change notifications, so Changing reports no old value and
-    // Changed passes null as oldValue. Failures from either notification are swallowed so the menu
-    // click never throws into the designer.
+    // The style is applied between the change notifications, and Changed gets the replaced style
+    // as oldValue. Failures from either notification are swallowed so the menu click never throws
+    // into the designer.
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetLightSkyStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
 
   private void OnRoyalBlueStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetRoyalBlueStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetRoyalBlueStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
 
   private void OnMoneyBlueStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetMoneyBlueStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetMoneyBlueStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
 
   private void OnOutlookBlueStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetOutlookBlueStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetOutlookBlueStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
 
   private void OnOutlookWhiteStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetOutlookWhiteStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetOutlookWhiteStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
 
   private void OnDefaultStyle(object sender, EventArgs e)
   {
-   m_GrpBox.SetDefaultStyle();
+   object oldStyle = m_GrpBox.Style;
    try
    {
     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_GrpBox)["Style"]);
    }
    catch { }
+   m_GrpBox.SetDefaultStyle();
    try
    {
-    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
+    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], oldStyle, m_GrpBox.Style);
    }
    catch { }
   }
