@@ -64,8 +64,12 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				try
 				{
-					// Removing the command on dispose is best effort; any failure is ignored.
+					// Swapping the commands back on dispose is best effort; any failure is ignored.
 					m_MenuService.RemoveCommand(this.m_CopyCmd);
+					if (m_OldCmdCopy != null)
+					{
+						m_MenuService.AddCommand(m_OldCmdCopy);
+					}
 				}
 				catch
 				{
@@ -117,6 +121,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				
 			}
+			m_MenuService.AddCommand(m_CopyCmd);
 			m_Combo.EndInit();
 			EnableDragDrop(true);
 
