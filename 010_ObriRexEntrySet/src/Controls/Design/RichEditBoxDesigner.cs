@@ -83,9 +83,10 @@ namespace ObriRex.EntrySet.Controls.Design
             {
                 try
                 {
-                    // The replacement Copy command is removed when the designer is disposed.
-                    // Errors are ignored so disposal always reaches the base call.
+                    // The replacement Copy command is removed and the standard one restored when
+                    // the designer is disposed. Errors are ignored so disposal always reaches the base call.
                     m_MenuService.RemoveCommand(m_CopyCmd);
+                    m_MenuService.AddCommand(m_OldCmdCopy);
                 }
                 catch
                 {
@@ -111,12 +112,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
             m_MenuService = (IMenuCommandService)GetService(typeof(IMenuCommandService));
             // The standard Copy command is captured before it is removed, so OnCopy can still
-            // delegate to it. The removal is wrapped because it may fail.
+            // delegate to it. The swap is wrapped because it may fail.
             m_OldCmdCopy = m_MenuService.FindCommand(StandardCommands.Copy);
             m_CopyCmd = new MenuCommand(new EventHandler(OnCopy), StandardCommands.Copy);
             try
             {
                 m_MenuService.RemoveCommand(m_OldCmdCopy);
+                m_MenuService.AddCommand(m_CopyCmd);
             }
             catch
             {
@@ -445,8 +447,8 @@ namespace ObriRex.EntrySet.Controls.Design
                 }
                 else
                 {
-                    // A toolbox item being dragged is deserialized, and its components are created
-                    // on the designer host during drag enter.
+                    // A toolbox item being dragged is deserialized. Its components are not created
+                    // during drag enter.
                     if (m_oToolboxService.IsToolboxItem(de.Data) == true)
                     {
                         ToolboxItem oToolboxItem = m_oToolboxService.DeserializeToolboxItem(de.Data);
@@ -455,7 +457,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
                         Type TToolboxTemp = oToolboxItem.GetType();
                         oList = TToolboxTemp.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                        oToolboxItem.CreateComponents(((IDesignerHost)GetService(typeof(IDesignerHost))));
                     }
 
                     string[] obFormats = de.Data.GetFormats();
