@@ -131,22 +131,23 @@ namespace ObriRex.EntrySet.Controls.Design
                 return;
 
             // tell environment that we are changing the component. this will assist with undo/redo.
+            string oldText = m_Label.Text;
             base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Text"]);
-            base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Text"], m_Label.Text, frm.m_fse.FormattedString);
             // save the data to our label object!
             m_Label.Text = frm.m_fse.FormattedString;
+            base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Text"], oldText, frm.m_fse.FormattedString);
         }
 
         void OnLightSkyStyle(object sender, EventArgs e)
         {
-            // The style is applied first; the change notifications after it are each guarded so a
+            // The change notifications around the style change are each guarded so a
             // failing notification never undoes or blocks the applied style.
-            m_Label.SetLightSkyStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetLightSkyStyle();
             try
             {
                 // The old value is passed as null because the previous style is not kept.
@@ -157,12 +158,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_Label.SetMoneyBlueStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetMoneyBlueStyle();
             try
             {
                 base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"], null, m_Label.Style);
@@ -172,12 +173,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnOutlookBlueStyle(object sender, EventArgs e)
         {
-            m_Label.SetOutlookBlueStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetOutlookBlueStyle();
             try
             {
                 base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"], null, m_Label.Style);
@@ -187,12 +188,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnRoyalBlueStyle(object sender, EventArgs e)
         {
-            m_Label.SetRoyalBlueStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetRoyalBlueStyle();
             try
             {
                 base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"], null, m_Label.Style);
@@ -202,12 +203,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnGrayStyle(object sender, EventArgs e)
         {
-            m_Label.SetGrayStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetGrayStyle();
             try
             {
                 base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"], null, m_Label.Style);
@@ -217,12 +218,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_Label.SetDefaultStyle();
             try
             {
                 base.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
             }
             catch { }
+            m_Label.SetDefaultStyle();
             try
             {
                 base.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"], null, m_Label.Style);
