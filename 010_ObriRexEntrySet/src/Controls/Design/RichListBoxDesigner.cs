@@ -47,7 +47,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					return;
 				}
 
-				Point p = new Point(m.LParam.ToInt32());
+				Point p = new Point(unchecked((int)m.LParam.ToInt64()));
 				// check if is over item
 				if(RichListBox.GetItemAtPoint(p) != null)
 				{
