@@ -117,6 +117,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				m_MenuService.RemoveCommand(m_OldCmdCopy);
 			}
 			catch {}
+			m_MenuService.AddCommand(m_CopyCmd);
 
 			m_Combo.EndInit ();
 
