@@ -151,11 +151,11 @@ namespace ObriRex.EntrySet.Controls.Design
 					using(DesignerTransaction tx = m_oDesignerHost.CreateTransaction("Adding TabPage") )
 					{
 						TabPage tabPage = m_TabControl.Pages[ m_TabControl.SelectedIndex ];
-						// Detaches the page through the same path used when the host removes a
-						// component.
-						OnComponentRemoving(sender, new ComponentEventArgs(tabPage));
+						// Destroys the page in the host; the ComponentRemoving handler then
+						// detaches it from the tab control.
+						m_oDesignerHost.DestroyComponent(tabPage);
 						
-						m_oSelectionService.SetSelectedComponents(new IComponent[]{tabPage} , SelectionTypes.Replace);
+						m_oSelectionService.SetSelectedComponents(new IComponent[]{m_TabControl} , SelectionTypes.Replace);
 						tx.Commit();
 					}
 				}
