@@ -305,14 +305,15 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
                 Directory.CreateDirectory(sFolder);
             }
 
-			// Without a file, the dialog keeps its designer defaults.
-			if(!File.Exists(sFolder + "EntrySet.Controls.FormBuilder.settings"))
-				return;
-
-			XmlSerializer ser = new XmlSerializer(typeof(FormBuilderSettings));
-			FileStream FileIn = File.Open(sFolder + "EntrySet.Controls.FormBuilder.settings",FileMode.Open,FileAccess.Read);
-			FormBuilderSettings o = ser.Deserialize(FileIn) as FormBuilderSettings;			
-			FileIn.Close();
+			// Without a file, the dialog shows the FormBuilderSettings defaults.
+			FormBuilderSettings o = new FormBuilderSettings();
+			if(File.Exists(sFolder + "EntrySet.Controls.FormBuilder.settings"))
+			{
+				XmlSerializer ser = new XmlSerializer(typeof(FormBuilderSettings));
+				FileStream FileIn = File.Open(sFolder + "EntrySet.Controls.FormBuilder.settings",FileMode.Open,FileAccess.Read);
+				o = ser.Deserialize(FileIn) as FormBuilderSettings;			
+				FileIn.Close();
+			}
 
 			this.m_ChkAppend.Checked = o.ChkAppend;
 			this.m_ChkAutosize.Checked = o.ChkAutosize;
