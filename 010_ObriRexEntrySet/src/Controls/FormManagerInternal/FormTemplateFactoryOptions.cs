@@ -1213,8 +1213,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
         }
         
         /// <summary>
-        /// Builds the third settings preset: a header, a left group box whose check boxes share one
-        /// nested panel of Option 1 to Option 3, and a right group box whose third radio button is
+        /// Builds the third settings preset: a header, a left group box whose checkBoxGroup is tied
+        /// to a nested panel of Option 1 to Option 3, and a right group box whose third radio button is
         /// tied to an edit box with a "..." button.
         /// </summary>
         public static System.Windows.Forms.Control CreateOptionsPanel3Controls(System.ComponentModel.Design.IDesignerHost designerHost, System.ComponentModel.Design.IReferenceService referenceService) {
@@ -1266,10 +1266,9 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             checkBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             checkBox4.Description = null;
-            // Five check boxes in this group all name containerPanelCheckBoxes as their
-            // EnableControl. That makes the nested Option 1 to Option 3 panel a shared target
-            // rather than one owned by checkBoxGroup alone.
-            checkBox4.EnableControl = containerPanelCheckBoxes;
+            // Only checkBoxGroup names containerPanelCheckBoxes as its EnableControl, so the
+            // nested Option 1 to Option 3 panel is owned by checkBoxGroup alone.
+            checkBox4.EnableControl = null;
             // checkBox4 and checkBox3 sit at y 160 and 140, below the nested options panel (84 +
             // 52 = 136). checkBox1, checkBox2 and checkBoxGroup stay above it at y 24, 44 and 64.
             checkBox4.Location = new System.Drawing.Point(8, 160);
@@ -1323,7 +1322,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             checkBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             checkBox3.Description = null;
-            checkBox3.EnableControl = containerPanelCheckBoxes;
+            checkBox3.EnableControl = null;
             checkBox3.Location = new System.Drawing.Point(8, 140);
             checkBox3.Name = "checkBox3";
             checkBox3.Size = new System.Drawing.Size(140, 16);
@@ -1333,7 +1332,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             checkBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             checkBox2.Description = null;
-            checkBox2.EnableControl = containerPanelCheckBoxes;
+            checkBox2.EnableControl = null;
             checkBox2.Location = new System.Drawing.Point(8, 44);
             checkBox2.Name = "checkBox2";
             checkBox2.Size = new System.Drawing.Size(140, 16);
@@ -1343,7 +1342,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             checkBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             checkBox1.Description = null;
-            checkBox1.EnableControl = containerPanelCheckBoxes;
+            checkBox1.EnableControl = null;
             checkBox1.Location = new System.Drawing.Point(8, 24);
             checkBox1.Name = "checkBox1";
             checkBox1.Size = new System.Drawing.Size(140, 16);
