@@ -518,30 +518,29 @@ namespace ObriRex.EntrySet.Controls
         PaintLineHorizontal(e.Graphics, m_Style.BorderTop, 0, 0, Width, 0);
 
       //Borders Double And Triple
-      if (this.Style.BorderBottom.LineStyle == HeaderLineStyle.Double || this.Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderBottom.Width > 0 && (this.Style.BorderBottom.LineStyle == HeaderLineStyle.Double || this.Style.BorderBottom.LineStyle == HeaderLineStyle.Triple))
         PaintLineHorizontal(e.Graphics, m_Style.BorderBottom, 0, Height - 3 * this.Style.BorderBottom.Width, Width, Height - 2 - this.Style.BorderBottom.Width);
-      if (this.Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderBottom.Width > 0 && this.Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
         PaintLineHorizontal(e.Graphics, m_Style.BorderBottom, 0, Height - 5 * this.Style.BorderBottom.Width, Width, Height - 3 - 2 * this.Style.BorderBottom.Width);
 
-      // These extra lines are drawn even when the border width is 0. In that case they have zero
-      // thickness and so are invisible.
-      if (this.Style.BorderTop.LineStyle == HeaderLineStyle.Double || this.Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
+      // These extra lines are drawn only when the border width is above 0.
+      if (this.Style.BorderTop.Width > 0 && (this.Style.BorderTop.LineStyle == HeaderLineStyle.Double || this.Style.BorderTop.LineStyle == HeaderLineStyle.Triple))
         PaintLineHorizontal(e.Graphics, m_Style.BorderTop, 0, 2 * this.Style.BorderTop.Width, Width, 2 * this.Style.BorderTop.Width);
-      if (this.Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderTop.Width > 0 && this.Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
         PaintLineHorizontal(e.Graphics, m_Style.BorderTop, 0, 4 * this.Style.BorderTop.Width, Width, 4 * this.Style.BorderTop.Width);
 
       // Each extra line is spaced two border widths in from the edge. With width 2, the extra left
       // lines are centred at x = 4 and x = 8.
-      if (this.Style.BorderLeft.LineStyle == HeaderLineStyle.Double || this.Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderLeft.Width > 0 && (this.Style.BorderLeft.LineStyle == HeaderLineStyle.Double || this.Style.BorderLeft.LineStyle == HeaderLineStyle.Triple))
         PaintLineVertical(e.Graphics, m_Style.BorderLeft, 2 * this.m_Style.BorderLeft.Width, 0, 2 * this.m_Style.BorderLeft.Width, Height);
-      if (this.Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderLeft.Width > 0 && this.Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
         PaintLineVertical(e.Graphics, m_Style.BorderLeft, 4 * this.m_Style.BorderLeft.Width, 0, 4 * this.m_Style.BorderLeft.Width, Height);
 
       // The extra right lines are placed at Width minus three and minus five border widths,
       // measured from the outer edge.
-      if (this.Style.BorderRight.LineStyle == HeaderLineStyle.Double || this.Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderRight.Width > 0 && (this.Style.BorderRight.LineStyle == HeaderLineStyle.Double || this.Style.BorderRight.LineStyle == HeaderLineStyle.Triple))
         PaintLineVertical(e.Graphics, m_Style.BorderRight, Width - 3 * this.m_Style.BorderRight.Width, 0, Width - 3 * this.m_Style.BorderRight.Width, Height);
-      if (this.Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
+      if (this.Style.BorderRight.Width > 0 && this.Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
         PaintLineVertical(e.Graphics, m_Style.BorderRight, Width - 5 * this.m_Style.BorderRight.Width, 0, Width - 5 * this.m_Style.BorderRight.Width, Height);
     }
     /// <summary>
