@@ -230,8 +230,15 @@ namespace ObriRex.EntrySet.Controls
 
         private void RecalcLayout()
         {
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            RecalcLayout(g);
+            if (!m_AutoSize)
+            {
+                return;
+            }
+
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+            {
+                RecalcLayout(g);
+            }
         }
 
         private void RecalcLayout(Graphics g)
