@@ -88,9 +88,11 @@ namespace ObriRex.EntrySet.Controls
 
             while (true)
             {
+                ImageList images = this.Images;
+                int count = (images == null || images.Images == null) ? 0 : images.Images.Count;
                 m_Step++;
                 // Wraps to the first image; with an empty list it stays at zero.
-                if (m_Step >= this.Images.Images.Count) m_Step = 0;
+                if (m_Step >= count) m_Step = 0;
 
                 try
                 {
@@ -106,7 +108,7 @@ namespace ObriRex.EntrySet.Controls
 
                 // The last frame uses its own duration, letting the animation pause before
                 // restarting.
-                if (m_Step == this.Images.Images.Count - 1)
+                if (m_Step == count - 1)
                     Thread.Sleep(this.m_StepDurationFinal);
                 else
                     Thread.Sleep(this.m_StepDuration);
