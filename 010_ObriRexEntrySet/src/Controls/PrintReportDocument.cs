@@ -124,9 +124,11 @@ namespace ObriRex.EntrySet.Controls
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
-            // Both counters reset here so that printing the same document again starts at page 1.
+            // The counters and the block position reset here so that printing the same document again starts at page 1.
             _currentPageNumber = 0;
             _totalPrintedPages = 0;
+            _CurrentBlockIndex = -1;
+            _CurrentBlock = null;
         }
 
         /// <summary>
@@ -427,6 +429,11 @@ namespace ObriRex.EntrySet.Controls
         {
             string modifiedString = template.Text;
             format.Alignment = template.Alignment;
+            if (modifiedString.Contains("&r"))
+            {
+                format.Alignment = StringAlignment.Far;
+                modifiedString = modifiedString.Replace("&r", string.Empty);
+            }
 
             // Replace header/footer tokens.
             modifiedString = modifiedString.Replace("&p", (_currentPageNumber + 1).ToString());
