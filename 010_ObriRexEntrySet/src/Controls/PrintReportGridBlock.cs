@@ -398,10 +398,10 @@ namespace ObriRex.EntrySet.Controls
             sb.Append("<id>");
             sb.Append(this.Id.ToString());
             sb.Append("</id>");
-            sb.Append("</grid>");
+            sb.Append("\n");
             if (this.ShowColumns)
             {
-                sb.Append("</column>\n");
+                sb.Append("<column></column>\n");
             }
             foreach (PrintReportGridRow row in this.Rows)
             {
@@ -409,7 +409,7 @@ namespace ObriRex.EntrySet.Controls
             }
             if (this.ShowTotalRow)
             {
-                sb.Append("</totalRow>\n");
+                sb.Append("<totalRow></totalRow>\n");
             }
             sb.Append("</grid>");
 
