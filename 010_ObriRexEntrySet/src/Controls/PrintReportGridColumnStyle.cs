@@ -6,6 +6,7 @@ namespace ObriRex.EntrySet.Controls
     /// Style for a grid column's own header area: colours, line styles, which edges get lines, and
     /// font. Every field has a default, so a new instance is usable without setting anything.
     /// </summary>
+    [System.Serializable]
     class PrintReportGridColumnStyle
     {
         private Color m_ForeColor = Color.Black;
