@@ -39,9 +39,9 @@ namespace ObriRex.EntrySet.Controls
             }
 
             float lines = 0;
-            // Read consumes the first character so that an empty remainder ends the loop, then
-            // ReadLine consumes the rest of that line.
-            while (_sr.Read() != -1)
+            // Peek checks for a remaining character so that an empty remainder ends the loop, then
+            // ReadLine consumes that line.
+            while (_sr.Peek() != -1)
             {
                 _sr.ReadLine();
                 lines++;
@@ -107,6 +107,8 @@ namespace ObriRex.EntrySet.Controls
         public override void DrawLine(Graphics gfx, System.Drawing.RectangleF rectangle, bool isFirstLine, PrintReportDocument doc)
         {
             StringFormat sf = new StringFormat();
+            sf.Alignment = PrintReportDocumentHelper.GetVerticalAlignment(Style.TextAlignment);
+            sf.LineAlignment = PrintReportDocumentHelper.GetHorizontalAlignment(Style.TextAlignment);
             string line = this.GetNextLine();
             // A null from the reader past the end is printed as an empty line instead of failing
             // in DrawString.
@@ -116,9 +118,10 @@ namespace ObriRex.EntrySet.Controls
             // The returned break position is not used; the whole line is drawn and left to
             // DrawString to wrap or clip.
             this.GetLineBreakCharPosition(gfx, line, rectangle, doc);
-            // The text is always black and uses a default StringFormat, so Style.ForeColor and
-            // Style.TextAlignment have no effect on the drawn text.
-            gfx.DrawString(line, GetCurrentFont(doc), Brushes.Black, rectangle, sf);
+            // The text is drawn in Style.ForeColor with a StringFormat aligned by
+            // Style.TextAlignment.
+            using (Brush brush = new SolidBrush(Style.ForeColor))
+                gfx.DrawString(line, GetCurrentFont(doc), brush, rectangle, sf);
             // Advancing past 0 keeps GetNextLine and GetBlockHeight from recreating the reader on
             // later lines.
             this.CurrentBlockLine++;
