@@ -175,6 +175,11 @@ namespace ObriRex.EntrySet.Controls
             _currentPageNumber = 0;
             _totalPrintedPages = 0;
             _currentLine = 1;
+            _stringToPrint = null;
+            _emptyBuffer = false;
+            if (_buffer != null) {
+                _buffer.Clear();
+            }
         }
 
         protected override void OnEndPrint(PrintEventArgs e) {
@@ -236,20 +241,20 @@ namespace ObriRex.EntrySet.Controls
                 DrawHeader(gfx, headerRectangle);
             }
 
-            // The number of lines that fit between header and footer, rounded to nearest. For
+            // The number of lines that fit between header and footer, rounded down. For
             // example, a height of 1000 with 30 each for header and footer and a font height of 13
-            // gives 940 / 13 = 72.3, so 72. The loop below runs while the count is <= 72, so up to
-            // 73 lines.
-            _totalPageLines = Convert.ToInt32(
+            // gives 940 / 13 = 72.3, so 72. The loop below runs while the count is < 72, so up to
+            // 72 lines.
+            _totalPageLines = Convert.ToInt32(Math.Floor(
                 (height - footerRectangle.Height - 
-                headerRectangle.Height) / fontHeight);
+                headerRectangle.Height) / fontHeight));
 
             _currentPageLine = 0;
             if (_stringToPrint == null) {
                 _stringToPrint = GetNextLine();
             }
 
-            while (_currentPageLine <= _totalPageLines && 
+            while (_currentPageLine < _totalPageLines && 
                    _stringToPrint != null) {
 
                 float topLine = headerRectangle.Bottom + 
@@ -306,7 +311,7 @@ namespace ObriRex.EntrySet.Controls
                 }
 
             } else {
-                if (_currentPageLine <= _totalPageLines) {
+                if (_currentPageLine < _totalPageLines) {
                     nextLine = _sr.ReadLine();
                 } else {
                     _emptyBuffer = HasBufferChars();
@@ -347,7 +352,7 @@ namespace ObriRex.EntrySet.Controls
 
         /// <summary>
         /// A Peek that throws, for example on a closed reader, counts as no more input. Pages
-        /// continue while source text or buffered remainders are left.
+        /// continue while source text, a pending line or buffered remainders are left.
         /// </summary>
         private bool HasMorePages() {
             int nextChar = -1;
@@ -355,7 +360,7 @@ namespace ObriRex.EntrySet.Controls
                 nextChar = _sr.Peek();
             } catch (Exception) {
             }
-            return (nextChar != -1 || _emptyBuffer);
+            return (nextChar != -1 || _emptyBuffer || _stringToPrint != null);
         }
 
         private bool HasBufferChars() {
@@ -429,7 +434,9 @@ namespace ObriRex.EntrySet.Controls
                     rectangle.Size, format, out charFitted, out lineFitted);
 
                 String addString = String.Empty;
-                while (tempSS.Width <= rectangle.Width) {
+                while (tempSS.Width <= rectangle.Width &&
+                       temp.Length + addString.Length < text.Length &&
+                       text[temp.Length + addString.Length] == ' ') {
                     addString += " ";
                     tempSS = gfx.MeasureString(temp + addString, 
                         _printFont, new PointF(0.0f, 0.0f), format);
