@@ -314,7 +314,9 @@ namespace ObriRex.EntrySet.Controls
             {
                 DataSet ds = source.DataSource as DataSet;
                 SetData(ds.Tables[source.DataMember]);
+                return;
             }
+            SetData(source.List);
         }
 
         private void SetData(DataTable table)
@@ -354,8 +356,8 @@ namespace ObriRex.EntrySet.Controls
                     m_DataSourceItems.Add(o.ToString());
                 else
                 {
-                    PropertyInfo propertyInfo = o.GetType().GetProperty(m_DisplayMember);
-                    object o0 = propertyInfo.GetValue(o, null);
+                    PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(o).Find(m_DisplayMember, false);
+                    object o0 = propertyDescriptor == null ? null : propertyDescriptor.GetValue(o);
                     if (o0 == null)
                         m_DataSourceItems.Add(o.ToString());
                     else
@@ -366,8 +368,8 @@ namespace ObriRex.EntrySet.Controls
                     m_MapItem2Value.Add(item, o);
                 else
                 {
-                    PropertyInfo propertyInfo = o.GetType().GetProperty(m_ValueMember);
-                    m_MapItem2Value.Add(item, propertyInfo.GetValue(o, null));
+                    PropertyDescriptor valueDescriptor = TypeDescriptor.GetProperties(o).Find(m_ValueMember, false);
+                    m_MapItem2Value.Add(item, valueDescriptor == null ? null : valueDescriptor.GetValue(o));
                 }
                 m_DataSourceCollection.Add(item);
             }
@@ -802,8 +804,9 @@ namespace ObriRex.EntrySet.Controls
             int newIndex = -1;
             if (Sorted)
             {
-                for (int i = 0; i < m_Items.Count; i++)
-                    if (m_Items[i].ToString() == newText)
+                RichListBoxItemCollection allItems = GetItems();
+                for (int i = 0; i < allItems.Count; i++)
+                    if (allItems[i].Text == newText)
                     {
                         newIndex = i;
                         break;
@@ -2159,7 +2162,19 @@ namespace ObriRex.EntrySet.Controls
                     foreach (RichListBoxItem item in items)
                         m_List.Items.Add(item);
                 }
-                m_List.SelectedIndex = value;
+                int listIndex = value;
+                RichListBoxItemCollection allItems = GetItems();
+                if (Sorted && value >= 0 && value < allItems.Count)
+                {
+                    string target = allItems[value].Text;
+                    foreach (RichListBoxItem listItem in m_List.Items)
+                        if (listItem.Text == target)
+                        {
+                            listIndex = m_List.Items.IndexOf(listItem);
+                            break;
+                        }
+                }
+                m_List.SelectedIndex = listIndex;
                 SelectCurrent();
             }
         }
@@ -2174,7 +2189,7 @@ namespace ObriRex.EntrySet.Controls
         {
             get
             {
-                int index = m_List.SelectedIndex;
+                int index = m_SelectedIndex;
                 RichListBoxItemCollection items = GetItems();
                 if (index < 0 || index > items.Count - 1)
                     return null;
@@ -2196,8 +2211,7 @@ namespace ObriRex.EntrySet.Controls
                         int index = items.IndexOf(item);
                         if (index < 0 || index > items.Count - 1)
                             return;
-                        m_List.SelectedIndex = index;
-                        SelectCurrent();
+                        SelectedIndex = index;
                         return;
                     }
                 }
@@ -2247,8 +2261,7 @@ namespace ObriRex.EntrySet.Controls
                             int index = GetItems().IndexOf(item);
                             if (index < 0 || index > GetItems().Count - 1)
                                 break;
-                            m_List.SelectedIndex = index;
-                            SelectCurrent();
+                            SelectedIndex = index;
                             break;
                         }
                     }
@@ -2258,8 +2271,7 @@ namespace ObriRex.EntrySet.Controls
                     int index = m_Items.IndexOf(value);
                     if (index < 0 || index > m_Items.Count - 1)
                         return;
-                    m_List.SelectedIndex = index;
-                    SelectCurrent();
+                    SelectedIndex = index;
                 }
             }
         }
