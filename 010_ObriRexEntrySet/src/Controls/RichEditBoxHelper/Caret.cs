@@ -94,6 +94,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
         public void SelectAll()
         {
             this.Position = this.Parent.TextObject.Begin;
+            m_selectionStartpoint = this.Position;
             this.StartSelecting();
             this.Position = this.Parent.TextObject.End;
             this.StopSelecting();
