@@ -119,7 +119,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
                 Position j = i;
                 int pos = 0;
                 string cur = vis.ToString(j.Where);
-                while (j < End && pos < str.Length && str.Substring(pos, cur.Length) == cur)
+                while (j < End && pos < str.Length && pos + cur.Length <= str.Length && str.Substring(pos, cur.Length) == cur)
                 {
                     pos += cur.Length;
                     j++;
@@ -248,8 +248,10 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
         public void RegisterExistingPointableObject(IPointable obj, int uid)
         {
             // This stores obj under a uid chosen by the caller, replacing any object already held
-            // there. It does not move m_lastUid.
+            // there. m_lastUid is raised to at least uid so new registrations do not reuse it.
             m_uids[uid] = obj;
+            if (uid > m_lastUid)
+                m_lastUid = uid;
         }
 
         /// <summary>
