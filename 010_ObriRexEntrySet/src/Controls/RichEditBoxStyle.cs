@@ -47,7 +47,7 @@ namespace ObriRex.EntrySet.Controls {
       m_HighlightFillStyle = FillStyle.Flat;
     }
 
-    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Description("Gets or sets the shadow."),
     DefaultValue(Shadow.None)]
     public Shadow Shadow {
