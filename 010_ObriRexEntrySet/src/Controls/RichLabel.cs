@@ -181,6 +181,7 @@ namespace ObriRex.EntrySet.Controls
             // Records where the drawn text ends vertically (1 pixel offset plus the image height);
             // holders read it through BaseLine.
             m_BaseLine = 1 + img.Height;
+            img.Dispose();
 
             txtBrush.Dispose();
             txtBrush = null;
