@@ -65,7 +65,7 @@ namespace ObriRex.EntrySet.Controls {
     /// <summary>
     /// Gets or sets the shadow.
     /// </summary>
-    [Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    [Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public Shadow Shadow {
       get { return m_Shadow; }
       set {
