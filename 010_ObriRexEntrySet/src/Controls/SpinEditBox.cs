@@ -2158,7 +2158,7 @@ namespace ObriRex.EntrySet.Controls
 			// Text always returns the formatted Value rather than the stored base text, so reading
 			// Text after setting it gives the number format.
 			get { return GetNumberText();  }
-			set { base.Text = value; }
+			set { m_TextBox.Text = value; base.Text = value; }
 		}
 
 		#endregion Text
