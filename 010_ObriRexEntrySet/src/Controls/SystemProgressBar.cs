@@ -81,10 +81,10 @@ namespace ObriRex.EntrySet.Controls {
                         new Rectangle(0, 0, this.Width, this.Height),
                         ProgressBarStates.Normal,
                         ProgressBarParts.Bar);
-                    // Fraction of Maximum that is filled. The chunk is inset 3 px on each side of
+                    // Fraction of the range that is filled. The chunk is inset 3 px on each side of
                     // the themed frame. For example, Value 50, Maximum 100 and Width 106 give (106
                     // - 6) * 0.5 = 50 px of chunk.
-                    float percentageHor = (float)this.Value / (float)this.Maximum;
+                    float percentageHor = (float)(this.Value - this.Minimum) / (float)(this.Maximum - this.Minimum);
                     int wHor = (int)((this.Width - 6) * percentageHor);
                     ThemeFactory.DrawProgressBar(e.Graphics,
                         new Rectangle(3, 3, wHor, this.Height - 6),
@@ -97,7 +97,7 @@ namespace ObriRex.EntrySet.Controls {
                         new Rectangle(0, 0, this.Width, this.Height),
                         ProgressBarStates.Normal,
                         ProgressBarParts.BarVert);
-                    float percentageVer = (float)this.Value / (float)this.Maximum;
+                    float percentageVer = (float)(this.Value - this.Minimum) / (float)(this.Maximum - this.Minimum);
                     int hVer = (int)((this.Height - 6) * percentageVer);
                     // The vertical chunk grows upward from the bottom edge. For example, Height
                     // 106 and hVer 50 put its top at 106 - 3 - 50 = 53.
@@ -110,14 +110,14 @@ namespace ObriRex.EntrySet.Controls {
             } else {
                 if (this.m_Orientation == SystemProgressBarOrientation.Horizontal) {
                     ControlPaint.DrawBorder3D(e.Graphics, 0, 0, this.Width, this.Height, Border3DStyle.SunkenOuter);
-                    float percentage = (float)this.Value / (float)this.Maximum;
+                    float percentage = (float)(this.Value - this.Minimum) / (float)(this.Maximum - this.Minimum);
                     // Without visual styles the sunken 3D border takes 2 px per side, so the fill
                     // is inset by 2. For example, Width 104 at 25% gives 25 px.
                     int w = (int)((this.Width - 4) * percentage);
                     e.Graphics.FillRectangle(SystemBrushes.Highlight, new Rectangle(2, 2, w, this.Height - 4));
                 } else {
                     ControlPaint.DrawBorder3D(e.Graphics, 0, 0, this.Width, this.Height, Border3DStyle.SunkenOuter);
-                    float percentage = (float)this.Value / (float)this.Maximum;
+                    float percentage = (float)(this.Value - this.Minimum) / (float)(this.Maximum - this.Minimum);
                     int h = (int)((this.Height - 4) * percentage);
                     // The fill is anchored to the bottom, as in the themed vertical branch.
                     e.Graphics.FillRectangle(SystemBrushes.Highlight, new Rectangle(2, this.Height - 2 - h, this.Width - 4, h));
