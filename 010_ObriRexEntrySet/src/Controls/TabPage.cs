@@ -82,6 +82,12 @@ namespace ObriRex.EntrySet.Controls
 
 		protected override void OnPaintBackground(PaintEventArgs pevent)
 		{
+			if (this.Style == null && (TabControl == null || UseLocalStyle))
+			{
+				base.OnPaintBackground(pevent);
+				return;
+			}
+
 			if (TabControl == null)
 			{
 				// Without an owner the page's own style is the only one available, whatever
