@@ -944,14 +944,26 @@ namespace ObriRex.EntrySet.Controls
 							// Color.Transparent is skipped because FromArgb on it would keep its
 							// RGB with a nonzero alpha and make the background visible.
 							if ( ctrl.BackColor != Color.Transparent )
-								ctrl.BackColor = Color.FromArgb( opacity, ctrl.BackColor );
+								try
+								{
+									ctrl.BackColor = Color.FromArgb( opacity, ctrl.BackColor );
+								}
+								catch ( ArgumentException )
+								{
+								}
 							ctrl.ForeColor = Color.FromArgb( opacity, ctrl.ForeColor );
 							break;
 						}
 						case TaskPanelState.Collapsing:
 						{
 							if ( ctrl.BackColor != Color.Transparent )
-								ctrl.BackColor = Color.FromArgb( 255 - opacity, ctrl.BackColor );
+								try
+								{
+									ctrl.BackColor = Color.FromArgb( 255 - opacity, ctrl.BackColor );
+								}
+								catch ( ArgumentException )
+								{
+								}
 							ctrl.ForeColor = Color.FromArgb( 255 - opacity, ctrl.ForeColor );
 							break;
 						}
@@ -1059,6 +1071,7 @@ namespace ObriRex.EntrySet.Controls
 				}
 				height += itemHeight + 2;
 			}
+			graphics.Dispose();
 			return height - Consts.ItemIconOffset;
 		}
 
@@ -1113,6 +1126,8 @@ namespace ObriRex.EntrySet.Controls
 
 		protected override void OnMouseUp( MouseEventArgs e )
 		{
+			base.OnMouseUp( e );
+
 			// Same caption band as in OnMouseMove; a y of exactly 33, or of 8 and below, does
 			// nothing.
 			if ( ( e.Y < Consts.CaptionHeight + Consts.CaptionOffset ) && ( e.Y > Consts.CaptionOffset ) )
