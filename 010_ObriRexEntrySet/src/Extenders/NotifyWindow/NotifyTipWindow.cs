@@ -80,6 +80,21 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             {
                 throw new Exception("You must set NotifyWindow.Text before calling Notify()");
             }
+            if (this.m_MouseHook != 0)
+            {
+                UnhookWindowsHookEx(this.m_MouseHook);
+                this.m_MouseHook = 0;
+            }
+            if (this.m_KeyboardHook != 0)
+            {
+                UnhookWindowsHookEx(this.m_KeyboardHook);
+                this.m_KeyboardHook = 0;
+            }
+            if (this.m_ViewClock != null)
+            {
+                this.m_ViewClock.Stop();
+                this.m_ViewClock.Dispose();
+            }
             // The delegate is kept in a field because native code holds only a function pointer to
             // it. Without the field, the garbage collector could reclaim the delegate while the
             // hook is still installed.
@@ -106,8 +121,8 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             base.Width = this.m_ActualWidth;
             base.Height = this.m_ActualHeight;
             Rectangle virtualScreen = SystemInformation.VirtualScreen;
-            int bottom = virtualScreen.Height;
-            int right = SystemInformation.VirtualScreen.Width;
+            int bottom = virtualScreen.Bottom;
+            int right = virtualScreen.Right;
             // Places the window 4 px above the bottom edge and 11 px left of the right edge of the
             // virtual screen. With a 1920x1080 screen and the 330x75 default, that is Left 1579,
             // Top 1001.
@@ -378,7 +393,7 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
                     // Showing ends once no user activity is awaited, or once the limit measured
                     // from m_Time has passed. A value of 0 or less for m_MaxMinutes removes that
                     // limit.
-                    if (!this.m_Waiting || ((this.m_MaxMinutes > 0) && (DateTime.Now.CompareTo(this.m_Time.AddSeconds((double)this.m_MaxMinutes)) > 0)))
+                    if (!this.m_Waiting || ((this.m_MaxMinutes > 0) && (DateTime.Now.CompareTo(this.m_Time.AddMinutes((double)this.m_MaxMinutes)) > 0)))
                     {
                         this.m_ViewClock.Interval = 1;
                         this.m_ClockState = ClockStates.CloseReady;
