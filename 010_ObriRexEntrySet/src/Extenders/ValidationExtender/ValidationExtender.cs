@@ -1044,7 +1044,8 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
         /// </summary>
         private void OnFlashThreadHandlerEnd(object sender, System.EventArgs e)
         {
-            foreach (System.Windows.Forms.Control control in m_ControlErrorBackColorMap.Keys)
+            ArrayList controls = new ArrayList(m_ControlErrorBackColorMap.Keys);
+            foreach (System.Windows.Forms.Control control in controls)
             {
                 try
                 {
