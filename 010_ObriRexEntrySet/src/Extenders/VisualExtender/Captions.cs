@@ -66,12 +66,13 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
             set
             {
                 // The old style is owned by this object: it is unsubscribed and disposed before
-                // being replaced. Assigning the same instance again therefore disposes it and then
-                // keeps it.
+                // being replaced. Assigning the same instance again only unsubscribes and
+                // resubscribes it.
                 if (m_Style != null)
                 {
                     m_Style.InvalidateStyle -= new EventHandler(OnInvalidateStyle);                 
-                    m_Style.Dispose();
+                    if (!ReferenceEquals(m_Style, value))
+                        m_Style.Dispose();
                     m_Style = null;
                 }
                 m_Style = value;
