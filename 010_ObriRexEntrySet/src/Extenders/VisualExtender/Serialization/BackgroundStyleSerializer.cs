@@ -89,7 +89,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
             xmlDoc.LoadXml( xml );
 
             //BackgroundStyle
-            XmlNode backgroundStyleNode = xmlDoc.DocumentElement.GetElementsByTagName( "BackgroundStyle" )[0];
+            XmlNode backgroundStyleNode = xmlDoc.GetElementsByTagName( "BackgroundStyle" )[0];
             // Returns null rather than a default style when no BackgroundStyle element is found.
             if (backgroundStyleNode == null)
                 return null;
