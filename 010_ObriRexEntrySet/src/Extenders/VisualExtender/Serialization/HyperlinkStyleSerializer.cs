@@ -57,9 +57,9 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
             document.XmlResolver = null;
             document.LoadXml(xml);
 
-            // GetElementsByTagName searches only below the root. A root element that is itself
-            // HyperlinkStyle does not match, and the indexer gives null.
-            XmlNode node = document.DocumentElement.GetElementsByTagName("HyperlinkStyle")[0];
+            // GetElementsByTagName on the document searches the whole tree, so a root element that
+            // is itself HyperlinkStyle matches. With no match the indexer gives null.
+            XmlNode node = document.GetElementsByTagName("HyperlinkStyle")[0];
 
             if (null == node)
                 return null;
