@@ -46,8 +46,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization {
 			doc.XmlResolver = null;
 			doc.LoadXml( xml );
 
-			XmlNode node = doc.DocumentElement.GetElementsByTagName( "RequiredSignStyle" )[ 0 ];
-			// The list indexer gives null when no such element exists below the document element.
+			XmlNode node = doc.GetElementsByTagName( "RequiredSignStyle" )[ 0 ];
+			// The list indexer gives null when no such element exists in the document.
 			// A missing attribute or an unknown enum name throws instead.
 			if( node == null ) return null;
 
