@@ -86,10 +86,10 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
 			doc.XmlResolver = null;
 			doc.LoadXml(xml);
 
-			// This searches below the document element, so it only finds a TitleStyle nested
-			// inside some other root element; a string made by Serialize has TitleStyle as its
-			// root, and indexing an empty node list gives null.
-			XmlNode node = doc.DocumentElement.GetElementsByTagName("TitleStyle")[0];
+			// This searches the whole document, so it finds TitleStyle as the root element, as
+			// Serialize writes it, or nested inside some other root element; indexing an empty
+			// node list gives null.
+			XmlNode node = doc.GetElementsByTagName("TitleStyle")[0];
 
 			if(node == null)
 			{
