@@ -183,7 +183,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		}
         private bool ShouldSerializeTitleColor()
         {
-            return this.m_TitleColor != Color.Black;
+            return this.m_TitleColor != Color.White;
         }
 
 		/// <summary>
@@ -248,7 +248,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		}
         private bool ShouldSerializeSubtitleColor()
         {
-            return this.m_SubtitleColor != Color.Black;
+            return this.m_SubtitleColor != Color.FromArgb(128, 255, 255);
         }
 
 		/// <summary>
@@ -360,7 +360,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		}
         private bool ShouldSerializeBackColor()
         {
-            return this.m_BackColor != Color.Transparent;
+            return this.m_BackColor != Color.FromArgb(145, 179, 242);
         }
 
 		/// <summary>
@@ -407,7 +407,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		}
         private bool ShouldSerializeFillStyle()
         {
-            return this.m_FillStyle != FillStyle.Flat;
+            return this.m_FillStyle != FillStyle.VerticalFading;
         }
 		#endregion
 		#region IDisposable Members
