@@ -105,7 +105,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 		}
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
-			base.OnMouseDown (e);
+			base.OnMouseUp (e);
 			this.Pressed=false;
 			// Click is raised on every mouse up, whatever the pointer position or button.
 			this.OnClick(EventArgs.Empty);
