@@ -1427,19 +1427,19 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 						catch
 						{}
 
-						if(oDesignerVerb1!=null)
+						if(oDesignerVerb1!=null && oCollection.Contains(oDesignerVerb1))
 						{
 							oCollection.Remove(oDesignerVerb1);
 						}
-						if(oDesignerVerb2!=null)
+						if(oDesignerVerb2!=null && oCollection.Contains(oDesignerVerb2))
 						{
 							oCollection.Remove(oDesignerVerb2);
 						}
-						if(oDesignerVerb3!=null)
+						if(oDesignerVerb3!=null && oCollection.Contains(oDesignerVerb3))
 						{
 							oCollection.Remove(oDesignerVerb3);
 						}
-						if(oDesignerVerb4!=null)
+						if(oDesignerVerb4!=null && oCollection.Contains(oDesignerVerb4))
 						{
 							oCollection.Remove(oDesignerVerb4);
 						}
