@@ -782,6 +782,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                     this.m_rbnBorderNone = false;
                     this.m_rbnBorderDot = false;
                     this.m_rbnBorderSolid = false;
+                    this.m_rbnBorderDouble = false;
 
                     // Fill style
                     if (style.FillStyle == FillStyle.Flat)
@@ -800,6 +801,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                         this.m_rbnBorderNone = this.rbnBorderNone.Checked = true;
                     else if (style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Dot)
                         this.m_rbnBorderDot = this.rbnBorderDot.Checked = true;
+                    else if (style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Double)
+                        this.m_rbnBorderDouble = this.rbnBorderDouble.Checked = true;
                     else
                         this.m_rbnBorderSolid = this.rbnBorderSolid.Checked = true;
                 }
@@ -837,6 +840,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                     this.m_rbnBorderNone = false;
                     this.m_rbnBorderDot = false;
                     this.m_rbnBorderSolid = false;
+                    this.m_rbnBorderDouble = false;
 
                     // Fill Style
                     if (style.FillStyle == FillStyle.Flat)
@@ -855,6 +859,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                         this.m_rbnBorderNone = this.rbnBorderNone.Checked = true;
                     else if (style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Dot)
                         this.m_rbnBorderDot = this.rbnBorderDot.Checked = true;
+                    else if (style.BorderStyle == ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Double)
+                        this.m_rbnBorderDouble = this.rbnBorderDouble.Checked = true;
                     else
                         this.m_rbnBorderSolid = this.rbnBorderSolid.Checked = true;
                 }
@@ -1136,7 +1142,11 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             {
                 img = Image.FromFile(dlg.FileName);
             }
-            catch { }
+            catch
+            {
+                this.ModalDialog = false;
+                return;
+            }
 
             if (m_SelectedControl != null)
             {
@@ -1889,6 +1899,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                 style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Dot;
             else if (m_rbnBorderSolid)
                 style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Solid;
+            else if (m_rbnBorderDouble)
+                style.BorderStyle = ObriRex.EntrySet.Extenders.VisualExtender.BorderStyle.Double;
 
             this.Designer.UpdateCode();
             this.UpdateControl();
@@ -2051,5 +2063,6 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
         bool m_rbnBorderNone;
         bool m_rbnBorderDot;
         bool m_rbnBorderSolid;
+        bool m_rbnBorderDouble;
     }
 }
