@@ -190,7 +190,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 
 		private void OnHideInactive() {
 			while(true) {
-				// Polls every 300 ms. Hide is called from this worker thread; exceptions from it
+				// Polls every 300 ms. Hide is posted to the UI thread; exceptions from posting it
 				// are swallowed.
 				Thread.Sleep(300);
 				if(Visible) {
@@ -202,7 +202,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 					// has focus.
 					if(pid != fpid && !ModalDialog) {
 						try {
-							Hide();
+							BeginInvoke(new MethodInvoker(Hide));
 						} catch {}
 					} else if(pid == fpid) {
 						OnMinimizeDesignerWnd();
