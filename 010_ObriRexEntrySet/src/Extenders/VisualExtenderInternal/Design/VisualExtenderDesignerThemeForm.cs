@@ -382,6 +382,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
 
 			// Any visibility change resets the collapsed height.
 			this.Height = m_OriginalHeight;
+			lblCaption.Visible = true;
+			this.RecalcLayout();
 		}
 
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
