@@ -1119,6 +1119,8 @@ class VisualExtenderDesignerTitleForm : VisualExtenderDesignerForm
 		// Each show or hide resets the form to its full height. A form that was collapsed earlier
 		// reappears expanded.
 		this.Height = m_OriginalHeight;
+		lblCaption.Visible = true;
+		this.RecalcLayout();
 	}
 
 	/// <summary>
