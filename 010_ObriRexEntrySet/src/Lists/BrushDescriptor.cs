@@ -36,6 +36,8 @@ namespace ObriRex.EntrySet.Lists {
 		/// is filled.
 		/// </summary>
 		public override Brush GetBrush( Rectangle rect ) {
+			if( rect.Width == 0 || rect.Height == 0 )
+				return new SolidBrush( First );
 			return new LinearGradientBrush( rect, First, Second, Mode );
 		}
 	}
