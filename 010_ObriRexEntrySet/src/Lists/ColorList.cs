@@ -480,6 +480,14 @@ namespace ObriRex.EntrySet.Lists
 			// below reads Maximum and Height.
 			EnsureScrollBarVisible( true );
 
+			// With no scroll bar, every item already fits, so the list stays at the top.
+			if( !Controls.Contains( m_ScrollBar as Control ) )
+			{
+				m_Scroll = 0;
+				Invalidate();
+				return;
+			}
+
 			// Clamped so the last page stays full. The largest value used is Maximum minus the
 			// bar's height.
 			if( dist > m_ScrollBar.Maximum - m_ScrollBar.Height )
@@ -1919,6 +1927,11 @@ namespace ObriRex.EntrySet.Lists
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
 			base.OnMouseWheel (e);
+			// With no scroll bar shown, the content fits and the wheel does not scroll.
+			if( !Controls.Contains( m_ScrollBar as Control ) )
+			{
+				return;
+			}
 			if( e.Delta > 0 )
 			{
 				// The wheel moves by SmallChange, clamped between 0 and Maximum minus the bar's
