@@ -87,8 +87,9 @@ namespace ObriRex.EntrySet.Lists
                 // do we have any display member at all?
                 if (m_List.DisplayMemberText == null || m_List.DisplayMemberText == string.Empty)
                 {
-                    // Without a text member the list is not cleared or filled, but the new manager
-                    // is still stored so a later call on the same source also returns early.
+                    // Without a text member the list is not cleared or filled, and the manager is
+                    // not kept, so a later call on the same source fills the list.
+                    m_DataManager = null;
                     return;
                 }
 
@@ -178,9 +179,9 @@ namespace ObriRex.EntrySet.Lists
 
             if (e2.Item != null)
             {
-                // Items are inserted at the row index, so a cancelled or nulled item shifts later
-                // rows to lower positions than their rows in the manager.
-                m_List.Items.Insert(index, e2.Item);
+                // Items are inserted at the row index, capped at the item count, so a cancelled or
+                // nulled item shifts later rows to lower positions than their rows in the manager.
+                m_List.Items.Insert(Math.Min(index, m_List.Items.Count), e2.Item);
             }
             else
                 return;
