@@ -150,7 +150,10 @@ namespace ObriRex.EntrySet.Lists
 					{
 						colValues = new object[tempValues.GetLength(0) + 1];
 					}
-					lightGrid.m_DataSourceInternal.Add(dr);
+					if (lightGrid != null)
+					{
+						lightGrid.m_DataSourceInternal.Add(dr);
+					}
 					i = 0;
 					colValues[i] = Guid.NewGuid();
 					foreach (object o in tempValues)
