@@ -85,7 +85,12 @@ namespace ObriRex.EntrySet.Lists.Design
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
+			{
+				m_oSelectionService.SelectionChanged -= new EventHandler(m_oSelectionService_SelectionChanged);
+				m_oDesignerHost.Deactivated -= new EventHandler(m_oDesignerHost_Deactivated);
+				m_oComponentChangeService.ComponentRemoving -= new System.ComponentModel.Design.ComponentEventHandler(m_oComponentChangeService_ComponentRemoving);
 				m_Button.PopUpContainerHide();
+			}
 
 			base.Dispose(disposing);
 		}
