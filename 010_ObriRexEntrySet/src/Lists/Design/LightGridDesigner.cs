@@ -70,6 +70,10 @@ namespace ObriRex.EntrySet.Lists.Design
             {
                 if (m_oComponentChangeService != null)
                     m_oComponentChangeService.ComponentRemoving -= new ComponentEventHandler(m_oComponentChangeService_ComponentRemoving);
+                if (m_oSelectionService != null)
+                    m_oSelectionService.SelectionChanged -= new EventHandler(m_oSelectionService_SelectionChanged);
+                if (m_oDesignerHost != null)
+                    m_oDesignerHost.Deactivated -= new EventHandler(m_oDesignerHost_Deactivated);
 
                 m_List.DestroyFilterMenu();
             }
