@@ -222,13 +222,14 @@ namespace ObriRex.EntrySet.Lists.Design
 						return;
 					}
 
-					// LParam packs the client x and y into the low and high words, and Point(int)
-					// splits them.
-					Point oPoint = new Point(m.LParam.ToInt32());
+					// For client-area mouse messages LParam packs the client x and y into the low and
+					// high words, and Point(int) splits them.
+					bool bMouseMessage = m.Msg >= WM_MOUSEMOVE && m.Msg <= 0x0209;
+					Point oPoint = bMouseMessage ? new Point(unchecked((int)m.LParam.ToInt64())) : Point.Empty;
 
 					// Over an item, the message goes to both the control and the designer, so
 					// items react to clicks at design time.
-					if (ListBox.GetItemAtPoint(oPoint) != null)
+					if (bMouseMessage && ListBox.GetItemAtPoint(oPoint) != null)
 					{
 						DefWndProc(ref m);
 						base.WndProc(ref m);
