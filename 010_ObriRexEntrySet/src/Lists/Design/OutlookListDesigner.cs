@@ -63,8 +63,8 @@ namespace ObriRex.EntrySet.Lists.Design
         }
 
         /// <summary>
-        /// Unhooks ComponentRemoving so a disposed designer no longer receives removal events, and
-        /// tears down the list's filter menu.
+        /// Unhooks the selection, deactivation and removal events so a disposed designer no longer
+        /// receives them, and tears down the list's filter menu.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -73,6 +73,16 @@ namespace ObriRex.EntrySet.Lists.Design
                 if (m_oComponentChangeService != null)
                 {
                     m_oComponentChangeService.ComponentRemoving -= new ComponentEventHandler(m_oComponentChangeService_ComponentRemoving);
+                }
+
+                if (m_oSelectionService != null)
+                {
+                    m_oSelectionService.SelectionChanged -= new EventHandler(m_oSelectionService_SelectionChanged);
+                }
+
+                if (m_oDesignerHost != null)
+                {
+                    m_oDesignerHost.Deactivated -= new EventHandler(m_oDesignerHost_Deactivated);
                 }
 
                 m_List.DestroyFilterMenu();
