@@ -174,13 +174,13 @@ namespace ObriRex.EntrySet.Lists.Design
                         return;
                     }
 
-                    // LParam holds the client coordinates, low word x and high word y, which the
-                    // Point(int) constructor splits.
-                    System.Drawing.Point point = new System.Drawing.Point(m.LParam.ToInt32());
+                    // For client-area mouse messages LParam holds the client coordinates, low word x
+                    // and high word y, which the Point(int) constructor splits.
+                    System.Drawing.Point point = new System.Drawing.Point(unchecked((int)m.LParam.ToInt64()));
 
                     // it the location is on an item, forward the messages to the
                     // target picturlist otherwise fall back to the base method
-                    if (this.PictureList.GetItemAtPoint(point) != null)
+                    if (m.Msg >= WM_MOUSEMOVE && m.Msg <= 0x0209 && this.PictureList.GetItemAtPoint(point) != null)
                     {
                         // Over an item, the click reaches the control so it can select the item,
                         // and the designer also sees it.
