@@ -275,7 +275,7 @@ namespace ObriRex.EntrySet.Lists.Design
                               plist.Style.ListStyle.ItemFadeColor = itemBackColor;
                               plist.Style.ListStyle.ItemBackColor = itemFadeColor;
                           }
-                          // This category exchange writes the same values as the unconditional
+                          // This category exchange writes the same values as the Flat-only
                           // assignment after the switch, which then overwrites it.
                           if (plist.Style.CategoryStyle.FillStyle == FillStyle.Flat)
                           {
@@ -341,11 +341,13 @@ namespace ObriRex.EntrySet.Lists.Design
                           break;
                   }
 
-                  // This runs for every view mode, image sizes included, so each call exchanges
-                  // the captured category back and fade colours. Two view modes applied in a row
-                  // restore the original pair.
-                  plist.Style.CategoryStyle.FadeColor = categoryBackColor;
-                  plist.Style.CategoryStyle.BackColor = categoryFadeColor;
+                  // This runs for every view mode, image sizes included, but exchanges the
+                  // captured category back and fade colours only when leaving a Flat fill.
+                  if (plist.Style.CategoryStyle.FillStyle == FillStyle.Flat)
+                  {
+                      plist.Style.CategoryStyle.FadeColor = categoryBackColor;
+                      plist.Style.CategoryStyle.BackColor = categoryFadeColor;
+                  }
                   plist.Style.CategoryStyle.FillStyle = nodeHeaderFill;
                   plist.Style.ListStyle.ItemBorderStyle = listBorder;
                   // Setting the fill style after the switch means the next view mode sees it.
