@@ -454,8 +454,8 @@ namespace ObriRex.EntrySet.Lists
             }
             else
             {
-                // A container left from an earlier opening is hidden first. A new PopupContainer
-                // is created on every opening.
+                // A container left from an earlier opening is hidden first, and disposed below
+                // when a new PopupContainer is created for this opening.
                 this.PopUpContainerHide();
                 //
                 // first create the drop down list...
@@ -472,6 +472,12 @@ namespace ObriRex.EntrySet.Lists
                 if ((args.Control is IDropDownControl) == false)
                     throw new ArgumentException("Specified argument control is not of type IDropDownControl.");
 
+                if (this.m_PopUpContainer != null)
+                {
+                    if (m_DropDownControl != null)
+                        this.m_PopUpContainer.Controls.Remove(m_DropDownControl);
+                    this.m_PopUpContainer.Dispose();
+                }
                 this.m_PopUpContainer = new PopupContainer();
                 this.m_PopUpContainer.Width = m_DropDownAreaSize.Width;
                 this.m_PopUpContainer.Height = m_DropDownAreaSize.Height;
