@@ -112,12 +112,12 @@ namespace ObriRex.EntrySet.Lists
 			e.Graphics.DrawLine(mFramePen, Width - 1, 1, Width - 1, Height - 2);
 
 			mFramePen.Color = Color.FromArgb(77, 97, 133);
-			// Chevron lines are placed from ClipRectangle, so a partial repaint centres them on
-			// the clip area, not the control.
-			e.Graphics.DrawLine(mFramePen, e.ClipRectangle.Width / 2 - 3, e.ClipRectangle.Height / 2 - 1, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2 + 2);
-			e.Graphics.DrawLine(mFramePen, e.ClipRectangle.Width / 2 - 3, e.ClipRectangle.Height / 2 - 2, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2 + 1);
-			e.Graphics.DrawLine(mFramePen, e.ClipRectangle.Width / 2 + 3, e.ClipRectangle.Height / 2 - 1, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2 + 2);
-			e.Graphics.DrawLine(mFramePen, e.ClipRectangle.Width / 2 + 3, e.ClipRectangle.Height / 2 - 2, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2 + 1);
+			// Chevron lines are placed from the control size, so they are centred on
+			// the control.
+			e.Graphics.DrawLine(mFramePen, Width / 2 - 3, Height / 2 - 1, Width / 2, Height / 2 + 2);
+			e.Graphics.DrawLine(mFramePen, Width / 2 - 3, Height / 2 - 2, Width / 2, Height / 2 + 1);
+			e.Graphics.DrawLine(mFramePen, Width / 2 + 3, Height / 2 - 1, Width / 2, Height / 2 + 2);
+			e.Graphics.DrawLine(mFramePen, Width / 2 + 3, Height / 2 - 2, Width / 2, Height / 2 + 1);
 
 			mFramePen.Dispose();
 			mFramePen = null;
