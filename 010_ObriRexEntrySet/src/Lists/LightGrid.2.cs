@@ -193,7 +193,8 @@ namespace ObriRex.EntrySet.Lists
 				return;
 
 			m_BindingContextEditingRow = true;
-
+			try
+			{
 			object CurrentObject;
 			// An index at or past the list end is a new grid row. For example, with 3 items and
 			// row index 3, AddNew appends an item and Current then refers to it.
@@ -233,14 +234,16 @@ namespace ObriRex.EntrySet.Lists
                                 }
 
                                 // If the first set failed and the cell is null, DBNull is tried,
-                                // so a null cell can clear a database-typed field. If that also
-                                // fails, the first exception is rethrown instead.
+                                // so a null cell can clear a database-typed field. Otherwise, or
+                                // if that also fails, the first exception is rethrown.
                                 try
                                 {
                                         if (e1 != null && e.Cell.Value == null)
                                     {
                                         Property.SetValue(CurrentObject, DBNull.Value);
                                     }
+                                    else if (e1 != null)
+                                        throw e1;
                                 }
                                 catch
                                 {
@@ -259,7 +262,11 @@ namespace ObriRex.EntrySet.Lists
                             CurrencyManager.CancelCurrentEdit();
                         }
 			}
-			m_BindingContextEditingRow = false;
+			}
+			finally
+			{
+				m_BindingContextEditingRow = false;
+			}
         }
 
         #endregion
@@ -332,6 +339,8 @@ namespace ObriRex.EntrySet.Lists
                     return;
 
                 m_BindingContextPositionChanging = true;
+                try
+                {
                 if (this.DataSource != null)
                 {
                     // The manager is taken from the same DataSource and DataMember pair the grid
@@ -340,7 +349,11 @@ namespace ObriRex.EntrySet.Lists
                     if (cm != null)
                         cm.Position = e.Row.Index;
                 }
-                m_BindingContextPositionChanging = false;
+                }
+                finally
+                {
+                    m_BindingContextPositionChanging = false;
+                }
             }
             catch (Exception e1)
             {
