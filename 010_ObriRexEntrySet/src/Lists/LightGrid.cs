@@ -233,17 +233,14 @@ namespace ObriRex.EntrySet.Lists
 					{
 						m_RecordSearchTextBox.Visible = false;
 						// we facilitate user by giving the ability to calculate fx on selected records
-						Regex regex = new Regex(@"[^0-9]"); // only number
 						double value = 0;
 
 						if (function != LightGridTotalRowFunction.None && function != LightGridTotalRowFunction.Count)
 						{
-							if (row.Cells[column.Index].Value == null || regex.IsMatch(row.Cells[column.Index].Value.ToString()) || row.Cells[column.Index].Value.ToString() == string.Empty)
+							if (row.Cells[column.Index].Value == null || !Double.TryParse(row.Cells[column.Index].Value.ToString(), out value) || row.Cells[column.Index].Value.ToString() == string.Empty)
 							{
 								continue;
 							}
-
-							value = Double.Parse(row.Cells[column.Index].Value.ToString());
 						}
 
 						switch (function)
