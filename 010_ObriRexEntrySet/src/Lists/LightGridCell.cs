@@ -662,7 +662,7 @@ namespace ObriRex.EntrySet.Lists
 		{
 			get { return this.m_Control; }
 			// Each newly assigned control starts hidden.
-			set { if (this.m_Control != value) { this.m_Control = value; this.m_Control.Visible = false; } }
+			set { if (this.m_Control != value) { this.m_Control = value; if (this.m_Control != null) { this.m_Control.Visible = false; } } }
 		}
 
 		/// <summary>
