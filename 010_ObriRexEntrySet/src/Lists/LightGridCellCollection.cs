@@ -147,7 +147,6 @@ namespace ObriRex.EntrySet.Lists
 					foreach(LightGridColumn col in m_Parent.Columns)
 					{
 						LightGridCell newCell = new LightGridCell();
-						newCell.ChangedEvent   += new LightGrid.ChangeEventHandler(SubItemChanged);
 						newCell.Parent	= m_Parent;
 						newCell.SetColumn(col);
 						newCell.SetRow(this.Row);
@@ -212,7 +211,7 @@ namespace ObriRex.EntrySet.Lists
 			LightGridCell newsubItem	= new LightGridCell();
 			newsubItem.Parent			= m_Parent;
 			newsubItem.SetRow(Row);
-			if(m_Parent != null)
+			if(m_Parent != null && nIndex >= 0)
 			{
 				newsubItem.SetColumn(m_Parent.Columns[nIndex]);
 			}
