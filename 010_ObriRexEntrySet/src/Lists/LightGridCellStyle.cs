@@ -468,7 +468,7 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
 		[DllImport("uxtheme.dll")]
 		public static extern void DrawThemeParentBackground(IntPtr hWnd, IntPtr hDC, ref LightGridRECT rect);
 		[DllImport("uxtheme.dll")]
-		public static extern void SetWindowTheme(IntPtr hWnd, string subAppName, string subIdList);
+		public static extern void SetWindowTheme(IntPtr hWnd, [MarshalAs(UnmanagedType.LPWStr)] string subAppName, [MarshalAs(UnmanagedType.LPWStr)] string subIdList);
 		/// <summary>
 		/// Initializes a new instance of the <see cref="LightGridSystemTheme"/> class.
 		/// </summary>
