@@ -652,7 +652,8 @@ namespace ObriRex.EntrySet.Lists
             newLightGridColumn.Text = strColumnName;
             newLightGridColumn.InternalWidth = nColumnWidth;
             newLightGridColumn.State = LightGridColumnState.None;
-            newLightGridColumn.TextAlignment = ContentAlignment.MiddleLeft;
+            newLightGridColumn.TextAlignment = align == HorizontalAlignment.Center ? ContentAlignment.MiddleCenter
+                : (align == HorizontalAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft);
             newLightGridColumn.Parent = Parent;
             Add(newLightGridColumn);
 
