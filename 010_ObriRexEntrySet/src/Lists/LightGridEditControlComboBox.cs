@@ -203,6 +203,7 @@ namespace ObriRex.EntrySet.Lists
 				// Filter mode. A localized select-all entry heads the list, so a grid must be
 				// supplied whenever the cell is null.
 				this.Text	= column.FilteredText;
+				this.m_Value= column.FilteredValue;
 				item.Text	= this.m_Parent.Localization.FilterMenu.SelectAll;
 				item.Value	= this.m_Parent.Localization.FilterMenu.SelectAll;
 				item.Flag.Visible	= true;
