@@ -218,8 +218,8 @@ namespace ObriRex.EntrySet.Lists
             bool v = false;
             bool v1 = false;
             
-            // A bool, or any value whose text equals True or False ignoring case, counts as
-            // recognised (v1). A boxed bool also passes the string checks.
+            // A bool, or any value whose text equals True or False or the localized word ignoring
+            // case, counts as recognised (v1). A boxed bool also passes the string checks.
             if (m_Value is System.Boolean)
             {
                 v = (bool)m_Value;
@@ -228,13 +228,13 @@ namespace ObriRex.EntrySet.Lists
        
             if (m_Value != null)
             {
-                if (m_Value.ToString().ToLower() == System.Boolean.FalseString.ToLower())
+                if (m_Value.ToString().ToLower() == System.Boolean.FalseString.ToLower() || m_Value.ToString().ToLower() == m_Parent.Localization.FilterMenu.False.ToLower())
                 {
                     v = false;
                     v1 = true;
                 }
                 else
-                    if (m_Value.ToString().ToLower() == System.Boolean.TrueString.ToLower())
+                    if (m_Value.ToString().ToLower() == System.Boolean.TrueString.ToLower() || m_Value.ToString().ToLower() == m_Parent.Localization.FilterMenu.True.ToLower())
                     {
                         v = true;
                         v1 = true;
