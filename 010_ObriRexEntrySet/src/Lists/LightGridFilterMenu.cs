@@ -47,9 +47,11 @@ namespace ObriRex.EntrySet.Lists
 
         protected override void Dispose(bool disposing)
         {
-            // Popups and submenus are released on every Dispose call, including from the finalizer
-            // path where disposing is false.
-            DestroyFilterMenu();
+            // Popups and submenus are released only on an explicit Dispose, where disposing is true.
+            if (disposing)
+            {
+                DestroyFilterMenu();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -212,9 +214,9 @@ namespace ObriRex.EntrySet.Lists
                 m_listBox.Items.Insert(0, m_Localization.Blanks);
                 if (containsItem)
                     m_listBox.SetItemChecked(0, temp);
-                // A checked blanks entry clears "select all", while an unchecked or absent one
-                // leaves it alone, so "select all" can start checked with blanks unchecked.
-                if (temp) any = false;
+                // An unchecked blanks entry clears "select all", while a checked or absent one
+                // leaves it alone.
+                if (containsItem && !temp) any = false;
 
                 // Inserting at index 0 after blanks puts "select all" first and blanks second;
                 // ListBoxItemSelectAll and m_listBox_SelectedIndexChanged rely on index 0 being
@@ -549,6 +551,7 @@ namespace ObriRex.EntrySet.Lists
                     // Text-filter and total-row items get a right arrow 15 pixels from the right
                     // edge, marking that they open a submenu.
                     g.DrawImage(arrow, left + this.Width - 15, top + 7, 7, 9);
+                    arrow.Dispose();
                 }
 
                 if (item.Type == LightGridFilterMenuItemType.TotalRow)
@@ -556,6 +559,7 @@ namespace ObriRex.EntrySet.Lists
                     Bitmap arrow = new Bitmap(typeof(LightGrid), "LightGrid.Images.RightArrow2.bmp");
                     arrow.MakeTransparent(Color.FromArgb(233, 233, 238));
                     g.DrawImage(arrow, left + this.Width - 15, top + 7, 7, 9);
+                    arrow.Dispose();
                 }
 
                 if (item.Image != null)
