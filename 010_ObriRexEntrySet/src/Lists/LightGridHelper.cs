@@ -72,7 +72,7 @@ namespace ObriRex.EntrySet.Lists
                 {
                     if (format.Contains("{0"))
                     {
-                        cellText = string.Format(CultureInfo.InvariantCulture, format, new object[] { valueDate });
+                        cellText = string.Format(CultureInfo.CurrentCulture, format, new object[] { valueDate });
                     }
                     else
                     {
