@@ -242,11 +242,11 @@ namespace ObriRex.EntrySet.Lists
         }
         bool ShouldSerializeLineColor()
         {
-            return m_LineColor != Color.DarkGray;
+            return m_LineColor != Color.FromArgb(224, 224, 224);
         }
         void ResetLineColor()
         {
-            m_LineColor = Color.DarkGray;
+            m_LineColor = Color.FromArgb(224, 224, 224);
             Invalidate();
         }
 
