@@ -333,7 +333,10 @@ namespace ObriRex.EntrySet.Lists
             EnsureScrollBarVisible( true );
             // Clamps pos so that the last page stays full instead of scrolling past the final
             // item.
-            if( pos > m_ScrollBar.Maximum - m_ScrollBar.Height ) {
+            if( !this.Controls.Contains( (Control) m_ScrollBar ) ) {
+                m_ScrollBar.Value = 0;
+            }
+            else if( pos > m_ScrollBar.Maximum - m_ScrollBar.Height ) {
                 m_ScrollBar.Value = m_ScrollBar.Maximum - m_ScrollBar.Height;
             }
             else {
@@ -1576,6 +1579,10 @@ namespace ObriRex.EntrySet.Lists
         {
             base.OnMouseWheel( e );
 
+            if( !this.Controls.Contains( (Control) m_ScrollBar ) ) {
+                return;
+            }
+
             // Each wheel notch moves one SmallChange, whatever the size of Delta. Up is clamped at
             // 0, and down is clamped so that the last page stays full.
             if( e.Delta > 0 ) {
@@ -1756,6 +1763,9 @@ namespace ObriRex.EntrySet.Lists
 
         protected override bool ProcessCmdKey( ref Message msg, Keys keyData )
         {
+            if( m_Items.Count == 0 ) {
+                return base.ProcessCmdKey( ref msg, keyData );
+            }
             // Arrow and page keys are handled here, not in OnKeyDown, so they reach the list and
             // are not used for focus navigation. Returning true consumes the key. With no
             // selection, Up and Left select the first item.
@@ -1769,11 +1779,11 @@ namespace ObriRex.EntrySet.Lists
                     index = 0;
                 }
 
-                // Unlike the click path, the keyboard path passes the ListBoxItem wrapper, not
-                // MainObject, in most of its event arguments.
+                // Like the click path, the keyboard path passes MainObject in its event
+                // arguments.
                 ListBoxItem selItem = GetItems()[index];
                 if( selItem != null ) {
-                    SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( m_SelectedItem, selItem.MainObject );
+                    SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( this.SelectedItem, selItem.MainObject );
                     cArgs.Cancel = false;
 
                     this.OnSelectedIndexChanging( this, cArgs );
@@ -1782,7 +1792,7 @@ namespace ObriRex.EntrySet.Lists
                     }
 
                     m_SelectedItem = selItem;
-                    this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem ) );
+                    this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem.MainObject ) );
 
                     this.EnsureVisible( m_SelectedItem.MainObject );
 
@@ -1804,7 +1814,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 ListBoxItem selItem = GetItems()[index];
-                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( m_SelectedItem, selItem );
+                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( this.SelectedItem, selItem.MainObject );
                 cArgs.Cancel = false;
 
                 this.OnSelectedIndexChanging( this, cArgs );
@@ -1813,7 +1823,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 m_SelectedItem = selItem;
-                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem ) );
+                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem.MainObject ) );
 
                 this.EnsureVisible( m_SelectedItem.MainObject );
 
@@ -1834,7 +1844,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 ListBoxItem selItem = GetItems()[index];
-                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( m_SelectedItem, selItem );
+                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( this.SelectedItem, selItem.MainObject );
                 cArgs.Cancel = false;
 
                 this.OnSelectedIndexChanging( this, cArgs );
@@ -1843,7 +1853,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 m_SelectedItem = selItem;
-                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem ) );
+                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem.MainObject ) );
 
                 this.EnsureVisible( m_SelectedItem.MainObject );
 
@@ -1862,7 +1872,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 ListBoxItem selItem = GetItems()[index];
-                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( m_SelectedItem, selItem );
+                SelectingIndexCancelEventArgs cArgs = new SelectingIndexCancelEventArgs( this.SelectedItem, selItem.MainObject );
                 cArgs.Cancel = false;
 
                 this.OnSelectedIndexChanging( this, cArgs );
@@ -1871,7 +1881,7 @@ namespace ObriRex.EntrySet.Lists
                 }
 
                 m_SelectedItem = selItem;
-                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem ) );
+                this.OnSelectedIndexChanged( this, new SelectedIndexEventArgs( m_SelectedItem.MainObject ) );
 
                 this.EnsureVisible( m_SelectedItem.MainObject );
 
@@ -1894,7 +1904,7 @@ namespace ObriRex.EntrySet.Lists
         Category( "Appearance" ),
         Description( "Gets or sets the shadow." ),
         DefaultValue( typeof( Shadow ), "None" ),
-        DesignerSerializationVisibility( DesignerSerializationVisibility.Content )
+        DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )
         ]
         public Shadow Shadow {
             get {
