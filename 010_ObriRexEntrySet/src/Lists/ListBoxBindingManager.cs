@@ -86,11 +86,12 @@ namespace ObriRex.EntrySet.Lists
 				m_DataManager = cm;
 				this.ListBox.CurrencyManager = m_DataManager;
 
-				// The currency manager is stored first, so a later call with a DisplayMember set
-				// finds it unchanged and does not fill the list.
+				// Without a DisplayMember the stored manager is cleared, so a later call with one
+				// set fills the list.
 				if ((m_ListBox.DisplayMember == null) || m_ListBox.DisplayMember == string.Empty)
 				{
 					// no display member; nothing to do (we need at least DisplayMember)
+					m_DataManager = null;
 					return;
 				}
 
@@ -176,9 +177,8 @@ namespace ObriRex.EntrySet.Lists
 
 			// A handler may replace the display object before the item is inserted.
 			data.MainObject = e.Item;
-			// The item is inserted at its source index; after an earlier cancelled row, this index
-			// can be larger than the current item count.
-			m_ListBox.Items.Insert(index, data);
+			// The item is appended, so rows after a cancelled row keep their source order.
+			m_ListBox.Items.Add(data);
 			ListBox.ItemBoundEventArgs e2 = new ListBox.ItemBoundEventArgs(data.MainObject);
 
 			this.ListBox.InvokeOnItemBound(m_ListBox, e2);
