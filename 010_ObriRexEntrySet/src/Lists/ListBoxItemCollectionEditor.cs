@@ -184,7 +184,7 @@ namespace ObriRex.EntrySet.Lists
                 {
                     for(y=0;y<x;y++)
                     {
-                        if(!items[y].Equals((string)oldValue[y]))
+                        if(!items[y].Equals(oldValue[y] as string))
                         {
                             break;
                         }
