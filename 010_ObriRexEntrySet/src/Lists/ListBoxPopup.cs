@@ -210,7 +210,7 @@ namespace ObriRex.EntrySet.Lists
 		Category("Appearance"),
 		Description("Gets or sets the shadow."),
 		DefaultValue(Shadow.None),
-		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
 		]
 		public Shadow Shadow
 		{
