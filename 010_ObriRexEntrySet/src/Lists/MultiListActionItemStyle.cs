@@ -315,11 +315,10 @@ namespace ObriRex.EntrySet.Lists
 
 		private bool ShouldSerializeFontText()
 		{
-			// A null font is never written; the text font also counts as default when it is
-			// Regular, even though the constructor creates it Underlined, so either style is left
-			// out of the designer code.
+			// A null font is never written; only the Underline style counts as default for the
+			// text font, matching the constructor.
 			if (m_FontText == null) { return false; }
-			else if (m_FontText.FontFamily.Name != FontFamily.GenericSansSerif.Name || m_FontText.Size != 8.25F || (m_FontText.Style != FontStyle.Regular && m_FontText.Style != FontStyle.Underline)) { return true; }
+			else if (m_FontText.FontFamily.Name != FontFamily.GenericSansSerif.Name || m_FontText.Size != 8.25F || m_FontText.Style != FontStyle.Underline) { return true; }
 			else { return false; }
 		}
 
