@@ -170,7 +170,8 @@ namespace ObriRex.EntrySet.Lists
 				m_ValueMember2 = m_List.ValueMember.Substring(index + 1);
 			}
 
-			// Items are created in source order; addItem inserts at the source index.
+			// Items are created in source order; addItem inserts at the source index, or at the
+			// end when earlier rows were skipped.
 			for( int index2 = 0; index2 < m_DataManager.Count; index2++ )
 			{
 				addItem( index2 );
@@ -221,7 +222,7 @@ namespace ObriRex.EntrySet.Lists
 			if (bindingEventArgs.Item != null)
 			{
 				// Add the item to the list
-				m_List.Items.Insert(index, bindingEventArgs.Item );
+				m_List.Items.Insert(Math.Min(index, m_List.Items.Count), bindingEventArgs.Item );
 			}
 			else
 			{
