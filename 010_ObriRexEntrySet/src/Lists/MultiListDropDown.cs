@@ -166,10 +166,10 @@ using LicenseKit;
 
 
       /// <summary>
-      /// Content visibility is applied to an enum value here. Only the DefaultValue decides whether
+      /// The enum value itself is written by the designer. Only the DefaultValue decides whether
       /// it is written.
       /// </summary>
-      [DefaultValue(Shadow.None), Category("Appearance"), Description("Gets or sets the shadow."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+      [DefaultValue(Shadow.None), Category("Appearance"), Description("Gets or sets the shadow."), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
       public Shadow Shadow
       {
          get
