@@ -282,8 +282,8 @@ namespace ObriRex.EntrySet.Lists
             foreach (MultiListItem item in InnerList)
             {
                 // Matches by string form, so values of different types that print alike are
-                // treated as equal. An item whose Value is null throws here.
-                if (item.Value.ToString() == value.ToString())
+                // treated as equal. An item whose Value is null is skipped.
+                if (item.Value != null && item.Value.ToString() == value.ToString())
                     return item;
             }
 
