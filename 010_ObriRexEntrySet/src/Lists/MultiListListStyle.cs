@@ -78,6 +78,10 @@ namespace ObriRex.EntrySet.Lists
 
 		~MultiListListStyle()
 		{
+			// The fonts may be shared with other controls and have their own finalizers, so the
+			// finalizer drops the references rather than disposing them.
+			m_FontText = null;
+			m_FontDescription = null;
 			Dispose();
 			GC.SuppressFinalize(this);
 		}
