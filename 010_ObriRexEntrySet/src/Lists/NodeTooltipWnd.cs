@@ -62,13 +62,13 @@ namespace ObriRex.EntrySet.Lists
             // The size must be known before clamping. RecalcLayout measures the text and sets
             // m_oCurrentSize.
             this.RecalcLayout(wrap);
-            Screen screen = Screen.FromHandle(Handle);
+            Screen screen = Screen.FromPoint(new Point(nX, nY));
             // Keeps the right and bottom edges on screen. For example, with a screen width of
             // 1920, a width of 150 and nX 1850, nX becomes 1770.
-            if (nX + m_oCurrentSize.Width > screen.Bounds.Width)
-                nX = screen.Bounds.Width - m_oCurrentSize.Width;
-            if (nY + m_oCurrentSize.Height > screen.Bounds.Height)
-                nY = screen.Bounds.Height - m_oCurrentSize.Height;
+            if (nX + m_oCurrentSize.Width > screen.Bounds.Right)
+                nX = screen.Bounds.Right - m_oCurrentSize.Width;
+            if (nY + m_oCurrentSize.Height > screen.Bounds.Bottom)
+                nY = screen.Bounds.Bottom - m_oCurrentSize.Height;
             this.m_oScreenPos = new Point(nX, nY);
 
             Size size = this.m_oCurrentSize;
@@ -87,7 +87,7 @@ namespace ObriRex.EntrySet.Lists
             if (this.m_bLayered)
                 cp.ExStyle = cp.ExStyle + 0x00080000;
             
-            // A window is created only when none is attached. Hide releases the handle, so every
+            // A window is created only when none is attached. Hide destroys the window, so every
             // Show after a Hide creates a new one.
             if (this.Handle == IntPtr.Zero)
                 this.CreateHandle(cp);
@@ -115,6 +115,15 @@ namespace ObriRex.EntrySet.Lists
                     this.StartClosingTimer();
                     System.Threading.Thread.Sleep(100);
                 }
+            }
+            else
+            {
+                User32.ShowWindow(Handle, (int)User32.WindowShowStyle.NOACTIVATE);
+                using (Graphics g = Graphics.FromHwnd(Handle))
+                {
+                    Draw(g, new Rectangle(0, 0, m_oCurrentSize.Width, m_oCurrentSize.Height), wrap);
+                }
+                this.StartClosingTimer();
             }
 
             // Keeps the caller inside Show until Hide sets m_bExitLoop, whether it is called
@@ -373,9 +382,9 @@ namespace ObriRex.EntrySet.Lists
         public void Hide()
         {
             User32.ShowWindow(Handle, (int)User32.WindowShowStyle.HIDE);
-            // This detaches the handle so the next Show creates a new window. The flag then ends
+            // This destroys the window so the next Show creates a new one. The flag then ends
             // the loop in Show.
-            this.ReleaseHandle();
+            this.DestroyHandle();
             m_bExitLoop = true;
         }
 
