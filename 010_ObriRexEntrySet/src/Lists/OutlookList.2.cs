@@ -163,7 +163,7 @@ namespace ObriRex.EntrySet.Lists
                     else
                     {
                         // the column starts beyond the client area, so stop drawing
-                        return;
+                        break;
                     }
                 }
 
