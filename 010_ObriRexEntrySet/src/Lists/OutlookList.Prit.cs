@@ -635,7 +635,7 @@ namespace ObriRex.EntrySet.Lists
 			}
 			// With 3 items and 11 visible rows the bound is -8; the scroll value starts at 0, so
 			// this only changes it when the collection holds at least 11 entries.
-			if (m_ScrollBar.Value > m_MenuItemCollection.Count - m_visibleItems)
+			if (m_MenuItemCollection.Count >= m_visibleItems && m_ScrollBar.Value > m_MenuItemCollection.Count - m_visibleItems)
 			{
 				m_ScrollBar.Value = m_MenuItemCollection.Count - m_visibleItems;
 			}
