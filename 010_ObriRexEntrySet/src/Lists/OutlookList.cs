@@ -621,23 +621,29 @@ namespace ObriRex.EntrySet.Lists
 				}
 				if ((pt.X + m_DragDropColumnSrcWidth) > this.Width && maximum > m_ScrollBarH.Value)
 				{
-					m_ScrollBarHValue += 4;
-					if (maximum < m_ScrollBarHValue)
+					Invoke((MethodInvoker)delegate
 					{
-						m_ScrollBarHValue = maximum;
-					}
-					m_ScrollBarH.Value = m_ScrollBarHValue;
+						m_ScrollBarHValue += 4;
+						if (maximum < m_ScrollBarHValue)
+						{
+							m_ScrollBarHValue = maximum;
+						}
+						m_ScrollBarH.Value = m_ScrollBarHValue;
+					});
 					Invalidate();
 					Thread.Sleep(10);
 				}
 				else if (pt.X < (FixedColumnsWidth + this.BorderPadding + RowHeaderWidth) && m_ScrollBarH.Value > 0)
 				{
-					m_ScrollBarHValue -= 4;
-					if (m_ScrollBarHValue < 0)
+					Invoke((MethodInvoker)delegate
 					{
-						m_ScrollBarHValue = 0;
-					}
-					m_ScrollBarH.Value = m_ScrollBarHValue;
+						m_ScrollBarHValue -= 4;
+						if (m_ScrollBarHValue < 0)
+						{
+							m_ScrollBarHValue = 0;
+						}
+						m_ScrollBarH.Value = m_ScrollBarHValue;
+					});
 					Invalidate();	
 					Thread.Sleep(10);
 				}
