@@ -97,7 +97,6 @@ namespace ObriRex.EntrySet.Lists
                     foreach (OutlookListColumn column in m_Parent.Columns)
                     {
                         OutlookListCell cell = new OutlookListCell();
-                        cell.ChangedEvent += new OutlookList.ChangeEventHandler(this.SubItem_Changed);
                         cell.Parent = m_Parent;
                         cell.SetColumn(column);
                         cell.SetRow(this.Row);
@@ -142,7 +141,7 @@ namespace ObriRex.EntrySet.Lists
             OutlookListCell cell = new OutlookListCell();
             cell.Parent = m_Parent;
             cell.SetRow(this.Row);
-            if (m_Parent != null)
+            if (m_Parent != null && nIndex >= 0)
             {
                 cell.SetColumn(m_Parent.Columns[nIndex]);
             }
