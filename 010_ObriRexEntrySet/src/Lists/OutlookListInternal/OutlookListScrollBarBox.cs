@@ -91,7 +91,10 @@ namespace ObriRex.EntrySet.Lists.OutlookListInternal
 
             Brush b = new SolidBrush(Color.White);
             if (Hover)
+            {
+                b.Dispose();
                 b = new SolidBrush(Color.FromArgb(251, 208, 8));
+            }
 
 
             Pen p = new Pen(b);
@@ -108,6 +111,9 @@ namespace ObriRex.EntrySet.Lists.OutlookListInternal
 
             p.Dispose();
             p = null;
+            b.Dispose();
+            triangle.Dispose();
+            path.Dispose();
 
 
 
