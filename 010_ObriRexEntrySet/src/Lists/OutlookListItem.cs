@@ -166,14 +166,16 @@ namespace ObriRex.EntrySet.Lists
 			set
 			{
 				m_DataItem = value;
-				// Unlike the other setters, this needs a non-null Parent.
-				Parent.Invalidate();
+				// The whole parent list is redrawn when there is a parent.
+				if(Parent != null)
+					Parent.Invalidate();
 			}
 		}
 		private void ResetDataItem()
 		{
 			m_DataItem = null;
-			Parent.Invalidate();
+			if(Parent != null)
+				Parent.Invalidate();
 		}
 		#endregion
 		#region State
