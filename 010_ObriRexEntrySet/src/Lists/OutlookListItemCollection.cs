@@ -261,6 +261,7 @@ namespace ObriRex.EntrySet.Lists
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
