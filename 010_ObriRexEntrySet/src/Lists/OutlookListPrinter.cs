@@ -159,9 +159,7 @@ namespace ObriRex.EntrySet.Lists
 
             if (doContinue)
             {
-                PrintDialog dlgPrint= new PrintDialog();
-                dlgPrint.Document = m_PrintDocument;
-                dlgPrint.ShowDialog();
+                m_PrintDocument.Print();
             }
         }
 
@@ -468,6 +466,7 @@ namespace ObriRex.EntrySet.Lists
             if (m_ColumnPoint == m_ColumnPoints.Count)
             {
                 m_ColumnPoint = 0;
+                m_PageNumber = 0;
                 doContinue = false;
             }
             else
@@ -499,6 +498,22 @@ namespace ObriRex.EntrySet.Lists
             m_PrintDocument.PrinterSettings = dlgPrinDialog.PrinterSettings;
             m_PrintDocument.DefaultPageSettings = dlgPrinDialog.PrinterSettings.DefaultPageSettings;
             m_PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
+
+            if (!m_PrintDocument.DefaultPageSettings.Landscape)
+            {
+                m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
+                m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
+            }
+            else
+            {
+                m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
+                m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
+            }
+
+            m_LeftMargin = m_PrintDocument.DefaultPageSettings.Margins.Left;
+            m_TopMargin = m_PrintDocument.DefaultPageSettings.Margins.Top;
+            m_RightMargin = m_PrintDocument.DefaultPageSettings.Margins.Right;
+            m_BottomMargin = m_PrintDocument.DefaultPageSettings.Margins.Bottom;
 
             return true;
         }
