@@ -93,14 +93,14 @@ namespace ObriRex.EntrySet.Lists {
 		/// code.
 		/// </summary>
 		private bool ShouldSerializeForeColor() {
-			return m_ForeColor!=Color.Black;
+			return m_ForeColor!=Color.SteelBlue;
 		}
 		/// <summary>
 		/// Called by the property grid's Reset command. It must raise Invalidate itself because the
 		/// setter is bypassed.
 		/// </summary>
 		private void ResetForeColor() {
-			m_ForeColor=Color.Black;
+			m_ForeColor=Color.SteelBlue;
 			this.Invalidate();
 		}
 
@@ -121,10 +121,10 @@ namespace ObriRex.EntrySet.Lists {
 			}
 		}
 		private bool ShouldSerializeBackColor() {
-			return m_BackColor!=Color.SteelBlue;
+			return m_BackColor!=Color.AliceBlue;
 		}
 		private void ResetBackColor() {
-			m_BackColor=Color.SteelBlue;
+			m_BackColor=Color.AliceBlue;
 			this.Invalidate();
 		}
 
@@ -145,10 +145,10 @@ namespace ObriRex.EntrySet.Lists {
 			}
 		}
 		private bool ShouldSerializeFadeColor() {
-			return m_FadeColor!=Color.White;
+			return m_FadeColor!=Color.LightSteelBlue;
 		}
 		private void ResetFadeColor() {
-			m_FadeColor=Color.White;
+			m_FadeColor=Color.LightSteelBlue;
 			this.Invalidate();
 		}
 
