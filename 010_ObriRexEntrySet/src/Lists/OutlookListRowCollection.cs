@@ -145,7 +145,23 @@ namespace ObriRex.EntrySet.Lists
 				else
 					return Parent.BindRow(nItemIndex, (OutlookListRow)this.List[nItemIndex]);
 			}
-			set { this.List[nItemIndex] = value; }
+			set
+			{
+				OutlookListRow oldRow = (OutlookListRow)this.List[nItemIndex];
+				if (oldRow == value)
+					return;
+				if (value != null)
+				{
+					value.Parent = Parent;
+					value.ChangedEvent += new OutlookList.ChangeEventHandler(this.Item_Changed);
+				}
+				this.List[nItemIndex] = value;
+				if (oldRow != null)
+				{
+					oldRow.ChangedEvent -= new OutlookList.ChangeEventHandler(this.Item_Changed);
+					oldRow.Close();
+				}
+			}
 		}
 
 		/// <summary>
