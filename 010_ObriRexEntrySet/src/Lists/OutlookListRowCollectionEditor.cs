@@ -16,8 +16,8 @@ namespace ObriRex.EntrySet.Lists
 
 		protected override object SetItems(object editValue, object[] value) 
 		{ 
-			// Set when EditValue found no columns; from then on this editor instance rejects every
-			// edit.
+			// Set when EditValue found no columns; this editor instance then rejects edits until
+			// EditValue is opened again with columns present.
 			if (m_CanEdit == false)
 				return null;
 			OutlookList ctrl = ((OutlookListRowCollection)editValue).Parent;
@@ -62,6 +62,7 @@ namespace ObriRex.EntrySet.Lists
 		{
 			// With no columns a message is shown, but the editor still opens; SetItems then
 			// discards the result.
+			m_CanEdit = true;
 			if (context.Instance is OutlookList)
 			{
 				if (((OutlookList)context.Instance).Columns.Count == 0)
