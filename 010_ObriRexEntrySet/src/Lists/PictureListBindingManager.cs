@@ -147,7 +147,7 @@ namespace ObriRex.EntrySet.Lists
 
             if (eVal_Item_Binding.Item != null)
             {
-                this.m_List.Items.Insert(index, eVal_Item_Binding.Item);
+                this.m_List.Items.Insert(Math.Min(index, this.m_List.Items.Count), eVal_Item_Binding.Item);
             }
             else
             {
