@@ -53,6 +53,7 @@ namespace ObriRex.EntrySet.Lists
 
         internal void ProgressBarProcessing(int newValue, Graphics g)
         {
+            m_ProgressBarValue = newValue;
             float progressBarValue = GetProgressBarValue();
             // The percentage is scaled to one third of the control's width and clamped to [0,
             // Width/3 - 1]. Example: Width 300 at 25% gives 25.
