@@ -254,7 +254,7 @@ namespace ObriRex.EntrySet.Lists
 					g,
 					Text,
 					GetTextRect(),
-					new CharacterFormat( font, Color.Blue ),
+					new CharacterFormat( font, SystemColors.GrayText ),
 					GetTextParagraphFormat()
 					);
 			}
