@@ -38,7 +38,8 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
                 GetManifestResourceStream("ObriRex.EntrySet.Lists.TreeView.Design." + imageName);
             Image realImage = null;
             if (oStream != null) {
-                realImage = Image.FromStream(oStream);
+                using (Image streamImage = Image.FromStream(oStream))
+                    realImage = new Bitmap(streamImage);
                 oStream.Close();
             }
             return realImage;
@@ -127,13 +128,13 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
             CreateParams createParams = new CreateParams();
             createParams.Caption = "ObriRex.TreeViewSelector";
             RecalcLayout();
-            Screen screen = Screen.FromHandle(this.Handle);
+            Screen screen = Screen.FromPoint(new Point(nX, nY));
             // Keeps the image fully on screen. With a 1920-wide screen, nX = 1915 becomes 1920 -
             // 13 = 1907.
-            if (nX + m_oCurrentSize.Width > screen.Bounds.Width)
-                nX = screen.Bounds.Width - m_oCurrentSize.Width;
-            if (nY + m_oCurrentSize.Height > screen.Bounds.Height)
-                nY = screen.Bounds.Height - m_oCurrentSize.Height;
+            if (nX + m_oCurrentSize.Width > screen.Bounds.Right)
+                nX = screen.Bounds.Right - m_oCurrentSize.Width;
+            if (nY + m_oCurrentSize.Height > screen.Bounds.Bottom)
+                nY = screen.Bounds.Bottom - m_oCurrentSize.Height;
             m_oScreenPos = new Point(nX, nY);
             Size size = m_oCurrentSize;
             Point point = m_oScreenPos;
@@ -194,6 +195,7 @@ namespace ObriRex.EntrySet.Lists.TreeViewDesign    {
                                     User32.TranslateMessage(ref msg);
                                     User32.DispatchMessage(ref msg);
                                 }
+                                continue;
                             }
                         }
                         if (msg.message == (int)WindowsMessage.WM_LBUTTONUP) {
