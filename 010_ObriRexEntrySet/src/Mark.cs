@@ -15,7 +15,7 @@ namespace ObriRex.EntrySet
 		private string				m_Tooltip = string.Empty;
 		private object				m_Tag;
 		/// <summary>
-		/// Only the parameterless constructor subscribes to this default style's Invalidate.
+		/// The constructors that take no style subscribe to this default style's Invalidate.
 		/// </summary>
 		private MarkStyle			m_Style = new MarkStyle();
 		
@@ -43,6 +43,7 @@ namespace ObriRex.EntrySet
 			m_Visible = visible;
 			m_Tag = tag;
 			m_Tooltip = tooltip;
+			m_Style.Invalidate += new EventHandler(OnInvalidate);
 		}
 
 		/// <summary>
@@ -57,7 +58,7 @@ namespace ObriRex.EntrySet
 			m_Visible = visible;
 			m_Tag = tag;
 			m_Tooltip = tooltip;
-			m_Style = style;
+			Style = style;
 		}
 
 
@@ -70,6 +71,7 @@ namespace ObriRex.EntrySet
 		{
 			m_Visible = visible;
 			m_Tag = tag;
+			m_Style.Invalidate += new EventHandler(OnInvalidate);
 		}
 
 		/// <summary>
