@@ -41,6 +41,8 @@ namespace ObriRex.EntrySet
 		private bool					m_Visible;
 		private bool					m_bExitLoop						= false;
 		private int						m_Interval						= 1000;
+		private System.Timers.Timer		m_oClosingTimer					= null;
+		private System.Threading.SynchronizationContext	m_oClosingContext	= null;
 
 		private enum PaintItem : int
 		{
@@ -188,6 +190,7 @@ namespace ObriRex.EntrySet
 			// Transparent pixels are the background colour for the HBITMAP, so per-pixel alpha
 			// from the 32bpp bitmap carries into the layered window.
 			IntPtr hBitmap			= bitmap.GetHbitmap(Color.FromArgb(0));
+			bitmap.Dispose();
 			IntPtr oldBitmap		= Gdi32.SelectObject(memDC, hBitmap);
 			// SIZE and POINT are filled field by field because the native call takes them by ref;
 			// the source offset is always the top-left of the memory DC.
@@ -397,9 +400,17 @@ namespace ObriRex.EntrySet
 
 		private void StartClosingTimer() 
 		{
-			// Each call makes a new one-shot timer; it raises Elapsed on a thread-pool thread, not
-			// the UI thread.
+			// Each call stops the timer of the call before and makes a new one-shot timer. It
+			// raises Elapsed on a thread-pool thread, which posts the close back to the
+			// synchronization context of the thread that started it, where there is one.
+			if (m_oClosingTimer != null)
+			{
+				m_oClosingTimer.Enabled = false;
+				m_oClosingTimer.Dispose();
+			}
 			System.Timers.Timer timer = new System.Timers.Timer(m_Interval);
+			m_oClosingTimer = timer;
+			m_oClosingContext = System.Threading.SynchronizationContext.Current;
 			timer.Elapsed += new ElapsedEventHandler(OnClosingTimer);
 			timer.Enabled = true;
 		}
@@ -415,6 +426,24 @@ namespace ObriRex.EntrySet
 			// The timer disables and disposes itself on the first tick so Hide runs once per Show.
 			timer.Enabled = false;
 			timer.Dispose();
+			System.Threading.SynchronizationContext context = m_oClosingContext;
+			if (context != null)
+			{
+				context.Post(delegate(object state) { CloseIfCurrent(timer); }, null);
+			}
+			else
+			{
+				CloseIfCurrent(timer);
+			}
+		}
+
+		private void CloseIfCurrent(System.Timers.Timer timer)
+		{
+			if (timer != m_oClosingTimer)
+			{
+				return;
+			}
+			m_oClosingTimer = null;
 			Hide();
 		}
 		
