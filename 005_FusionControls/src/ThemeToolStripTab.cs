@@ -39,12 +39,17 @@ namespace Fusion.Controls
             r.Height-=1;
             if (_HoverOver)
             {
-                e.Graphics.FillRectangle(
-                new LinearGradientBrush(
-                r,
-                ThemeManager.Instance.CurrentTheme.BackColorHover,
-                ThemeManager.Instance.CurrentTheme.BackColorBottomHover,
-                90),r);
+                // LinearGradientBrush rejects a zero-width or zero-height rectangle, so the fill
+                // is skipped for those.
+                if (r.Width != 0 && r.Height != 0)
+                {
+                    e.Graphics.FillRectangle(
+                    new LinearGradientBrush(
+                    r,
+                    ThemeManager.Instance.CurrentTheme.BackColorHover,
+                    ThemeManager.Instance.CurrentTheme.BackColorBottomHover,
+                    90),r);
+                }
                 // Anti-aliasing applies only to the rounded border. It is reset afterwards so the
                 // image is drawn with default smoothing.
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -53,7 +58,7 @@ namespace Fusion.Controls
                 e.Graphics.SmoothingMode = SmoothingMode.Default;
 
             }
-            else
+            else if (r.Width != 0 && r.Height != 0)
             {
                 e.Graphics.FillRectangle(
                 new LinearGradientBrush(
