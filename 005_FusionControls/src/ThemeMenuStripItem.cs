@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
@@ -32,7 +34,19 @@ namespace Fusion.Controls
 
 			Bitmap b = (Bitmap)Image;
 			if (b != null)
-				e.Graphics.DrawIcon(Icon.FromHandle(b.GetHicon()), 4, (this.Height - b.Height) / 2);
+			{
+				IntPtr hIcon = b.GetHicon();
+				using (Icon icon = Icon.FromHandle(hIcon))
+					e.Graphics.DrawIcon(icon, 4, (this.Height - b.Height) / 2);
+				try
+				{
+					DestroyIcon(hIcon);
+				}
+				catch (TypeLoadException)
+				{
+					// Mono has no DestroyIcon; there the handle is not freed.
+				}
+			}
 
 			// A null OwnerItem marks a top-level item, which gets a bottom underline and centred
 			// text. Dropdown items put their text at 28 px, to the right of the icon drawn at x =
@@ -71,6 +85,9 @@ namespace Fusion.Controls
 				e.Graphics.DrawImage(bmp, this.Width - 22, (this.Height - bmp.Height) / 2);
 			}
 		}
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		private static void DrawString(Graphics g, int x, int y, Font font, string text, Color color, Color shadowColor)
 		{
