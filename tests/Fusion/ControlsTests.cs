@@ -55,6 +55,7 @@ namespace Tests.Fusion
             Assert.Equal(Color.FromArgb(4, 5, 6), theme.ForeColorHover);
             Assert.Equal(Color.White, theme.ForeColor);
 
+            Assert.Equal(Color.FromArgb(1, 2, 3), WriteTheme("<?xml version=\"1.0\"?><Theme><Standard><BackColor red=\"1\" green=\"2\" blue=\"3\" /></Standard></Theme>").BackColor);
             Assert.Equal(SystemColors.Control, WriteTheme("<Other><Standard><BackColor red=\"1\" green=\"2\" blue=\"3\" /></Standard></Other>").BackColor);
         }
 
@@ -68,6 +69,30 @@ namespace Tests.Fusion
             {
                 strip.DrawToBitmap(bitmap, new Rectangle(Point.Empty, strip.Size));
                 Assert.Equal(Color.FromArgb(200, 0, 0), bitmap.GetPixel(strip.Width / 2, strip.Height / 2));
+            }
+        }
+
+        [Fact]
+        public void ThemedToolStripItemsPaintTheirImagesOnAnyToolStrip()
+        {
+            ThemeManager.Instance.CurrentTheme = WriteTheme("<Theme />");
+            using (Form form = new Form())
+            {
+                form.Show();
+                foreach (ToolStrip owner in new ToolStrip[] { new ThemeToolStrip(), new ToolStrip() })
+                {
+                    ThemeToolStripButton button = new ThemeToolStripButton();
+                    button.NormalImage = new Bitmap(16, 16);
+                    button.DisplayStyle = ToolStripItemDisplayStyle.Image;
+                    ThemeToolStripTab tab = new ThemeToolStripTab();
+                    tab.Image = new Bitmap(16, 16);
+                    ThemeMenuStripItem item = new ThemeMenuStripItem();
+                    item.Image = new Bitmap(16, 16);
+                    owner.Items.AddRange(new ToolStripItem[] { button, tab, item });
+                    form.Controls.Add(owner);
+                    using (Bitmap bitmap = new Bitmap(owner.Width, owner.Height))
+                        owner.DrawToBitmap(bitmap, new Rectangle(Point.Empty, owner.Size));
+                }
             }
         }
 
