@@ -38,6 +38,10 @@ namespace Tests.JaldaVia
                 }
                 // Showing it again disposes the pages the first showing built and opens on new ones.
                 Control proxy = Internals.Get<Control>(options, "OptionsProxy");
+                // The proxy page's port box takes a usual proxy port.
+                ObriRex.EntrySet.Controls.SpinEditBox port = Internals.Get<ObriRex.EntrySet.Controls.SpinEditBox>(proxy, "SpinEditBox1");
+                port.Value = 8080;
+                Assert.Equal(8080, port.Value);
                 Internals.Raise(Internals.Get<Ribbon>(launch, "RibbonForm"), "RibbonApplicationMenuOptionsButtonClick", EventArgs.Empty);
                 Assert.True(proxy.IsDisposed);
                 Assert.Equal("General", page.Controls[0].GetType().Name);
