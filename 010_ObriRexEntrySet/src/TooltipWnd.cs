@@ -274,7 +274,7 @@ namespace ObriRex.EntrySet
 		protected void UpdateLayeredWindow( Point point, Size size, byte alpha, bool wrap )
 		{
 			// Get our layered window to draw in
-			Bitmap bmp					= new Bitmap( size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
+			using ( Bitmap bmp = new Bitmap( size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb ) )
 			using ( Graphics g = Graphics.FromImage( bmp) )
 			{			// Draw into the bitmap
 				Rectangle rect			= new Rectangle( 0, 0, size.Width, size.Height );
