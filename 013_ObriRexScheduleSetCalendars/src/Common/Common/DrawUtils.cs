@@ -109,12 +109,12 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
                 gr.RotateTransform(90);
                 // After the axes are rotated, the draw origin is shifted by the image size so the
                 // result lands inside the new bitmap.
-                gr.DrawImage(img, 0, -img.Size.Width);
+                gr.DrawImage(img, 0, -img.Size.Height);
             }
             else
             {
                 gr.RotateTransform(-90);
-                gr.DrawImage(img, 1 - img.Size.Height, 0);
+                gr.DrawImage(img, 1 - img.Size.Width, 0);
             }
             gr.Dispose();
             return bmp;
@@ -238,6 +238,8 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
                 m = l + l - v;
                 sv = (v - m) / v;
                 h *= 6.0;
+                if (h >= 6.0)
+                    h -= 6.0;
                 sextant = (int)h;
                 fract = h - sextant;
                 vsf = v * sv * fract;
