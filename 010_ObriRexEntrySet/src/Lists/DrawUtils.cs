@@ -234,8 +234,11 @@ namespace ObriRex.EntrySet.Lists
 				double m = l + l - v;
 				double sv = (v - m) / v;
 				h *= 6.0;
-				// A hue of exactly 1 gives sextant 6, which falls to default and leaves the grey
-				// result.
+				// A hue of exactly 1 wraps to 0, so it falls in sextant 0 like a hue of 0.
+				if (h >= 6.0)
+				{
+					h -= 6.0;
+				}
 				int sextant = (int)h;
 				double fract = h - sextant;
 				double vsf = v * sv * fract;
