@@ -431,12 +431,11 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
                     Draw(l, nextOrigin, DestGraphics);
                     SizeF sz = m_msr.Measure(l);
                     nextOrigin.Y += sz.Height;
-                    // pos++ here together with the loop's own increment steps past the endpoint to
-                    // the start of the next paragraph.
+                    // The loop's own increment steps past the endpoint to the start of the next
+                    // paragraph.
                     if (pos.HasNext && new Position(pos.Where.GetNext()) < obj.End)
                     {
                         begin = new Position(pos.Where.GetNext());
-                        pos++;
                     }
                     else
                     {
