@@ -243,12 +243,11 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 					Draw(line, cur_origin, DestGraphics);
 					SizeF szf = m_msr.Measure(line);
 					cur_origin.Y += szf.Height;
-					// Each paragraph end closes a line, and the next line starts after it; p++
-					// here together with the loop step skips past the endpoint.
+					// Each paragraph end closes a line, and the next line starts after it; the
+					// loop step moves past the endpoint.
 					if (p.HasNext && new Position(p.Where.GetNext()) < obj.End) 
 					{
 						intervalBegin = new Position(p.Where.GetNext());
-						p ++;
 					}
 					else 
 					{
