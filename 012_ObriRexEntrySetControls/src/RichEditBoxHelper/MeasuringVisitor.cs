@@ -197,7 +197,6 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 						if (new Position(cur.Where.GetNext())<obj.End) 
 						{
 							curBegin=new Position(cur.Where.GetNext());
-							cur++;
 						} 
 						else 
 						{
