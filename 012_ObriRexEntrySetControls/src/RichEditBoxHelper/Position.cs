@@ -99,7 +99,9 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 
 		public override bool Equals(object obj)
 		{
-			// Compares the resolved target with obj as given, not with another Position's target.
+			// Another Position is compared by its target; anything else with the target itself.
+			if (obj is Position)
+				return Where.Equals(((Position)obj).Where);
 			return Where.Equals(obj);
 		}
 		public override int GetHashCode()
