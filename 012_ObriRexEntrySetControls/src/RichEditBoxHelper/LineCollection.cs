@@ -75,7 +75,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 				else
 					a=mid+1;
 			}
-			if (this[a].IsInside(pos))
+			if (a<this.Count && this[a].IsInside(pos))
 				return a;
 			return -1;
 		}
