@@ -74,6 +74,12 @@ namespace Tests.ActionSet
                 Assert.False(calendar.Expanded);
                 Assert.True(mail.Control.Visible);
                 Assert.False(calendar.Control.Visible);
+
+                // A group with no control of its own takes a Visible setting while expanded.
+                NavigatorControlGroup notes = new NavigatorControlGroup();
+                navigator.Groups.Add(notes);
+                notes.Visible = true;
+                Assert.Same(notes, navigator.ExpandedGroup);
             }
         }
 
