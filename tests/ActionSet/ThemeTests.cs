@@ -15,6 +15,7 @@ namespace Tests.ActionSet
             LicenceDialogs.CloseWhenShown();
             RibbonThemeController controller = new RibbonThemeController();
             Image blueClose = VisualManager.Instance.GetImage(ImageTarget.CloseBtn);
+            VisualManager.Instance.GetColorDisabled(ColorTarget.FormFrame);
             try
             {
                 controller.Theme = RibbonTheme.Black;
@@ -27,6 +28,9 @@ namespace Tests.ActionSet
                 Assert.NotSame(blueClose, blackClose);
                 ImageFrame tab = (ImageFrame)VisualManager.Instance.GetStateDependentFill(StateDependentFillTarget.AccessTabButton)[ControlState.Default];
                 Assert.NotNull(tab.m_images[0, 0]);
+                // Disabled parts, too, are drawn from the chosen skin.
+                Color greyFrame = VisualManager.Instance.GetColor(ColorTarget.FormFrame, 0, 0);
+                Assert.Equal(greyFrame, VisualManager.Instance.GetColorDisabled(ColorTarget.FormFrame));
             }
             finally
             {
