@@ -111,7 +111,7 @@ namespace ObriRex.ActionSet.Common
 					Rectangle r2 = CommonProcs.CenterRectInRect( rect, img.Size );
 					// Keeps the vertical centring and moves the image so its right edge meets the
 					// right edge of rect.
-					r2.X += rect.Width - r2.Right;
+					r2.X += rect.Right - r2.Right;
 					gr.DrawImage( img, r2 );
 				} break;
 				default:
