@@ -93,7 +93,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
                     break;
                 case TilingStyle.Right:
                     Rectangle r1 = CommonProcs.CenterRectInRect(rect, img.Size);
-                    r1.X = r1.X + rect.Width - r1.Right;
+                    r1.X = r1.X + rect.Right - r1.Right;
                     gr.DrawImage(img, r1);
                     break;
             }
