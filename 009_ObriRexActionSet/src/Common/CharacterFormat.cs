@@ -126,7 +126,7 @@ namespace ObriRex.ActionSet.Common
 			// Each flag is multiplied by its own factor, so which flag is set changes the hash.
 			// For example, Formatted alone adds 1*37=37 and FilledBounds alone adds 113.
 			return Font.GetHashCode() ^
-				Brush.GetHashCode() ^
+				(Brush is SolidBrush ? ((SolidBrush)Brush).Color.GetHashCode() : Brush.GetHashCode()) ^
 				Angle.GetHashCode() ^
 				HotkeyPrefix.GetHashCode() ^
 				Formatted.GetHashCode() * 37 ^
