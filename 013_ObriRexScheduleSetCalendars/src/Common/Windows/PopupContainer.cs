@@ -457,6 +457,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Windows
 			/// </summary>
 			private void AttachHandlers()
 				{
+				m_msgFilter=new HidingMsgFilter(this);
 				Application.AddMessageFilter(m_msgFilter);
 				if(Inside.RealParent!=null && Inside.RealParent is Form)
 					((Form)Inside.RealParent).Deactivate+=new EventHandler(ParentForm_Deactivate);
@@ -467,24 +468,14 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Windows
 			/// </summary>
 			private void DetachHandlers()
 				{
-				// The filter is removed from a separate thread after a short delay, so removal
-				// does not happen while the filter may still be running inside PreFilterMessage;
-				// the filter's target is cleared right away so it stops hiding in the meantime.
-				new System.Threading.Thread(new System.Threading.ThreadStart(MessageFilterRemover)).Start();
+				// The filter is removed on the thread that added it, since filter lists are kept
+				// per thread; the filter's target is cleared right away so it stops hiding.
+				Application.RemoveMessageFilter(m_msgFilter);
 				m_msgFilter.Dispose();
 				// The deactivate handler is removed from the same real parent it was added to, so
 				// RealParent must not change between show and hide.
 				if(Inside.RealParent!=null && Inside.RealParent is Form)
 					((Form)Inside.RealParent).Deactivate-=new EventHandler(ParentForm_Deactivate);
-				}
-
-			/// <summary>
-			/// Removes messages filter.
-			/// </summary>
-			private void MessageFilterRemover()
-				{
-				System.Threading.Thread.Sleep(50);
-				Application.RemoveMessageFilter(m_msgFilter);
 				}
 
 			/// <summary>
