@@ -61,7 +61,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
 		~DatePickerBase()
 		{
-			Dispose(true);
+			Dispose(false);
 		}
 
 		#region Dispose                
