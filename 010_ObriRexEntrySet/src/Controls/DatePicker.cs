@@ -1717,14 +1717,15 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
         {
+            if (!m_CanUpdateLabelControl)
+                return;
+
             try
             {
                 // Nothing happens before initialization has finished. The m_CanUpdateLabelControl
                 // flag blocks re-entry, because moving and resizing the label raise its own
                 // events, which call back into this method.
                 if (this.StickyLabel == null || this.StickyLabel.LabelControl == null || !m_Initialized)
-                    return;
-                if (!m_CanUpdateLabelControl)
                     return;
                 m_CanUpdateLabelControl = false;
                 // Size, location and parent handlers are taken off while the label is moved.
