@@ -1575,13 +1575,14 @@ namespace ObriRex.EntrySet.Controls
 
         public void UpdateLabelControl()
         {
+            if (!m_CanUpdateLabelControl)
+                return;
+
             try
             {
                 if (StickyLabel == null || StickyLabel.LabelControl == null)
                     return;
                 if (!m_Initialized)
-                    return;
-                if (!m_CanUpdateLabelControl)
                     return;
                 m_CanUpdateLabelControl = false;
                 StickyLabel.LabelControl.SizeChanged -= m_EventSizeChanged;
