@@ -2031,12 +2031,13 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
         {
+            if (!m_CanUpdateLabelControl) return;
+
             try
             {
                 if (this.StickyLabel.LabelControl == null || !m_Initialized)
                     return;
 
-                if (!m_CanUpdateLabelControl) return;
                 m_CanUpdateLabelControl = false;
 
                 // Remove events
