@@ -1711,16 +1711,16 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
 		{ 
+            if (!m_CanUpdateLabelControl)
+            {
+                return;
+            }
+
             try
             {
                 #region 하는중이면 리턴
 
                 if (this.StickyLabel == null || this.StickyLabel.LabelControl == null || !m_Initialized)
-                {
-                    return;
-                }
-
-                if (!m_CanUpdateLabelControl)
                 {
                     return;
                 }
