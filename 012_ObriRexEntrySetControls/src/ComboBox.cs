@@ -1478,12 +1478,13 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
         {        
+            if(!m_CanUpdateLabelControl)
+                return;
+
             try
             {
                 // Nothing is done without an attached label control or before the first EndInit.
                 if(StickyLabel == null || StickyLabel.LabelControl == null || !m_Initialized)
-                    return;
-                if(!m_CanUpdateLabelControl)
                     return;
             
                 // Cleared here and set again both at the end of the try and in the finally block.
