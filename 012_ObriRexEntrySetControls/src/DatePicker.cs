@@ -786,9 +786,9 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 		/// happens until EndInit has set m_Initialized.
 		/// </summary>
 		public void UpdateLabelControl() {
+			if (m_CanUpdateLabelControl == false) return;
 			try {
 				if (StickyLabel == null || StickyLabel.LabelControl == null || m_Initialized == false) return;
-				if (m_CanUpdateLabelControl == false) return;
 				// The label's own size, location and parent handlers are detached while the label
 				// is laid out. They are re-attached once at the end.
 				m_CanUpdateLabelControl = false;
