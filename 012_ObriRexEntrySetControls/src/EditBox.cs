@@ -1358,12 +1358,13 @@ namespace ObriRex.EntrySet.Controls
     /// </summary>
     public void UpdateLabelControl()
     {
+      if (m_CanUpdateLabelControl == false) return;
+
       try
       {
         if (this.StickyLabel.LabelControl == null || m_Initialized == false) return;
         // Moving or resizing the caption below raises its LocationChanged and SizeChanged, and
         // those handlers would reposition this box again. The flag breaks that loop.
-        if (m_CanUpdateLabelControl == false) return;
         m_CanUpdateLabelControl = false;
 
         // The caption's handlers are detached while it is resized and moved, then attached again
