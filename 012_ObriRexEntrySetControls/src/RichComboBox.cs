@@ -1356,14 +1356,14 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public void UpdateLabelControl()
 		{
+			if(!m_CanUpdateLabelControl)
+				return;
+
 			try
 			{
 				// Does nothing until EndInit has run, so designer-generated property setters do
 				// not lay out a label that is only half configured.
 				if(StickyLabel == null || StickyLabel.LabelControl == null || !m_Initialized)
-					return;
-
-				if(!m_CanUpdateLabelControl)
 					return;
 
 				// Re-entry guard for the resize below. Setting the label's bounds, or moving this
