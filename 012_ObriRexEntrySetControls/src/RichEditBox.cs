@@ -100,7 +100,7 @@ namespace ObriRex.EntrySet.Controls
         /// <summary>
         /// Re-entry guard shared by UpdateLabelControl and LabelControl_LocationChanged.
         /// </summary>
-        private bool m_CanUpdateLabelControl;
+        private bool m_CanUpdateLabelControl = true;
         /// <summary>
         /// False between BeginInit and EndInit; UpdateLabelControl does nothing while it is false.
         /// </summary>
@@ -1618,6 +1618,12 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
         {
+            // m_CanUpdateLabelControl guards against re-entry. Moving the label raises its
+            // LocationChanged, and moving this control raises OnLocationChanged, which
+            // would otherwise bounce between this method and LabelControl_LocationChanged.
+            if (!m_CanUpdateLabelControl)
+                return;
+
             try
             {
                 try
@@ -1625,11 +1631,6 @@ namespace ObriRex.EntrySet.Controls
                     // Nothing is laid out without a label control or while initialization is in
                     // progress.
                     if (this.StickyLabel.LabelControl == null || !m_Initialized)
-                        return;
-                    // m_CanUpdateLabelControl guards against re-entry. Moving the label raises its
-                    // LocationChanged, and moving this control raises OnLocationChanged, which
-                    // would otherwise bounce between this method and LabelControl_LocationChanged.
-                    if (!m_CanUpdateLabelControl)
                         return;
                     m_CanUpdateLabelControl = false;
 
