@@ -318,7 +318,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                 }
 
                 // we're writing something different from the form => we're going to write it
-                if (IsValidChar(e.KeyChar, (int)m_PositionTranslationMap[selectionStart]))
+                if (!char.IsControl(e.KeyChar) && IsValidChar(e.KeyChar, (int)m_PositionTranslationMap[selectionStart]))
                 {
                     // Overtypes instead of inserting. The text is rebuilt as prefix + key + blank
                     // display chars for the rest of the selection + the text after it. Example:
@@ -649,7 +649,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                     // the whole string validates.
                     string newText = s.Substring(0, selectionStart) + (string)data.GetData(DataFormats.Text) + s.Substring(selectionStart + selectionLength);
 
-                    if (IsValidString(newText))
+                    if (newText.Length <= m_DisplayFormat.Length && IsValidString(newText))
                         base.Text = newText;
 
                     m_PaintStatus = false; // repaint
@@ -1487,6 +1487,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                 if (value == "") // clear the box
                 {
                     base.Text = m_DisplayFormat;
+                    return;
                 }
                 else if (value.Length >= m_RequiredCharCount && value.Length <= (m_RequiredCharCount + m_OptionalCharCount))
                 {
