@@ -216,7 +216,7 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 				sellength = 1;
 			}
 
-			if (IsValidChar(e.KeyChar,(int)m_PositionTranslationMap[selstart])) 
+			if (!char.IsControl(e.KeyChar) && IsValidChar(e.KeyChar,(int)m_PositionTranslationMap[selstart])) 
 			{
 				string resto = "";
 				resto = base.Text.Substring(0,selstart);
@@ -450,7 +450,7 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 					Final = text.Substring(0,selstart) + (string)iData.GetData(DataFormats.Text) + text.Substring(selstart + sellength);
 					// Pasted text replacing the selection is kept only if the whole result still
 					// validates against the mask.
-					if (IsValidString(Final)) 
+					if (Final.Length <= m_DisplayFormat.Length && IsValidString(Final)) 
 					{
 						base.Text = Final;
 					}
@@ -917,6 +917,7 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 				if (value == "") 
 				{
 					base.Text = m_DisplayFormat;
+					return;
 				} 
 				else if (value.Length >= m_RequiredCharCount && value.Length <= (m_RequiredCharCount + m_OptionalCharCount)) 
 				{
