@@ -149,8 +149,8 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // ---- Bottom Double Line --
-            if (Style.BorderBottom.LineStyle == HeaderLineStyle.Double ||
-                Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderBottom.Width > 0 && (Style.BorderBottom.LineStyle == HeaderLineStyle.Double ||
+                Style.BorderBottom.LineStyle == HeaderLineStyle.Triple))
             {
                 // The second bottom line starts at Height - 3w, which leaves a gap one border wide
                 // above the first line. Height 32 and w = 3 put it at rows 23 to 25, with 26 to 28
@@ -163,7 +163,7 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // -------- Bottom Triple line --
-            if (Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderBottom.Width > 0 && Style.BorderBottom.LineStyle == HeaderLineStyle.Triple)
             {
                 // The third bottom line starts at Height - 5w, with the same gap again. Height 32
                 // and w = 3 give rows 17 to 19.
@@ -175,8 +175,8 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // -------- Top Double line --
-            if (Style.BorderTop.LineStyle == HeaderLineStyle.Double ||
-                Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderTop.Width > 0 && (Style.BorderTop.LineStyle == HeaderLineStyle.Double ||
+                Style.BorderTop.LineStyle == HeaderLineStyle.Triple))
             {
                 // The top lines run downward from y, so 2w leaves one border width of gap below
                 // the first line. With w = 1 the second line is row 2.
@@ -188,7 +188,7 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // -------- Top Triple line --
-            if (Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderTop.Width > 0 && Style.BorderTop.LineStyle == HeaderLineStyle.Triple)
             {
                 // A fourth multiple of the width puts the third top line one more gap further
                 // down. With w = 1 it is row 4.
@@ -200,8 +200,8 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // ---- Left Double Line --
-            if (Style.BorderLeft.LineStyle == HeaderLineStyle.Double ||
-                Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderLeft.Width > 0 && (Style.BorderLeft.LineStyle == HeaderLineStyle.Double ||
+                Style.BorderLeft.LineStyle == HeaderLineStyle.Triple))
             {
                 // The pen is centred here, as in the first left line, so the extra left lines sit
                 // at 2w and 4w. With w = 1 they are columns 2 and 4.
@@ -213,7 +213,7 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // -------- Left Triple line --
-            if (Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderLeft.Width > 0 && Style.BorderLeft.LineStyle == HeaderLineStyle.Triple)
             {
                 PaintLineVertical(
                     e.Graphics,
@@ -223,8 +223,8 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // ---- Right Double Line --
-            if (Style.BorderRight.LineStyle == HeaderLineStyle.Double ||
-                Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderRight.Width > 0 && (Style.BorderRight.LineStyle == HeaderLineStyle.Double ||
+                Style.BorderRight.LineStyle == HeaderLineStyle.Triple))
             {
                 // Right-side extra lines step inward from Width by 3w and 5w, mirroring the bottom
                 // spacing.
@@ -236,7 +236,7 @@ namespace ObriRex.EntrySet.Controls
             }
 
             // -------- Right Triple line --
-            if (Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
+            if (Style.BorderRight.Width > 0 && Style.BorderRight.LineStyle == HeaderLineStyle.Triple)
             {
                 PaintLineVertical(
                     e.Graphics,
