@@ -183,10 +183,11 @@ namespace ObriRex.EntrySet.Controls
 
 		private void RecalcLayout()
 		{
-			Graphics g;
-			g = Graphics.FromHwnd(Handle);
+			if(!m_AutoSize)
+				return;
 			
-			RecalcLayout(g);
+			using(Graphics g = Graphics.FromHwnd(Handle))
+				RecalcLayout(g);
 		}
 
 		private void RecalcLayout(Graphics g)
