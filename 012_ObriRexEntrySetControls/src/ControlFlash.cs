@@ -127,6 +127,13 @@ namespace ObriRex.EntrySet.Controls
 		{
 			if( disposing )
 			{
+				NotifyThread flashThread = m_FlashThread;
+				if (flashThread != null)
+				{
+					flashThread.OnTick -= new System.EventHandler(FlashTick);
+					flashThread.OnTickEnd -= new System.EventHandler(FlashEnd);
+					m_FlashThread = null;
+				}
 				if (components != null) 
 				{
 					components.Dispose();
