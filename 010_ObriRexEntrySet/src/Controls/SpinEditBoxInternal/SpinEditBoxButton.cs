@@ -59,41 +59,42 @@ namespace ObriRex.EntrySet.Controls.SpinEditBoxInternal
 
             p.Color = Color.FromArgb(77, 97, 133);
 
-            // Each glyph is a small triangle of three short lines centred on the clip rectangle.
-            // With a 10×10 clip the up base line runs from x=3 to x=7 at y=6.
+            // Each glyph is a small triangle of three short lines centred on the control's area,
+            // so a partial repaint does not move it. With a 10×10 control the up base line runs
+            // from x=3 to x=7 at y=6.
             if (this.Up)
             {
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 2,
-                    e.ClipRectangle.Height / 2 + 1,
-                    e.ClipRectangle.Width / 2 + 2,
-                    e.ClipRectangle.Height / 2 + 1);
+                e.Graphics.DrawLine(p, this.Width / 2 - 2,
+                    this.Height / 2 + 1,
+                    this.Width / 2 + 2,
+                    this.Height / 2 + 1);
 
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 1,
-                    e.ClipRectangle.Height / 2,
-                    e.ClipRectangle.Width / 2 + 1,
-                    e.ClipRectangle.Height / 2);
+                e.Graphics.DrawLine(p, this.Width / 2 - 1,
+                    this.Height / 2,
+                    this.Width / 2 + 1,
+                    this.Height / 2);
 
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2,
-                    e.ClipRectangle.Height / 2,
-                    e.ClipRectangle.Width / 2,
-                    e.ClipRectangle.Height / 2 - 1);
+                e.Graphics.DrawLine(p, this.Width / 2,
+                    this.Height / 2,
+                    this.Width / 2,
+                    this.Height / 2 - 1);
             }
             else
             {
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 2,
-                    e.ClipRectangle.Height / 2 - 2,
-                    e.ClipRectangle.Width / 2 + 2,
-                    e.ClipRectangle.Height / 2 - 2);
+                e.Graphics.DrawLine(p, this.Width / 2 - 2,
+                    this.Height / 2 - 2,
+                    this.Width / 2 + 2,
+                    this.Height / 2 - 2);
 
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 1,
-                    e.ClipRectangle.Height / 2 - 1,
-                    e.ClipRectangle.Width / 2 + 1,
-                    e.ClipRectangle.Height / 2 - 1);
+                e.Graphics.DrawLine(p, this.Width / 2 - 1,
+                    this.Height / 2 - 1,
+                    this.Width / 2 + 1,
+                    this.Height / 2 - 1);
 
-                e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2,
-                    e.ClipRectangle.Height / 2 - 1,
-                    e.ClipRectangle.Width / 2,
-                    e.ClipRectangle.Height / 2);
+                e.Graphics.DrawLine(p, this.Width / 2,
+                    this.Height / 2 - 1,
+                    this.Width / 2,
+                    this.Height / 2);
             }
             p.Dispose();
             p = null;
