@@ -550,6 +550,9 @@ namespace ObriRex.EntrySet.Controls
 
 		private void DropDown_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (m_ReadOnly)
+				return;
+
 			m_Button.DropDown = true;
 			PerformDropDown();
         }
