@@ -346,6 +346,7 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 		private void DropDown_MouseUp(object sender, MouseEventArgs e) {
 		}
 		private void DropDown_MouseDown(object sender, MouseEventArgs e) {
+			if (m_ReadOnly) return;
 			PerformDropDown();
 		}
 		#endregion
@@ -404,7 +405,7 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 			if ((int)keyData == (int)(Keys.Shift | Keys.Tab)) {
 				FindForm().SelectNextControl(this, false, true, true, true);
 				return true;
-			} else if (keyData == Keys.Delete) {
+			} else if (keyData == Keys.Delete && !m_ReadOnly) {
 				ResetValue();
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
