@@ -353,13 +353,13 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 		#region Calendar events
 		public event EventHandler DateSelected;
 		/// <summary>
-		/// The popup is closed before the text is updated. The text here always uses CustomFormat,
-		/// and the value is written to the field directly.
+		/// The popup is closed before the text is updated. The value is written to the field
+		/// directly, and the text then uses the current Format.
 		/// </summary>
 		private void m_Calendar_DateSelected(object sender, DateRangeEventArgs e) {
 			m_DropDownControl.Hide();
-			Text = m_TextBox.Text = m_Calendar.SelectionStart.ToString(m_CustomFormat);
 			m_Value = m_Calendar.SelectionStart;
+			SetFormatText();
 			if(DateSelected != null) {
 				DateSelected(this, EventArgs.Empty);
 			}
