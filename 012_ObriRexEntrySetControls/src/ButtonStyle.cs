@@ -17,10 +17,17 @@ namespace ObriRex.EntrySet.Controls {
 		// Constructor(s).
 		public ButtonStyle( ) {
 			m_HoverStyle = new ButtonStateStyle( );
-			// Hover colours start as the defaults brightened by a factor of 1.1. The theme rule
-			// that the setters apply afterwards is not applied here.
+			// Hover colours start as the setters make them: the defaults brightened by a factor of
+			// 1.1, or under Vista the defaults themselves.
 			m_HoverStyle.BackColor = ColorManager.ModifyBrightness( m_BackColor, 1.1F );
 			m_HoverStyle.BorderColor = ColorManager.ModifyBrightness( m_BorderColor, 1.1F );
+			m_HoverStyle.FadeColor = ColorManager.ModifyBrightness( m_FadeColor, 1F );
+			if( m_Theme == ButtonTheme.Vista ) {
+				m_HoverStyle.BackColor = m_BackColor;
+				m_HoverStyle.BorderColor = m_BorderColor;
+				m_HoverStyle.FadeColor = m_FadeColor;
+				m_HoverStyle.ForeColor = m_ForeColor;
+			}
 			m_DisableStyle = new ButtonStateStyle( );
 		}
 
@@ -207,8 +214,11 @@ namespace ObriRex.EntrySet.Controls {
 			}
 			set {
 				m_Theme = value;
-				// Only Vista resets the hover colours here. Switching to another theme keeps the
-				// current hover colours until the next colour setter rebuilds them.
+				// The hover colours are rebuilt as in the colour setters, so leaving Vista brings the
+				// lighter hover colours back.
+				m_HoverStyle.BackColor = ColorManager.ModifyBrightness( m_BackColor, 1.1F );
+				m_HoverStyle.BorderColor = ColorManager.ModifyBrightness( m_BorderColor, 1.1F );
+				m_HoverStyle.FadeColor = ColorManager.ModifyBrightness( m_FadeColor, 1F );
 				if( m_Theme == ButtonTheme.Vista ) {
 					m_HoverStyle.BackColor = m_BackColor;
 					m_HoverStyle.BorderColor = m_BorderColor;
