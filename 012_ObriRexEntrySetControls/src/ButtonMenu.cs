@@ -173,9 +173,7 @@ namespace ObriRex.EntrySet.Controls
 			if (size.Width < 50)
 				size.Width = 50;
 
-			Bitmap bitmap = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb);
-
-
+			using (Bitmap bitmap = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb))
 			using (Graphics g = Graphics.FromImage(bitmap))
 			{
 				Rectangle rectWin = new Rectangle(0, 0, size.Width, size.Height);
@@ -681,6 +679,8 @@ namespace ObriRex.EntrySet.Controls
 				using (Graphics os = Graphics.FromImage(oBitmap))
 				{
 					this.DrawBackground(os, rectWin);
+					m_mapItem2Rect.Clear();
+					m_mapRect2Item.Clear();
 					this.DrawAllCommands(os);
 				}
 				g.DrawImageUnscaled(oBitmap, 0, 0);
