@@ -692,6 +692,7 @@ namespace ObriRex.EntrySet.Controls
 			// Create a new top level container to hold the control
 			// that has the dropdown list. Add an event handler that
 			// will fire when the container is hidden
+			DropDownPopupContainer oldDropDownControl = m_DropDownControl;
 			m_DropDownControl = new DropDownPopupContainer();
 			m_DropDownControl.Hidden += new EventHandler(m_DropDownControl_Hidden);
 
@@ -713,6 +714,7 @@ namespace ObriRex.EntrySet.Controls
 			// Set the parent of the control with the dropdown list to
 			// be the new container control
 			m_ColorCtrl.Parent = m_DropDownControl;
+			oldDropDownControl.Dispose();
 
 			// Parent must be set here, because the popup position is computed from the control's
 			// top-left corner in screen coordinates.
