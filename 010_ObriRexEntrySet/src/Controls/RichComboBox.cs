@@ -874,6 +874,7 @@ namespace ObriRex.EntrySet.Controls
                 return;
             }
             m_DropDownControl.Hidden -= m_DropDownControl_Hidden;
+            DropDownPopupContainer oldDropDownControl = m_DropDownControl;
             m_DropDownControl = new DropDownPopupContainer();
             m_DropDownControl.Hidden += m_DropDownControl_Hidden;
             m_DropDownControl.Size = new Size(GetDropDownWidth(), GetDropDownHeight());
@@ -881,6 +882,7 @@ namespace ObriRex.EntrySet.Controls
             m_DropDownControl.SizeChanged += m_DropDownControl_SizeChanged;
             m_DropDownControl.Text = m_DropDownText;
             m_List.Parent = m_DropDownControl;
+            oldDropDownControl.Dispose();
             m_List.KeyDown -= m_List_KeyDown;
             m_List.KeyDown += m_List_KeyDown;
             m_List.Style.BackColor = Style.ListStyle.BackColor;
