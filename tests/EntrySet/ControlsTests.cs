@@ -184,6 +184,35 @@ namespace Tests.EntrySet
             }
         }
 
+        static void PressDelete(Control control)
+        {
+            Message msg = new Message();
+            control.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg, Keys.Delete });
+        }
+
+        [Fact]
+        public void DatePickerKeepsTheDateOfATimeAndItsValueWhenReadOnly()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                DatePicker picker = new DatePicker();
+                form.Controls.Add(picker);
+                form.Show();
+                picker.Format = DateTimePickerFormat.Time;
+                DateTime meeting = new DateTime(2020, 1, 2, 10, 30, 0);
+                picker.Value = meeting;
+                Assert.Equal(meeting, picker.Value);
+
+                // Read-only, Delete keeps the value and the drop-down stays shut.
+                picker.ReadOnly = true;
+                PressDelete(picker);
+                Assert.Equal(meeting, picker.Value);
+                Ui.Raise(picker.Controls.OfType<ComboBoxButton>().First(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Null(Ui.Find<MonthCalendar>(c => c.TopLevelControl != form));
+            }
+        }
+
         /// <summary>
         /// A mouse press as the popups hear it from the application's message filter.
         /// </summary>
@@ -211,6 +240,18 @@ namespace Tests.EntrySet
                 Assert.Same(calendar, Ui.Find<MonthCalendar>(c => true));
                 Press(form);
                 Assert.Null(Ui.Find<MonthCalendar>(c => true));
+
+                // A date picked in the calendar shows in the picker's format; DateSelected already sees it.
+                picker.Format = DateTimePickerFormat.Short;
+                DateTime seen = DateTime.MinValue;
+                picker.DateSelected += delegate { seen = picker.Value; };
+                Ui.Raise(picker.Controls.OfType<ComboBoxButton>().First(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                calendar = Ui.Find<MonthCalendar>(c => true);
+                DateTime picked = new DateTime(2024, 3, 5);
+                calendar.SetDate(picked);
+                Ui.Raise(calendar, "OnDateSelected", new DateRangeEventArgs(picked, picked));
+                Assert.Equal(picked.ToString("d"), picker.Text);
+                Assert.Equal(picked, seen);
             }
         }
 
@@ -270,6 +311,13 @@ namespace Tests.EntrySet
                 Assert.Equal("Blue", picker.Text);
                 Assert.Equal(1, changes);
                 Assert.Null(Ui.Find<ColorUIEditorCtrl>(c => true));
+
+                // A read-only picker neither opens nor clears on Delete.
+                picker.ReadOnly = true;
+                Ui.Raise(picker, "OnKeyDown", new KeyEventArgs(Keys.Alt | Keys.Down));
+                Assert.Null(Ui.Find<ColorUIEditorCtrl>(c => true));
+                PressDelete(picker);
+                Assert.Equal(Color.Blue, picker.Value);
             }
         }
 
