@@ -29,6 +29,10 @@ namespace Tests.EntrySet
                 box.Text = string.Empty;
                 Assert.False(box.IsValid);
                 Assert.Equal(string.Empty, box.Value);
+
+                // An empty box given a mask of optional digits still gives its empty value.
+                box.Mask = "99";
+                Assert.Equal(string.Empty, box.Value);
             }
         }
 
