@@ -191,7 +191,7 @@ namespace Tests.EntrySet
         }
 
         [Fact]
-        public void DatePickerKeepsTheDateOfATimeAndItsValueWhenReadOnly()
+        public void DatePickerKeepsTheDateOfATimeClearsOnFocusAndHoldsWhenReadOnly()
         {
             LicenceDialogs.CloseWhenShown();
             using (Form form = new Form())
@@ -203,6 +203,15 @@ namespace Tests.EntrySet
                 DateTime meeting = new DateTime(2020, 1, 2, 10, 30, 0);
                 picker.Value = meeting;
                 Assert.Equal(meeting, picker.Value);
+
+                // DeleteAllRestore empties the box on focus and gives the text back on leaving.
+                string time = picker.Text;
+                picker.FocusBehavior = ObriRex.EntrySet.FocusBehavior.DeleteAllRestore;
+                TextBox box = picker.Controls.OfType<TextBox>().First();
+                Ui.Raise(box, "OnGotFocus", EventArgs.Empty);
+                Assert.Equal(string.Empty, picker.Text);
+                Ui.Raise(box, "OnLostFocus", EventArgs.Empty);
+                Assert.Equal(time, picker.Text);
 
                 // Read-only, Delete keeps the value and the drop-down stays shut.
                 picker.ReadOnly = true;
