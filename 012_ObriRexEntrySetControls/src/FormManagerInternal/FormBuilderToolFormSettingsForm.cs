@@ -324,16 +324,17 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             if(!Directory.Exists(cacheDir))
                 Directory.CreateDirectory(cacheDir);
 
-            // With no settings file, the dialog keeps its defaults.
-            if(!File.Exists(cacheDir + "EntrySet.Controls.FormBuilder.settings"))
-                return;
+            // With no settings file, the dialog shows the FormBuilderSettings defaults.
+            FormBuilderSettings settings = new FormBuilderSettings();
+            if(File.Exists(cacheDir + "EntrySet.Controls.FormBuilder.settings"))
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(FormBuilderSettings));
+                FileStream stream = File.Open(cacheDir + "EntrySet.Controls.FormBuilder.settings",FileMode.Open,FileAccess.Read);
+                
+                settings =  serializer.Deserialize(stream) as FormBuilderSettings;
 
-            XmlSerializer serializer = new XmlSerializer(typeof(FormBuilderSettings));
-            FileStream stream = File.Open(cacheDir + "EntrySet.Controls.FormBuilder.settings",FileMode.Open,FileAccess.Read);
-            
-            FormBuilderSettings settings =  serializer.Deserialize(stream) as FormBuilderSettings;
-
-            stream.Close();
+                stream.Close();
+            }
 
             this.m_ChkAppend.Checked = settings.ChkAppend;
             this.m_ChkAutosize.Checked = settings.ChkAutosize;
