@@ -1616,8 +1616,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			ContainerPanel containerPanel1 = (ContainerPanel)designerHost.CreateComponent(typeof(ContainerPanel), FormTemplateFactory.GenerateNewName("containerPanel1", designerHost, referenceService));
 			GroupBox groupBox1 = (GroupBox)designerHost.CreateComponent(typeof(GroupBox), FormTemplateFactory.GenerateNewName("groupBox1", designerHost, referenceService));
 			CheckBox checkBox4 = (CheckBox)designerHost.CreateComponent(typeof(CheckBox), FormTemplateFactory.GenerateNewName("checkBox4", designerHost, referenceService));
-			// Five check boxes are linked to containerPanelCheckBoxes through EnableControl:
-			// checkBox1 to checkBox4 and checkBoxGroup.
+			// Only checkBoxGroup is linked to containerPanelCheckBoxes through EnableControl.
 			ContainerPanel containerPanelCheckBoxes = (ContainerPanel)designerHost.CreateComponent(typeof(ContainerPanel), FormTemplateFactory.GenerateNewName("containerPanelCheckBoxes", designerHost, referenceService));
 			CheckBox checkBoxOption3 = (CheckBox)designerHost.CreateComponent(typeof(CheckBox), FormTemplateFactory.GenerateNewName("checkBoxOption3", designerHost, referenceService));
 			CheckBox checkBoxOption2 = (CheckBox)designerHost.CreateComponent(typeof(CheckBox), FormTemplateFactory.GenerateNewName("checkBoxOption2", designerHost, referenceService));
@@ -1667,7 +1666,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			groupBox1.Text = "groupBox1";
 			checkBox4.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			checkBox4.Description = null;
-			checkBox4.EnableControl = containerPanelCheckBoxes;
+			checkBox4.EnableControl = null;
 			// Rows here are at 24, 44 and 64, then the sub-panel fills y 84 to 136, then rows
 			// continue at 140 and 160. The box height of 188 leaves room below the last row, which
 			// ends at 176.
@@ -1732,7 +1731,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			
 			checkBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			checkBox1.Description = null;
-			checkBox1.EnableControl = containerPanelCheckBoxes;
+			checkBox1.EnableControl = null;
 			checkBox1.Location = new Point(8, 24);
 			checkBox1.Name = "checkBox1";
 			checkBox1.Size = new Size(140, 16);
@@ -1744,7 +1743,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			checkBox1.Text = "checkBox1";
 			checkBox2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			checkBox2.Description = null;
-			checkBox2.EnableControl = containerPanelCheckBoxes;
+			checkBox2.EnableControl = null;
 			checkBox2.Location = new Point(8, 44);
 			checkBox2.Name = "checkBox2";
 			checkBox2.Size = new Size(140, 16);
@@ -1756,7 +1755,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			checkBox2.Text = "checkBox2";
 			checkBox3.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			checkBox3.Description = null;
-			checkBox3.EnableControl = containerPanelCheckBoxes;
+			checkBox3.EnableControl = null;
 			checkBox3.Location = new Point(8, 140);
 			checkBox3.Name = "checkBox3";
 			checkBox3.Size = new Size(140, 16);
