@@ -668,7 +668,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanelStyle2.BorderColor = System.Drawing.Color.Silver;
 			containerPanelStyle2.BorderStyle = ObriRex.EntrySet.Controls.BorderStyle.Solid;
 			containerPanel2.Style = containerPanelStyle2;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 13;
 
 			#endregion
 
