@@ -533,7 +533,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel2Style.BackColor = System.Drawing.Color.Gainsboro;
             containerPanel2Style.BorderColor = System.Drawing.Color.Silver;
             containerPanel2.Style = containerPanel2Style;
-            containerPanel2.TabIndex = 1;
+            containerPanel2.TabIndex = 33;
 
             buttonCancel.Description = null;
             buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
