@@ -1857,7 +1857,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanelStyle2.BorderColor = System.Drawing.Color.Silver;
 			containerPanelStyle2.BorderStyle = BorderStyle.Solid;
 			containerPanel2.Style = containerPanelStyle2;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 32;
 			//
 			// buttonCancel
 			//
