@@ -416,7 +416,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanel2Style.BorderColor = System.Drawing.Color.Silver;
 			containerPanel2Style.BorderStyle = BorderStyle.Solid;
 			containerPanel2.Style = containerPanel2Style;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 51;
 			
 			
 			
