@@ -409,7 +409,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
       containerPanel2.Style =
         new ObriRex.EntrySet.Controls.ContainerPanelStyle { BackColor = System.Drawing.Color.Gainsboro, BorderColor = System.Drawing.Color.Silver,
         BorderStyle = ObriRex.EntrySet.BorderStyle.Solid };
-      containerPanel2.TabIndex = 1;
+      containerPanel2.TabIndex = 8;
       //
       // buttonCancel
       //
