@@ -644,7 +644,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			// Shares TabIndex 1 with comboBoxCategory in the same parent. Windows Forms breaks
 			// such ties by position in the Controls collection, and the combo box is added there
 			// earlier.
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 33;
 			// Create button
 			Button buttonCancel = designerHost.CreateComponent(typeof(Button), FormTemplateFactory.GenerateNewName("buttonCancel", designerHost, referenceService)) as Button;
 			buttonCancel.Description = null;
