@@ -412,7 +412,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanelStyle2.BorderColor = Color.Silver;
 			containerPanelStyle2.BorderStyle = FormManagerInternal.BorderStyle.Single;
 			containerPanel2.Style = containerPanelStyle2;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 51;
 			// 
 			// buttonCancel
 			// 
