@@ -964,7 +964,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanelStyle2.BackColor = System.Drawing.Color.Gainsboro;
 			containerPanelStyle2.BorderColor = System.Drawing.Color.Silver;
 			containerPanel2.Style = containerPanelStyle2;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 33;
 			//
 			// buttonCancel
 			//
