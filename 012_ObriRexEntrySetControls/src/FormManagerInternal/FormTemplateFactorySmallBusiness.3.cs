@@ -623,7 +623,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanelStyleButtons.BorderColor = System.Drawing.Color.Silver;
 			containerPanelStyleButtons.BorderStyle = ObriRex.EntrySet.Controls.BorderStyle.Solid;
 			containerPanel2.Style = containerPanelStyleButtons;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 11;
 
 			//buttonCancel
 			buttonCancel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
