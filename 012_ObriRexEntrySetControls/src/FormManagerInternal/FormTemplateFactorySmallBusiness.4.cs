@@ -1607,7 +1607,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanelStyle2.BorderColor = System.Drawing.Color.Silver;
             containerPanelStyle2.BorderStyle = BorderStyle.FixedSingle;
             containerPanel2.Style = containerPanelStyle2;
-            containerPanel2.TabIndex = 1;
+            containerPanel2.TabIndex = 32;
             // Set components properties
             buttonCancel.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             buttonCancel.Description = null;
