@@ -579,7 +579,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanel2_Style.BorderColor = System.Drawing.Color.Silver;
 			containerPanel2_Style.BorderStyle = BorderStyle.Solid;
 			containerPanel2.Style = containerPanel2_Style;
-			containerPanel2.TabIndex = 1;
+			containerPanel2.TabIndex = 8;
 
 			//---> End object definition : containerPanel2
 
