@@ -621,7 +621,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             containerPanel2Style.BorderColor = Color.Silver;
             containerPanel2Style.BorderStyle = BorderStyle.FixedSingle;
             containerPanel2.Style = containerPanel2Style;
-            containerPanel2.TabIndex = 1;
+            containerPanel2.TabIndex = 33;
 
             // Save and Cancel anchor Top and Right inside the bar, so they stay at its right end
             // when it widens. Cancel ends at 428 + 84 = 512, 12 pixels from the 524 edge. Save
