@@ -3,6 +3,7 @@ namespace ObriRex.EntrySet.Controls
     /// <summary>
     /// Unit class, to keep percentage and pixel values
     /// </summary>
+    [System.Serializable]
     struct Unit
     {
         /// <summary>
