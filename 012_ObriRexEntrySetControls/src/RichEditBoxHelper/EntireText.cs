@@ -129,7 +129,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 				Position where=cur;
 				int i=0;
 				string condstr=conv.ToString(where.Where);
-				while (where<End && i<str.Length && str.Substring(i,condstr.Length)==condstr) 
+				while (where<End && i<str.Length && i+condstr.Length<=str.Length && str.Substring(i,condstr.Length)==condstr) 
 				{
 					i+=condstr.Length;
 					where++;
@@ -232,6 +232,8 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 		public void RegisterExistingPointableObject(IPointable obj,int uid) 
 		{
 			m_uids[uid]=obj;
+			if (uid>m_lastUid)
+				m_lastUid=uid;
 		}
 		
 		public new Paragraph this[int i] 
