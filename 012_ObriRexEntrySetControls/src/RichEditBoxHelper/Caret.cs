@@ -86,9 +86,10 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 
 		public void SelectAll()
 		{
-			// The anchor follows the caret until selecting starts, so the first move fixes it at
-			// Begin and the second stretches the selection to End.
+			// The anchor is set at Begin, also when the caret already sits there, and the second
+			// move stretches the selection to End.
 			Position = Parent.TextObject.Begin;
+			m_selectionStartpoint = Position;
 			StartSelecting();
 			Position = Parent.TextObject.End;
 			StopSelecting();
