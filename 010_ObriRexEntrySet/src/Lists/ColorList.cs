@@ -2377,7 +2377,7 @@ namespace ObriRex.EntrySet.Lists
 		/// <summary>
 		/// Gets or sets the shadow.
 		/// </summary>
-		[DefaultValue( Shadow.None ), Category( "Appearance" ), DesignerSerializationVisibility( DesignerSerializationVisibility.Content )]
+		[DefaultValue( Shadow.None ), Category( "Appearance" ), DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		[Description( "Gets or sets the shadow." )]
 		public Shadow Shadow
 		{
