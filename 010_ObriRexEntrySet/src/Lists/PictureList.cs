@@ -2219,7 +2219,7 @@ namespace ObriRex.EntrySet.Lists
         #endregion
         #region Appearance
 
-        [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Shadow Shadow
         {
             get
