@@ -99,7 +99,7 @@ namespace ObriRex.EntrySet.Lists
         /// Gets or sets the shadow.
         /// </summary>
         [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Shadow Shadow
         {
             get
