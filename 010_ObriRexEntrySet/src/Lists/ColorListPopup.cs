@@ -147,11 +147,10 @@ namespace ObriRex.EntrySet.Lists
         }
 
         /// <summary>
-        /// Serialized as content, so the designer writes the shadow's own settings rather than a
-        /// new instance.
+        /// Gets or sets the shadow.
         /// </summary>
         [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Shadow Shadow
         {
             get { return m_ColorList.Shadow; }
