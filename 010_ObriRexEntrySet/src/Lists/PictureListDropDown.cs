@@ -368,7 +368,7 @@ namespace ObriRex.EntrySet.Lists
         /// </summary>
         [Category("Appearance")]
         [Description("Gets or sets the shadow.")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [DefaultValue(Shadow.None)]
         public Shadow Shadow
         {
