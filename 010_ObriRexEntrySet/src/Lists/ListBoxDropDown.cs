@@ -274,7 +274,7 @@ namespace ObriRex.EntrySet.Lists
         [Category("Appearance")]
         [DefaultValue(Shadow.None)]
         [Description("Gets or sets the shadow.")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Shadow Shadow
         {
             get { return m_ListBox.Shadow; }
