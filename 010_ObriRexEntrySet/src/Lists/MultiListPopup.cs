@@ -227,7 +227,7 @@ namespace ObriRex.EntrySet.Lists
         [
         Category("Appearance"),
         DefaultValue(Shadow.None),
-        DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
         Description("Gets or sets the shadow.")
         ]
         public Shadow Shadow
