@@ -541,6 +541,7 @@ namespace ObriRex.EntrySet.Controls
                                                                                 new SizeF(Width - 2, Height - 1), cf,
                                                                                 pf);
                 pevent.Graphics.DrawImage(img, 1, 0);
+                img.Dispose();
                 brush.Dispose();
                 brush = null;
             }
