@@ -525,6 +525,7 @@ namespace ObriRex.EntrySet.Controls
 					new SizeF(Width - 2, Height - 1), cf, pf);
 
 				pevent.Graphics.DrawImage(im, 1, 0);
+				im.Dispose();
 
 				brush.Dispose();
 				brush = null;
