@@ -202,6 +202,7 @@ namespace ObriRex.EntrySet.Controls
 			// The text image is sized Width - 2 by Height - 1 and placed at (1,1), which leaves a
 			// one-pixel margin at the left, right and top.
 			e.Graphics.DrawImage(oImageText, 1, 1);
+			oImageText.Dispose();
 			oBrush.Dispose();
 			oBrush = null;
 			// Set region.
