@@ -26,6 +26,12 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
+            if(Style == null && (TabControl == null || UseLocalStyle))
+            {
+                base.OnPaintBackground(pevent);
+                return;
+            }
+
             // A page not yet added to a tab control falls back to its local style so it still
             // paints in the designer.
             if(TabControl == null)
