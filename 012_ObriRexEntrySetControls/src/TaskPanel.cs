@@ -850,14 +850,26 @@ namespace ObriRex.EntrySet.Controls
               // white, not a transparent colour.
               if (c.BackColor != Color.Transparent)
               {
-                c.BackColor = Color.FromArgb(opacity, c.BackColor);
+                try
+                {
+                  c.BackColor = Color.FromArgb(opacity, c.BackColor);
+                }
+                catch (ArgumentException)
+                {
+                }
               }
               c.ForeColor = Color.FromArgb(opacity, c.ForeColor);
               break;
             case TaskPanelState.Collapsing:
               if (c.BackColor != Color.Transparent)
               {
-                c.BackColor = Color.FromArgb(255 - opacity, c.BackColor);
+                try
+                {
+                  c.BackColor = Color.FromArgb(255 - opacity, c.BackColor);
+                }
+                catch (ArgumentException)
+                {
+                }
               }
               c.ForeColor = Color.FromArgb(255 - opacity, c.ForeColor);
               break;
@@ -965,6 +977,7 @@ namespace ObriRex.EntrySet.Controls
         }
         totalItemHeight += itemHeight + 2;
       }
+      g.Dispose();
 
       return totalItemHeight - 6;
     }
@@ -1020,6 +1033,8 @@ namespace ObriRex.EntrySet.Controls
 
     protected override void OnMouseUp(MouseEventArgs e)
     {
+      base.OnMouseUp(e);
+
       // Uses the same caption band as hovering. A click exactly on y = 33 neither toggles the
       // panel nor hits an item.
       if ((e.Y < Consts.CaptionHeight + Consts.CaptionOffset) && (e.Y > Consts.CaptionOffset))
