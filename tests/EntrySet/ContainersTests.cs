@@ -69,6 +69,8 @@ namespace Tests.EntrySet
                 TaskPanel panel = new TaskPanel();
                 form.Controls.Add(panel);
                 form.Show();
+                int clicks = 0;
+                panel.MouseUp += delegate { clicks++; };
                 int empty = panel.Height;
                 panel.Items.Add(new TaskPanelItem(null, "Open", "Opens a record"));
                 int oneItem = panel.Height;
@@ -84,6 +86,7 @@ namespace Tests.EntrySet
                 Ui.Raise(panel, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 Assert.True(Ui.Until(() => panel.Expanded, 5000));
                 Assert.Equal(expanded, panel.Height);
+                Assert.Equal(2, clicks);
 
                 panel.Expanded = false;
                 Assert.Equal(caption, panel.Height);

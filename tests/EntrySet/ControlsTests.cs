@@ -155,6 +155,16 @@ namespace Tests.EntrySet
                 Assert.Null(hidden.Parent);
             }
             hidden.Dispose();
+
+            // A page without a style paints the plain background.
+            using (TabPage loose = new TabPage())
+            using (Bitmap sheet = new Bitmap(20, 20))
+            using (Graphics g = Graphics.FromImage(sheet))
+            {
+                loose.Style = null;
+                Ui.Raise(loose, "OnPaintBackground", new PaintEventArgs(g, new Rectangle(0, 0, 20, 20)));
+                Assert.Equal(SystemColors.Control.ToArgb(), sheet.GetPixel(10, 10).ToArgb());
+            }
         }
 
         [Fact]

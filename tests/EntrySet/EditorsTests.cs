@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -62,6 +63,9 @@ namespace Tests.EntrySet
                 Assert.Equal(10m, spin.Value);
                 inner.Text = "four";
                 Assert.Equal(10m, spin.Value);
+                // So does text set in code.
+                spin.Text = "3";
+                Assert.Equal(3m, spin.Value);
             }
         }
 
@@ -89,6 +93,16 @@ namespace Tests.EntrySet
                 edit.AlterSelectionFontStyle(FontStyle.Italic, true);
                 Assert.EndsWith("#I+words#I-", edit.TextFormatted);
                 Assert.Equal("plain words", edit.Text);
+
+                // A pattern ending inside a line break is not found; Select All, after a selection
+                // made backwards to the beginning, takes the whole text.
+                edit.Text = "plain words\nnext";
+                Assert.False(edit.FindString("words\n", 0, out start, out length));
+                edit.SelectionStart = 5;
+                Ui.Raise(edit, "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.Control | Keys.Home));
+                Ui.Raise(edit, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
+                Assert.Equal(0, edit.SelectionStart);
+                Assert.Equal(16, edit.SelectionLength); // the line break counts once
             }
         }
 
@@ -145,6 +159,40 @@ namespace Tests.EntrySet
                 Assert.Equal(0, combo.SelectedIndex);
                 Assert.Equal("Tea", combo.Text);
                 Assert.Equal(2, changes);
+            }
+        }
+
+        [Fact]
+        public void RichComboBoxKeepsItsIndexesWhenSortedAndBindsViewsAndLists()
+        {
+            LicenceDialogs.CloseWhenShown();
+            DataTable drinks = new DataTable();
+            drinks.Columns.Add("Id", typeof(int));
+            drinks.Columns.Add("Name", typeof(string));
+            drinks.Rows.Add(7, "Tea");
+            drinks.Rows.Add(9, "Coffee");
+            using (RichComboBox combo = new RichComboBox())
+            {
+                // Filled through Items, before the drop-down ever opened.
+                combo.Items.AddRange(new[] { "Pear", "Apple", "Fig" });
+                combo.SelectedItem = "Apple";
+                Assert.Equal(1, combo.SelectedIndex);
+                // Sorted, the indexes stay those of Items.
+                combo.Sorted = true;
+                combo.SelectedIndex = 2;
+                Assert.Equal("Fig", combo.SelectedItem);
+
+                // The rows of a view give their columns.
+                combo.DataSource = drinks.DefaultView;
+                combo.DisplayMember = "Name";
+                combo.ValueMember = "Id";
+                combo.SelectedIndex = 0;
+                Assert.Equal(7, combo.SelectedValue);
+
+                // A binding source over a list.
+                combo.DataSource = new BindingSource(new List<string> { "Milk", "Juice" }, null);
+                combo.SelectedIndex = 1;
+                Assert.Equal("Juice", combo.SelectedItem);
             }
         }
 

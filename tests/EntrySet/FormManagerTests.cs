@@ -175,8 +175,13 @@ namespace Tests.EntrySet
         {
             int inked;
             using (PrintReportDocument small = Report(10))
+            {
                 Assert.Equal(1, PrintPages(small, out inked));
-            Assert.Equal(1, inked);
+                Assert.Equal(1, inked);
+                // Printed again, as after a preview, it gives the same page.
+                Assert.Equal(1, PrintPages(small, out inked));
+                Assert.Equal(1, inked);
+            }
 
             // Rows of 16 hundredths of an inch: 120 of them fill about two and a half pages.
             using (PrintReportDocument large = Report(120))
