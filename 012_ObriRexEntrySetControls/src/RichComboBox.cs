@@ -356,8 +356,8 @@ namespace ObriRex.EntrySet.Controls
 					m_DataSourceItems.Add(obj.ToString());
 				else
 				{
-					PropertyInfo prop = obj.GetType().GetProperty(m_DisplayMember);
-					object propVal = prop.GetValue(obj, null);
+					PropertyDescriptor prop = TypeDescriptor.GetProperties(obj).Find(m_DisplayMember, false);
+					object propVal = prop == null ? null : prop.GetValue(obj);
 					if(propVal == null)
 						m_DataSourceItems.Add(obj.ToString());
 					else
@@ -368,8 +368,8 @@ namespace ObriRex.EntrySet.Controls
 				item = new RichListBoxItem((string)m_DataSourceItems[m_DataSourceItems.Count - 1]);
 
 				//Init with value
-				PropertyInfo prop_v = obj.GetType().GetProperty(m_ValueMember);
-				m_MapItem2Value.Add(item, prop_v.GetValue(obj, null));
+				PropertyDescriptor prop_v = TypeDescriptor.GetProperties(obj).Find(m_ValueMember, false);
+				m_MapItem2Value.Add(item, prop_v == null ? null : prop_v.GetValue(obj));
 
 				m_DataSourceCollection.Add(item);
 			}
@@ -832,12 +832,13 @@ namespace ObriRex.EntrySet.Controls
 			
 			if(Sorted)
 			{
-				// A sorted list no longer follows m_Items order, so the index is found by text:
-				// the first item whose ToString equals the selected text. If several items share
-				// that text, the first one wins.
-				for(int i = 0; i < m_Items.Count; i++)
+				// A sorted list no longer follows the items' order, so the index is found by text:
+				// the first item, bound or from m_Items, whose text equals the selected text. If
+				// several items share that text, the first one wins.
+				RichListBoxItemCollection allItems = GetItems();
+				for(int i = 0; i < allItems.Count; i++)
 				{
-					if(m_Items[i].ToString() == item)
+					if(allItems[i].Text == item)
 					{
 						idx = i;
 						break;
@@ -2036,7 +2037,19 @@ namespace ObriRex.EntrySet.Controls
 				// The index goes to the list first and is then taken by SelectCurrent. That also
 				// closes the pop-up and raises SelectedIndexChanged only when the index actually
 				// changes.
-				m_List.SelectedIndex = value;
+				int listIndex = value;
+				RichListBoxItemCollection allItems = GetItems();
+				if(Sorted && value >= 0 && value < allItems.Count)
+				{
+					string target = allItems[value].Text;
+					foreach(RichListBoxItem listItem in m_List.Items)
+						if(listItem.Text == target)
+						{
+							listIndex = m_List.Items.IndexOf(listItem);
+							break;
+						}
+				}
+				m_List.SelectedIndex = listIndex;
 				SelectCurrent();
 			}
 		}
@@ -2050,7 +2063,7 @@ namespace ObriRex.EntrySet.Controls
 		{
 			get
 			{
-				int idx = m_List.SelectedIndex;
+				int idx = m_SelectedIndex;
 				if(idx < 0 || idx > m_Items.Count - 1)
 					return null;
 
