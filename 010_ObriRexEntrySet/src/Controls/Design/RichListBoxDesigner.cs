@@ -49,7 +49,7 @@ namespace ObriRex.EntrySet.Controls.Design
 
 				Point p = new Point(unchecked((int)m.LParam.ToInt64()));
 				// check if is over item
-				if(RichListBox.GetItemAtPoint(p) != null)
+				if(m.Msg >= 0x0200 && m.Msg <= 0x0209 && RichListBox.GetItemAtPoint(p) != null)
 				{
 					DefWndProc(ref m);
 					base.WndProc(ref m);
