@@ -449,10 +449,11 @@ namespace ObriRex.EntrySet.Lists.Design
 						return;
 					}
 
-					// The low and high words of LParam carry the client x and y of the cursor.
-					Point pointInControl = new Point(m.LParam.ToInt32());
+					// For mouse messages the low and high words of LParam carry the client x and y of
+					// the cursor.
+					Point pointInControl = new Point(unchecked((int)m.LParam.ToInt64()));
 
-					if (this.ColorList.GetItemAtPoint(pointInControl) != null)
+					if (m.Msg >= WM_MOUSEMOVE && m.Msg <= 0x0209 && this.ColorList.GetItemAtPoint(pointInControl) != null)
 					{
 						DefWndProc(ref m);
 						base.WndProc(ref m);
