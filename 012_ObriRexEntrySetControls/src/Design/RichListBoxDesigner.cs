@@ -58,10 +58,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				}
 				// The low word of LParam holds x and the high word holds y. For example,
 				// 0x00140010 gives the point (16,20).
-				point = new  Point(m.LParam.ToInt32());
+				point = new  Point(unchecked((int)m.LParam.ToInt64()));
 				ListItem oItem = null;
 				oItem = RichListBox.GetItemAtPoint(point);
-				if (oItem != null)
+				if (oItem != null && m.Msg >= 0x0200 && m.Msg <= 0x0209)
 				{
 					// Over an item, the control and the designer both see the message.
 					DefWndProc(ref m);
