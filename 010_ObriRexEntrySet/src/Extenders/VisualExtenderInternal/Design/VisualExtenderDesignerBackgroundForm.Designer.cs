@@ -971,6 +971,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
                 this.UpdateControl();
 
             this.Height = m_OriginalHeight;
+            this.lblCaption.Visible = true;
+            this.RecalcLayout();
         }     
 
         #region private void RecalcLayout()
