@@ -2759,6 +2759,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtenderInternal.Design
             if (this.Visible)
                 UpdateControl();
             this.Height = m_OriginalHeight;
+            lblCaption.Visible = true;
+            RecalcLayout();
         }
 
         protected override void OnClosing(CancelEventArgs e)
