@@ -743,6 +743,8 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtenderInternal.Design
       if(this.Visible)
         this.UpdateControl();
       this.Height = m_OriginalHeight;
+      this.lblCaption.Visible = true;
+      this.RecalcLayout();
     }
 
     protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
