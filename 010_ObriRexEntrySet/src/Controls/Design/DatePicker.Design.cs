@@ -72,6 +72,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				try
 				{
 					m_MenuService.RemoveCommand(m_CopyCmd);
+					m_MenuService.AddCommand(m_OldCmdCopy);
 				}
 				catch
 				{}
