@@ -74,6 +74,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					// never added; disposal must still reach the base call, so the exception is
 					// swallowed.
 					m_MenuService.RemoveCommand(m_CopyCmd);
+					m_MenuService.AddCommand(m_OldCmdCopy);
 				}
 				catch {}
 			}
