@@ -648,11 +648,12 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				return;
 			}
-			// Change notifications carry the old text as m_Combo.Text, so they are raised before
-			// the property is assigned.
+			// Changing is raised before the property is assigned and Changed after it, with the
+			// old and new text.
+			string oldText = m_Combo.Text;
 			this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Text"]);
-			this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], m_Combo.Text, form.m_fse.FormattedString);
 			m_Combo.Text = form.m_fse.FormattedString;
+			this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], oldText, form.m_fse.FormattedString);
 		}
 		/// <summary>
 		/// Each style handler applies the style first and then reports Style as changed with a null
