@@ -133,10 +133,11 @@ namespace ObriRex.EntrySet.Controls.Design
 			if(f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				// Changing is raised before the property is set, so undo captures the old text.
-				// Changed is raised before the assignment but already carries the new value.
+				// Changed is raised after the assignment with the old and new values.
+				string oldText = m_Label.Text;
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Text"]);
-				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Text"],m_Label.Text,f.m_fse.FormattedString);
 				m_Label.Text = f.m_fse.FormattedString;
+				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Text"],oldText,f.m_fse.FormattedString);
 			}
 		}
 		#endregion
