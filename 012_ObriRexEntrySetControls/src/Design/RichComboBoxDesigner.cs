@@ -598,12 +598,13 @@ namespace ObriRex.EntrySet.Controls.Design
 			if(frmFormattedString.ShowDialog()	!= System.Windows.Forms.DialogResult.OK)
 				return;
 		
-			// The change is announced before Text is assigned, with the old and new strings, so
-			// the designer can record it for undo.
+			// Changing is raised before Text is assigned and Changed after it, with the old and
+			// new strings, so the designer can record it for undo.
+			string oldText = m_Combo.Text;
 			RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Text"]);
-			RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], m_Combo.Text, frmFormattedString.m_fse.FormattedString);
 
 			m_Combo.Text															= frmFormattedString.m_fse.FormattedString;
+			RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], oldText, frmFormattedString.m_fse.FormattedString);
 		}
 		//==========================================================
 		//	OnDefaultStyle
