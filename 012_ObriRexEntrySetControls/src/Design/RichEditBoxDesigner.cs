@@ -324,15 +324,13 @@ namespace ObriRex.EntrySet.Controls.Design
 			}
 			else
 			{
-				// This toolbox branch only creates components and traces counts; the drop effect
-				// is decided below.
+				// This toolbox branch only traces counts, and creates no components; the drop
+				// effect is decided below.
 				if(m_oToolboxService.IsToolboxItem(de.Data))
 				{
 					ToolboxItem tbxItem = m_oToolboxService.DeserializeToolboxItem(de.Data);
 					MethodInfo[] methDataObject = de.Data.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 					MethodInfo[] methToolboxItem = tbxItem.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-					IComponent[] control = tbxItem.CreateComponents((IDesignerHost)GetService(typeof(IDesignerHost)));
-					Trace.Write(control.Length);
 					Trace.Write(methDataObject.Length);
 					Trace.Write(methToolboxItem.Length);
 					Trace.Write(tbxItem);
