@@ -53,6 +53,7 @@ namespace ObriRex.EntrySet.Controls.Design
             if (disposing)
             {
                 // Remove Event Handling...
+                m_oSelectionService.SelectionChanged -= new EventHandler(OnSelectionServiceSelectionChanged);
                 m_oComponentChangeService.ComponentRemoving -= new ComponentEventHandler(OnComponentRemoving);
             }
             base.Dispose(disposing);
