@@ -52,6 +52,8 @@ Serializable,
 		{
 			// Close and Dispose each sit in their own empty catch, so a failure in either still
 			// lets base.Dispose run.
+			if (m_oSelectionService != null)
+				m_oSelectionService.SelectionChanged -= new EventHandler(OnSelectionServiceChanged);
 			try
 			{
 				this.m_DesignerForm.Close();
