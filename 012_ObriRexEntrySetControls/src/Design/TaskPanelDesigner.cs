@@ -68,8 +68,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		{
 			if (disposing)
 			{
-				// Only ComponentRemoving is unhooked; the SelectionChanged handler hooked in
-				// Initialize stays attached.
+				// The handlers hooked in Initialize are unhooked.
+				m_oSelectionService.SelectionChanged		-= new EventHandler(OnSelectionServiceSelectionChanged);
 				m_oComponentChangeService.ComponentRemoving	-= new ComponentEventHandler(OnComponentRemoving);
 			}
 			base.Dispose (disposing);
