@@ -128,6 +128,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				oNewEditBox.ApplyBox(m_EditBox);
 				System.Windows.Forms.Control oParent = m_EditBox.Parent;
 				oParent.Controls.Remove(m_EditBox);
+				oParent.Controls.Add(oNewEditBox);
 				m_DesignerHost.DestroyComponent(m_EditBox);
 				m_EditBox = oNewEditBox;
 				if(oLabel is Label)
