@@ -170,6 +170,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				
 				Control oParent = m_DatePicker.Parent;
 				oParent.Controls.Remove(m_DatePicker);
+				oParent.Controls.Add(clonedBox);
 				// From here m_DatePicker refers to the clone, and later handlers act on it.
 				m_DesignerHost.DestroyComponent(m_DatePicker);
 				
