@@ -214,6 +214,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			System.Windows.Forms.Control oParentControl = m_Combo.Parent;
 
 			oParentControl.Controls.Remove(m_Combo);
+			oParentControl.Controls.Add(oComboBox);
 			m_DesignerHost.DestroyComponent(m_Combo);
 			m_Combo = oComboBox;
 
