@@ -147,6 +147,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				// The parent is read first because destroying the old component can detach it.
 				m_DesignerHost.DestroyComponent(m_EditBox);
 				parent.Controls.Remove(m_EditBox);
+				parent.Controls.Add(newCtrl);
 
 				// From here on this designer works on the replacement box, not the component it
 				// was created for.
