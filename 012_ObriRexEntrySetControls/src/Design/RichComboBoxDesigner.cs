@@ -188,9 +188,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				
 				System.Windows.Forms.Control oldControl = m_Combo.Parent;
 				
-				// The old combo is taken out of its parent before DestroyComponent; the new combo
-				// is not added to that parent here.
+				// The old combo is taken out of its parent before DestroyComponent, and the new
+				// combo takes its place.
 				oldControl.Controls.Remove(m_Combo);
+				oldControl.Controls.Add(OldCombo);
 				m_DesignerHost.DestroyComponent(m_Combo);
 
 				m_Combo = OldCombo;
