@@ -375,7 +375,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 		/// <summary>
 		/// Every 300 ms, if the form is visible and the foreground window belongs to another
 		/// process, the form hides and the loop ends. After that it is never hidden automatically
-		/// again. If Hide throws, polling continues.
+		/// again. Hide is posted to the UI thread; if posting it throws, polling continues.
 		/// </summary>
 		private void OnHideInactive() 
 		{
@@ -394,7 +394,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 						{
 							try
 							{
-								this.Hide(); 
+								this.BeginInvoke(new MethodInvoker(this.Hide)); 
 							}
 							catch
 							{
