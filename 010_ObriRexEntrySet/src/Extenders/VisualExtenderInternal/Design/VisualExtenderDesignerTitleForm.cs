@@ -1675,6 +1675,8 @@ class VisualExtenderDesignerTitleForm : VisualExtenderDesignerForm
         }
         catch
         {
+            ModalDialog = false;
+            return;
         }
         title.Image = img;
 
