@@ -351,11 +351,14 @@ namespace ObriRex.EntrySet.Lists.Design
 						break;
 				
 				}
-				// Runs for every view theme, including Default and the size themes, so category
-				// colours end as fade = old back and back = old fade, and all fill and border
+				// Runs for every view theme, including Default and the size themes, but exchanges
+				// the category colours only when leaving a Flat fill, and all fill and border
 				// styles are reset.
-				pictureListDropDown.PictureListStyle.CategoryStyle.FadeColor = defaultBackColor;
-				pictureListDropDown.PictureListStyle.CategoryStyle.BackColor = disabledFadeColor;
+				if(pictureListDropDown.PictureListStyle.CategoryStyle.FillStyle == FillStyle.Flat)
+				{
+					pictureListDropDown.PictureListStyle.CategoryStyle.FadeColor = defaultBackColor;
+					pictureListDropDown.PictureListStyle.CategoryStyle.BackColor = disabledFadeColor;
+				}
 				pictureListDropDown.PictureListStyle.CategoryStyle.FillStyle = defaultFillStyle;
 			    pictureListDropDown.PictureListStyle.ListStyle.ItemBorderStyle = disabledBorderStyle;
 				pictureListDropDown.PictureListStyle.ListStyle.ItemFillStyle = disabledFillStyle;
