@@ -250,20 +250,19 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
 
         /// <summary>
-        /// Every preset handler below follows the same pattern: apply the style, then raise
-        /// changing and changed for the "Style" property so the designer marks the form dirty and
-        /// serializes it. The style is applied before the changing event, so undo does not capture
-        /// the old value.
+        /// Every preset handler below follows the same pattern: raise changing for the "Style"
+        /// property, apply the style, then raise changed, so the designer marks the form dirty,
+        /// serializes it and can undo it.
         /// </summary>
         private void OnBoldStyle(object sender, System.EventArgs e) {
 
-            m_CheckBox.SetBoldStyle();
             try {
             // Notify the designer that we are about to make a change.
             // The PropertyDescriptor specifies the property to change.
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
             } catch {
             }
+            m_CheckBox.SetBoldStyle();
 
             try {
             // This does the actual change of the inherited property.
@@ -274,13 +273,13 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
 
         private void OnBlueStyle(object sender, System.EventArgs e) {
-            m_CheckBox.SetBlueStyle();
             try {
             // Notify the designer that we are about to make a change.
                 // The PropertyDescriptor specifies the property to change.
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
             } catch {
             }
+            m_CheckBox.SetBlueStyle();
 
             try {
             // This does the actual change of the inherited property.
@@ -290,13 +289,13 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
 
         private void OnFlatStyle(object sender, System.EventArgs e) {
-            m_CheckBox.SetFlatStyle();
             try {
             // Notify the designer that we are about to make a change.
                 // The PropertyDescriptor specifies the property to change.
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
             } catch {
             }
+            m_CheckBox.SetFlatStyle();
 
             try {
             // This does the actual change of the inherited property.
@@ -306,12 +305,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
 
         private void OnDefaultStyle(object sender, System.EventArgs e) {
-            m_CheckBox.SetDefaultStyle();
             try {
                 // Notify the designer that we are about to make a change.
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
             } catch {
             }
+            m_CheckBox.SetDefaultStyle();
 
             try {
                 // This does the actual change of the inherited property.
@@ -321,7 +320,6 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
         private void OnLightSkyShapeStyle(object sender, System.EventArgs e)
         {
-            m_CheckBox.SetLightSkyShapeStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
@@ -329,6 +327,7 @@ namespace ObriRex.EntrySet.Controls.Design {
             catch
             {
             }
+            m_CheckBox.SetLightSkyShapeStyle();
 
             try
             {
@@ -341,7 +340,6 @@ namespace ObriRex.EntrySet.Controls.Design {
 
         private void OnMoneyBlueShapeStyle(object sender, System.EventArgs e)
         {
-            m_CheckBox.SetMoneyBlueShapeStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
@@ -349,6 +347,7 @@ namespace ObriRex.EntrySet.Controls.Design {
             catch
             {
             }
+            m_CheckBox.SetMoneyBlueShapeStyle();
 
             try
             {
@@ -360,7 +359,6 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
         private void OnOutlookBlueShapeStyle(object sender, System.EventArgs e)
         {
-            m_CheckBox.SetOutlookBlueShapeStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
@@ -368,6 +366,7 @@ namespace ObriRex.EntrySet.Controls.Design {
             catch
             {
             }
+            m_CheckBox.SetOutlookBlueShapeStyle();
 
             try
             {
@@ -380,7 +379,6 @@ namespace ObriRex.EntrySet.Controls.Design {
         }
         private void OnRoyalBlueShapeStyle(object sender, System.EventArgs e)
         {
-            m_CheckBox.SetRoyalBlueShapeStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_CheckBox)["Style"]);
@@ -388,6 +386,7 @@ namespace ObriRex.EntrySet.Controls.Design {
             catch
             {
             }
+            m_CheckBox.SetRoyalBlueShapeStyle();
 
             try
             {
