@@ -528,17 +528,17 @@ new EventHandler(OnUsingStickyLabels)));
         }
 
         /// <summary>
-        /// Each preset applies its style first and then notifies the designer so the new Style is
-        /// serialized; null is passed as the old value.
+        /// Each preset notifies the designer before and after applying its style so the new Style
+        /// is serialized; null is passed as the old value.
         /// </summary>
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetDefaultStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetDefaultStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -549,12 +549,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnOrangeBoxStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetOrangeBoxStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetOrangeBoxStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -565,12 +565,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnRedAlertStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -581,12 +581,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -597,12 +597,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
