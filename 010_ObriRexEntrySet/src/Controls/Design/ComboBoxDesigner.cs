@@ -505,12 +505,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// </summary>
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -520,12 +520,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -535,12 +535,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -550,12 +550,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -565,12 +565,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
