@@ -320,14 +320,12 @@ namespace ObriRex.EntrySet.Controls.Design
         }
 
         /// <summary>
-        /// The five preset handlers share this sequence: apply the preset, re-theme, then raise
-        /// changing and changed for Style so the designer marks the form modified and serializes
-        /// the new style.
+        /// The five preset handlers share this sequence: raise changing for Style, apply the
+        /// preset, re-theme, then raise changed, so the designer marks the form modified and
+        /// serializes the new style.
         /// </summary>
         private void OnRoundedStyle(object sender, EventArgs e)
         {
-            m_Button.SetRoundedStyle();
-            m_Button.OnSetTheme();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
@@ -335,6 +333,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_Button.SetRoundedStyle();
+            m_Button.OnSetTheme();
 
             try
             {
@@ -350,8 +350,6 @@ namespace ObriRex.EntrySet.Controls.Design
         /// </summary>
         private void OnRoundedSmallStyle(object sender, EventArgs e)
         {
-            m_Button.SetRoundedSmallStyle();
-            m_Button.OnSetTheme();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
@@ -359,6 +357,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_Button.SetRoundedSmallStyle();
+            m_Button.OnSetTheme();
 
             try
             {
@@ -374,8 +374,6 @@ namespace ObriRex.EntrySet.Controls.Design
         /// </summary>
         private void OnFlatStyle(object sender, EventArgs e)
         {
-            m_Button.SetFlatStyle();
-            m_Button.OnSetTheme();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
@@ -383,6 +381,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_Button.SetFlatStyle();
+            m_Button.OnSetTheme();
 
             try
             {
@@ -398,8 +398,6 @@ namespace ObriRex.EntrySet.Controls.Design
         /// </summary>
         private void OnStandardStyle(object sender, EventArgs e)
         {
-            m_Button.SetStandardStyle();
-            m_Button.OnSetTheme();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
@@ -407,6 +405,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_Button.SetStandardStyle();
+            m_Button.OnSetTheme();
 
             try
             {
@@ -422,8 +422,6 @@ namespace ObriRex.EntrySet.Controls.Design
         /// </summary>
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_Button.SetDefaultStyle();
-            m_Button.OnSetTheme();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Button)["Style"]);
@@ -431,6 +429,8 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_Button.SetDefaultStyle();
+            m_Button.OnSetTheme();
 
             try
             {
