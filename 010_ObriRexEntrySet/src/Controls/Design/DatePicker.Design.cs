@@ -488,13 +488,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -506,13 +506,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -524,13 +524,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -542,13 +542,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -560,13 +560,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
