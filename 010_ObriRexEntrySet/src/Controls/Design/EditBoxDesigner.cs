@@ -336,17 +336,17 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 
 		/// <summary>
-		/// The style is applied before the changing and changed events are raised, and null is
-		/// passed as the old value. The same pattern is used by the other preset-style handlers.
+		/// The style is applied between the changing and changed events, and null is passed as
+		/// the old value. The same pattern is used by the other preset-style handlers.
 		/// </summary>
 		private void OnDefaultStyle(object sender,EventArgs e)
 		{
-			m_EditBox.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
 			}
 			catch {}
+			m_EditBox.SetDefaultStyle();
 
 			try
 			{
@@ -356,12 +356,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnOrangeBoxStyle(object sender,EventArgs e)
 		{
-			m_EditBox.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
 			}
 			catch {}
+			m_EditBox.SetOrangeBoxStyle();
 
 			try
 			{
@@ -371,12 +371,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnRedAlertStyle(object sender,EventArgs e)
 		{
-			m_EditBox.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
 			}
 			catch {}
+			m_EditBox.SetRedAlertStyle();
 
 			try
 			{
@@ -386,12 +386,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnLightSkyStyle(object sender,EventArgs e)
 		{
-			m_EditBox.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
 			}
 			catch {}
+			m_EditBox.SetLightSkyStyle();
 
 			try
 			{
@@ -401,12 +401,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnMoneyBlueStyle(object sender,EventArgs e)
 		{
-			m_EditBox.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
 			}
 			catch {}
+			m_EditBox.SetMoneyBlueStyle();
 
 			try
 			{
