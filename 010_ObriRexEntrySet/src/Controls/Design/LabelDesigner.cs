@@ -149,7 +149,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetLightSkyStyle();
 			// Designer notifications are raised for the Style property so the host can record the
 			// change and serialize it. Any failure raising them is ignored, and the style stays
 			// applied.
@@ -158,6 +157,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetLightSkyStyle();
 
 			try
 			{
@@ -168,12 +168,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetMoneyBlueStyle();
 
 			try
 			{
@@ -185,12 +185,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOutlookBlueStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetOutlookBlueStyle();
 
 			try
 			{
@@ -201,12 +201,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRoyalBlueStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetRoyalBlueStyle();
 
 			try
 			{
@@ -217,12 +217,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnGrayStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetGrayStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetGrayStyle();
 
 			try
 			{
@@ -233,12 +233,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{ 
-			m_Label.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);  
 			}
 			catch{}
+			m_Label.SetDefaultStyle();
 
 			try
 			{
