@@ -132,13 +132,12 @@ namespace ObriRex.EntrySet.Controls.Design
     }
 
     /// <summary>
-    /// The style is applied before ComponentChanging is raised, so the change notification reports
-    /// no old value; both calls are wrapped so a missing Style property or a refused change does
+    /// The style is applied between ComponentChanging and ComponentChanged, and null is passed as
+    /// the old value; both calls are wrapped so a missing Style property or a refused change does
     /// not stop the style from applying.
     /// </summary>
     private void OnBoldStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetBoldStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -147,6 +146,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetBoldStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -158,7 +158,6 @@ namespace ObriRex.EntrySet.Controls.Design
     }
     private void OnBlueStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetBlueStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -167,6 +166,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetBlueStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -178,7 +178,6 @@ namespace ObriRex.EntrySet.Controls.Design
     }
     private void OnFlatStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetFlatStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -187,6 +186,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetFlatStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -200,7 +200,6 @@ namespace ObriRex.EntrySet.Controls.Design
     }
     private void OnDefaultStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetDefaultStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -209,6 +208,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetDefaultStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -222,7 +222,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
     private void OnLightSkyShapeStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetLightSkyShapeStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -231,6 +230,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetLightSkyShapeStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -242,7 +242,6 @@ namespace ObriRex.EntrySet.Controls.Design
     }
     private void OnMoneyBlueShapeStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetMoneyBlueShapeStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -251,6 +250,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetMoneyBlueShapeStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -262,7 +262,6 @@ namespace ObriRex.EntrySet.Controls.Design
     }
     private void OnOutlookBlueShapeStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetOutlookBlueShapeStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -271,6 +270,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetOutlookBlueShapeStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
@@ -283,7 +283,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
     private void OnRoyalBlueShapeStyle(object sender, EventArgs e)
     {
-      this.m_Radio.SetRoyalBlueShapeStyle();
       try
       {
         RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Radio)["Style"]);
@@ -292,6 +291,7 @@ namespace ObriRex.EntrySet.Controls.Design
       {
 
       }
+      this.m_Radio.SetRoyalBlueShapeStyle();
       try
       {
         RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Radio)["Style"], null, this.m_Radio.Style);
