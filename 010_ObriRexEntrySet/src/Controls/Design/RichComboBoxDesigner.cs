@@ -656,12 +656,11 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], oldText, form.m_fse.FormattedString);
 		}
 		/// <summary>
-		/// Each style handler applies the style first and then reports Style as changed with a null
-		/// old value. Any failure while notifying is ignored.
+		/// Each style handler reports Style as changing, applies the style and then reports it as
+		/// changed with a null old value. Any failure while notifying is ignored.
 		/// </summary>
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -669,6 +668,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetDefaultStyle();
 
 			try
 			{
@@ -682,7 +682,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -690,6 +689,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetOrangeBoxStyle();
 
 			try
 			{
@@ -703,7 +703,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -711,6 +710,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetRedAlertStyle();
 
 			try
 			{
@@ -724,7 +724,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -732,6 +731,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetLightSkyStyle();
 
 			try
 			{
@@ -745,7 +745,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -753,6 +752,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetMoneyBlueStyle();
 
 			try
 			{
