@@ -613,13 +613,12 @@ namespace ObriRex.EntrySet.Controls.Design
         }
 
         /// <summary>
-        /// Each predefined style handler changes Style directly. It then raises changing and
-        /// changed notifications so the designer marks the form dirty and serializes the new Style.
+        /// Each predefined style handler raises changing, changes Style directly and then raises
+        /// changed, so the designer marks the form dirty and serializes the new Style.
         /// The old value is passed as null.
         /// </summary>
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -627,6 +626,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -638,7 +638,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnOrangeBoxStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetOrangeBoxStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -646,6 +645,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetOrangeBoxStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -657,7 +657,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnRedAlertStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetRedAlertStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -665,6 +664,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetRedAlertStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -676,7 +676,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -684,6 +683,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -695,7 +695,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -703,6 +702,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
