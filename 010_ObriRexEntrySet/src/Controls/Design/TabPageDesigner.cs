@@ -164,7 +164,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_TabPage.SetLightSkyStyle();
             try
             {
                 // Notification failures are swallowed, so a style is still applied even if change
@@ -172,10 +171,10 @@ namespace ObriRex.EntrySet.Controls.Design
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch { }
+            m_TabPage.SetLightSkyStyle();
             try
             {
-                // The old value is passed as null, because the style has already been changed
-                // before these events are raised.
+                // The old value is passed as null, because the replaced style is not kept.
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_TabPage)["Style"],
                  null, m_TabPage.Style);
             }
@@ -184,12 +183,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnMoneyMoccasinStyle(object sender, EventArgs e)
         {
-            m_TabPage.SetMoneyMoccasinStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch { }
+            m_TabPage.SetMoneyMoccasinStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_TabPage)["Style"],
@@ -200,12 +199,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnRoyalBlueStyle(object sender, EventArgs e)
         {
-            m_TabPage.SetRoyalBlueStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch { }
+            m_TabPage.SetRoyalBlueStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_TabPage)["Style"],
@@ -216,12 +215,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_TabPage.SetDefaultStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch { }
+            m_TabPage.SetDefaultStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_TabPage)["Style"],
