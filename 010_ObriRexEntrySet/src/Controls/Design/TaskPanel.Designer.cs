@@ -173,36 +173,36 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_TaskPanel.SetLightSkyStyle();
             try { RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]); }
             catch { }
+            m_TaskPanel.SetLightSkyStyle();
             try { RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style); }
             catch { }
         }
 
         private void OnRoyalBlueStyle(object sender, EventArgs e)
         {
-            m_TaskPanel.SetRoyalBlueStyle();
             try { RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]); }
             catch { }
+            m_TaskPanel.SetRoyalBlueStyle();
             try { RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style); }
             catch { }
         }
 
         private void OnOutlookBlueStyle(object sender, EventArgs e)
         {
-            m_TaskPanel.SetOutlookBlueStyle();
             try { RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]); }
             catch { }
+            m_TaskPanel.SetOutlookBlueStyle();
             try { RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style); }
             catch { }
         }
 
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_TaskPanel.SetDefaultStyle();
             try { RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]); }
             catch { }
+            m_TaskPanel.SetDefaultStyle();
             try { RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style); }
             catch { }
         }
