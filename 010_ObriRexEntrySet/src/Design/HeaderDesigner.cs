@@ -140,7 +140,6 @@ namespace ObriRex.EntrySet.Design
 
         private void OnOrangeBoxStyle(Object sender, EventArgs e)
         {
-            m_Header.SetOrangeBoxStyle();
             try
             {
                 // The Style change notifications tell the designer host that Style changed, so the
@@ -150,6 +149,7 @@ namespace ObriRex.EntrySet.Design
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetOrangeBoxStyle();
             try
             {
                 // Null is passed as the old value, and the new value is read after the style was
@@ -161,12 +161,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnRedAlertStyle(Object sender, EventArgs e)
         {
-            m_Header.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -176,12 +176,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnLightSkyStyle(Object sender, EventArgs e)
         {
-            m_Header.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -191,12 +191,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnRoyalBlueStyle(Object sender, EventArgs e)
         {
-            m_Header.SetRoyalBlueStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetRoyalBlueStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -205,12 +205,12 @@ namespace ObriRex.EntrySet.Design
         }
         private void OnMoneyBlueStyle(Object sender, EventArgs e)
         {
-            m_Header.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -220,12 +220,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnOutlookSmallStyle(Object sender, EventArgs e)
         {
-            m_Header.SetOutlookSmallStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetOutlookSmallStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -235,12 +235,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnOutlookBigStyle(Object sender, EventArgs e)
         {
-            m_Header.SetOutlookBigStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetOutlookBigStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
@@ -250,12 +250,12 @@ namespace ObriRex.EntrySet.Design
 
         private void OnDefaultStyle(Object sender, EventArgs e)
         {
-            m_Header.SetDefaultStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Header)["Style"]);
             }
             catch { }
+            m_Header.SetDefaultStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Header)["Style"], null, m_Header.Style);
