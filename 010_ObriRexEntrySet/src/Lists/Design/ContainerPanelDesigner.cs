@@ -143,19 +143,19 @@ namespace ObriRex.EntrySet.Lists.Design
         #region Styling
 
         /// <summary>
-        /// Every preset follows the same order. The panel's Style is changed first, then
-        /// ComponentChanging and ComponentChanged are raised for the Style property, so the
+        /// Every preset follows the same order. ComponentChanging is raised for the Style
+        /// property, the panel's Style is changed, then ComponentChanged is raised, so the
         /// designer marks the form modified and reserializes it. Exceptions from either
         /// notification are ignored, and the new style stays applied.
         /// </summary>
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
@@ -165,12 +165,12 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnRoyalBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetRoyalBlueStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetRoyalBlueStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
@@ -180,12 +180,12 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
@@ -195,12 +195,12 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnOutlookBlueStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetOutlookBlueStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetOutlookBlueStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
@@ -210,12 +210,12 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnOutlookWhiteStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetOutlookWhiteStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetOutlookWhiteStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
@@ -225,12 +225,12 @@ namespace ObriRex.EntrySet.Lists.Design
 
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_ContainerPanel.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);
             }
             catch { }
+            m_ContainerPanel.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);
