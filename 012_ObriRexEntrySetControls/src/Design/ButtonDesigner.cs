@@ -237,49 +237,44 @@ namespace ObriRex.EntrySet.Controls.Design
 
       private void OnRoundedStyle(object sender, EventArgs   e)
       {
+         // Changing then changed is raised so the designer marks the form dirty and re-serializes
+         // Style; failures are swallowed so a style pick never faults the designer. The old value
+         // is passed as null.
+         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          m_Button.SetRoundedStyle();
          m_Button.OnSetTheme();
-
-         // Changing then changed is raised so the designer marks the form dirty and re-serializes
-         // Style; failures are swallowed so a style pick never faults the designer. The style was
-         // already applied above, so the old value is passed as null.
-         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          try{ RaiseComponentChanged( TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style); }catch{}
       }
 
       private void OnRoundedSmallStyle(object sender, EventArgs e)
       {
+         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          m_Button.SetRoundedSmallStyle();
          m_Button.OnSetTheme();
-
-         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          try{ RaiseComponentChanged( TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style); }catch{}
       }
 
       private void OnFlatStyle(object sender, EventArgs e)
       {
+         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          m_Button.SetFlatStyle();
          m_Button.OnSetTheme();
-         
-         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          try{ RaiseComponentChanged( TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style); }catch{}
       }
 
       private void OnStandardStyle(object sender, EventArgs   e)
       {
+         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          m_Button.SetStandardStyle();
          m_Button.OnSetTheme();
-         
-         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          try{ RaiseComponentChanged( TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style); }catch{}
       }
 
       private void OnDefaultStyle(object sender, EventArgs e)
       {
+         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          m_Button.SetDefaultStyle();
          m_Button.OnSetTheme();
-         
-         try{ RaiseComponentChanging( TypeDescriptor.GetProperties(m_Button)["Style"]);}catch{}
          try{ RaiseComponentChanged( TypeDescriptor.GetProperties(m_Button)["Style"], null, m_Button.Style); }catch{}
       }
 
