@@ -192,14 +192,13 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnBoldStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetBoldStyle();
-			// The style is already changed before these notifications, so the change service sees
-			// no separate old value (null is passed). Failures are ignored so the style stays
-			// applied.
+			// The style is changed between these notifications, and null is passed as the old
+			// value. Failures are ignored so the style stays applied.
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetBoldStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -209,11 +208,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnBlueStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetBlueStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetBlueStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -223,11 +222,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnFlatStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetFlatStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetFlatStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -237,11 +236,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnDefaultStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetDefaultStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetDefaultStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -251,11 +250,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnLightSkyShapeStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetLightSkyShapeStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetLightSkyShapeStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -265,11 +264,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnMoneyBlueShapeStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetMoneyBlueShapeStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetMoneyBlueShapeStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -279,11 +278,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnOutlookBlueShapeStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetOutlookBlueShapeStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetOutlookBlueShapeStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
@@ -293,11 +292,11 @@ namespace ObriRex.EntrySet.Controls.Design {
 		
 		void OnRoyalBlueShapeStyle(object sender, EventArgs e)
 		{
-			this.m_CheckBox.SetRoyalBlueShapeStyle();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"]);
 			}
 			catch {}
+			this.m_CheckBox.SetRoyalBlueShapeStyle();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_CheckBox)["Style"], null, this.m_CheckBox.Style);
 			}
