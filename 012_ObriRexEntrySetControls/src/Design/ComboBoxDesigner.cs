@@ -561,15 +561,14 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnDefaultStyle(object sender, EventArgs e)
     {
-      m_Combo.SetDefaultStyle();
-       
       try
       {
-        // Every style handler applies the style first, then announces the change on Style with
-        // null as the old value, ignoring any failure to announce.
+        // Every style handler announces the change on Style before and after applying the style,
+        // with null as the old value, ignoring any failure to announce.
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetDefaultStyle();
       
       try
       {
@@ -581,13 +580,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnOrangeBoxStyle(object sender, EventArgs e)
     {
-      m_Combo.SetOrangeBoxStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetOrangeBoxStyle();
       
       try
       {
@@ -598,13 +596,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnRedAlertStyle(object sender, EventArgs e)
     {
-      m_Combo.SetRedAlertStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetRedAlertStyle();
       
       try
       {
@@ -615,13 +612,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnLightSkyStyle(object sender, EventArgs e)
     {
-      m_Combo.SetLightSkyStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetLightSkyStyle();
       
       try
       {
@@ -632,13 +628,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnMoneyBlueStyle(object sender, EventArgs e)
     {
-      m_Combo.SetMoneyBlueStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetMoneyBlueStyle();
       
       try
       {
