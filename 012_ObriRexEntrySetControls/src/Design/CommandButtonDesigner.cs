@@ -310,11 +310,8 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRoundedStyle(object sender, EventArgs e)
 		{
-			// The style is changed and themed before the change notifications are raised. The
-			// Changing and Changed calls then both report the new Style value, and the old value
-			// is passed as null.
-			m_Button.SetRoundedStyle();
-			m_Button.OnSetTheme();
+			// The style is changed and themed between the Changing and Changed notifications, and
+			// the old value is passed as null.
 			try
 			{
 				// Notification failures are swallowed, so the preset still shows even if the host
@@ -326,6 +323,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				// nothing can be done here :-(
 			}
+			m_Button.SetRoundedStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanged( TypeDescriptor.GetProperties(
@@ -339,8 +338,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRoundedSmallStyle(object sender, EventArgs e)
 		{
-			m_Button.SetRoundedSmallStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanging( TypeDescriptor.GetProperties(
@@ -350,6 +347,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				// nothing can be done here :-(
 			}
+			m_Button.SetRoundedSmallStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanged( TypeDescriptor.GetProperties(
@@ -363,8 +362,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnFlatStyle(object sender, EventArgs e)
 		{
-			m_Button.SetFlatStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanging( TypeDescriptor.GetProperties(
@@ -374,6 +371,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				// nothing can be done here :-(
 			}
+			m_Button.SetFlatStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanged( TypeDescriptor.GetProperties(
@@ -387,8 +386,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnStandardStyle(object sender, EventArgs e)
 		{
-			m_Button.SetStandardStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanging( TypeDescriptor.GetProperties(
@@ -398,6 +395,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				// nothing can be done here :-(
 			}
+			m_Button.SetStandardStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanged( TypeDescriptor.GetProperties(
@@ -412,8 +411,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Button.SetDefaultStyle();
-			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanging( TypeDescriptor.GetProperties(
@@ -423,6 +420,8 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				// nothing can be done here :-(
 			}
+			m_Button.SetDefaultStyle();
+			m_Button.OnSetTheme();
 			try
 			{
 				this.RaiseComponentChanged( TypeDescriptor.GetProperties(
