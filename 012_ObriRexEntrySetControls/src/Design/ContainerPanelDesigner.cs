@@ -142,11 +142,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetLightSkyStyle();
 			// Changing/Changed are raised so the designer marks the form as modified and writes
 			// the new Style. Any failure from the host is ignored so the menu action still
 			// completes.
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetLightSkyStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 
@@ -157,8 +157,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnRoyalBlueStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetRoyalBlueStyle();
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetRoyalBlueStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 
@@ -169,8 +169,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetMoneyBlueStyle();
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetMoneyBlueStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 
@@ -181,8 +181,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnOutlookBlueStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetOutlookBlueStyle();
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetOutlookBlueStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 
@@ -193,8 +193,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnOutlookWhiteStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetOutlookWhiteStyle();
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetOutlookWhiteStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 
@@ -205,8 +205,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// <param name="e"></param>
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_ContainerPanel.SetDefaultStyle();
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"]);}catch{}
+			m_ContainerPanel.SetDefaultStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_ContainerPanel)["Style"], null, m_ContainerPanel.Style);}catch{}
 		}
 		#endregion
