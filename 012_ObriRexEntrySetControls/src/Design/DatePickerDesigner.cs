@@ -488,18 +488,18 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 
 		/// <summary>
-		/// Each style handler applies a preset and then raises changing/changed on Style so the
+		/// Each style handler raises changing on Style, applies a preset and raises changed so the
 		/// designer persists it. The old value is passed as null, and exceptions from the
 		/// notifications are ignored.
 		/// </summary>
 		private void OnDefaultStyle (object sender, EventArgs e)
 		{
-			m_DatePicker.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["Style"]);
 			}
 			catch {}
+			m_DatePicker.SetDefaultStyle();
 
 			try
 			{
@@ -510,12 +510,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle (object sender, EventArgs e)
 		{
-			m_DatePicker.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["Style"]);
 			}
 			catch {}
+			m_DatePicker.SetOrangeBoxStyle();
 
 			try
 			{
@@ -527,12 +527,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle (object sender, EventArgs e)
 		{
-			m_DatePicker.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["Style"]);
 			}
 			catch {}
+			m_DatePicker.SetRedAlertStyle();
 
 			try
 			{
@@ -544,12 +544,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle (object sender, EventArgs e)
 		{
-			m_DatePicker.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["Style"]);
 			}
 			catch {}
+			m_DatePicker.SetLightSkyStyle();
 
 			try
 			{
@@ -561,12 +561,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle (object sender, EventArgs e)
 		{
-			m_DatePicker.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["Style"]);
 			}
 			catch {}
+			m_DatePicker.SetMoneyBlueStyle();
 
 			try
 			{
