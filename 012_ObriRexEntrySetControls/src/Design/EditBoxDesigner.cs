@@ -270,7 +270,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -278,6 +277,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -289,7 +289,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -297,6 +296,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -308,7 +308,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -316,6 +315,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -327,7 +327,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -335,6 +334,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -346,7 +346,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -354,6 +353,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
