@@ -130,11 +130,10 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetLightSkyStyle();
 			try
 			{
 				// Each notification is wrapped on its own, so a host that throws on the changing
-				// notification still gets the changed one; the Style value already set is kept
+				// notification still gets the changed one; the Style value set is kept
 				// either way.
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
 			}
@@ -142,6 +141,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetLightSkyStyle();
 			try
 			{
 				// The old value passed is null, not the Style before the preset.
@@ -155,7 +155,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
@@ -164,6 +163,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Label) ["Style"],
@@ -176,7 +176,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnOutlookBlueStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
@@ -185,6 +184,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Label) ["Style"],
@@ -197,7 +197,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnRoyalBlueStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
@@ -206,6 +205,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Label) ["Style"],
@@ -218,7 +218,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnGrayStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetGrayStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
@@ -227,6 +226,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetGrayStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Label) ["Style"],
@@ -239,7 +239,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{ 
-			this.m_Label.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(this.m_Label)["Style"]);
@@ -248,6 +247,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				//SharpDevelop has a problem.
 			}
+			this.m_Label.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(this.m_Label) ["Style"],
