@@ -128,10 +128,9 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnBoldStyle(object sender, System.EventArgs e) {
-            // The style is applied before RaiseComponentChanging. The Changed notification
-            // therefore passes null as the old value and the new m_Radio.Style as the new value,
-            // so the change is marked for serialization.
-            m_Radio.SetBoldStyle();
+            // The style is applied between RaiseComponentChanging and RaiseComponentChanged, which
+            // passes null as the old value and the new m_Radio.Style as the new value, so the
+            // change is marked for serialization.
             // Both notifications are wrapped in try blocks that swallow errors, for instance when
             // there is no change service or no "Style" property. A notification failure never
             // undoes the style that was already applied.
@@ -140,6 +139,7 @@ namespace ObriRex.EntrySet.Controls.Design {
             }
             catch {
             }
+            m_Radio.SetBoldStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -153,12 +153,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnBlueStyle(object sender, System.EventArgs e) {
-            m_Radio.SetBlueStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetBlueStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -171,12 +171,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnFlatStyle(object sender, System.EventArgs e) {
-            m_Radio.SetFlatStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetFlatStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -189,12 +189,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnDefaultStyle(object sender, System.EventArgs e) {
-            m_Radio.SetDefaultStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetDefaultStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -207,12 +207,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnLightSkyShapeStyle(object sender, System.EventArgs e) {
-            m_Radio.SetLightSkyShapeStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetLightSkyShapeStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -225,12 +225,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnMoneyBlueShapeStyle(object sender, System.EventArgs e) {
-            m_Radio.SetMoneyBlueShapeStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetMoneyBlueShapeStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -243,12 +243,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnOutlookBlueShapeStyle(object sender, System.EventArgs e) {
-            m_Radio.SetOutlookBlueShapeStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetOutlookBlueShapeStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
@@ -261,12 +261,12 @@ namespace ObriRex.EntrySet.Controls.Design {
         /// <param name="sender">A reference to the object raising the event</param>
         /// <param name="e">Event arguments</param>
         private void OnRoyalBlueShapeStyle(object sender, System.EventArgs e) {
-            m_Radio.SetRoyalBlueShapeStyle();
             try {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_Radio)["Style"]);
             }
             catch {
             }
+            m_Radio.SetRoyalBlueShapeStyle();
             try {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_Radio)["Style"], null, m_Radio.Style);
             }
