@@ -612,11 +612,9 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
-
-			// The style is already changed when these notifications are raised, so the old value
-			// passed is null.
+			// The style is changed between these notifications; the old value passed is null.
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetDefaultStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -624,9 +622,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnOrangeBoxStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetOrangeBoxStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -634,9 +631,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnRedAlertStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetRedAlertStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -644,9 +640,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetLightSkyStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -654,9 +649,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetMoneyBlueStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
