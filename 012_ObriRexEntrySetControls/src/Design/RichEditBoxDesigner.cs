@@ -448,38 +448,38 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetDefaultStyle();
-			// The preset has already been applied to the style, so old value is passed as null;
-			// the raise is only there to mark the form as changed for serialization.
+			// The preset is applied between the notifications, and old value is passed as null;
+			// the raise marks the form as changed for serialization and undo.
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetDefaultStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnOrangeBoxStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetOrangeBoxStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetOrangeBoxStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnRedAlertStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetRedAlertStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetRedAlertStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnLightSkyStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetLightSkyStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetLightSkyStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnMoneyBlueStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetMoneyBlueStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetMoneyBlueStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
