@@ -144,15 +144,15 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnLightSkyStyle
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			// The style is changed before RaiseComponentChanging, so undo cannot capture the
-			// earlier style. Changed is raised with a null old value.
-			m_Label.SetLightSkyStyle();
+			// The style is changed after RaiseComponentChanging, so undo captures the earlier
+			// style. Changed is raised with a null old value.
 			try
 			{
 				// Both notifications are wrapped in empty catches, so an error from the change
 				// service cannot undo a style that is already applied.
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
@@ -163,11 +163,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnMoneyBlueStyle  
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Label.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
@@ -177,11 +177,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnOutlookBlueStyle
 		private void OnOutlookBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Label.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
@@ -191,11 +191,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnRoyalBlueStyle
 		private void OnRoyalBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Label.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
@@ -206,11 +206,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnGrayStyle
 		private void OnGrayStyle(object sender, System.EventArgs e)
 		{
-			m_Label.SetGrayStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetGrayStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
@@ -220,11 +220,11 @@ namespace ObriRex.EntrySet.Controls.Design
 		#region OnDefaultStyle
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_Label.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Label)["Style"]);
 			}catch{}
+			m_Label.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Label)["Style"],null,m_Label.Style);
