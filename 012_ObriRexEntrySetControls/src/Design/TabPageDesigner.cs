@@ -190,19 +190,18 @@ namespace ObriRex.EntrySet.Controls.Design
         }
        
         /// <summary>
-        /// Applies the preset, then raises changing and changed for Style so the designer marks the
-        /// form dirty and writes the new values to code. Failures are swallowed so a missing Style
+        /// Raises changing for Style, applies the preset, then raises changed so the designer marks
+        /// the form dirty and writes the new values to code. Failures are swallowed so a missing Style
         /// property does not break the menu.
         /// </summary>
         private void OnLightSkyStyle(object sender, System.EventArgs e)
         {
-            m_TabPage.SetLightSkyStyle();
-           
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch{ }
+            m_TabPage.SetLightSkyStyle();
 
             try
             {
@@ -213,13 +212,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnMoneyMoccasinStyle(object sender, System.EventArgs e)
         {
-            m_TabPage.SetMoneyMoccasinStyle();
-           
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch{ }
+            m_TabPage.SetMoneyMoccasinStyle();
 
             try
             {
@@ -230,13 +228,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnRoyalBlueStyle(object sender, System.EventArgs e)
         {
-            m_TabPage.SetRoyalBlueStyle();
-           
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch{ }
+            m_TabPage.SetRoyalBlueStyle();
 
             try
             {
@@ -247,13 +244,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnDefaultStyle(object sender, System.EventArgs e)
         {
-            m_TabPage.SetDefaultStyle();
-           
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_TabPage)["Style"]);
             }
             catch{ }
+            m_TabPage.SetDefaultStyle();
 
             try
             {
