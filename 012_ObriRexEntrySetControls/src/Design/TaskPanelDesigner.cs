@@ -217,11 +217,9 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			// The style is applied first and the change is announced afterwards, so Changed
-			// reports the new Style as the new value with the old value null. Any errors from the
+			// The change is announced before and after the style is applied, and Changed reports
+			// the new Style as the new value with the old value null. Any errors from the
 			// notifications are swallowed.
-			m_TaskPanel.SetLightSkyStyle();
-
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]);
@@ -229,6 +227,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_TaskPanel.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style);
@@ -240,8 +239,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRoyalBlueStyle(object sender, EventArgs e)
 		{
-			m_TaskPanel.SetRoyalBlueStyle();
-
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]);
@@ -249,6 +246,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_TaskPanel.SetRoyalBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style);
@@ -260,8 +258,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOutlookBlueStyle(object sender, EventArgs e)
 		{
-			m_TaskPanel.SetOutlookBlueStyle();
-
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]);
@@ -269,6 +265,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_TaskPanel.SetOutlookBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style);
@@ -280,8 +277,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_TaskPanel.SetDefaultStyle();
-
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_TaskPanel)["Style"]);
@@ -289,6 +284,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_TaskPanel.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_TaskPanel)["Style"], null, m_TaskPanel.Style);
