@@ -111,9 +111,8 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnOrangeBoxStyle(object sender, System.EventArgs e)
 		{
-			// The style is applied before the change notifications. The designer then serialises
+			// The style is applied between the change notifications. The designer then serialises
 			// Style and marks the document dirty; the old value is passed as null.
-			m_Header.SetOrangeBoxStyle();
 			// Each notification is guarded separately, so a failure in one does not stop the other
 			// or break the menu command.
 			try
@@ -121,6 +120,7 @@ namespace ObriRex.EntrySet.Design
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetOrangeBoxStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -130,12 +130,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnRedAlertStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetRedAlertStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetRedAlertStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -145,12 +145,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetLightSkyStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetLightSkyStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -160,12 +160,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnRoyalBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetRoyalBlueStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetRoyalBlueStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -175,12 +175,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetMoneyBlueStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetMoneyBlueStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -190,12 +190,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnOutlookSmallStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetOutlookSmallStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetOutlookSmallStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -205,12 +205,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnOutlookBigStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetOutlookBigStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetOutlookBigStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
@@ -220,12 +220,12 @@ namespace ObriRex.EntrySet.Design
 
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_Header.SetDefaultStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
 				RaiseComponentChanging(boundsProperty);
 			} catch {}
+			m_Header.SetDefaultStyle();
 			try
 			{
 				PropertyDescriptor boundsProperty = TypeDescriptor.GetProperties(m_Header)["Style"];
