@@ -474,14 +474,13 @@ namespace ObriRex.EntrySet.Controls.Design
 		
 		private void OnDefaultStyle (object sender, EventArgs e)
 		{
-			m_Combo.SetDefaultStyle ();
 			try {
-				// Each predefined style is applied first and the Style change is announced
-				// afterwards; the old value is given as null, since the style object was changed
-				// in place.
+				// Each predefined style is applied between the Style change notifications; the old
+				// value is given as null.
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch {}
+			m_Combo.SetDefaultStyle ();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
 			}
@@ -490,11 +489,11 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle (object sender, EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle ();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch {}
+			m_Combo.SetOrangeBoxStyle ();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
 			}
@@ -503,11 +502,11 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle (object sender, EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle ();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch {}
+			m_Combo.SetRedAlertStyle ();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
 			}
@@ -516,11 +515,11 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle (object sender, EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle ();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch {}
+			m_Combo.SetLightSkyStyle ();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
 			}
@@ -529,11 +528,11 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle (object sender, EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle ();
 			try {
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch {}
+			m_Combo.SetMoneyBlueStyle ();
 			try {
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
 			}
