@@ -89,9 +89,8 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			// The style is applied before the change notifications are raised, so the designer
-			// sees it as changed with a null old value.
-			m_GrpBox.SetLightSkyStyle ();
+			// The style is applied between the change notifications, so the designer sees it as
+			// changed with a null old value.
 			try
 			{
 				// Notification failures are swallowed so the applied style stays even when no
@@ -99,6 +98,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetLightSkyStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
@@ -108,12 +108,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRoyalBlueStyle(object sender, EventArgs e)
 		{
-			m_GrpBox.SetRoyalBlueStyle ();
 			try
 			{
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetRoyalBlueStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
@@ -123,12 +123,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			m_GrpBox.SetMoneyBlueStyle ();
 			try
 			{
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetMoneyBlueStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
@@ -138,13 +138,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOutlookBlueStyle(object sender, EventArgs e)
 		{
-			m_GrpBox.SetOutlookBlueStyle ();
-
 			try
 			{
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetOutlookBlueStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
@@ -154,13 +153,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOutlookWhiteStyle(object sender, EventArgs e)
 		{
-			m_GrpBox.SetOutlookWhiteStyle ();
-
 			try
 			{
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetOutlookWhiteStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
@@ -170,12 +168,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_GrpBox.SetDefaultStyle ();
 			try
 			{
 				RaiseComponentChanging (TypeDescriptor.GetProperties (m_GrpBox)["Style"]);
 			}
 			catch{}
+			m_GrpBox.SetDefaultStyle ();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_GrpBox)["Style"], null, m_GrpBox.Style);
