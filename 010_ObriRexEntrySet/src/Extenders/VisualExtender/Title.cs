@@ -384,7 +384,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 		}
         private bool ShouldSerializeFadeColor()
         {
-            return this.m_BackColor != Color.Transparent;
+            return this.m_FadeColor != Color.FromArgb(26, 97, 226);
         }
 		/// <summary>
 		/// Gets/Sets background title fill style.
