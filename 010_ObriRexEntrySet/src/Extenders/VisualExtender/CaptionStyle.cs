@@ -100,7 +100,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender {
 			// accepted, but Copy and the later setters expect non-null styles.
 			set {
 				if(m_Style != null) {
-					m_Style.InvalidateStyle += new EventHandler(OnInvalidateStyle);
+					m_Style.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
 					m_Style.Dispose();
 					m_Style = null;
 				}
@@ -119,7 +119,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender {
 			}
 			set {
 				if(m_HoverStyle != null) {
-					m_HoverStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
+					m_HoverStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
 					m_HoverStyle.Dispose();
 					m_HoverStyle = null;
 				}
@@ -139,7 +139,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender {
 			}
 			set {
 				if(m_FocusStyle != null) {
-					m_FocusStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
+					m_FocusStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
 					m_FocusStyle.Dispose();
 					m_FocusStyle = null;
 				}
@@ -159,7 +159,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender {
 			}
 			set {
 				if(m_DisabledStyle != null) {
-					m_DisabledStyle.InvalidateStyle += new EventHandler(OnInvalidateStyle);
+					m_DisabledStyle.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
 					m_DisabledStyle.Dispose();
 					m_DisabledStyle = null;
 				}
