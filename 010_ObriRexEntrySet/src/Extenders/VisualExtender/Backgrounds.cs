@@ -71,7 +71,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
 				if (this.m_Style != null)
 				{
 					this.m_Style.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
-					this.m_Style.Dispose();
+					if (!ReferenceEquals(this.m_Style, value))
+						this.m_Style.Dispose();
 					this.m_Style = null;
 				}
 
