@@ -46,7 +46,8 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                 if (m_Style != null)
                 {
                     m_Style.InvalidateStyle -= new EventHandler(OnInvalidateStyle);
-                    m_Style.Dispose();
+                    if (!ReferenceEquals(m_Style, value))
+                        m_Style.Dispose();
                     m_Style = null;
                 }
                 m_Style = value;
