@@ -43,7 +43,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
 			doc.XmlResolver = null;
 			doc.LoadXml( xml );
 
-			XmlNode node = doc.DocumentElement.GetElementsByTagName( "Flag" )[ 0 ];
+			XmlNode node = doc.GetElementsByTagName( "Flag" )[ 0 ];
 			if( node == null ) return null;
 
 			flag.Color = Color.FromArgb( int.Parse( node.Attributes[ "Color" ].Value.ToString() ) );
@@ -96,7 +96,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender.Serialization
 			doc.XmlResolver = null;
 			doc.LoadXml( xml );
 
-			XmlNode node = doc.DocumentElement.GetElementsByTagName( "Shadow" )[ 0 ];
+			XmlNode node = doc.GetElementsByTagName( "Shadow" )[ 0 ];
 			if( node == null ) return null;
 
 			shadow.Color = Color.FromArgb( int.Parse( node.Attributes[ "Color" ].Value.ToString() ) );
