@@ -47,9 +47,12 @@ namespace ObriRex.EntrySet.Lists
 
         protected override void Dispose(bool disposing)
         {
-            // Runs for both disposing and finalizer calls, so the popup and the text filter
-            // submenu are torn down either way.
-            DestroyFilterMenu();
+            // The popup and the text filter submenu are torn down only on an explicit Dispose,
+            // where disposing is true.
+            if (disposing)
+            {
+                DestroyFilterMenu();
+            }
 
             if (disposing && components != null) 
             {
@@ -451,6 +454,7 @@ namespace ObriRex.EntrySet.Lists
                     Bitmap bmp = new Bitmap(typeof(OutlookList), "OutlookList.Images.RightArrow2.bmp"); 
                     bmp.MakeTransparent(Color.FromArgb(233, 233, 238));
                     g.DrawImage(bmp, leftX + this.Width - 15, topY + 7, 7, 9);
+                    bmp.Dispose();
                 }
 
                 if (item.Image != null)
