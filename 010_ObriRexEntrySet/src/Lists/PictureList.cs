@@ -1679,6 +1679,10 @@ namespace ObriRex.EntrySet.Lists
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
+            if(!this.Controls.Contains((Control)this.m_ScrollBar))
+            {
+                return;
+            }
             #region Up
 
             if(e.Delta > 0)
