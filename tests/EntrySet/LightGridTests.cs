@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Lists;
 using Tests.Common;
@@ -97,6 +98,34 @@ namespace Tests.EntrySet
                 Assert.Equal(new[] { "Apricot", "Apple", "Banana" }, Names(grid));
                 grid.SortColumn(-1);
                 Assert.Equal(new[] { "Apple", "Banana", "Apricot" }, Names(grid));
+
+                // The filter cell of a check box column steps on through its localized words.
+                grid.Localization.FilterMenu.True = "Ja";
+                grid.Localization.FilterMenu.False = "Nein";
+                grid.ActivateFilterControl(2);
+                grid.ShowActivatedEmbedded();
+                Assert.Equal(new[] { "Apple", "Apricot" }, Names(grid));
+                grid.ActivateFilterControl(2);
+                grid.ShowActivatedEmbedded();
+                Assert.Equal(new[] { "Banana" }, Names(grid));
+            }
+        }
+
+        [Fact]
+        public void FilterMenuChecksSelectAllWhileNoTextIsFilteredOut()
+        {
+            DataTable table = Orders();
+            table.Rows.Add(null, 1, false);
+            using (LightGrid grid = BoundGrid(table))
+            {
+                // The name column has a blank cell, the amount column none.
+                foreach (int column in new[] { 0, 1 })
+                {
+                    grid.ShowFilterMenu(column);
+                    LightGridFilterMenu menu = grid.Controls.OfType<LightGridFilterMenu>().First();
+                    Assert.True(menu.FilterMenuButtonOK.Parent.Controls.OfType<CheckedListBox>().First().GetItemChecked(0));
+                    grid.DestroyFilterMenu();
+                }
             }
         }
 
@@ -121,6 +150,13 @@ namespace Tests.EntrySet
                 grid.TotalRowFunction = LightGridTotalRowFunction.Sum;
                 Assert.Equal(120, grid.TotalRowValue);
                 Assert.Equal(double.MinValue, grid.TotalRowProcessing(grid.Columns[0], LightGridTotalRowFunction.Sum));
+
+                // Several selected rows are totalled by themselves, a negative amount too.
+                grid.SelectionMode = LightGridSelectionMode.MultiSimple;
+                grid.Rows[1].Cells[1].Value = -5;
+                grid.SelectProcessing(grid.Rows[0]);
+                grid.SelectProcessing(grid.Rows[1]);
+                Assert.Equal(15, grid.TotalRowProcessing(amount, LightGridTotalRowFunction.Sum));
             }
         }
 
