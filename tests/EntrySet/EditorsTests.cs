@@ -228,5 +228,37 @@ namespace Tests.EntrySet
                 Assert.Equal(4, changes);
             }
         }
+
+        [Fact]
+        public void ListBoxSelectsByKeyAndBindsTheRowsNotCancelled()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (ObriRex.EntrySet.Lists.ListBox list = new ObriRex.EntrySet.Lists.ListBox())
+            {
+                list.Size = new Size(120, 200);
+                Message down = Message.Create(list.Handle, 0x100, (System.IntPtr)Keys.Down, System.IntPtr.Zero);
+                // A key on the empty list does nothing.
+                list.PreProcessMessage(ref down);
+                list.Items.Add("Pear");
+                list.Items.Add("Apple");
+                object selected = null;
+                list.SelectedIndexChanged += delegate(object sender, ObriRex.EntrySet.Lists.ListBox.SelectedIndexEventArgs e) { selected = e.Item; };
+                list.PreProcessMessage(ref down);
+                list.PreProcessMessage(ref down);
+                Assert.Equal("Apple", selected);
+
+                // A row whose ItemBinding is cancelled is left out; the rows after it are bound.
+                DataTable table = new DataTable();
+                table.Columns.Add("Name", typeof(string));
+                table.Rows.Add("Plum");
+                table.Rows.Add("Fig");
+                int rows = 0;
+                list.ItemBinding += delegate(object sender, ObriRex.EntrySet.Lists.ListBox.ItemBindingEventArgs e) { e.Cancel = rows++ == 0; };
+                list.DisplayMember = "Name";
+                list.DataSource = table;
+                list.DataBind();
+                Assert.Equal(new object[] { "Fig" }, list.Items.Cast<object>().ToArray());
+            }
+        }
     }
 }
