@@ -52,6 +52,8 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Elements
 
 		public override Brush GetBrush(Rectangle rect)
 		{
+			if (rect.Width == 0)
+				return new SolidBrush(First);
 			// The brush rectangle starts one pixel above rect and is one pixel taller. For a rect
 			// at y=10 with height 20, it covers y=9 with height 21.
 			Rectangle br = new Rectangle(rect.Location - new Size(0, 1), rect.Size + new Size(0, 1));
@@ -95,6 +97,8 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Elements
 
 		public override Brush GetBrush(Rectangle rect)
 		{
+			if (rect.Width == 0)
+				return new SolidBrush(Colors[0]);
 			Rectangle br = new Rectangle(rect.Location - new Size(0, 1), rect.Size + new Size(0, 1));
 			int numColors = Colors.Length;
 			// The two end colors are replaced by InterpolationColors. The blend holds the full
