@@ -73,7 +73,7 @@ namespace ObriRex.EntrySet.Lists
 				items[i] = item;
 			}
 			m_List.Items.AddRange(items);
-			// The record is kept with its item once the item has its list, which DataItem needs.
+			// The record is kept with its item once the item has its list.
 			for (int i = 0; i < items.Length; i++)
 				items[i].DataItem = cm.List[i];
 		}
