@@ -43,8 +43,10 @@ namespace ObriRex.EntrySet.Lists
 		// Destructor
 		~MultiListActionItemStyle()
 		{
-			// Dispose only releases the two fonts and sets them to null, so running it again from
-			// the finalizer after an explicit Dispose does nothing.
+			// The fonts may be shared with other controls and have their own finalizers, so the
+			// finalizer drops the references rather than disposing them.
+			m_FontText = null;
+			m_FontDescription = null;
 			Dispose();
 			GC.SuppressFinalize(this);
 		}
