@@ -115,9 +115,8 @@ namespace ObriRex.EntrySet.Lists
 				m_MenuItemCollection.Add(i);
 			}			
 			// Clamps so a full page stays visible: with 10 items and 6 visible, selecting item 8
-			// starts the view at 4. With fewer items than visible rows this goes negative; the
-			// scroll handler and painting treat that range as the start.
-			if (m_ScrollBar.Value > m_MenuItemCollection.Count - m_visibleItems)
+			// starts the view at 4. With fewer items than visible rows the view stays at the top.
+			if (m_MenuItemCollection.Count >= m_visibleItems && m_ScrollBar.Value > m_MenuItemCollection.Count - m_visibleItems)
 			{
 				m_ScrollBar.Value = m_MenuItemCollection.Count - m_visibleItems;
 			}
