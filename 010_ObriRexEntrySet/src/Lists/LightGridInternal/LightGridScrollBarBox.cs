@@ -115,6 +115,8 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
             re.Dispose();
             p.Dispose();
             p = null;
+            brush.Dispose();
+            myPath.Dispose();
         }
     }
 }
