@@ -15,6 +15,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Events
 		private ManualResetEvent m_restoringEvent;
 		private bool m_awake;
 		private int m_wakeUpsRemaining;
+		private readonly object m_sync = new object();
 
 		// Constructor
 		public Sleeper()
@@ -30,37 +31,47 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Events
 	
 		public void Sleep( int ms )
 		{
-			// if have wakeups for this thread
-			if ( m_wakeUpsRemaining > 0 )
+			lock (m_sync)
 			{
-				m_wakeUpsRemaining--;
-				return;
-			}
+				// if have wakeups for this thread
+				if ( m_wakeUpsRemaining > 0 )
+				{
+					m_wakeUpsRemaining--;
+					return;
+				}
 
-			// Cleared before waiting so WakeUp signals the event instead of banking a wakeup.
-			m_awake = false;
+				// Cleared before waiting so WakeUp signals the event instead of banking a wakeup.
+				m_awake = false;
+			}
 			m_waitingEvent.WaitOne( ms, false );
 
-			m_awake = true;
-			// Reset before signalling restoring so the next sleep starts unsignalled.
-			m_waitingEvent.Reset();
-			m_restoringEvent.Set();
+			lock (m_sync)
+			{
+				m_awake = true;
+				// Reset before signalling restoring so the next sleep starts unsignalled.
+				m_waitingEvent.Reset();
+				m_restoringEvent.Set();
+			}
 		}
 
 		public void WakeUp()
 		{
-			// if thread is not sleeping - remember wakeup forthis thread
-			if ( m_awake )
-			{
-				// A wakeup that arrives while awake is banked and makes the next Sleep return at
-				// once.
-				m_wakeUpsRemaining++;
-				return;
-			}
-
 			lock (this)
 			{
-				m_waitingEvent.Set();
+				lock (m_sync)
+				{
+					// if thread is not sleeping - remember wakeup forthis thread
+					if ( m_awake )
+					{
+						// A wakeup that arrives while awake is banked and makes the next Sleep return at
+						// once.
+						m_wakeUpsRemaining++;
+						return;
+					}
+
+					m_restoringEvent.Reset();
+					m_waitingEvent.Set();
+				}
 				// Blocks until Sleep has finished its reset, so the event is never left set.
 				m_restoringEvent.WaitOne();
 				m_restoringEvent.Reset();
