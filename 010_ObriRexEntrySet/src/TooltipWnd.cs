@@ -223,6 +223,13 @@ namespace ObriRex.EntrySet
 					StartClosingTimer();
 				}
 			}
+			else
+			{
+				User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);
+				using ( Graphics g = Graphics.FromHwnd( Handle ) )
+					Draw( g, new Rectangle( Point.Empty, m_oCurrentSize ), wrap );
+				StartClosingTimer();
+			}
 
 			// Our message pump
 			m_bExitLoop = false;
