@@ -1,5 +1,6 @@
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Lists;
 using Tests.Common;
@@ -48,6 +49,34 @@ namespace Tests.EntrySet
                 Assert.Equal(1, list.SelectedIndex);
                 Assert.Equal(20, list.SelectedValue);
                 Assert.Equal("Test", list.DropDownSelectionText);
+            }
+        }
+
+        [Fact]
+        public void BindingLeavesOutACancelledRowAndAddsTheRest()
+        {
+            LicenceDialogs.CloseWhenShown();
+            DataTable table = new DataTable("Tasks");
+            table.Columns.Add("Name", typeof(string));
+            table.Rows.Add("Write");
+            table.Rows.Add("Test");
+            table.Rows.Add("Ship");
+
+            using (MultiList list = new MultiList())
+            {
+                list.ItemBinding += delegate(object s, MultiList.ItemBindingEventArgs e) { e.Cancel = e.Item.Text == "Write"; };
+                list.DataSource = table;
+                list.DisplayMemberText = "Name";
+                list.DataBind();
+                Assert.Equal(new[] { "Test", "Ship" }, list.Items.Cast<MultiListItem>().Select(i => i.Text).ToArray());
+            }
+            using (PictureList list = new PictureList())
+            {
+                list.ItemBinding += delegate(object s, PictureList.ItemBindingEventArgs e) { e.Cancel = e.Item.Text == "Write"; };
+                list.DataSource = table;
+                list.DisplayMemberText = "Name";
+                list.DataBind();
+                Assert.Equal(new[] { "Test", "Ship" }, list.Items.Cast<PictureListItem>().Select(i => i.Text).ToArray());
             }
         }
 
