@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Fusion.Controls
@@ -38,12 +39,17 @@ namespace Fusion.Controls
             r.Height-=1;
             if (_HoverOver)
             {
-                e.Graphics.FillRectangle(
-                new LinearGradientBrush(
-                r,
-                ThemeManager.Instance.CurrentTheme.BackColorHover,
-                ThemeManager.Instance.CurrentTheme.BackColorBottomHover,
-                90),r);
+                // LinearGradientBrush rejects a zero-width or zero-height rectangle, so the fill
+                // is skipped for those.
+                if (r.Width != 0 && r.Height != 0)
+                {
+                    e.Graphics.FillRectangle(
+                    new LinearGradientBrush(
+                    r,
+                    ThemeManager.Instance.CurrentTheme.BackColorHover,
+                    ThemeManager.Instance.CurrentTheme.BackColorBottomHover,
+                    90),r);
+                }
                 // Anti-aliasing applies only to the rounded border. It is reset afterwards so the
                 // image is drawn with default smoothing.
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -52,7 +58,7 @@ namespace Fusion.Controls
                 e.Graphics.SmoothingMode = SmoothingMode.Default;
 
             }
-            else
+            else if (r.Width != 0 && r.Height != 0)
             {
                 e.Graphics.FillRectangle(
                 new LinearGradientBrush(
@@ -69,9 +75,30 @@ namespace Fusion.Controls
                 // = r.X + 3.
                 int x = r.X + ((r.Width - b.Width) /2);
                 int y = r.Y + ((r.Height - b.Height) /2);
-                e.Graphics.DrawIcon(Icon.FromHandle(b.GetHicon()),x,y);
+                IntPtr hIcon = b.GetHicon();
+                try
+                {
+                    using (Icon icon = Icon.FromHandle(hIcon))
+                    {
+                        e.Graphics.DrawIcon(icon,x,y);
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        // Mono has no DestroyIcon; there the handle is not freed.
+                    }
+                }
             }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         private void CustomToolStripTab_MouseLeave(object sender, EventArgs e)
         {

@@ -223,6 +223,13 @@ namespace ObriRex.EntrySet
 					StartClosingTimer();
 				}
 			}
+			else
+			{
+				User32.ShowWindow(Handle, (int)ShowWindowCommands.SW_SHOWNOACTIVATE);
+				using ( Graphics g = Graphics.FromHwnd( Handle ) )
+					Draw( g, new Rectangle( Point.Empty, m_oCurrentSize ), wrap );
+				StartClosingTimer();
+			}
 
 			// Our message pump
 			m_bExitLoop = false;
@@ -274,7 +281,7 @@ namespace ObriRex.EntrySet
 		protected void UpdateLayeredWindow( Point point, Size size, byte alpha, bool wrap )
 		{
 			// Get our layered window to draw in
-			Bitmap bmp					= new Bitmap( size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
+			using ( Bitmap bmp = new Bitmap( size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb ) )
 			using ( Graphics g = Graphics.FromImage( bmp) )
 			{			// Draw into the bitmap
 				Rectangle rect			= new Rectangle( 0, 0, size.Width, size.Height );

@@ -346,19 +346,20 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 		private void DropDown_MouseUp(object sender, MouseEventArgs e) {
 		}
 		private void DropDown_MouseDown(object sender, MouseEventArgs e) {
+			if (m_ReadOnly) return;
 			PerformDropDown();
 		}
 		#endregion
 		#region Calendar events
 		public event EventHandler DateSelected;
 		/// <summary>
-		/// The popup is closed before the text is updated. The text here always uses CustomFormat,
-		/// and the value is written to the field directly.
+		/// The popup is closed before the text is updated. The value is written to the field
+		/// directly, and the text then uses the current Format.
 		/// </summary>
 		private void m_Calendar_DateSelected(object sender, DateRangeEventArgs e) {
 			m_DropDownControl.Hide();
-			Text = m_TextBox.Text = m_Calendar.SelectionStart.ToString(m_CustomFormat);
 			m_Value = m_Calendar.SelectionStart;
+			SetFormatText();
 			if(DateSelected != null) {
 				DateSelected(this, EventArgs.Empty);
 			}
@@ -404,7 +405,7 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 			if ((int)keyData == (int)(Keys.Shift | Keys.Tab)) {
 				FindForm().SelectNextControl(this, false, true, true, true);
 				return true;
-			} else if (keyData == Keys.Delete) {
+			} else if (keyData == Keys.Delete && !m_ReadOnly) {
 				ResetValue();
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
@@ -786,9 +787,9 @@ namespace ObriRex.EntrySet.Controls { using System; using System.Threading; usin
 		/// happens until EndInit has set m_Initialized.
 		/// </summary>
 		public void UpdateLabelControl() {
+			if (m_CanUpdateLabelControl == false) return;
 			try {
 				if (StickyLabel == null || StickyLabel.LabelControl == null || m_Initialized == false) return;
-				if (m_CanUpdateLabelControl == false) return;
 				// The label's own size, location and parent handlers are detached while the label
 				// is laid out. They are re-attached once at the end.
 				m_CanUpdateLabelControl = false;

@@ -155,6 +155,16 @@ namespace Tests.EntrySet
                 Assert.Null(hidden.Parent);
             }
             hidden.Dispose();
+
+            // A page without a style paints the plain background.
+            using (TabPage loose = new TabPage())
+            using (Bitmap sheet = new Bitmap(20, 20))
+            using (Graphics g = Graphics.FromImage(sheet))
+            {
+                loose.Style = null;
+                Ui.Raise(loose, "OnPaintBackground", new PaintEventArgs(g, new Rectangle(0, 0, 20, 20)));
+                Assert.Equal(SystemColors.Control.ToArgb(), sheet.GetPixel(10, 10).ToArgb());
+            }
         }
 
         [Fact]
@@ -181,6 +191,44 @@ namespace Tests.EntrySet
 
                 picker.CustomFormat = "MM/dd/yyyy";
                 Assert.Equal("12/24/2023", picker.Text);
+            }
+        }
+
+        static void PressDelete(Control control)
+        {
+            Message msg = new Message();
+            control.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg, Keys.Delete });
+        }
+
+        [Fact]
+        public void DatePickerKeepsTheDateOfATimeClearsOnFocusAndHoldsWhenReadOnly()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                DatePicker picker = new DatePicker();
+                form.Controls.Add(picker);
+                form.Show();
+                picker.Format = DateTimePickerFormat.Time;
+                DateTime meeting = new DateTime(2020, 1, 2, 10, 30, 0);
+                picker.Value = meeting;
+                Assert.Equal(meeting, picker.Value);
+
+                // DeleteAllRestore empties the box on focus and gives the text back on leaving.
+                string time = picker.Text;
+                picker.FocusBehavior = ObriRex.EntrySet.FocusBehavior.DeleteAllRestore;
+                TextBox box = picker.Controls.OfType<TextBox>().First();
+                Ui.Raise(box, "OnGotFocus", EventArgs.Empty);
+                Assert.Equal(string.Empty, picker.Text);
+                Ui.Raise(box, "OnLostFocus", EventArgs.Empty);
+                Assert.Equal(time, picker.Text);
+
+                // Read-only, Delete keeps the value and the drop-down stays shut.
+                picker.ReadOnly = true;
+                PressDelete(picker);
+                Assert.Equal(meeting, picker.Value);
+                Ui.Raise(picker.Controls.OfType<ComboBoxButton>().First(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Null(Ui.Find<MonthCalendar>(c => c.TopLevelControl != form));
             }
         }
 
@@ -211,6 +259,18 @@ namespace Tests.EntrySet
                 Assert.Same(calendar, Ui.Find<MonthCalendar>(c => true));
                 Press(form);
                 Assert.Null(Ui.Find<MonthCalendar>(c => true));
+
+                // A date picked in the calendar shows in the picker's format; DateSelected already sees it.
+                picker.Format = DateTimePickerFormat.Short;
+                DateTime seen = DateTime.MinValue;
+                picker.DateSelected += delegate { seen = picker.Value; };
+                Ui.Raise(picker.Controls.OfType<ComboBoxButton>().First(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                calendar = Ui.Find<MonthCalendar>(c => true);
+                DateTime picked = new DateTime(2024, 3, 5);
+                calendar.SetDate(picked);
+                Ui.Raise(calendar, "OnDateSelected", new DateRangeEventArgs(picked, picked));
+                Assert.Equal(picked.ToString("d"), picker.Text);
+                Assert.Equal(picked, seen);
             }
         }
 
@@ -270,6 +330,13 @@ namespace Tests.EntrySet
                 Assert.Equal("Blue", picker.Text);
                 Assert.Equal(1, changes);
                 Assert.Null(Ui.Find<ColorUIEditorCtrl>(c => true));
+
+                // A read-only picker neither opens nor clears on Delete.
+                picker.ReadOnly = true;
+                Ui.Raise(picker, "OnKeyDown", new KeyEventArgs(Keys.Alt | Keys.Down));
+                Assert.Null(Ui.Find<ColorUIEditorCtrl>(c => true));
+                PressDelete(picker);
+                Assert.Equal(Color.Blue, picker.Value);
             }
         }
 

@@ -143,7 +143,7 @@ namespace ObriRex.EntrySet.Controls
 		~ColorPicker()
 		{
 			// Destroy remains
-			Dispose(true);
+			Dispose(false);
 		}
 
 		/// <summary>
@@ -663,6 +663,9 @@ namespace ObriRex.EntrySet.Controls
 
 		private void DropDown_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (m_ReadOnly)
+				return;
+
 			m_Button.DropDown = true;
 			
 			this.PerformDropDown();
@@ -689,6 +692,7 @@ namespace ObriRex.EntrySet.Controls
 			// Create a new top level container to hold the control
 			// that has the dropdown list. Add an event handler that
 			// will fire when the container is hidden
+			DropDownPopupContainer oldDropDownControl = m_DropDownControl;
 			m_DropDownControl = new DropDownPopupContainer();
 			m_DropDownControl.Hidden += new EventHandler(m_DropDownControl_Hidden);
 
@@ -710,6 +714,7 @@ namespace ObriRex.EntrySet.Controls
 			// Set the parent of the control with the dropdown list to
 			// be the new container control
 			m_ColorCtrl.Parent = m_DropDownControl;
+			oldDropDownControl.Dispose();
 
 			// Parent must be set here, because the popup position is computed from the control's
 			// top-left corner in screen coordinates.
@@ -790,7 +795,7 @@ namespace ObriRex.EntrySet.Controls
 				return true;
 			}
 			// Delete resets the color to white but is still passed on to the base handling.
-			if (keyData == Keys.Delete)
+			if (keyData == Keys.Delete && !m_ReadOnly)
 			{
 				this.ResetValue();
 			}
@@ -1360,13 +1365,13 @@ namespace ObriRex.EntrySet.Controls
 		/// </summary>
 		public void UpdateLabelControl()
 		{
+			if (m_CanUpdateLabelControl == false)
+				return;
+
 			try
 			{
 				// Nothing is done before EndInit has run or while no label control is attached.
 				if (this.StickyLabel == null || this.StickyLabel.LabelControl == null || m_Initialized == false)
-					return;
-
-				if (m_CanUpdateLabelControl == false)
 					return;
 
 				m_CanUpdateLabelControl = false;			

@@ -1711,16 +1711,16 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         public void UpdateLabelControl()
 		{ 
+            if (!m_CanUpdateLabelControl)
+            {
+                return;
+            }
+
             try
             {
                 #region 하는중이면 리턴
 
                 if (this.StickyLabel == null || this.StickyLabel.LabelControl == null || !m_Initialized)
-                {
-                    return;
-                }
-
-                if (!m_CanUpdateLabelControl)
                 {
                     return;
                 }
@@ -2158,7 +2158,7 @@ namespace ObriRex.EntrySet.Controls
 			// Text always returns the formatted Value rather than the stored base text, so reading
 			// Text after setting it gives the number format.
 			get { return GetNumberText();  }
-			set { base.Text = value; }
+			set { m_TextBox.Text = value; base.Text = value; }
 		}
 
 		#endregion Text

@@ -43,8 +43,10 @@ namespace ObriRex.EntrySet.Lists
 		// Destructor
 		~MultiListActionItemStyle()
 		{
-			// Dispose only releases the two fonts and sets them to null, so running it again from
-			// the finalizer after an explicit Dispose does nothing.
+			// The fonts may be shared with other controls and have their own finalizers, so the
+			// finalizer drops the references rather than disposing them.
+			m_FontText = null;
+			m_FontDescription = null;
 			Dispose();
 			GC.SuppressFinalize(this);
 		}
@@ -315,11 +317,10 @@ namespace ObriRex.EntrySet.Lists
 
 		private bool ShouldSerializeFontText()
 		{
-			// A null font is never written; the text font also counts as default when it is
-			// Regular, even though the constructor creates it Underlined, so either style is left
-			// out of the designer code.
+			// A null font is never written; only the Underline style counts as default for the
+			// text font, matching the constructor.
 			if (m_FontText == null) { return false; }
-			else if (m_FontText.FontFamily.Name != FontFamily.GenericSansSerif.Name || m_FontText.Size != 8.25F || (m_FontText.Style != FontStyle.Regular && m_FontText.Style != FontStyle.Underline)) { return true; }
+			else if (m_FontText.FontFamily.Name != FontFamily.GenericSansSerif.Name || m_FontText.Size != 8.25F || m_FontText.Style != FontStyle.Underline) { return true; }
 			else { return false; }
 		}
 

@@ -1679,6 +1679,10 @@ namespace ObriRex.EntrySet.Lists
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
+            if(!this.Controls.Contains((Control)this.m_ScrollBar))
+            {
+                return;
+            }
             #region Up
 
             if(e.Delta > 0)
@@ -2219,7 +2223,7 @@ namespace ObriRex.EntrySet.Lists
         #endregion
         #region Appearance
 
-        [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [Category("Appearance"), Description("Gets or sets the shadow."), DefaultValue(Shadow.None), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Shadow Shadow
         {
             get

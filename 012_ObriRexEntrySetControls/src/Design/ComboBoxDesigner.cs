@@ -214,6 +214,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			System.Windows.Forms.Control oParentControl = m_Combo.Parent;
 
 			oParentControl.Controls.Remove(m_Combo);
+			oParentControl.Controls.Add(oComboBox);
 			m_DesignerHost.DestroyComponent(m_Combo);
 			m_Combo = oComboBox;
 
@@ -560,15 +561,14 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnDefaultStyle(object sender, EventArgs e)
     {
-      m_Combo.SetDefaultStyle();
-       
       try
       {
-        // Every style handler applies the style first, then announces the change on Style with
-        // null as the old value, ignoring any failure to announce.
+        // Every style handler announces the change on Style before and after applying the style,
+        // with null as the old value, ignoring any failure to announce.
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetDefaultStyle();
       
       try
       {
@@ -580,13 +580,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnOrangeBoxStyle(object sender, EventArgs e)
     {
-      m_Combo.SetOrangeBoxStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetOrangeBoxStyle();
       
       try
       {
@@ -597,13 +596,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnRedAlertStyle(object sender, EventArgs e)
     {
-      m_Combo.SetRedAlertStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetRedAlertStyle();
       
       try
       {
@@ -614,13 +612,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnLightSkyStyle(object sender, EventArgs e)
     {
-      m_Combo.SetLightSkyStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetLightSkyStyle();
       
       try
       {
@@ -631,13 +628,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
     void OnMoneyBlueStyle(object sender, EventArgs e)
     {
-      m_Combo.SetMoneyBlueStyle();
-       
       try
       {
         this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
       }
       catch{}
+      m_Combo.SetMoneyBlueStyle();
       
       try
       {

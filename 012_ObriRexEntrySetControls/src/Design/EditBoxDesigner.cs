@@ -128,6 +128,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				oNewEditBox.ApplyBox(m_EditBox);
 				System.Windows.Forms.Control oParent = m_EditBox.Parent;
 				oParent.Controls.Remove(m_EditBox);
+				oParent.Controls.Add(oNewEditBox);
 				m_DesignerHost.DestroyComponent(m_EditBox);
 				m_EditBox = oNewEditBox;
 				if(oLabel is Label)
@@ -269,7 +270,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -277,6 +277,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -288,7 +289,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -296,6 +296,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -307,7 +308,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -315,6 +315,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -326,7 +327,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -334,6 +334,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -345,7 +346,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_EditBox.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -353,6 +353,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_EditBox.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);

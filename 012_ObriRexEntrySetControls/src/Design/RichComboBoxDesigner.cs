@@ -188,9 +188,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				
 				System.Windows.Forms.Control oldControl = m_Combo.Parent;
 				
-				// The old combo is taken out of its parent before DestroyComponent; the new combo
-				// is not added to that parent here.
+				// The old combo is taken out of its parent before DestroyComponent, and the new
+				// combo takes its place.
 				oldControl.Controls.Remove(m_Combo);
+				oldControl.Controls.Add(OldCombo);
 				m_DesignerHost.DestroyComponent(m_Combo);
 
 				m_Combo = OldCombo;
@@ -598,23 +599,22 @@ namespace ObriRex.EntrySet.Controls.Design
 			if(frmFormattedString.ShowDialog()	!= System.Windows.Forms.DialogResult.OK)
 				return;
 		
-			// The change is announced before Text is assigned, with the old and new strings, so
-			// the designer can record it for undo.
+			// Changing is raised before Text is assigned and Changed after it, with the old and
+			// new strings, so the designer can record it for undo.
+			string oldText = m_Combo.Text;
 			RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Text"]);
-			RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], m_Combo.Text, frmFormattedString.m_fse.FormattedString);
 
 			m_Combo.Text															= frmFormattedString.m_fse.FormattedString;
+			RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], oldText, frmFormattedString.m_fse.FormattedString);
 		}
 		//==========================================================
 		//	OnDefaultStyle
 		//==========================================================
 		private void OnDefaultStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
-
-			// The style is already changed when these notifications are raised, so the old value
-			// passed is null.
+			// The style is changed between these notifications; the old value passed is null.
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetDefaultStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -622,9 +622,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnOrangeBoxStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetOrangeBoxStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -632,9 +631,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnRedAlertStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetRedAlertStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -642,9 +640,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnLightSkyStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetLightSkyStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================
@@ -652,9 +649,8 @@ namespace ObriRex.EntrySet.Controls.Design
 		//==========================================================
 		private void OnMoneyBlueStyle(object sender, System.EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
-
 			try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);} catch{}
+			m_Combo.SetMoneyBlueStyle();
 			try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);} catch{}		
 		}
 		//==========================================================

@@ -147,6 +147,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				// The parent is read first because destroying the old component can detach it.
 				m_DesignerHost.DestroyComponent(m_EditBox);
 				parent.Controls.Remove(m_EditBox);
+				parent.Controls.Add(newCtrl);
 
 				// From here on this designer works on the replacement box, not the component it
 				// was created for.
@@ -324,15 +325,13 @@ namespace ObriRex.EntrySet.Controls.Design
 			}
 			else
 			{
-				// This toolbox branch only creates components and traces counts; the drop effect
-				// is decided below.
+				// This toolbox branch only traces counts, and creates no components; the drop
+				// effect is decided below.
 				if(m_oToolboxService.IsToolboxItem(de.Data))
 				{
 					ToolboxItem tbxItem = m_oToolboxService.DeserializeToolboxItem(de.Data);
 					MethodInfo[] methDataObject = de.Data.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 					MethodInfo[] methToolboxItem = tbxItem.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-					IComponent[] control = tbxItem.CreateComponents((IDesignerHost)GetService(typeof(IDesignerHost)));
-					Trace.Write(control.Length);
 					Trace.Write(methDataObject.Length);
 					Trace.Write(methToolboxItem.Length);
 					Trace.Write(tbxItem);
@@ -449,38 +448,38 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetDefaultStyle();
-			// The preset has already been applied to the style, so old value is passed as null;
-			// the raise is only there to mark the form as changed for serialization.
+			// The preset is applied between the notifications, and old value is passed as null;
+			// the raise marks the form as changed for serialization and undo.
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetDefaultStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnOrangeBoxStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetOrangeBoxStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetOrangeBoxStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnRedAlertStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetRedAlertStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetRedAlertStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnLightSkyStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetLightSkyStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetLightSkyStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 
 		private void OnMoneyBlueStyle(System.Object sender, System.EventArgs e)
 		{
-			m_EditBox.SetMoneyBlueStyle();
 			try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]); }catch{}
+			m_EditBox.SetMoneyBlueStyle();
 			try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null,m_EditBox.Style);}catch{}
 		}
 

@@ -27,7 +27,7 @@ namespace ObriRex.EntrySet.Controls.Design
         const int WM_LBUTTONUP = 0x0202;
         const int WM_MOUSEMOVE = 0x0200;
         const int WM_MOUSEENTER = 0x0281;
-        const int WM_MOUSELEAVE = 0x0283;
+        const int WM_MOUSELEAVE = 0x02A3;
 
         #endregion
 
@@ -207,6 +207,7 @@ new EventHandler(OnUsingStickyLabels)));
                 oColorPicker.ApplyBox(m_ColorPicker);
                 Control oParent = m_ColorPicker.Parent;
                 oParent.Controls.Remove(m_ColorPicker);
+                oParent.Controls.Add(oColorPicker);
                 m_DesignerHost.DestroyComponent(m_ColorPicker);
                 m_ColorPicker = oColorPicker;
 
@@ -250,8 +251,8 @@ new EventHandler(OnUsingStickyLabels)));
                 m_oSelectionService.GetComponentSelected(m_ColorPicker.StickyLabel.LabelControl) &&
                 m_oSelectionService.GetComponentSelected(m_ColorPicker))
             {
-                List<Control> lstSelectedComponents = new List<Control>();
-                foreach (Control ctrl in m_oSelectionService.GetSelectedComponents())
+                List<object> lstSelectedComponents = new List<object>();
+                foreach (object ctrl in m_oSelectionService.GetSelectedComponents())
                     lstSelectedComponents.Add(ctrl);
                 lstSelectedComponents.Remove(m_ColorPicker.StickyLabel.LabelControl);
                 m_oSelectionService.SetSelectedComponents(lstSelectedComponents,
@@ -527,17 +528,17 @@ new EventHandler(OnUsingStickyLabels)));
         }
 
         /// <summary>
-        /// Each preset applies its style first and then notifies the designer so the new Style is
-        /// serialized; null is passed as the old value.
+        /// Each preset notifies the designer before and after applying its style so the new Style
+        /// is serialized; null is passed as the old value.
         /// </summary>
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetDefaultStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetDefaultStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -548,12 +549,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnOrangeBoxStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetOrangeBoxStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetOrangeBoxStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -564,12 +565,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnRedAlertStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetRedAlertStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -580,12 +581,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetLightSkyStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],
@@ -596,12 +597,12 @@ new EventHandler(OnUsingStickyLabels)));
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_ColorPicker.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["Style"]);
             }
             catch { }
+            m_ColorPicker.SetMoneyBlueStyle();
             try
             {
                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["Style"],

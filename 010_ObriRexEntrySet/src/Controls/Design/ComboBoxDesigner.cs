@@ -76,6 +76,10 @@ namespace ObriRex.EntrySet.Controls.Design
 					// The replacement Copy command is removed on dispose; any error from the menu
 					// service here is ignored so base disposal always runs.
 					m_MenuService.RemoveCommand (m_CopyCmd);
+					if (m_OldCmdCopy != null)
+					{
+						m_MenuService.AddCommand (m_OldCmdCopy);
+					}
 				}
 				catch
 				{
@@ -111,6 +115,14 @@ namespace ObriRex.EntrySet.Controls.Design
 				// Removing a command that was never registered may throw; the failure is ignored
 				// so the designer still initializes.
 				m_MenuService.RemoveCommand (m_OldCmdCopy);
+			}
+			catch
+			{
+			}
+
+			try
+			{
+				m_MenuService.AddCommand (m_CopyCmd);
 			}
 			catch
 			{
@@ -493,12 +505,12 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// </summary>
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -508,12 +520,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -523,12 +535,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -538,12 +550,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);
@@ -553,12 +565,12 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
 			}
 			catch{}
+			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Style"], null, m_Combo.Style);

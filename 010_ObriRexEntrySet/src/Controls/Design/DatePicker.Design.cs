@@ -72,6 +72,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				try
 				{
 					m_MenuService.RemoveCommand(m_CopyCmd);
+					m_MenuService.AddCommand(m_OldCmdCopy);
 				}
 				catch
 				{}
@@ -113,6 +114,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			try
 			{
 				m_MenuService.RemoveCommand(m_OldCmdCopy);
+				m_MenuService.AddCommand(m_CopyCmd);
 			}
 			catch
 			{}
@@ -486,13 +488,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetDefaultStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -504,13 +506,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetOrangeBoxStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -522,13 +524,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetRedAlertStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -540,13 +542,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetLightSkyStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 
@@ -558,13 +560,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			this.m_DatePicker.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"] );
 			}
 			catch
 			{}
+			this.m_DatePicker.SetMoneyBlueStyle();
 			try
 			{
 				RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["Style"], 

@@ -64,8 +64,12 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				try
 				{
-					// Removing the command on dispose is best effort; any failure is ignored.
+					// Swapping the commands back on dispose is best effort; any failure is ignored.
 					m_MenuService.RemoveCommand(this.m_CopyCmd);
+					if (m_OldCmdCopy != null)
+					{
+						m_MenuService.AddCommand(m_OldCmdCopy);
+					}
 				}
 				catch
 				{
@@ -117,6 +121,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				
 			}
+			m_MenuService.AddCommand(m_CopyCmd);
 			m_Combo.EndInit();
 			EnableDragDrop(true);
 
@@ -643,19 +648,19 @@ namespace ObriRex.EntrySet.Controls.Design
 			{
 				return;
 			}
-			// Change notifications carry the old text as m_Combo.Text, so they are raised before
-			// the property is assigned.
+			// Changing is raised before the property is assigned and Changed after it, with the
+			// old and new text.
+			string oldText = m_Combo.Text;
 			this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Text"]);
-			this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], m_Combo.Text, form.m_fse.FormattedString);
 			m_Combo.Text = form.m_fse.FormattedString;
+			this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["Text"], oldText, form.m_fse.FormattedString);
 		}
 		/// <summary>
-		/// Each style handler applies the style first and then reports Style as changed with a null
-		/// old value. Any failure while notifying is ignored.
+		/// Each style handler reports Style as changing, applies the style and then reports it as
+		/// changed with a null old value. Any failure while notifying is ignored.
 		/// </summary>
 		private void OnDefaultStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetDefaultStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -663,6 +668,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetDefaultStyle();
 
 			try
 			{
@@ -676,7 +682,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnOrangeBoxStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetOrangeBoxStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -684,6 +689,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetOrangeBoxStyle();
 
 			try
 			{
@@ -697,7 +703,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnRedAlertStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetRedAlertStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -705,6 +710,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetRedAlertStyle();
 
 			try
 			{
@@ -718,7 +724,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnLightSkyStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetLightSkyStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -726,6 +731,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetLightSkyStyle();
 
 			try
 			{
@@ -739,7 +745,6 @@ namespace ObriRex.EntrySet.Controls.Design
 		}
 		private void OnMoneyBlueStyle(object sender, EventArgs e)
 		{
-			m_Combo.SetMoneyBlueStyle();
 			try
 			{
 				this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["Style"]);
@@ -747,6 +752,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			catch
 			{
 			}
+			m_Combo.SetMoneyBlueStyle();
 
 			try
 			{

@@ -83,9 +83,10 @@ namespace ObriRex.EntrySet.Controls.Design
             {
                 try
                 {
-                    // The replacement Copy command is removed when the designer is disposed.
-                    // Errors are ignored so disposal always reaches the base call.
+                    // The replacement Copy command is removed and the standard one restored when
+                    // the designer is disposed. Errors are ignored so disposal always reaches the base call.
                     m_MenuService.RemoveCommand(m_CopyCmd);
+                    m_MenuService.AddCommand(m_OldCmdCopy);
                 }
                 catch
                 {
@@ -111,12 +112,13 @@ namespace ObriRex.EntrySet.Controls.Design
 
             m_MenuService = (IMenuCommandService)GetService(typeof(IMenuCommandService));
             // The standard Copy command is captured before it is removed, so OnCopy can still
-            // delegate to it. The removal is wrapped because it may fail.
+            // delegate to it. The swap is wrapped because it may fail.
             m_OldCmdCopy = m_MenuService.FindCommand(StandardCommands.Copy);
             m_CopyCmd = new MenuCommand(new EventHandler(OnCopy), StandardCommands.Copy);
             try
             {
                 m_MenuService.RemoveCommand(m_OldCmdCopy);
+                m_MenuService.AddCommand(m_CopyCmd);
             }
             catch
             {
@@ -445,8 +447,8 @@ namespace ObriRex.EntrySet.Controls.Design
                 }
                 else
                 {
-                    // A toolbox item being dragged is deserialized, and its components are created
-                    // on the designer host during drag enter.
+                    // A toolbox item being dragged is deserialized. Its components are not created
+                    // during drag enter.
                     if (m_oToolboxService.IsToolboxItem(de.Data) == true)
                     {
                         ToolboxItem oToolboxItem = m_oToolboxService.DeserializeToolboxItem(de.Data);
@@ -455,7 +457,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
                         Type TToolboxTemp = oToolboxItem.GetType();
                         oList = TToolboxTemp.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                        oToolboxItem.CreateComponents(((IDesignerHost)GetService(typeof(IDesignerHost))));
                     }
 
                     string[] obFormats = de.Data.GetFormats();
@@ -612,13 +613,12 @@ namespace ObriRex.EntrySet.Controls.Design
         }
 
         /// <summary>
-        /// Each predefined style handler changes Style directly. It then raises changing and
-        /// changed notifications so the designer marks the form dirty and serializes the new Style.
+        /// Each predefined style handler raises changing, changes Style directly and then raises
+        /// changed, so the designer marks the form dirty and serializes the new Style.
         /// The old value is passed as null.
         /// </summary>
         private void OnDefaultStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -626,6 +626,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetDefaultStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -637,7 +638,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnOrangeBoxStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetOrangeBoxStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -645,6 +645,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetOrangeBoxStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -656,7 +657,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnRedAlertStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetRedAlertStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -664,6 +664,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetRedAlertStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -675,7 +676,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnLightSkyStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -683,6 +683,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetLightSkyStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
@@ -694,7 +695,6 @@ namespace ObriRex.EntrySet.Controls.Design
 
         private void OnMoneyBlueStyle(object sender, EventArgs e)
         {
-            m_EditBox.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["Style"]);
@@ -702,6 +702,7 @@ namespace ObriRex.EntrySet.Controls.Design
             catch
             {
             }
+            m_EditBox.SetMoneyBlueStyle();
             try
             {
                 this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["Style"], null, m_EditBox.Style);
