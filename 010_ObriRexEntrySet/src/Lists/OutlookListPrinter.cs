@@ -74,22 +74,7 @@ namespace ObriRex.EntrySet.Lists
 
             try
             {
-                // PaperSize is always given in portrait, so landscape swaps width and height.
-                if (!m_PrintDocument.DefaultPageSettings.Landscape)
-                {
-                    m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
-                    m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
-                }
-                else
-                {
-                    m_PageHeight = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
-                    m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Height;
-                }
-
-                m_LeftMargin = m_PrintDocument.DefaultPageSettings.Margins.Left;
-                m_TopMargin = m_PrintDocument.DefaultPageSettings.Margins.Top;
-                m_RightMargin = m_PrintDocument.DefaultPageSettings.Margins.Right;
-                m_BottomMargin = m_PrintDocument.DefaultPageSettings.Margins.Bottom;
+                ReadPageSettings();
             }
             catch (InvalidPrinterException)
             {
@@ -499,6 +484,17 @@ namespace ObriRex.EntrySet.Lists
             m_PrintDocument.DefaultPageSettings = dlgPrinDialog.PrinterSettings.DefaultPageSettings;
             m_PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
 
+            ReadPageSettings();
+
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the page size and margins from the document's default page settings.
+        /// </summary>
+        private void ReadPageSettings()
+        {
+            // PaperSize is always given in portrait, so landscape swaps width and height.
             if (!m_PrintDocument.DefaultPageSettings.Landscape)
             {
                 m_PageWidth = m_PrintDocument.DefaultPageSettings.PaperSize.Width;
@@ -514,8 +510,6 @@ namespace ObriRex.EntrySet.Lists
             m_TopMargin = m_PrintDocument.DefaultPageSettings.Margins.Top;
             m_RightMargin = m_PrintDocument.DefaultPageSettings.Margins.Right;
             m_BottomMargin = m_PrintDocument.DefaultPageSettings.Margins.Bottom;
-
-            return true;
         }
     }
 }
