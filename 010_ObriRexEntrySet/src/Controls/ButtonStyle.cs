@@ -84,18 +84,7 @@ namespace ObriRex.EntrySet.Controls
             // The field initialisers already created these objects. They are created again here so
             // the hover colours can be derived from the initial back and border colours.
             m_HoverStyle = new ButtonStateStyle();
-            // Brightness factor 1.1 makes the hover state slightly lighter. For example, SkyBlue
-            // becomes a colour about 10% brighter, as far as ModifyBrightness scales that way.
-            m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-            m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-            m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-            if (m_Theme == ButtonTheme.Vista)
-            {
-                m_HoverStyle.BackColor = m_BackColor;
-                m_HoverStyle.BorderColor = m_BorderColor;
-                m_HoverStyle.FadeColor = m_FadeColor;
-                m_HoverStyle.ForeColor = m_ForeColor;
-            }
+            CalculateHoverStyle();
             m_DisableStyle = new ButtonStateStyle();
         }
         #endregion
@@ -127,20 +116,7 @@ namespace ObriRex.EntrySet.Controls
                 // Every colour setter rebuilds the whole hover style from all four current
                 // colours, not just from the colour that changed.
                 m_BorderColor = value;
-                // calculate hover style
-                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-                // A factor of 1 keeps the fade colour at the same brightness in the hover state.
-                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-                // Under the Vista theme the hover colours equal the normal colours, replacing the
-                // lighter values just computed. Only in this branch is the hover ForeColor set.
-                if (m_Theme == ButtonTheme.Vista)
-                {
-                    m_HoverStyle.BackColor = m_BackColor;
-                    m_HoverStyle.BorderColor = m_BorderColor;
-                    m_HoverStyle.FadeColor = m_FadeColor;
-                    m_HoverStyle.ForeColor = m_ForeColor;
-                }
+                CalculateHoverStyle();
 
                 Invalidate();
             }
@@ -163,17 +139,7 @@ namespace ObriRex.EntrySet.Controls
             set 
             { 
                 m_BackColor = value;
-                // calculate hover style
-                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-                if (m_Theme == ButtonTheme.Vista)
-                {
-                    m_HoverStyle.BackColor = m_BackColor;
-                    m_HoverStyle.BorderColor = m_BorderColor;
-                    m_HoverStyle.FadeColor = m_FadeColor;
-                    m_HoverStyle.ForeColor = m_ForeColor;
-                }
+                CalculateHoverStyle();
 
                 Invalidate();
             }
@@ -198,17 +164,7 @@ namespace ObriRex.EntrySet.Controls
                 // Changing ForeColor copies it into the hover style only under the Vista theme.
                 // Under other themes the hover ForeColor keeps its previous value.
                 m_ForeColor = value; 
-                // calculate hover style
-                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-                if (m_Theme == ButtonTheme.Vista)
-                {
-                    m_HoverStyle.BackColor = m_BackColor;
-                    m_HoverStyle.BorderColor = m_BorderColor;
-                    m_HoverStyle.FadeColor = m_FadeColor;
-                    m_HoverStyle.ForeColor = m_ForeColor;
-                }
+                CalculateHoverStyle();
 
                 Invalidate();
             }
@@ -228,17 +184,7 @@ namespace ObriRex.EntrySet.Controls
             set 
             { 
                 m_FadeColor = value;
-                // calculate hover style
-                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-                if (m_Theme == ButtonTheme.Vista)
-                {
-                    m_HoverStyle.BackColor = m_BackColor;
-                    m_HoverStyle.BorderColor = m_BorderColor;
-                    m_HoverStyle.FadeColor = m_FadeColor;
-                    m_HoverStyle.ForeColor = m_ForeColor;
-                }
+                CalculateHoverStyle();
 
                 Invalidate();
             }
@@ -289,16 +235,7 @@ namespace ObriRex.EntrySet.Controls
             { 
                 // Switching away from Vista restores the lighter hover colours.
                 m_Theme = value;
-                m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
-                m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
-                m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
-                if (m_Theme == ButtonTheme.Vista)
-                {
-                    m_HoverStyle.BackColor = m_BackColor;
-                    m_HoverStyle.BorderColor = m_BorderColor;
-                    m_HoverStyle.FadeColor = m_FadeColor;
-                    m_HoverStyle.ForeColor = m_ForeColor;
-                }
+                CalculateHoverStyle();
 
                 Invalidate(); }
         }
@@ -333,6 +270,30 @@ namespace ObriRex.EntrySet.Controls
             }
         }
 		#endregion
+
+        #region Private - Methods
+        /// <summary>
+        /// Derives the hover style from the four current colours.
+        /// </summary>
+        private void CalculateHoverStyle()
+        {
+            // Brightness factor 1.1 makes the hover state slightly lighter. For example, SkyBlue
+            // becomes a colour about 10% brighter, as far as ModifyBrightness scales that way.
+            m_HoverStyle.BackColor = ColorManager.ModifyBrightness(m_BackColor, 1.1f);
+            m_HoverStyle.BorderColor = ColorManager.ModifyBrightness(m_BorderColor, 1.1f);
+            // A factor of 1 keeps the fade colour at the same brightness in the hover state.
+            m_HoverStyle.FadeColor = ColorManager.ModifyBrightness(m_FadeColor, 1);
+            // Under the Vista theme the hover colours equal the normal colours, replacing the
+            // lighter values just computed. Only in this branch is the hover ForeColor set.
+            if (m_Theme == ButtonTheme.Vista)
+            {
+                m_HoverStyle.BackColor = m_BackColor;
+                m_HoverStyle.BorderColor = m_BorderColor;
+                m_HoverStyle.FadeColor = m_FadeColor;
+                m_HoverStyle.ForeColor = m_ForeColor;
+            }
+        }
+        #endregion
     }
     #endregion
 
