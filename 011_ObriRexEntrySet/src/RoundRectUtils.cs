@@ -48,7 +48,7 @@ namespace ObriRex.EntrySet
 
         //instance (singleton)
         private static RoundRectUtils instance;
-        private static LOGBRUSH NULL_BRUSH_STRUCT;
+        private static LOGBRUSH NULL_BRUSH_STRUCT = new LOGBRUSH(BS_NULL, 0, IntPtr.Zero);
 
         public static RoundRectUtils GetInstance()
         {
@@ -125,7 +125,7 @@ namespace ObriRex.EntrySet
             // GDI COLORREF is 0x00BBGGRR, so red is the low byte; Color.A is dropped and the
             // outline is always opaque. E.g. R=255,G=128,B=0 gives 255 + 32768 = 33023.
             IntPtr pen = CreatePen(PS_SOLID, width, clr.R + clr.G * 256 + clr.B * 65536);
-            // NULL_BRUSH_STRUCT is never assigned, so its fields stay zero; the brush exists so
+            // NULL_BRUSH_STRUCT has the BS_NULL style, so the brush paints nothing; it exists so
             // that RoundRect outlines the shape without filling its interior.
             IntPtr nullBrush = CreateBrushIndirect(ref NULL_BRUSH_STRUCT);
             // The managed clip is turned into an HRGN before GetHdc, because the Graphics cannot
