@@ -202,12 +202,13 @@ namespace ObriRex.EntrySet.Controls
 				Invalidate();
 			}
 			// A value other than None is copied to the owning form, which on a modal dialog closes
-			// it. FindForm returns null when the button is not on a form, and then this line
-			// throws.
+			// it. FindForm returns null when the button is not on a form, and then nothing is
+			// copied.
 			if ( m_DialogResult != System.Windows.Forms.DialogResult.None )
 			{
 				Form f = FindForm();
-				f.DialogResult = this.DialogResult;
+				if ( f != null )
+					f.DialogResult = this.DialogResult;
 			}
 
 			base.OnClick( e );
