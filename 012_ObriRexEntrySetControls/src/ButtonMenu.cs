@@ -164,6 +164,8 @@ namespace ObriRex.EntrySet.Controls
 
 		protected void UpdateLayeredWindow(byte alpha)
 		{
+			m_mapItem2Rect.Clear();
+			m_mapRect2Item.Clear();
 			UpdateLayeredWindow(m_oCurrentPoint, m_oCurrentSize, alpha);
 		}
 		
