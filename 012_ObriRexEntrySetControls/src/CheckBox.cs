@@ -180,6 +180,7 @@ namespace ObriRex.EntrySet.Controls
       m_FillStyle = style.FillStyle;
       m_Font = style.Font;
       m_ForeColor = style.ForeColor;
+      m_BorderColor = style.BorderColor;
     }
 
     internal void SetParent(Control Parent)
