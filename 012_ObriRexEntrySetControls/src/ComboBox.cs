@@ -775,13 +775,14 @@ namespace ObriRex.EntrySet.Controls
                         
                 int indexFound = -1;
                 // A sorted list no longer matches the order of Items. The index is therefore
-                // recovered by searching Items for the same text, and with duplicate texts the
-                // first match wins.
+                // recovered by searching the unsorted items for the same text, and with duplicate
+                // texts the first match wins.
                 if (this.Sorted) //sorted list securing the index
                 {
-                    for (int j = 0; j < m_Items.Count; j++)
+                    RichListBoxItemCollection allItems = GetItems();
+                    for (int j = 0; j < allItems.Count; j++)
                     {
-                        if (m_Items[j].ToString() == item)
+                        if (allItems[j].Text == item)
                         {
                             indexFound = j;
                             break;
@@ -985,7 +986,7 @@ namespace ObriRex.EntrySet.Controls
             m_RightMarkMouseOver = false;  
           
             Point p = 
-                this.Parent.PointToScreen(Cursor.Position);
+                Cursor.Position;
             Rectangle r = new Rectangle(this.Parent.PointToScreen(Location), Size);
             if(r.Contains(p))
                 return;
@@ -2283,7 +2284,7 @@ namespace ObriRex.EntrySet.Controls
 			{						
 				// This reads the list's highlighted position, not m_SelectedIndex. The Hashtable
 				// returns null for an item with no mapped value, which covers unbound use.
-				int index = m_List.SelectedIndex;
+				int index = m_List.SelectedItem == null ? -1 : GetItems().IndexOf(m_List.SelectedItem);
 				if(index < 0 || index > GetItems().Count - 1)
 					return null;
 
@@ -2346,7 +2347,7 @@ namespace ObriRex.EntrySet.Controls
 			get
 			{
 				int index = m_SelectedIndex;
-				if(index < 0 || index > m_Items.Count - 1)
+				if(index < 0 || index > GetItems().Count - 1)
 					return null;
 				return this.GetItems()[index].Text;
 			}
@@ -2386,7 +2387,20 @@ namespace ObriRex.EntrySet.Controls
 					m_List.Sort();
 					m_ItemsSorted = true;
 				}				
-				m_List.SelectedIndex = srchindex;
+				int listIndex = srchindex;
+				if(m_Sorted)
+				{
+					string srchText = m_Items[srchindex].ToString();
+					for(int j = 0; j < m_List.Items.Count; j++)
+					{
+						if(m_List.Items[j].Text == srchText)
+						{
+							listIndex = j;
+							break;
+						}
+					}
+				}
+				m_List.SelectedIndex = listIndex;
 				SelectCurrent();
 			}
 		}
