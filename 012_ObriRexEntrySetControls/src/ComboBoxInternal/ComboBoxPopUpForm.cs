@@ -158,6 +158,25 @@ namespace ObriRex.EntrySet.Controls.ComboBoxInternal
 			{
 				ns.Message -= new NativeMessageHandler( Parent_WndProc );
 				ns					=    null;
+
+				if( m_MdiParent != null )
+				{
+					m_MdiParent.LostFocus -= new EventHandler( Kill );
+					m_MdiParent.MouseDown -= new MouseEventHandler( MouseKill );
+					m_MdiParent.Move -= new EventHandler( Kill );
+				}
+
+				m_ParentForm.LostFocus		-= new EventHandler			( Kill );
+				m_ParentForm.MouseDown		-= new MouseEventHandler	( MouseKill );
+				m_ParentForm.Move			-= new EventHandler			( Kill );
+				m_ParentForm.Deactivate		-= new EventHandler			( Kill );
+				m_ParentForm.Leave			-= new EventHandler			( Kill );
+				m_ParentForm.Resize			-= new EventHandler			( Kill );
+
+				if( m_Parent.Parent != null && ! object.ReferenceEquals (m_Parent.Parent, m_ParentForm))
+				{
+					m_Parent.Parent.MouseDown	-= new MouseEventHandler	( MouseKill );
+				}
 			}
 
 			if( popupCloseDelegate != null )
