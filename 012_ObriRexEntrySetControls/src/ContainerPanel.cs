@@ -140,6 +140,7 @@ namespace ObriRex.EntrySet.Controls
 				if ((m_Border & ContainerPanelBorder.Left)==ContainerPanelBorder.Left)
 					graphics.DrawLine(borderPen, 1, Height - 1, 1, 0);
 			}
+			borderPen.Dispose();
 		}
 
 		#endregion
