@@ -125,9 +125,9 @@ namespace ObriRex.EntrySet.Controls
                ctrl is ComboBox || ctrl is RichComboBox ||
                ctrl is DatePicker || ctrl is IControlDescription)
             {
-                // MouseMove is added here without being removed first. Only MouseEnter and
-                // MouseLeave are removed before they are added.
+                // MouseEnter, MouseMove and MouseLeave are each removed before they are added.
                 ctrl.MouseEnter -= new EventHandler(OnCtrlMouseEnter);
+                ctrl.MouseMove  -= new MouseEventHandler(OnCtrlMouseMove);
                 ctrl.MouseLeave -= new EventHandler(OnCtrlMouseLeave);
                 ctrl.MouseEnter += new EventHandler(OnCtrlMouseEnter);
                 ctrl.MouseMove  += new MouseEventHandler(OnCtrlMouseMove);
@@ -709,7 +709,7 @@ namespace ObriRex.EntrySet.Controls
             {
                 EditBox ctrlEditBox = sender as EditBox;
                 
-                Point ptMousePos = ctrlEditBox.Parent.PointToScreen(Cursor.Position);
+                Point ptMousePos = Cursor.Position;
                 // The field's rectangle is built in screen coordinates from its parent-relative
                 // Location and its Size.
                 Rectangle rect = new Rectangle(ctrlEditBox.Parent.PointToScreen(ctrlEditBox.Location),ctrlEditBox.Size);
@@ -725,7 +725,7 @@ namespace ObriRex.EntrySet.Controls
             if(sender is RichEditBox )
             {
                 RichEditBox ctrlRichEditBox = sender as RichEditBox;
-                Point ptMousePos = ctrlRichEditBox.Parent.PointToScreen(Cursor.Position);
+                Point ptMousePos = Cursor.Position;
                 Rectangle rect = new Rectangle(ctrlRichEditBox.Parent.PointToScreen(ctrlRichEditBox.Location),ctrlRichEditBox.Size);
                 if(rect.Contains(ptMousePos))
                     return;
@@ -739,7 +739,7 @@ namespace ObriRex.EntrySet.Controls
             if(sender is ComboBox )
             {
                 ComboBox ctrlComboBox = sender as ComboBox;
-                Point ptMousePos = ctrlComboBox.Parent.PointToScreen(Cursor.Position);
+                Point ptMousePos = Cursor.Position;
                 Rectangle rect = new Rectangle(ctrlComboBox.Parent.PointToScreen(ctrlComboBox.Location),ctrlComboBox.Size);
                 if(rect.Contains(ptMousePos))
                     return;
@@ -752,7 +752,7 @@ namespace ObriRex.EntrySet.Controls
             if(sender is RichComboBox)
             {
                 RichComboBox ctrlRichComboBox = sender as RichComboBox;
-                Point ptMousePos = ctrlRichComboBox.Parent.PointToScreen(Cursor.Position);
+                Point ptMousePos = Cursor.Position;
                 Rectangle rect = new Rectangle(ctrlRichComboBox.Parent.PointToScreen(ctrlRichComboBox.Location),ctrlRichComboBox.Size);
                 if(rect.Contains(ptMousePos))
                     return;
@@ -765,7 +765,7 @@ namespace ObriRex.EntrySet.Controls
             if(sender is DatePicker )
             {
                 DatePicker ctrlDatePicker = sender as DatePicker;
-                Point ptMousePos = ctrlDatePicker.Parent.PointToScreen(Cursor.Position);
+                Point ptMousePos = Cursor.Position;
                 Rectangle rect = new Rectangle(ctrlDatePicker.Parent.PointToScreen(ctrlDatePicker.Location),ctrlDatePicker.Size);
                 if(rect.Contains(ptMousePos))
                     return;
