@@ -140,8 +140,9 @@ namespace ObriRex.EntrySet.Controls.Design
             } 
             else 
             {
-                // Only the colors are changed here. radioButtonAbout stays checked, as set in
-                // InitializeComponent.
+                // radioButtonProductSupport is checked so that radioButtonAbout can be clicked again.
+                activeRadioButton = radioButtonAbout;
+                radioButtonProductSupport.Checked = true;
                 ShowPanel("SUPPORT REQUEST");
                 activeRadioButton = radioButtonProductSupport;
                 #region 
@@ -314,13 +315,13 @@ namespace ObriRex.EntrySet.Controls.Design
         }
 
         /// <summary>
-        /// The Forms timer ticks on the UI thread, so OnStartLoad and its blocking request run
-        /// there as well. Disabling the timer first makes it fire only once.
+        /// The Forms timer ticks on the UI thread; OnStartLoad and its blocking request run on a
+        /// pool thread instead. Disabling the timer first makes it fire only once.
         /// </summary>
         void timer_Tick(object sender, EventArgs e)
         {
             ((System.Windows.Forms.Timer)sender).Enabled = false;
-            OnStartLoad(null);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(OnStartLoad));
         }
 
         #endregion
