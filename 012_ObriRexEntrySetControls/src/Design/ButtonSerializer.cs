@@ -53,8 +53,8 @@ namespace ObriRex.EntrySet.Controls.Design
             //
             string comment = "This comment was added to this object by a custom serializer.";
             CodeCommentStatement commentStatement = new CodeCommentStatement(comment);
-            // Inserted at index 0, so it ends up after the handler hookup, which is inserted at 0
-            // later.
+            // Inserted at index 0, ahead of the base statements; the handler hookup is appended
+            // after them.
             newStatements.Insert(0, commentStatement);
 
             // Builds "name.Click += new System.EventHandler(this.name_Click)"; for a button named
@@ -65,7 +65,7 @@ namespace ObriRex.EntrySet.Controls.Design
                CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
             CodeAttachEventStatement attachEventStatement = new CodeAttachEventStatement(new
                CodeVariableReferenceExpression(manager.GetName(value)), "Click", deleExpression);
-            newStatements.Insert(0, attachEventStatement);
+            newStatements.Add(attachEventStatement);
          }
 
          return codeObject;
