@@ -108,6 +108,7 @@ namespace ObriRex.EntrySet.Controls.Design
 			this.txtPasword.LeftMark = mark1;
 			this.txtPasword.Location = new System.Drawing.Point(80, 50);
 			this.txtPasword.Name = "txtPasword";
+			this.txtPasword.PasswordChar = '*';
 			mark2.Style = markStyle2;
 			this.txtPasword.RightMark = mark2;
 			this.txtPasword.Size = new System.Drawing.Size(120, 21);
