@@ -129,6 +129,8 @@ namespace ObriRex.EntrySet.Controls
 				Pen pen =new Pen(brush, this.Style.Size);
 
 				graphics.DrawLine(pen, x, y, this.Width, y);
+				pen.Dispose();
+				brush.Dispose();
 			}
 			else
 			{
@@ -197,6 +199,8 @@ namespace ObriRex.EntrySet.Controls
 				Pen pen =new Pen(brush, this.Style.Size);
 
 				graphics.DrawLine(pen, x, y, x, this.Height);
+				pen.Dispose();
+				brush.Dispose();
 
 			}
 		}
