@@ -119,6 +119,8 @@ namespace ObriRex.EntrySet.Controls
         newtextbox.ForeColor          = m_TextBox.ForeColor ;
         newtextbox.HideSelection      = m_TextBox.HideSelection ; 
         newtextbox.ImeMode            = m_TextBox.ImeMode ; 
+        newtextbox.InputChar          = m_TextBox.InputChar ;
+        newtextbox.InputMask          = m_TextBox.InputMask ;
         newtextbox.MaxLength          = m_TextBox.MaxLength ;
         newtextbox.Multiline          = m_TextBox.Multiline ; 
         newtextbox.PasswordChar       = m_TextBox.PasswordChar ; 
@@ -128,6 +130,9 @@ namespace ObriRex.EntrySet.Controls
         newtextbox.TabStop            = m_TextBox.TabStop ;
         newtextbox.TextAlign          = m_TextBox.TextAlign ; 		
         newtextbox.WordWrap           = m_TextBox.WordWrap ; 		
+        newtextbox.CharacterCasing    = m_TextBox.CharacterCasing ;
+        newtextbox.CaretColor         = m_TextBox.CaretColor ;
+        newtextbox.CaretWidth         = m_TextBox.CaretWidth ;
         // Text is copied last, after MaxLength and Multiline are already in force on the new box.
         newtextbox.Text               = m_TextBox.Text ;
       }
