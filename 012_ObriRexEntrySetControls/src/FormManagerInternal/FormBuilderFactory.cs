@@ -188,8 +188,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 		public static string[] GetColumnNames(string selectCommand)
 		{
 
-			int posSelect = selectCommand.IndexOf("SELECT " );
+			int posSelect = selectCommand.IndexOf("SELECT", StringComparison.OrdinalIgnoreCase );
 			int posFrom = selectCommand.IndexOf("FROM" );
+			if( posFrom < 0 )
+				posFrom = selectCommand.IndexOf("FROM", StringComparison.OrdinalIgnoreCase );
 			string columns=selectCommand.Substring(posSelect+7,posFrom-posSelect-7);
 			return columns.Split(',');
 
