@@ -137,6 +137,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
             taskPanelItem8.Description = "";
             taskPanelItem8.Image = System.Drawing.Image.FromStream(ObriRex.EntrySet.Controls.Design.RuntimeEngine.GetResourceStream("FormManager.FormTemplate.Images.CreditMemo.gif"));
             taskPanelItem8.Text = "New Credit Memo";
+            ((System.ComponentModel.ISupportInitialize)(taskPanel1)).EndInit();
             return taskPanel1;
         }
 
