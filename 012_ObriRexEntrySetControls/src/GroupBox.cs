@@ -314,12 +314,12 @@ namespace ObriRex.EntrySet.Controls
 			set
 			{
 				// The old style is unhooked so that it no longer repaints this control. A null
-				// value is accepted.
+				// value is replaced by a default style.
 				if(m_Style != null)
 				{
 					m_Style.Invalidate -= new System.EventHandler(this.OnInvalidateStyle);
 				}
-				m_Style = value;
+				m_Style = (value != null ? value : new GroupBoxStyle());
 
 				if(m_Style != null)
 				{
