@@ -62,7 +62,8 @@ namespace ObriRex.EntrySet.Controls
 			set
 			{
 				m_ValueForCheck=value;
-				SetSign(value);
+				if(m_Value!=null)
+					SetSign(m_Value);
 				this.Invalidate();
 			}
 		}
@@ -76,7 +77,8 @@ namespace ObriRex.EntrySet.Controls
 			set
 			{
 				m_ValueForUncheck=value;
-				SetSign(value);
+				if(m_Value!=null)
+					SetSign(m_Value);
 				this.Invalidate();
 			}
 		}
@@ -239,7 +241,7 @@ namespace ObriRex.EntrySet.Controls
 							// false, so the walk does not recurse further.
 							for (Control c = this.Parent.GetNextControl(this, true); c != this; c = this.Parent.GetNextControl(c, true))
 							{
-								if (c is RadioButton) 
+								if (c is RadioButton && c.Parent == this.Parent) 
 								{
 									RadioButton b = c as RadioButton;
 									b.Checked = false;
@@ -580,15 +582,14 @@ namespace ObriRex.EntrySet.Controls
 		}
 		private void SetSign(object Value)
 		{
-			// Uses == on object, so the match is by reference identity: a boxed number or a
-			// separately built string equal in content will not match unless it is the same
-			// instance. The uncheck value is tested first, so if both values are the same object
-			// the control always unchecks.
-			if(Value==m_ValueForUncheck)
+			// Uses object.Equals, so the match is by value: a boxed number or a separately built
+			// string equal in content matches. The uncheck value is tested first, so if both
+			// values are equal the control always unchecks.
+			if(object.Equals(Value,m_ValueForUncheck))
 			{
 				Checked=false;
 			}
-			else if(Value==m_ValueForCheck)
+			else if(object.Equals(Value,m_ValueForCheck))
 			{
 				Checked=true;
 			}
@@ -866,7 +867,7 @@ namespace ObriRex.EntrySet.Controls
 						// Parent is set. Any failure here, such as a null Parent, is swallowed.
 						for (Control c = this.Parent.GetNextControl(this, true); c != this; c = this.Parent.GetNextControl(c, true))
 						{
-							if (c is RadioButton) 
+							if (c is RadioButton && c.Parent == this.Parent) 
 							{
 								RadioButton b = c as RadioButton;
 								b.Checked = false;
