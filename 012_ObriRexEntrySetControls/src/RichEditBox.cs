@@ -1473,6 +1473,7 @@ namespace ObriRex.EntrySet.Controls
             // themselves.
             if (m_ReadOnly) return;
             CutToClipboard();
+            OnTextEditted();
         }
         private void m_itmCopy_Click(object sender, EventArgs e)
         {
@@ -1486,7 +1487,10 @@ namespace ObriRex.EntrySet.Controls
         private void m_itmDelete_Click(object sender, EventArgs e)
         {
             if (m_ReadOnly) return;
-            this.m_Caret.DeleteSelection();
+            if (this.m_Caret.DeleteSelection())
+                OnTextEditted();
+            else
+                OnOperationFailed();
         }
         private void m_itmSelectAll_Click(object sender, EventArgs e)
         {
