@@ -168,7 +168,7 @@ namespace ObriRex.EntrySet.Controls
 				this.Controls.Add(page);				
 			}
 
-			if(m_SelectedTabIndex < m_Pages.Count-1)
+			if(m_SelectedTabIndex != -1 && m_SelectedTabIndex < m_Pages.Count)
 			{
 				page = (TabPage)m_Pages[m_SelectedTabIndex];
 				page.Width = Width - 2;
@@ -641,6 +641,11 @@ namespace ObriRex.EntrySet.Controls
 				try
 				{
 					m_ThreadMouseRepeat.Abort();
+				}
+				catch{}
+				try
+				{
+					m_ThreadMouseRepeat.Resume();
 				}
 				catch{}
 			}
