@@ -101,6 +101,7 @@ namespace ObriRex.EntrySet.Controls
 				Font font1 = new Font(style.Font, FontStyle.Bold);
 				Brush brush1 = new SolidBrush(style.SelectedHeaderForeColor);
 				g.DrawString(text, font1, brush1, x + 28, (y - style.Font.Height) - 4);
+				font1.Dispose();
 				brush1.Dispose();
 				brush1 = null;
 			}
