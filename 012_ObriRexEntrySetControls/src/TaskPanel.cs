@@ -195,6 +195,13 @@ namespace ObriRex.EntrySet.Controls
         m_ControlExpanded = value;
         if (!DesignMode)
         {
+          if (value && !m_Expanded)
+          {
+            m_Style.PanelStyle.FadeColor = Color.FromArgb(255, m_Style.PanelStyle.FadeColor);
+            m_Style.PanelStyle.BackColor = Color.FromArgb(255, m_Style.PanelStyle.BackColor);
+            m_Style.PanelStyle.BorderColor = Color.FromArgb(255, m_Style.PanelStyle.BorderColor);
+            m_Expanded = true;
+          }
           CalcHeight();
           Refresh();
         }
