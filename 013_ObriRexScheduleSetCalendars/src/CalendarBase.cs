@@ -574,7 +574,7 @@ namespace ObriRex.ScheduleSet.Calendars
                         {
                             MouseEventArgs args =
                                 new MouseEventArgs(MouseButtons.None, 0,
-                                    Cursor.Position.X, Cursor.Position.Y, m.WParam.ToInt32());
+                                    Cursor.Position.X, Cursor.Position.Y, unchecked((short)((long)m.WParam >> 16)));
 
                             m_MonthSelectorButton.MonthSelector.PerformMouseWheel(args);
                             return;
@@ -785,6 +785,20 @@ namespace ObriRex.ScheduleSet.Calendars
             //hide elements
             OnPaint(new PaintEventArgs(hidingGraphics, monthsDaysRectangle));
 
+            ScrollingTimer previousTimer = m_ScrollingTimer;
+            if (previousTimer != null)
+            {
+                lock (previousTimer)
+                {
+                    if (m_ScrollingTimer == previousTimer)
+                    {
+                        previousTimer.Stop();
+                        previousTimer.Dispose();
+                        m_ScrollingTimer = null;
+                    }
+                }
+            }
+
             m_StartDate = date;
             RecalcLayout();
 
@@ -826,7 +840,7 @@ namespace ObriRex.ScheduleSet.Calendars
                 // In selector mode, a button attached to a month is hidden while the images slide
                 // under it.
                 case CalendarHeaderNavigationMode.MonthSelector:
-                    if (m_MonthSelectorButton.MonthSelector.Month != null)
+                    if (m_MonthSelectorButton != null && m_MonthSelectorButton.MonthSelector.Month != null)
                         m_MonthSelectorButton.Visible = false;
                     break;
             }
@@ -841,15 +855,16 @@ namespace ObriRex.ScheduleSet.Calendars
         private void m_ScrollingTimer_Elapsed(object sender,
             System.Timers.ElapsedEventArgs e)
         {
-            if (m_ScrollingTimer == null)
+            ScrollingTimer timer = m_ScrollingTimer;
+            if (timer == null)
                 return;
 
             // This is the same lock OnPaintScrolling takes, so painting never reads the position
             // while Next advances it, or after the timer is disposed. The field is checked again
             // inside because a finished scroll sets it to null.
-            lock (m_ScrollingTimer)
+            lock (timer)
             {
-                if (m_ScrollingTimer == null)
+                if (m_ScrollingTimer != timer)
                     return;
 
                 if (m_ScrollingTimer.Finished)
@@ -868,14 +883,18 @@ namespace ObriRex.ScheduleSet.Calendars
 
         internal void OnPaintScrolling(PaintEventArgs e)
         {
-            if (m_ScrollingTimer == null)
+            ScrollingTimer timer = m_ScrollingTimer;
+            if (timer == null)
                 return;
 
             int totalDistanceToMove;
             int pixelsToMove;
 
-            lock (m_ScrollingTimer)
+            lock (timer)
             {
+                if (m_ScrollingTimer != timer)
+                    return;
+
                 totalDistanceToMove = m_ScrollingTimer.PixelsToScrollTotal;
                 pixelsToMove = m_ScrollingTimer.PixelsToScroll;
 
@@ -1015,8 +1034,8 @@ namespace ObriRex.ScheduleSet.Calendars
         internal void RecalcLayout()
         {
             // Reading Handle creates the window handle if none exists yet.
-            Graphics graphics = Graphics.FromHwnd(Handle);
-            RecalcLayout(graphics);
+            using (Graphics graphics = Graphics.FromHwnd(Handle))
+                RecalcLayout(graphics);
         }
 
         internal virtual void RecalcLayout(Graphics g)
