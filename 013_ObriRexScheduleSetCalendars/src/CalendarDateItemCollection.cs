@@ -193,7 +193,7 @@ namespace ObriRex.ScheduleSet.Calendars
 		{
 			foreach(CalendarDateItem item in List)
 			{
-				if(item.Date == date.Date)
+				if(item.Date.Date == date.Date)
 					return true;
 			}
 			return false;
@@ -203,7 +203,7 @@ namespace ObriRex.ScheduleSet.Calendars
 		{
 			foreach(CalendarDateItem item in List)
 			{
-				if(item.Date == date.Date)
+				if(item.Date.Date == date.Date)
 				{
 					if (category == null || item._Category == category)
 					return true;                
