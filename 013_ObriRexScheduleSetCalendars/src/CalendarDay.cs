@@ -60,8 +60,9 @@ namespace ObriRex.ScheduleSet.Calendars {
         }
 
         private void RecalcLayout() {
-			Graphics g = Graphics.FromHwnd(this.Handle);
-            RecalcLayout(g);
+			using (Graphics g = Graphics.FromHwnd(this.Handle)) {
+                RecalcLayout(g);
+            }
         }
         //--------------------------------------------------------------------------------
         private void RecalcLayout(Graphics g) {
