@@ -488,7 +488,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				beginDate = month.FirstDayOfMonth;
 
 			DateTime endDate = month.ShowNextMonthDays
-				? month.StartDate.AddDays(itemCount)
+				? dateOfCurrentMonth.AddDays(itemCount)
 				: month.FirstDayOfNextMonth;
 
 			// special days
