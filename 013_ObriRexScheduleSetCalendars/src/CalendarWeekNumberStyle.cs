@@ -41,6 +41,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			// Only family and size are copied. The copy is always Regular, so a bold or italic
 			// source loses that. The source Font object is not shared.
 			m_Font = new Font(style.Font, FontStyle.Regular);
+			m_LineColor = style.LineColor;
 
 			base.ApplyStyle(style);
 		}
