@@ -83,8 +83,8 @@ namespace ObriRex.ScheduleSet.Calendars
         {
             // Reading Handle creates the window handle if it does not exist yet, so layout can run
             // before the control is shown.
-            Graphics g = Graphics.FromHwnd(this.Handle);
-            RecalcLayout(g);
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+                RecalcLayout(g);
         }
 
         internal abstract void RecalcLayout(Graphics g);
