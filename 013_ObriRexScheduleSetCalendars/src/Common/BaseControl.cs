@@ -177,7 +177,10 @@ namespace ObriRex.ScheduleSet.Calendars.Common
             }
             
             // parameters assigning
-            m_originalWidth = Width;
+            if (m_originalWidth == -1)
+            {
+                m_originalWidth = Width;
+            }
 
             // In the animated path, Minimalized stays false for the whole animation and only
             // becomes true in AnimatedMinimalizeFinished. Layout stays suspended until that
@@ -265,6 +268,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common
                 gr.DrawImage(txt, rect.Left, rect.Top);
                 
                 textBrush.Dispose();
+                textFont.Dispose();
             }
         }
 
