@@ -510,7 +510,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
 		{
 			if (frm is IAlterable)
 			{
-				return (Frame)((IAlterable)frm).Alter(new ColorFunction(AlterColor));
+				return (Frame)((IAlterable)frm).Alter(new ColorFunction(delegate(Color c) { return AlterColor(c, hue, sat); }));
 			}
 			else if (frm is ImageFrame)
 			{
@@ -526,7 +526,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
 			}
 			else if (frm is LineFrame)
 			{
-				return new LineFrame(AlterColor(((LineFrame)frm).Color, hue, sat));
+				return new LineFrame(AlterColor(((LineFrame)frm).Color, hue, sat), ((LineFrame)frm).Parts);
 			}
 			else
 			{
@@ -644,7 +644,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
 			else if (ao is TiledImage)
 			{
 				TiledImage ti = (TiledImage)ao;
-				return new TiledImage(AlterImage(ti.Image, hue, sat), ti.TilingStyle);
+				return new TiledImage(AlterImage(ti.Image, hue, sat), ti.TilingStyle, ti.Padding);
 			}
 
 			else if (ao is FillModifier)
