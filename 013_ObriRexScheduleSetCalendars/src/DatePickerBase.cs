@@ -283,7 +283,8 @@ namespace ObriRex.ScheduleSet.Calendars
 		private void UpdateValueFromTextbox()
 		{
 			DateTime dt = GetTextBoxValue();
-			if (dt == DateTime.MinValue)
+			// In Time format the text carries no date, so the stored date is kept.
+			if (dt == DateTime.MinValue || m_Format == DateTimePickerFormat.Time)
 			{
 				SetTextBoxValue(m_Value);
 			}
