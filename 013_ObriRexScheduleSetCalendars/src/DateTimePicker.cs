@@ -28,6 +28,7 @@ namespace ObriRex.ScheduleSet.Calendars
         /// serialise the default.
         /// </summary>
         private int m_TimePickerWidth = 75;
+        private bool m_ShowTimeBox = true;
         private DateTimePickerStyle m_Style;
 
         #endregion
@@ -143,10 +144,9 @@ namespace ObriRex.ScheduleSet.Calendars
 
         private void RecalcLayout()
         {
-            // Control.Visible also reads false while any parent is hidden, so a layout run then
-            // gives the date picker the full width. The next resize or ShowTimeBox assignment lays
-            // the pickers out again.
-            if (m_TimePicker.Visible)
+            // Control.Visible also reads false while any parent is hidden, so the requested
+            // visibility is kept in m_ShowTimeBox and used here instead.
+            if (m_ShowTimeBox)
             {
                 m_TimePicker.Width = m_TimePickerWidth;
 
@@ -308,6 +308,7 @@ namespace ObriRex.ScheduleSet.Calendars
             get { return m_TimePicker.Visible; }
             set
             {
+                m_ShowTimeBox = value;
                 m_TimePicker.Visible = value;
                 // Layout must follow the visibility change so that the date picker takes or gives
                 // up the time picker's space.
