@@ -429,7 +429,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				Rectangle rectTime = new Rectangle();
 				if (m_ShowTime)
 				{
-					rectTime.X = rectText.Right;
+					rectTime.X = m_ShowText ? rectText.Right : rectImage.Right;
 					rectTime.Width = e.DayRectangle.Width - rectImage.Width - rectText.Width;
 					rectTime.Height = e.Graphics.MeasureString(cdi.Date.ToShortTimeString(), m_Style.TextFont, rectText.Width, format).ToSize().Height;
 				}
@@ -513,7 +513,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
 					if (m_ShowTime)
 					{
-						rectTime.Y = rectText.Y;
+						rectTime.Y = m_ShowText ? rectText.Y : rectImage.Y;
 						Brush textBrush = new SolidBrush(m_UseLocalTextStyle ? m_Style.TextColor : e.DayStyle.ForeColor);
 						e.Graphics.DrawString(cdi.Date.ToShortTimeString(), m_Style.TextFont, textBrush, rectTime.X, rectTime.Y);
 
