@@ -159,6 +159,10 @@ namespace ObriRex.ScheduleSet.Calendars
 
 			Graphics g = Graphics.FromHwnd(m_ParentControl.Handle);
 			Size dateTextSize = g.MeasureString(date.Day.ToString(), m_CalendarStyle._DayStyle.Font).ToSize();
+			g.Dispose();
+
+			if(m_ImageList == null)
+				return dateTextSize;
 			
 			// Text and image sit side by side, so the widths add and the taller one sets the
 			// height. For text 14x13 and an image 16x16, the result is 30x16.
