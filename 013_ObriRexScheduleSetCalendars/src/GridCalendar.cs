@@ -115,7 +115,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				if (m_DaysScrollBar == null)
 					return ((MonthCalendar) m_MonthCalendars[0]).FirstDayOfMonth;
 				// Value starts at 1, so Value - 1 is the day offset: Value 5 means 4 days on.
-				return m_MinDate.AddDays(m_DaysScrollBar.Value - 1);
+				return ((MonthCalendar) m_MonthCalendars[0]).StartDate.AddDays(m_DaysScrollBar.Value - 1);
 			}
 		}
 
@@ -149,6 +149,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				UpdateInnerControls(graphics);
 				Invalidate();
 			}
+			graphics.Dispose();
 		}
 
 		internal override void EnsureDayVisible(DateTime date)
