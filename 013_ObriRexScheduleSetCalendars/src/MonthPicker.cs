@@ -352,7 +352,7 @@ namespace ObriRex.ScheduleSet.Calendars
                     Rectangle r = this.m_DropDownControl.RectangleToScreen(new Rectangle(m_DropDownControl.Location, m_DropDownControl.Size));
                     if (r.Contains(Cursor.Position))
                     {
-                        MouseEventArgs e = new MouseEventArgs(MouseButtons.None, 0, Cursor.Position.X, Cursor.Position.Y, m.WParam.ToInt32());
+                        MouseEventArgs e = new MouseEventArgs(MouseButtons.None, 0, Cursor.Position.X, Cursor.Position.Y, unchecked((short)(m.WParam.ToInt64() >> 16)));
                         m_MonthSelector.PerformMouseWheel(e);
                     }
                     break;
