@@ -216,6 +216,10 @@ namespace ObriRex.ActionSet.RibbonUI
                 // Font is hidden below.
                 StringDrawUtils.GetInstance().DrawStringInRectangle(g, this.Text, this.GetTextRect(), new CharacterFormat(VisualManager.Instance.Font, this.ForeColor), this.GetTextParagraphFormat());
             }
+            else
+            {
+                StringDrawUtils.GetInstance().DrawStringInRectangle(g, this.Text, this.GetTextRect(), new CharacterFormat(VisualManager.Instance.Font, SystemColors.GrayText), this.GetTextParagraphFormat());
+            }
 		}
 
 		#region IButtonControl Members
