@@ -1506,7 +1506,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				drgevent.Effect = DragDropEffects.None;
 				
 				Rectangle rect = Rectangle.Empty;
-				rect = GetDayRectangle(m_ActiveDate, m_ActiveMonth.Category, out month);
+				rect = GetDayRectangle(m_ActiveDate, m_ActiveMonth == null ? null : m_ActiveMonth.Category, out month);
 				
 				m_ActiveDate = DateTime.MinValue;
 				base.Invalidate(rect);
@@ -2169,8 +2169,10 @@ namespace ObriRex.ScheduleSet.Calendars
 				if(loopMonth.Rectangle.Contains(point))
 				{
 					monthCalendar = loopMonth;
-					Graphics g = Graphics.FromHwnd(this.Handle);
-					return GetDateAtPoint(loopMonth, point.X, point.Y, m_Style, g);
+					using(Graphics g = Graphics.FromHwnd(this.Handle))
+					{
+						return GetDateAtPoint(loopMonth, point.X, point.Y, m_Style, g);
+					}
 				}
 			}
 			return DateTime.MinValue;
