@@ -343,9 +343,9 @@ namespace ObriRex.ScheduleSet.Calendars
 
         internal override void OnMonthSelectorUsed(object sender, EventArgs e)
         {
-            TimeSpan span = m_MonthSelectorButton.MonthSelector.SelectedDate - m_MinDate;
-            // The selected date becomes the same 1-based day index the scroll bar uses.
-            m_DaysScrollBar.Value = (int)span.TotalDays + 1;
+            // MoveToDate turns the selected date into the scroll bar's 1-based day index, clamped
+            // into its range.
+            MoveToDate(m_MonthSelectorButton.MonthSelector.SelectedDate, ScrollingTimer.ScrollingDirection.None);
             Invalidate();
         }
 
@@ -353,6 +353,8 @@ namespace ObriRex.ScheduleSet.Calendars
         {
             // Goes to the first day of the next month after the first visible day. From Mar 17
             // this gives Apr 1; MoveToDate then clamps it into the scrollable range.
+            if (m_DaysScrollBar == null)
+                return;
             DateTime date = m_MinDate.AddDays(m_DaysScrollBar.Value - 1);
             date = new DateTime(date.Year, date.Month, 1);
             date = date.AddMonths(1);
@@ -363,6 +365,8 @@ namespace ObriRex.ScheduleSet.Calendars
         {
             // Goes to the first day of the month before the one holding the first visible day.
             // From Mar 17 this gives Feb 1, not Mar 1.
+            if (m_DaysScrollBar == null)
+                return;
             DateTime date = m_MinDate.AddDays(m_DaysScrollBar.Value - 1);
             date = new DateTime(date.Year, date.Month, 1);
             date = date.AddMonths(-1);
