@@ -335,7 +335,7 @@ namespace ObriRex.ScheduleSet.Calendars
         if( rc.Contains( Cursor.Position ) )
         {
           // scroll clock
-          MouseEventArgs args = new MouseEventArgs(MouseButtons.None, 0, Cursor.Position.X, Cursor.Position.Y, m.WParam.ToInt32());
+          MouseEventArgs args = new MouseEventArgs(MouseButtons.None, 0, Cursor.Position.X, Cursor.Position.Y, unchecked((short)((m.WParam.ToInt64() >> 16) & 0xFFFF)));
           this.m_Clock.PerformMouseWheel(args);
         }
       }
