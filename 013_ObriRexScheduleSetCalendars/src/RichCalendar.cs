@@ -476,7 +476,8 @@ namespace ObriRex.ScheduleSet.Calendars
 
 			// While a scroll animation runs, only the animation is painted, clipped to the
 			// scrollable area, and the months are skipped.
-			if (m_ScrollingTimer != null && !m_ScrollingTimer.Finished)
+			ScrollingTimer timer = m_ScrollingTimer;
+			if (timer != null && !timer.Finished)
 			{
 				// The Graphics.Clip getter returns a new Region, so the copy is disposed before a
 				// new clip is set.
