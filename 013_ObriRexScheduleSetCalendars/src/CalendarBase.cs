@@ -342,6 +342,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
             //find the date at that position
             DateTime date = GetDateAtPoint(month, e.X, e.Y, m_Style, graphics);
+            graphics.Dispose();
             // DateTime.MinValue is treated as no day under the cursor.
             if (date > DateTime.MinValue)
                 OnDayClick(e, new CalendarDayEventArgs(date));
@@ -365,6 +366,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
             //find the date at that position
             DateTime date = GetDateAtPoint(month, e.X, e.Y, m_Style, graphics);
+            graphics.Dispose();
             if (date > DateTime.MinValue)
                 OnDayDoubleClick(e, date);
         }
