@@ -403,6 +403,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			// Row size is a four-digit year in the style font plus 10 px width and 4 px height.
 			// The month column takes the remaining width.
 			Size size = gr.MeasureString("2089",m_Style.Font).ToSize();
+			gr.Dispose();
 			size.Width += 10;
 			size.Height += 4;
 
