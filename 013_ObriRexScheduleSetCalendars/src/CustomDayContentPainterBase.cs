@@ -38,9 +38,8 @@ namespace ObriRex.ScheduleSet.Calendars
                 return;
 
             // Reading Handle creates the window handle if the control does not have one yet.
-            Graphics g = Graphics.FromHwnd(m_ParentControl.Handle);
-
-            RecalcLayout(g);
+            using (Graphics g = Graphics.FromHwnd(m_ParentControl.Handle))
+                RecalcLayout(g);
         }
         #endregion
 
