@@ -84,9 +84,10 @@ namespace ObriRex.ActionSet.Navigators
             if (e.Cancel)
                 return;
 
-            // The full width is saved before any change so DoRestore can return to it. It is saved
-            // even when animating, because the animation reads Width only as its start value.
-            m_originalWidth = this.Width;
+            // The full width is saved before any change so DoRestore can return to it. A second
+            // click during the animation keeps it rather than saving an intermediate width.
+            if (m_originalWidth == -1)
+                m_originalWidth = this.Width;
             if (animated)
             {
                 // Layout stays suspended for the whole animation and resumes only in
