@@ -124,16 +124,16 @@ namespace ObriRex.EntrySet.Common
             if (clockwise)
             {
                 gr.RotateTransform(90);
-                // After a +90° rotation, the image must be shifted by -Width along the rotated Y
+                // After a +90° rotation, the image must be shifted by -Height along the rotated Y
                 // axis so that it lands inside the bitmap.
-                gr.DrawImage(img, 0, -img.Size.Width);
+                gr.DrawImage(img, 0, -img.Size.Height);
             }
             else
             {
                 gr.RotateTransform(-90);
-                // The offset is 1 - Height and not -Height, which moves the result by one pixel;
+                // The offset is 1 - Width and not -Width, which moves the result by one pixel;
                 // changing it shifts the rotated image.
-                gr.DrawImage(img, 1 - img.Size.Height, 0);
+                gr.DrawImage(img, 1 - img.Size.Width, 0);
             }
             gr.Dispose();
             return bmp;
