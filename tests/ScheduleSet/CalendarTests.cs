@@ -141,6 +141,12 @@ namespace Tests.ScheduleSet
                 Ui.Raise(calendar.m_Navigation.Control.Controls[2], "OnClick", EventArgs.Empty);
 
                 Assert.Equal(shown.AddMonths(calendar.m_Navigation.SmallChange), calendar.m_StartDate);
+
+                // With the month header hidden, the wheel still scrolls a row of months.
+                calendar.ShowMonthHeader = false;
+                DateTime before = calendar.m_StartDate;
+                Ui.Raise(calendar, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                Assert.Equal(before.AddMonths(calendar.m_Dimensions.Width), calendar.m_StartDate);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using ObriRex.ScheduleSet.Calendars;
 using ObriRex.ScheduleSet.Calendars.EditBoxInternal;
 using Tests.Common;
@@ -45,6 +46,11 @@ namespace Tests.ScheduleSet
                 picker.Text = "not a date";
                 Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
                 Assert.Equal("2027-01-31", picker.Text);
+
+                // In Time format the text holds no date, so committing it keeps the day.
+                picker.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+                typeof(DatePickerBase).GetMethod("UpdateValueFromTextbox", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, null);
+                Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
             }
         }
 
