@@ -244,6 +244,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
 				bFirst = false;
 			}
+			g.Dispose();
 
 			//full size is the size of all the items specific to the parent control
 			return size;
