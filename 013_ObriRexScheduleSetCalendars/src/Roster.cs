@@ -382,6 +382,7 @@ namespace ObriRex.ScheduleSet.Calendars
             Graphics g = Graphics.FromHwnd(Handle);
             UpdateInnerControls(g);
             Invalidate();
+            g.Dispose();
         }
 
 
