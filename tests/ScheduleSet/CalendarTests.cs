@@ -87,6 +87,15 @@ namespace Tests.ScheduleSet
                 Assert.Equal(new DateTime(2026, 4, 1), calendar.FirstVisibleDate);
                 Assert.Equal(new DateTime(2026, 4, 30), calendar.LastVisibleDate);
             }
+
+            // A grid calendar too narrow for its days starts on the same day.
+            using (GridCalendar grid = new GridCalendar())
+            {
+                grid.ShowMode = CalendarShowMode.MinDate;
+                grid.MinDate = new DateTime(2026, 4, 1);
+                grid.FirstDayOfWeek = DayOfWeek.Monday;
+                Assert.Equal(new DateTime(2026, 3, 30), grid.FirstVisibleDate);
+            }
         }
 
         [Fact]
@@ -112,6 +121,25 @@ namespace Tests.ScheduleSet
                 style = calendar.m_DayStyles[day];
                 Assert.Equal(calendar.Style.SelectedDatesStyle.BackColor, style.BackColor);
                 Assert.True(style.Bold);
+            }
+        }
+
+        [Fact]
+        public void DragOverACalendarOutsideItsDaysRefusesTheDrop()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                RichCalendar calendar = new RichCalendar();
+                form.Controls.Add(calendar);
+                form.Show();
+                Application.DoEvents();
+
+                // The drag comes in at the corner, before the mouse was over any month.
+                Point corner = calendar.PointToScreen(new Point(2, 2));
+                DragEventArgs e = new DragEventArgs(new DataObject("text"), 0, corner.X, corner.Y, DragDropEffects.All, DragDropEffects.Copy);
+                Ui.Raise(calendar, "OnDragOver", e);
+                Assert.Equal(DragDropEffects.None, e.Effect);
             }
         }
 

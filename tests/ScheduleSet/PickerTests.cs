@@ -29,6 +29,24 @@ namespace Tests.ScheduleSet
         }
 
         [Fact]
+        public void DateTimePickerSizedBeforeItsFormIsShownShowsItsTimeBox()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                DateTimePicker picker = new DateTimePicker();
+                form.Controls.Add(picker);
+                picker.Width = 200;
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+
+                // The date box leaves the 75-pixel time box and a 1-pixel gap on its right.
+                Assert.Equal(124, picker.Controls.OfType<DatePicker>().Single().Width);
+                Assert.Equal(125, picker.Controls.OfType<TimePicker>().Single().Left);
+            }
+        }
+
+        [Fact]
         public void DatePickerTakesTheDayOfItsValueAndParsesItsText()
         {
             LicenceDialogs.CloseWhenShown();

@@ -52,5 +52,30 @@ namespace Tests.ScheduleSet
                 Assert.Equal(3, roster.Categories.Count);
             }
         }
+
+        [Fact]
+        public void RosterMonthNavigationStaysWithinItsDays()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Roster roster = new Roster())
+            {
+                // Two months, about 40 days shown: picking the second month shows the last days
+                // the scroll bar reaches.
+                roster.Categories.Add(new RosterCategory("Anna"));
+                roster.MaxDate = roster.MinDate.AddMonths(2).AddDays(-1);
+                roster.Width = 1000;
+                MonthSelector selector = roster.m_MonthSelectorButton.MonthSelector;
+                selector.SelectedDate = roster.MinDate.AddMonths(1);
+                roster.OnMonthSelectorUsed(selector, EventArgs.Empty);
+                Assert.Equal(roster.MaxDate, roster.LastVisibleDate);
+
+                // Wide enough for all days there is nothing to scroll.
+                roster.Width = 3000;
+                roster.m_RightNavigationArrowButton_Click(null, EventArgs.Empty);
+                roster.m_LeftNavigationArrowButton_Click(null, EventArgs.Empty);
+                roster.OnMonthSelectorUsed(selector, EventArgs.Empty);
+                Assert.Equal(roster.MinDate, roster.FirstVisibleDate);
+            }
+        }
     }
 }
