@@ -333,7 +333,7 @@ namespace ObriRex.EntrySet.Controls
 				item = new RichListBoxItem((string)m_DataSourceItems[m_DataSourceItems.Count - 1]);
 
 				//Init with value
-				m_MapItem2Value.Add(item, row[m_ValueMember]);
+				m_MapItem2Value.Add(item, m_ValueMember == null || m_ValueMember == string.Empty ? (object)row : row[m_ValueMember]);
 
 				m_DataSourceCollection.Add(item);
 			}
@@ -2037,6 +2037,9 @@ namespace ObriRex.EntrySet.Controls
 				// The index goes to the list first and is then taken by SelectCurrent. That also
 				// closes the pop-up and raises SelectedIndexChanged only when the index actually
 				// changes.
+				if(m_List.Items.Count == 0)
+					foreach (RichListBoxItem data in GetItems())
+						m_List.Items.Add(data);
 				int listIndex = value;
 				RichListBoxItemCollection allItems = GetItems();
 				if(Sorted && value >= 0 && value < allItems.Count)
@@ -2064,12 +2067,13 @@ namespace ObriRex.EntrySet.Controls
 			get
 			{
 				int idx = m_SelectedIndex;
-				if(idx < 0 || idx > m_Items.Count - 1)
+				RichListBoxItemCollection items = GetItems();
+				if(idx < 0 || idx > items.Count - 1)
 					return null;
 
 				// Relies on GetItems returning the same instances that were stored as keys in
 				// m_MapItem2Value.
-				RichListBoxItem item = GetItems()[idx];
+				RichListBoxItem item = items[idx];
 
 				return m_MapItem2Value[item];
 			}
@@ -2092,7 +2096,7 @@ namespace ObriRex.EntrySet.Controls
 					{
 						int idx = items.IndexOf(data);
 
-						if(idx < 0 || idx > m_Items.Count - 1)
+						if(idx < 0 || idx > items.Count - 1)
 							return;
 
 						m_List.SelectedIndex = idx;
@@ -2108,11 +2112,12 @@ namespace ObriRex.EntrySet.Controls
 			get
 			{
 				int idx = m_SelectedIndex;
+				RichListBoxItemCollection items = GetItems();
 
-				if(idx < 0 || idx > m_Items.Count - 1)
+				if(idx < 0 || idx > items.Count - 1)
 					return null;
 
-				RichListBoxItem item = GetItems()[idx];
+				RichListBoxItem item = items[idx];
 
 				return item;
 			}
@@ -2129,10 +2134,11 @@ namespace ObriRex.EntrySet.Controls
 			get
 			{
 				int idx = m_SelectedIndex;
-				if(idx < 0 || idx > m_Items.Count - 1)
+				RichListBoxItemCollection items = GetItems();
+				if(idx < 0 || idx > items.Count - 1)
 					return null;
 
-				return GetItems()[idx].Text;
+				return items[idx].Text;
 			}
 			set
 			{	
@@ -2149,7 +2155,7 @@ namespace ObriRex.EntrySet.Controls
 						{
 							int idx = GetItems().IndexOf(data);
 							
-							if(idx < 0 || idx > m_Items.Count - 1)
+							if(idx < 0 || idx > GetItems().Count - 1)
 								break;
 							
 							m_List.SelectedIndex = idx;
@@ -2166,8 +2172,7 @@ namespace ObriRex.EntrySet.Controls
 					if(idx < 0 || idx > m_Items.Count - 1)
 						return;
 				
-					m_List.SelectedIndex = idx;
-					SelectCurrent();
+					SelectedIndex = idx;
 				}
 			}
 		}
