@@ -266,6 +266,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common
 
                 Image txt = StringDrawUtils.GetInstance().DrawStringInRectangle(this.Text, new SizeF(rect.Height, rect.Width), charFormat, ParagraphFormat.Centered);
                 gr.DrawImage(txt, rect.Left, rect.Top);
+                txt.Dispose();
                 
                 textBrush.Dispose();
                 textFont.Dispose();
