@@ -184,7 +184,7 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 
 				}
 				// At the first position Prev returns 0, so the first slot is cleared in place.
-				if (base.SelectionStart == 0 && text[0] != m_MaskInputChar) 
+				if (base.SelectionStart == 0 && m_DisplayFormat[0] == m_MaskInputChar && text[0] != m_MaskInputChar) 
 				{
 					base.Text = m_MaskInputChar.ToString() + text.Substring(1);
 					base.SelectionStart = 0;
@@ -213,6 +213,11 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 			if (m_DisplayFormat[selstart] != m_MaskInputChar) 
 			{
 				selstart = Next(-1);
+				sellength = 1;
+			}
+
+			if (sellength < 1) 
+			{
 				sellength = 1;
 			}
 
@@ -485,8 +490,8 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 			// while the pointer is still over the box. Leave is passed on only when the pointer is
 			// really outside.
 			Point point = Cursor.Position ;
-			Form parentForm = FindForm();
-			point = parentForm.PointToClient(point);
+			Control parentControl = Parent;
+			point = parentControl.PointToClient(point);
 			if (!Bounds.Contains(point))
 			{
 				base.OnMouseLeave (e);
@@ -1316,8 +1321,18 @@ namespace ObriRex.EntrySet.Controls.EditBoxInternal
 
 		private void CreatePaintStructs() 
 		{
-			if (m_Bitmap == null || m_TransparentBitmap == null || m_Bitmap.Width != this.Width || m_Bitmap.Height != this.Height || m_TransparentBitmap.Width != this.Width || m_TransparentBitmap.Height != this.Height) 
+			int bitmapWidth = this.ClientRectangle.Width > 0 ? this.ClientRectangle.Width : 1;
+			int bitmapHeight = this.ClientRectangle.Height > 0 ? this.ClientRectangle.Height : 1;
+			if (m_Bitmap == null || m_TransparentBitmap == null || m_Bitmap.Width != bitmapWidth || m_Bitmap.Height != bitmapHeight || m_TransparentBitmap.Width != bitmapWidth || m_TransparentBitmap.Height != bitmapHeight) 
 			{
+				if (m_Bitmap != null)
+				{
+					m_Bitmap.Dispose();
+				}
+				if (m_TransparentBitmap != null)
+				{
+					m_TransparentBitmap.Dispose();
+				}
 				m_Bitmap = null;
 				m_TransparentBitmap = null;
 			}
