@@ -235,8 +235,9 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                 }
 
                 // Typing relies on SelectionLength being at least 1, which the mouse and key
-                // handlers maintain. With a caret at the very end, or a zero-length selection, the
-                // indexing or Substring below throws, and the catch drops the key.
+                // handlers maintain; a zero-length selection, as after setting Text, counts as 1.
+                // With a caret at the very end the indexing below throws, and the catch drops the
+                // key.
                 int selectionStart = SelectionStart; // save the selection start
                 int selectionLength = this.SelectionLength; // save the selection length for restoring it after the key press
 
@@ -275,7 +276,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
 
                     // At position 0, Prev returns 0, so the general branch below would clear
                     // nothing. The first slot is cleared here instead.
-                    if (this.SelectionStart == 0 && s[0] != m_MaskInputChar)
+                    if (this.SelectionStart == 0 && m_DisplayFormat[0] == m_MaskInputChar && s[0] != m_MaskInputChar)
                     {
                         base.Text = m_MaskInputChar.ToString() + s.Substring(1);
                         this.SelectionStart = 0;
@@ -315,6 +316,8 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                         selectionStart = Next(-1);
                         selectionLength = 1;
                     }
+                    if (selectionLength < 1)
+                        selectionLength = 1;
                 }
 
                 // we're writing something different from the form => we're going to write it
@@ -682,7 +685,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
             try
             {
                 Point screenCoords = Cursor.Position;
-                Form f = FindForm();
+                Control f = Parent;
 
                 if (f == null)
                 {
@@ -693,7 +696,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
                 screenCoords = f.PointToClient(screenCoords);
 
                 // Raises MouseLeave only when the pointer is outside Bounds, measured in the
-                // form's client coordinates. A leave caused by moving onto the docked picture box
+                // parent's client coordinates. A leave caused by moving onto the docked picture box
                 // is ignored.
                 if (!this.Bounds.Contains(screenCoords)) // We've really left the control; its not cos its got the Focus
                     base.OnMouseLeave(e);
