@@ -1783,6 +1783,7 @@ namespace ObriRex.EntrySet.Controls
         {
             if (m_ReadOnly) return;
             CutToClipboard();
+            OnTextEditted();
         }
 
         private void m_itmCopy_Click(object sender, EventArgs e)
@@ -1799,7 +1800,10 @@ namespace ObriRex.EntrySet.Controls
         private void m_itmDelete_Click(object sender, EventArgs e)
         {
             if (m_ReadOnly) return;
-            m_Caret.DeleteSelection();
+            if (m_Caret.DeleteSelection())
+                OnTextEditted();
+            else
+                OnOperationFailed();
         }
 
         private void m_itmSelectAll_Click(object sender, EventArgs e)
