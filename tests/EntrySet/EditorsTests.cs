@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Controls;
@@ -34,6 +35,18 @@ namespace Tests.EntrySet
                 // An empty box given a mask of optional digits still gives its empty value.
                 box.Mask = "99";
                 Assert.Equal(string.Empty, box.Value);
+
+                // A key typed after Text is set overwrites the first slot; Backspace there keeps a
+                // leading literal.
+                TextBox inner = (TextBox)typeof(EditBox).GetField("m_TextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Mask = "000-99";
+                box.Text = "123-45";
+                Ui.Raise(inner, "OnKeyPress", new KeyPressEventArgs('9'));
+                Assert.Equal("92345", box.Value);
+                box.Mask = "(000)";
+                box.Text = "(123)";
+                Ui.Raise(inner, "OnKeyPress", new KeyPressEventArgs('\b'));
+                Assert.Equal("(123)", inner.Text);
             }
         }
 
@@ -103,6 +116,13 @@ namespace Tests.EntrySet
                 Ui.Raise(edit, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
                 Assert.Equal(0, edit.SelectionStart);
                 Assert.Equal(16, edit.SelectionLength); // the line break counts once
+
+                // Delete from the context menu removes the selection and tells of the change.
+                int changes = 0;
+                edit.TextChanged += delegate { changes++; };
+                ((ContextMenu)typeof(RichEditBox).GetField("m_ContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit)).MenuItems[3].PerformClick();
+                Assert.Equal(string.Empty, edit.Text);
+                Assert.Equal(1, changes);
             }
         }
 
