@@ -215,6 +215,10 @@ namespace ObriRex.EntrySet.Controls.Design
 
 			oParentControl.Controls.Remove(m_Combo);
 			oParentControl.Controls.Add(oComboBox);
+			if(!(oLabelControl is Label) && !(oLabelControl is RichLabel))
+			{
+				m_Combo.StickyLabel.SetLabelControl(null);
+			}
 			m_DesignerHost.DestroyComponent(m_Combo);
 			m_Combo = oComboBox;
 
@@ -388,12 +392,11 @@ namespace ObriRex.EntrySet.Controls.Design
           object oObject = de.Data.GetData(format);
           if(oObject != null)
           {
-            // Deserialize may throw or return null; the try below covers enumerating the result,
-            // so such a failure is written to the console and the drop is ignored.
-            System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
-
+            // Deserialize may throw or return null; the try below covers deserializing and enumerating
+            // the result, so such a failure is written to the console and the drop is ignored.
             try
             {
+              System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
               foreach(object oCollectionObject in oCollection)
               {
                 if(oCollectionObject is Label)
@@ -539,9 +542,9 @@ namespace ObriRex.EntrySet.Controls.Design
           object oObject = de.Data.GetData(format);
           if(oObject != null)
           {
-            System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
             try
             {
+              System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
               foreach(object oCollectionObject in oCollection)
               {
                 if(oCollectionObject is Label || oCollectionObject is RichLabel)
