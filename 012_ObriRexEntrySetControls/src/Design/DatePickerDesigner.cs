@@ -328,9 +328,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					object data = de.Data.GetData(format);
 					if (data != null)
 					{
-						ICollection c = m_oDesignerSerializationService.Deserialize(data);
 						try
 						{
+							ICollection c = m_oDesignerSerializationService.Deserialize(data);
 							foreach(object obj in c)
 							{
 								if (obj is Label )
@@ -468,9 +468,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					object data = de.Data.GetData(format);
 					if (data != null)
 					{
-						ICollection c = m_oDesignerSerializationService.Deserialize(data);
 						try
 						{
+							ICollection c = m_oDesignerSerializationService.Deserialize(data);
 							foreach(object obj in c)
 							{
 								if (obj is Label || obj is RichLabel)
