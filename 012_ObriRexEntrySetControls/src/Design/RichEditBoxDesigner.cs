@@ -235,9 +235,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					object oItem = de.Data.GetData(arrFormats[i]);
 					if(oItem != null)
 					{
-						ICollection collection = m_oDesignerSerializationService.Deserialize(oItem);
 						try
 						{
+							ICollection collection = m_oDesignerSerializationService.Deserialize(oItem);
 							foreach(object o in collection)
 							{
 								if(o is Label)
@@ -344,9 +344,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					{
 						// Streams are skipped here, while OnDragDrop does not skip them.
 						if(oItem is MemoryStream) continue;
-						ICollection collection = m_oDesignerSerializationService.Deserialize(oItem);
 						try
 						{
+							ICollection collection = m_oDesignerSerializationService.Deserialize(oItem);
 							foreach(object o in collection)
 							{
 								if(o is Label || o is RichLabel)
