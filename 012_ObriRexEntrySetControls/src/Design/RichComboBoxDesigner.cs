@@ -201,6 +201,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					Label oldLabel = m_DesignerHost.CreateComponent(typeof(Label)) as Label;
 					oldLabel.Text = Control.Text;
 					oldLabel.Style.ApplyStyle(((Label)Control).Style);
+					oldControl.Controls.Add(oldLabel);
 					m_Combo.StickyLabel.SetLabelControl(oldLabel);
 
 					//because of undo/redo the above will not fulfill the sticky label logic
@@ -212,6 +213,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					RichLabel oldLabel = m_DesignerHost.CreateComponent(typeof(RichLabel)) as RichLabel;
 					oldLabel.Text = Control.Text;
 					oldLabel.Style.ApplyStyle(((RichLabel)Control).Style);
+					oldControl.Controls.Add(oldLabel);
 					m_Combo.StickyLabel.SetLabelControl(oldLabel);
 
 					//because of undo/redo the above will not fulfill the sticky label logic
@@ -296,17 +298,18 @@ namespace ObriRex.EntrySet.Controls.Design
 						// attached label does not stay part of the selection.
 						m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[1]{m_Combo}, System.ComponentModel.Design.SelectionTypes.Replace);
 
+						// RaiseComponentChanging and RaiseComponentChanged are each wrapped in an
+						// empty catch, so a failure to notify the change service is ignored and
+						// the label stays attached either way.
+						object oldLabelControl = m_Combo.StickyLabel.LabelControl;
+						try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
+
 						m_Combo.StickyLabel.LabelControl = Control2;
 						m_Combo.UpdateLabelControl();
 						m_Combo.BringToFront();
 
-						// RaiseComponentChanging and RaiseComponentChanged are each wrapped in an
-						// empty catch, so a failure to notify the change service is ignored and
-						// the label stays attached either way.
-						try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
-						// LabelControl has already been set to Control2 above, so the old value
-						// and the new value passed here are the same object.
-						try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, Control2);} catch{}
+						// The old value passed here is the label attached before the drop.
+						try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, Control2);} catch{}
 					}
 					else if(oObject.GetType() == typeof(RichLabel))
 					{
@@ -316,12 +319,14 @@ namespace ObriRex.EntrySet.Controls.Design
 
 						m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[1]{m_Combo}, System.ComponentModel.Design.SelectionTypes.Replace);
 
+						object oldLabelControl = m_Combo.StickyLabel.LabelControl;
+						try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
+
 						m_Combo.StickyLabel.LabelControl = Control2;
 						m_Combo.UpdateLabelControl();
 						m_Combo.BringToFront();
 
-						try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
-						try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, Control2);} catch{}
+						try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, Control2);} catch{}
 					}
 				}
 			}
@@ -351,12 +356,14 @@ namespace ObriRex.EntrySet.Controls.Design
 
 								m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[1]{m_Combo}, System.ComponentModel.Design.SelectionTypes.Replace);
 
+								object oldLabelControl = m_Combo.StickyLabel.LabelControl;
+								try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
+
 								m_Combo.StickyLabel.LabelControl = Control2;
 								m_Combo.UpdateLabelControl();
 								m_Combo.BringToFront();
 								
-								try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
-								try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, Control2);} catch{}
+								try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, Control2);} catch{}
 
 								// The first Label or RichLabel found in the deserialized
 								// collection is attached and the method returns; any later
@@ -370,12 +377,14 @@ namespace ObriRex.EntrySet.Controls.Design
 
 								m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[1]{m_Combo}, System.ComponentModel.Design.SelectionTypes.Replace);
 
+								object oldLabelControl = m_Combo.StickyLabel.LabelControl;
+								try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
+
 								m_Combo.StickyLabel.LabelControl = Control2;
 								m_Combo.UpdateLabelControl();
 								m_Combo.BringToFront();
 								
-								try{RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);} catch{}
-								try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, Control2);} catch{}
+								try{RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, Control2);} catch{}
 
 								return;
 							}
