@@ -229,6 +229,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				Label oLabel = m_DesignerHost.CreateComponent(typeof(Label)) as Label;
 				oLabel.Text = oLabelControl.Text;
 				oLabel.Style.ApplyStyle(((Label)oLabelControl).Style);
+				oParentControl.Controls.Add(oLabel);
 				// attach it
 				m_Combo.StickyLabel.SetLabelControl(oLabel);
 				// update the design
@@ -240,6 +241,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				RichLabel oLabel = m_DesignerHost.CreateComponent(typeof(RichLabel)) as RichLabel;
 				oLabel.Text = oLabelControl.Text;
 				oLabel.Style.ApplyStyle(((RichLabel)oLabelControl).Style);
+				oParentControl.Controls.Add(oLabel);
 				// attach it
 				m_Combo.StickyLabel.SetLabelControl(oLabel);
 				// update the design
@@ -335,23 +337,22 @@ namespace ObriRex.EntrySet.Controls.Design
             // Selecting only the combo before attaching keeps the label from staying selected
             // along with it, which the selection handler would otherwise split apart.
             m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-            m_Combo.StickyLabel.LabelControl = oLabel;
-            m_Combo.UpdateLabelControl();
-            m_Combo.BringToFront();
-            
-            // Change notifications go out after the property is already set, and their failures
-            // are ignored, so the drop still takes effect if the designer cannot record it.
+            // Change notifications go out around the assignment, and their failures are ignored,
+            // so the drop still takes effect if the designer cannot record it.
+            object oldLabelControl = m_Combo.StickyLabel.LabelControl;
             try
             {
               this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
             }
             catch{}
+
+            m_Combo.StickyLabel.LabelControl = oLabel;
+            m_Combo.UpdateLabelControl();
+            m_Combo.BringToFront();
             
             try
             {
-              // The old and new values passed here are the same object, because LabelControl was
-              // already assigned above.
-              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
             }
             catch{}
 
@@ -363,19 +364,20 @@ namespace ObriRex.EntrySet.Controls.Design
             RichLabel oLabel = GetSameControl(oDragLabel) as RichLabel;
 
             m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-            m_Combo.StickyLabel.LabelControl = oLabel;
-            m_Combo.UpdateLabelControl();
-            m_Combo.BringToFront();
-
+            object oldLabelControl = m_Combo.StickyLabel.LabelControl;
             try
             {
               this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
             }
             catch{}
+
+            m_Combo.StickyLabel.LabelControl = oLabel;
+            m_Combo.UpdateLabelControl();
+            m_Combo.BringToFront();
             
             try
             {
-              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
             }
             catch{}
             return;
@@ -405,19 +407,20 @@ namespace ObriRex.EntrySet.Controls.Design
                   Label oLabel = GetSameControl(oDragLabel) as Label;
 
                   m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-                  m_Combo.StickyLabel.LabelControl = oLabel;
-                  m_Combo.UpdateLabelControl();
-                  m_Combo.BringToFront();
-                  
+                  object oldLabelControl = m_Combo.StickyLabel.LabelControl;
                   try
                   {
                     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
                   }
                   catch{}
                   
+                  m_Combo.StickyLabel.LabelControl = oLabel;
+                  m_Combo.UpdateLabelControl();
+                  m_Combo.BringToFront();
+                  
                   try
                   {
-                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
                   }
                   catch{}
                   return;
@@ -428,19 +431,20 @@ namespace ObriRex.EntrySet.Controls.Design
                   RichLabel oLabel = GetSameControl(oDragLabel) as RichLabel;
 
                   m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-                  m_Combo.StickyLabel.LabelControl = oLabel;
-                  m_Combo.UpdateLabelControl();
-                  m_Combo.BringToFront();
-                  
+                  object oldLabelControl = m_Combo.StickyLabel.LabelControl;
                   try
                   {
                     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
                   }
                   catch{}
                   
+                  m_Combo.StickyLabel.LabelControl = oLabel;
+                  m_Combo.UpdateLabelControl();
+                  m_Combo.BringToFront();
+                  
                   try
                   {
-                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
                   }
                   catch{}
                   return;
