@@ -171,6 +171,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				Control oParent = m_DatePicker.Parent;
 				oParent.Controls.Remove(m_DatePicker);
 				oParent.Controls.Add(clonedBox);
+				if (!(control is Label) && !(control is RichLabel))
+				{
+					m_DatePicker.StickyLabel.SetLabelControl( null );
+				}
 				// From here m_DatePicker refers to the clone, and later handlers act on it.
 				m_DesignerHost.DestroyComponent(m_DatePicker);
 				
@@ -182,6 +186,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					
 					clonedLabel.Text = control.Text ;
 					clonedLabel.Style.ApplyStyle(((Label)control).Style );				
+					oParent.Controls.Add(clonedLabel);
 
 					m_DatePicker.StickyLabel.SetLabelControl( clonedLabel );
 					m_DatePicker.UpdateLabelControl();
@@ -192,6 +197,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					
 					clonedRichLabel.Text = control.Text ;
 					clonedRichLabel.Style.ApplyStyle(((RichLabel)control).Style );				
+					oParent.Controls.Add(clonedRichLabel);
 
 					m_DatePicker.StickyLabel.SetLabelControl( clonedRichLabel );
 					m_DatePicker.UpdateLabelControl();
@@ -273,22 +279,23 @@ namespace ObriRex.EntrySet.Controls.Design
 						// name matches.
 						Label sameLabel = GetSameControl(label) as Label;
 						m_oSelectionService.SetSelectedComponents(new Control[]{m_DatePicker}, SelectionTypes.Replace);
-						m_DatePicker.StickyLabel.LabelControl = sameLabel;
-						m_DatePicker.UpdateLabelControl();
-						m_DatePicker.BringToFront();
-
 						// Changing/changed notifications for LabelControl let the designer record
 						// the change and serialize it. Failures are swallowed so the drop itself
 						// still completes.
+						object oldLabelControl = m_DatePicker.StickyLabel.LabelControl;
 						try
 						{
 							this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"]);
 						}
 						catch {}
 
+						m_DatePicker.StickyLabel.LabelControl = sameLabel;
+						m_DatePicker.UpdateLabelControl();
+						m_DatePicker.BringToFront();
+
 						try
 						{
-							this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], m_DatePicker.StickyLabel.LabelControl, sameLabel);
+							this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], oldLabelControl, sameLabel);
 						}
 						catch {}
 						return;
@@ -298,19 +305,20 @@ namespace ObriRex.EntrySet.Controls.Design
 						RichLabel label =  obj as RichLabel;
 						RichLabel sameLabel = GetSameControl(label) as RichLabel;
 						m_oSelectionService.SetSelectedComponents(new Control[]{m_DatePicker}, SelectionTypes.Replace);
-						m_DatePicker.StickyLabel.LabelControl = sameLabel;
-						m_DatePicker.UpdateLabelControl();
-						m_DatePicker.BringToFront();
-
+						object oldLabelControl = m_DatePicker.StickyLabel.LabelControl;
 						try
 						{
 							this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"]);
 						}
 						catch {}
 
+						m_DatePicker.StickyLabel.LabelControl = sameLabel;
+						m_DatePicker.UpdateLabelControl();
+						m_DatePicker.BringToFront();
+
 						try
 						{
-							this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], m_DatePicker.StickyLabel.LabelControl, sameLabel);
+							this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], oldLabelControl, sameLabel);
 						}
 						catch {}
 						return;
@@ -338,19 +346,20 @@ namespace ObriRex.EntrySet.Controls.Design
 									Label label =  obj as Label;
 									Label sameLabel = GetSameControl(label) as Label;
 									m_oSelectionService.SetSelectedComponents(new Control[]{m_DatePicker}, SelectionTypes.Replace);
-									m_DatePicker.StickyLabel.LabelControl = sameLabel;
-									m_DatePicker.UpdateLabelControl();
-									m_DatePicker.BringToFront();
-
+									object oldLabelControl = m_DatePicker.StickyLabel.LabelControl;
 									try
 									{
 										this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"]);
 									}
 									catch {}
 
+									m_DatePicker.StickyLabel.LabelControl = sameLabel;
+									m_DatePicker.UpdateLabelControl();
+									m_DatePicker.BringToFront();
+
 									try
 									{
-										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], m_DatePicker.StickyLabel.LabelControl, sameLabel);
+										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], oldLabelControl, sameLabel);
 									}
 									catch {}
 									return;
@@ -360,19 +369,20 @@ namespace ObriRex.EntrySet.Controls.Design
 									RichLabel label =  obj as RichLabel;
 									RichLabel sameLabel = GetSameControl(label) as RichLabel;
 									m_oSelectionService.SetSelectedComponents(new Control[]{m_DatePicker}, SelectionTypes.Replace);
-									m_DatePicker.StickyLabel.LabelControl = sameLabel;
-									m_DatePicker.UpdateLabelControl();
-									m_DatePicker.BringToFront();
-
+									object oldLabelControl = m_DatePicker.StickyLabel.LabelControl;
 									try
 									{
 										this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"]);
 									}
 									catch {}
 
+									m_DatePicker.StickyLabel.LabelControl = sameLabel;
+									m_DatePicker.UpdateLabelControl();
+									m_DatePicker.BringToFront();
+
 									try
 									{
-										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], m_DatePicker.StickyLabel.LabelControl, sameLabel);
+										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_DatePicker)["LabelControl"], oldLabelControl, sameLabel);
 									}
 									catch {}
 									return;
