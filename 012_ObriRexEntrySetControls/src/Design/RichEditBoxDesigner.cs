@@ -145,6 +145,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				Control parent = m_EditBox.Parent;
 				
 				// The parent is read first because destroying the old component can detach it.
+				if(!(labelControl is Label) && !(labelControl is RichLabel))
+				{
+					m_EditBox.StickyLabel.SetLabelControl(null);
+				}
 				m_DesignerHost.DestroyComponent(m_EditBox);
 				parent.Controls.Remove(m_EditBox);
 				parent.Controls.Add(newCtrl);
@@ -158,6 +162,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					Label newLabel = m_DesignerHost.CreateComponent(typeof(Label)) as Label;
 					newLabel.Text = labelControl.Text;
 					newLabel.Style.ApplyStyle(((Label)labelControl).Style);
+					parent.Controls.Add(newLabel);
 					m_EditBox.StickyLabel.SetLabelControl(newLabel);
 					m_EditBox.UpdateLabelControl();
 				}
@@ -166,6 +171,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					RichLabel newLabel = m_DesignerHost.CreateComponent(typeof(RichLabel)) as RichLabel;
 					newLabel.Text = labelControl.Text;
 					newLabel.Style.ApplyStyle(((RichLabel)labelControl).Style);
+					parent.Controls.Add(newLabel);
 					m_EditBox.StickyLabel.SetLabelControl(newLabel);
 					m_EditBox.UpdateLabelControl();
 				}
@@ -201,13 +207,14 @@ namespace ObriRex.EntrySet.Controls.Design
 						// matches, null is attached.
 						Label oLabelClone = GetSameControl(oLabel) as Label;
 						m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[]{m_EditBox},SelectionTypes.Replace);
+						// Changing and Changed are raised around setting the caption, each
+						// wrapped so a failure in change notification cannot undo the drop.
+						object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
+						try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
 						m_EditBox.StickyLabel.LabelControl = oLabelClone;
 						m_EditBox.UpdateLabelControl();
 						m_EditBox.BringToFront();
-						// Changing and Changed are raised only after the caption is set, each
-						// wrapped so a failure in change notification cannot undo the drop.
-						try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
-						try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oLabelClone);}catch{}
+						try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oLabelClone);}catch{}
 						return; 
 					}
 					else if(oItem.GetType() == typeof(RichLabel)) 
@@ -215,11 +222,12 @@ namespace ObriRex.EntrySet.Controls.Design
 						RichLabel oLabel = oItem as RichLabel;
 						RichLabel oLabelClone = GetSameControl(oLabel) as RichLabel;
 						m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[]{m_EditBox},SelectionTypes.Replace);
+						object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
+						try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
 						m_EditBox.StickyLabel.LabelControl = oLabelClone;
 						m_EditBox.UpdateLabelControl();
 						m_EditBox.BringToFront();
-						try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
-						try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oLabelClone);}catch{}
+						try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oLabelClone);}catch{}
 						return; 	
 					}
 				}
@@ -245,11 +253,12 @@ namespace ObriRex.EntrySet.Controls.Design
 									Label oLabel = o as Label;
 									Label oLabelClone = GetSameControl(oLabel) as Label;
 									m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[]{m_EditBox},SelectionTypes.Replace);
+									object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
+									try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
 									m_EditBox.StickyLabel.LabelControl = oLabelClone;
 									m_EditBox.UpdateLabelControl();
 									m_EditBox.BringToFront();
-									try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
-									try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oLabelClone);}catch{}
+									try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oLabelClone);}catch{}
 									return; 
 								}
 								else if(o is RichLabel)
@@ -257,11 +266,12 @@ namespace ObriRex.EntrySet.Controls.Design
 									RichLabel oLabel = o as RichLabel;
 									RichLabel oLabelClone = GetSameControl(oLabel) as RichLabel;
 									m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[]{m_EditBox},SelectionTypes.Replace);
+									object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
+									try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
 									m_EditBox.StickyLabel.LabelControl = oLabelClone;
 									m_EditBox.UpdateLabelControl();
 									m_EditBox.BringToFront();
-									try{ RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]); }catch{}
-									try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oLabelClone);}catch{}
+									try{ RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oLabelClone);}catch{}
 									return; 
 								}
 							}
