@@ -192,6 +192,10 @@ namespace ObriRex.EntrySet.Controls.Design
 				// combo takes its place.
 				oldControl.Controls.Remove(m_Combo);
 				oldControl.Controls.Add(OldCombo);
+				if(!(Control is Label) && !(Control is RichLabel))
+				{
+					m_Combo.StickyLabel.SetLabelControl(null);
+				}
 				m_DesignerHost.DestroyComponent(m_Combo);
 
 				m_Combo = OldCombo;
@@ -343,10 +347,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					if(data == null)
 						continue;
 
-					ICollection oCollection		= m_oDesignerSerializationService.Deserialize(data);
-
 					try
 					{
+						ICollection oCollection		= m_oDesignerSerializationService.Deserialize(data);
 						foreach(object oObject in oCollection)
 						{
 							if(oObject is Label)
@@ -480,10 +483,9 @@ namespace ObriRex.EntrySet.Controls.Design
 
 					// Every non-null format is tried until one yields a label; a format that fails
 					// to deserialize is swallowed by the empty catch and the next format is tried.
-					ICollection oCollection		= m_oDesignerSerializationService.Deserialize(data);
-
 					try
 					{
+						ICollection oCollection		= m_oDesignerSerializationService.Deserialize(data);
 						foreach(object oObject in oCollection)
 						{
 							if(oObject is Label || oObject is RichLabel)
