@@ -387,9 +387,7 @@ namespace ObriRex.EntrySet.Controls.Design
 							
 							m_oSelectionService.SetSelectedComponents(new Control[]{m_EditBox}, SelectionTypes.Replace);
 							
-							m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
-							m_EditBox.UpdateLabelControl();
-							m_EditBox.BringToFront();
+							object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 							try
 							{
 								this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -397,9 +395,12 @@ namespace ObriRex.EntrySet.Controls.Design
 							catch
 							{
 							}
+							m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
+							m_EditBox.UpdateLabelControl();
+							m_EditBox.BringToFront();
 							try
 							{
-								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oNewLabel);
+								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oNewLabel);
 							}
 							catch
 							{
@@ -413,9 +414,7 @@ namespace ObriRex.EntrySet.Controls.Design
 							
 							m_oSelectionService.SetSelectedComponents(new Control[]{m_EditBox}, SelectionTypes.Replace);
 							
-							m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
-							m_EditBox.UpdateLabelControl();
-							m_EditBox.BringToFront();
+							object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 							try
 							{
 								this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -423,9 +422,12 @@ namespace ObriRex.EntrySet.Controls.Design
 							catch
 							{
 							}
+							m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
+							m_EditBox.UpdateLabelControl();
+							m_EditBox.BringToFront();
 							try
 							{
-								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oNewLabel);
+								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oNewLabel);
 							}
 							catch
 							{
@@ -444,9 +446,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					object oData = de.Data.GetData(sFormat);
 					if(oData != null)
 					{
-						ICollection oCollection = m_oDesignerSerializationService.Deserialize(oData);
 						try
 						{
+							ICollection oCollection = m_oDesignerSerializationService.Deserialize(oData);
 							foreach(object oObject in oCollection)
 							{
 								if(oObject is Label)
@@ -455,9 +457,7 @@ namespace ObriRex.EntrySet.Controls.Design
 									Label oNewLabel = GetSameControl(oLabel) as Label;
 									m_oSelectionService.SetSelectedComponents(new Control[]{m_EditBox}, SelectionTypes.Replace);
 
-									m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
-									m_EditBox.UpdateLabelControl();
-									m_EditBox.BringToFront();
+									object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 									try
 									{
 										this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -465,9 +465,12 @@ namespace ObriRex.EntrySet.Controls.Design
 									catch
 									{
 									}
+									m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
+									m_EditBox.UpdateLabelControl();
+									m_EditBox.BringToFront();
 									try
 									{
-										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oNewLabel);
+										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oNewLabel);
 									}
 									catch
 									{
@@ -482,9 +485,7 @@ namespace ObriRex.EntrySet.Controls.Design
 									RichLabel oNewLabel = GetSameControl(oLabel) as RichLabel;
 									m_oSelectionService.SetSelectedComponents(new Control[]{m_EditBox}, SelectionTypes.Replace);
 
-									m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
-									m_EditBox.UpdateLabelControl();
-									m_EditBox.BringToFront();
+									object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 									try
 									{
 										this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -492,9 +493,12 @@ namespace ObriRex.EntrySet.Controls.Design
 									catch
 									{
 									}
+									m_EditBox.StickyLabel.SetLabelControl(oNewLabel);
+									m_EditBox.UpdateLabelControl();
+									m_EditBox.BringToFront();
 									try
 									{
-										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oNewLabel);
+										this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oNewLabel);
 									}
 									catch
 									{
@@ -615,9 +619,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					object oData = de.Data.GetData(sFormat);
 					if(oData != null)
 					{
-						ICollection oCollection = m_oDesignerSerializationService.Deserialize(oData);
 						try
 						{
+							ICollection oCollection = m_oDesignerSerializationService.Deserialize(oData);
 							foreach(object oObject in oCollection)
 							{
 								if(oObject is Label || oObject is RichLabel)
