@@ -283,19 +283,20 @@ namespace ObriRex.EntrySet.Controls.Design
 							Label SameLabel = GetSameControl(Label) as Label;
 							m_oSelectionService.SetSelectedComponents(new Control[]{m_Combo}, SelectionTypes.Replace);
 
-							// The label link is set before the change notifications are raised, so
-							// the designer's undo and serialization record the new value.
-							m_Combo.StickyLabel.LabelControl = SameLabel;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
+							// The change notifications are raised around setting the label link, so
+							// the designer's undo and serialization record the old and new value.
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try
 							{
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 							}
 							catch{}
+							m_Combo.StickyLabel.LabelControl = SameLabel;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
 							try
 							{
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, SameLabel);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, SameLabel);
 							}
 							catch{}
 							return;
@@ -306,17 +307,18 @@ namespace ObriRex.EntrySet.Controls.Design
 							RichLabel SameLabel = GetSameControl(Label) as RichLabel;
 							m_oSelectionService.SetSelectedComponents(new Control[]{m_Combo}, SelectionTypes.Replace);
 
-							m_Combo.StickyLabel.LabelControl = SameLabel;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try
 							{
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 							}
 							catch{}
+							m_Combo.StickyLabel.LabelControl = SameLabel;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
 							try
 							{
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, SameLabel);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, SameLabel);
 							}
 							catch{}
 							return;
@@ -348,17 +350,18 @@ namespace ObriRex.EntrySet.Controls.Design
 										Label SameLabel = GetSameControl(Label) as Label;
 										m_oSelectionService.SetSelectedComponents(new Control[]{m_Combo}, SelectionTypes.Replace);
 
-										m_Combo.StickyLabel.LabelControl = SameLabel;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 										}
 										catch{}
+										m_Combo.StickyLabel.LabelControl = SameLabel;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
 										try
 										{
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, SameLabel);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, SameLabel);
 										}
 										catch{}
 										return;
@@ -369,17 +372,18 @@ namespace ObriRex.EntrySet.Controls.Design
 										RichLabel SameLabel = GetSameControl(Label) as RichLabel;
 										m_oSelectionService.SetSelectedComponents(new Control[]{m_Combo}, SelectionTypes.Replace);
 
-										m_Combo.StickyLabel.LabelControl = SameLabel;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 										}
 										catch{}
+										m_Combo.StickyLabel.LabelControl = SameLabel;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
 										try
 										{
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, SameLabel);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, SameLabel);
 										}
 										catch{}
 										return;
