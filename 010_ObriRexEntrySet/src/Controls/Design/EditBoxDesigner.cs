@@ -447,24 +447,23 @@ namespace ObriRex.EntrySet.Controls.Design
 							Label oTargetControl = GetSameControl(oSourceControl) as Label;
 							m_oSelectionService.SetSelectedComponents(new Control[] {m_EditBox},SelectionTypes.Replace);
 				
-							m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
-							m_EditBox.UpdateLabelControl();
-							m_EditBox.BringToFront();
-
+							object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 							try
 							{
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
 							}
 							catch {}
 
+							m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
+							m_EditBox.UpdateLabelControl();
+							m_EditBox.BringToFront();
+
 							try
 							{
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oTargetControl);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oTargetControl);
 							}
 							catch {}
 
-							// The label is attached first and only then are the change events
-							// raised, so the events report the label that is already set.
 							m_EditBox.EndInit();							
 							return;
 						}
@@ -474,19 +473,20 @@ namespace ObriRex.EntrySet.Controls.Design
 							RichLabel oTargetControl = GetSameControl(oSourceControl) as RichLabel;
 							m_oSelectionService.SetSelectedComponents(new Control[] {m_EditBox},SelectionTypes.Replace);
 				
-							m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
-							m_EditBox.UpdateLabelControl();
-							m_EditBox.BringToFront();
-
+							object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 							try
 							{
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
 							}
 							catch {}
 
+							m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
+							m_EditBox.UpdateLabelControl();
+							m_EditBox.BringToFront();
+
 							try
 							{
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oTargetControl);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oTargetControl);
 							}
 							catch {}
 							
@@ -515,19 +515,20 @@ namespace ObriRex.EntrySet.Controls.Design
 										Label oTargetControl = GetSameControl(oSourceControl) as Label;
 										m_oSelectionService.SetSelectedComponents(new Control[] {m_EditBox},SelectionTypes.Replace);
 										
-										m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
-										m_EditBox.UpdateLabelControl();
-										m_EditBox.BringToFront();
-
+										object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
 										}
 										catch {}
 
+										m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
+										m_EditBox.UpdateLabelControl();
+										m_EditBox.BringToFront();
+
 										try
 										{
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oTargetControl);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oTargetControl);
 										}
 										catch {}
 										
@@ -540,19 +541,20 @@ namespace ObriRex.EntrySet.Controls.Design
 										RichLabel oTargetControl = GetSameControl(oSourceControl) as RichLabel;
 										m_oSelectionService.SetSelectedComponents(new Control[] {m_EditBox},SelectionTypes.Replace);
 				
-										m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
-										m_EditBox.UpdateLabelControl();
-										m_EditBox.BringToFront();
-
+										object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
 										}
 										catch {}
 
+										m_EditBox.StickyLabel.SetLabelControl(oTargetControl);
+										m_EditBox.UpdateLabelControl();
+										m_EditBox.BringToFront();
+
 										try
 										{
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],m_EditBox.StickyLabel.LabelControl,oTargetControl);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"],oldLabelControl,oTargetControl);
 										}
 										catch {}
 										
