@@ -267,18 +267,19 @@ namespace ObriRex.EntrySet.Controls.Design
 							// The box is selected first so the caption change and the change
 							// notifications below apply to it rather than to the dropped label.
 							m_oSelectionService.SetSelectedComponents(new Control[] {m_Combo}, SelectionTypes.Replace);
-							m_Combo.StickyLabel.LabelControl = olds;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try {
-								// Change notifications are raised after the value has been set;
+								// Change notifications are raised around setting the value;
 								// failures are swallowed so the caption stays attached even when
 								// the property cannot be found or the change is refused.
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 							}
 							catch {}
+							m_Combo.StickyLabel.LabelControl = olds;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
 							try {
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, olds);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, olds);
 							}
 							catch {}
 							return;
@@ -288,15 +289,16 @@ namespace ObriRex.EntrySet.Controls.Design
 							RichLabel lb = obj as RichLabel;
 							RichLabel olds = GetSameControl(lb) as RichLabel;
 							m_oSelectionService.SetSelectedComponents(new Control[] {m_Combo}, SelectionTypes.Replace);
-							m_Combo.StickyLabel.LabelControl = olds;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try {
 								RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 							}
 							catch {}
+							m_Combo.StickyLabel.LabelControl = olds;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
 							try {
-								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, olds);
+								RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, olds);
 							}
 							catch {}
 							return;
@@ -326,15 +328,16 @@ namespace ObriRex.EntrySet.Controls.Design
 										Label lb = comp as Label;
 										Label olds = GetSameControl(lb) as Label;
 										m_oSelectionService.SetSelectedComponents(new Control[] {m_Combo}, SelectionTypes.Replace);
-										m_Combo.StickyLabel.LabelControl = olds;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try {
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 										}
 										catch {}
+										m_Combo.StickyLabel.LabelControl = olds;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
 										try {
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, olds);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, olds);
 										}
 										catch {}
 										return;
@@ -344,15 +347,16 @@ namespace ObriRex.EntrySet.Controls.Design
 										RichLabel lb = comp as RichLabel;
 										RichLabel olds = GetSameControl(lb) as RichLabel;
 										m_oSelectionService.SetSelectedComponents(new Control[] {m_Combo}, SelectionTypes.Replace);
-										m_Combo.StickyLabel.LabelControl = olds;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try {
 											RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
 										}
 										catch {}
+										m_Combo.StickyLabel.LabelControl = olds;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
 										try {
-											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, olds);
+											RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, olds);
 										}
 										catch {}
 										return;
