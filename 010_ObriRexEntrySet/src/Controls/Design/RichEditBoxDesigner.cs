@@ -232,11 +232,7 @@ namespace ObriRex.EntrySet.Controls.Design
                             // notifications apply to it rather than to the dropped label.
                             m_oSelectionService.SetSelectedComponents(new Control[] { m_EditBox }, SelectionTypes.Replace);
 
-                            m_EditBox.StickyLabel.LabelControl = oSameLabel;
-                            m_EditBox.UpdateLabelControl();
-
-                            // This keeps the edit box above the label it now positions.
-                            m_EditBox.BringToFront();
+                            object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
                             try
                             {
                                 // Each notification has its own empty catch, so a failure in one
@@ -246,9 +242,14 @@ namespace ObriRex.EntrySet.Controls.Design
                             catch
                             {
                             }
+                            m_EditBox.StickyLabel.LabelControl = oSameLabel;
+                            m_EditBox.UpdateLabelControl();
+
+                            // This keeps the edit box above the label it now positions.
+                            m_EditBox.BringToFront();
                             try
                             {
-                                this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oSameLabel);
+                                this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oSameLabel);
                             }
                             catch
                             {
@@ -263,10 +264,7 @@ namespace ObriRex.EntrySet.Controls.Design
                             RichLabel oSameRichLabel = GetSameControl(oRichLabel) as RichLabel;
                             m_oSelectionService.SetSelectedComponents(new Control[] { m_EditBox }, SelectionTypes.Replace);
 
-                            m_EditBox.StickyLabel.LabelControl = oSameRichLabel;
-                            m_EditBox.UpdateLabelControl();
-
-                            m_EditBox.BringToFront();
+                            object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
                             try
                             {
                                 this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -274,9 +272,13 @@ namespace ObriRex.EntrySet.Controls.Design
                             catch
                             {
                             }
+                            m_EditBox.StickyLabel.LabelControl = oSameRichLabel;
+                            m_EditBox.UpdateLabelControl();
+
+                            m_EditBox.BringToFront();
                             try
                             {
-                                this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oSameRichLabel);
+                                this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oSameRichLabel);
                             }
                             catch
                             {
@@ -310,10 +312,7 @@ namespace ObriRex.EntrySet.Controls.Design
                                         System.Windows.Forms.Label oLabel = o as System.Windows.Forms.Label;
                                         System.Windows.Forms.Label oSameLabel = GetSameControl(oLabel) as System.Windows.Forms.Label;
                                         m_oSelectionService.SetSelectedComponents(new Control[] { m_EditBox }, SelectionTypes.Replace);
-                                        m_EditBox.StickyLabel.LabelControl = oSameLabel;
-                                        m_EditBox.UpdateLabelControl();
-
-                                        m_EditBox.BringToFront();
+                                        object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
                                         try
                                         {
                                             this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -321,9 +320,13 @@ namespace ObriRex.EntrySet.Controls.Design
                                         catch
                                         {
                                         }
+                                        m_EditBox.StickyLabel.LabelControl = oSameLabel;
+                                        m_EditBox.UpdateLabelControl();
+
+                                        m_EditBox.BringToFront();
                                         try
                                         {
-                                            this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oSameLabel);
+                                            this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oSameLabel);
                                         }
                                         catch
                                         {
@@ -335,10 +338,7 @@ namespace ObriRex.EntrySet.Controls.Design
                                         RichLabel oRichLabel = o as RichLabel;
                                         RichLabel oSameRichLabel = GetSameControl(oRichLabel) as RichLabel;
                                         m_oSelectionService.SetSelectedComponents(new Control[] { m_EditBox }, SelectionTypes.Replace);
-                                        m_EditBox.StickyLabel.LabelControl = oSameRichLabel;
-                                        m_EditBox.UpdateLabelControl();
-
-                                        m_EditBox.BringToFront();
+                                        object oldLabelControl = m_EditBox.StickyLabel.LabelControl;
                                         try
                                         {
                                             this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"]);
@@ -346,9 +346,13 @@ namespace ObriRex.EntrySet.Controls.Design
                                         catch
                                         {
                                         }
+                                        m_EditBox.StickyLabel.LabelControl = oSameRichLabel;
+                                        m_EditBox.UpdateLabelControl();
+
+                                        m_EditBox.BringToFront();
                                         try
                                         {
-                                            this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], m_EditBox.StickyLabel.LabelControl, oSameRichLabel);
+                                            this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_EditBox)["LabelControl"], oldLabelControl, oSameRichLabel);
                                         }
                                         catch
                                         {
