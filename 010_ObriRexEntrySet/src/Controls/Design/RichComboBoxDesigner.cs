@@ -273,10 +273,7 @@ namespace ObriRex.EntrySet.Controls.Design
 							Label currentLabel = GetSameControl(label) as Label;
 
 							m_oSelectionService.SetSelectedComponents(new Control[] { m_Combo },SelectionTypes.Replace);
-							m_Combo.StickyLabel.LabelControl = currentLabel;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
-							
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try
 							{
 								this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
@@ -284,10 +281,14 @@ namespace ObriRex.EntrySet.Controls.Design
 							catch
 							{
 							}
+							
+							m_Combo.StickyLabel.LabelControl = currentLabel;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
 
 							try
 							{
-								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, currentLabel);
+								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, currentLabel);
 							}
 							catch
 							{
@@ -303,10 +304,7 @@ namespace ObriRex.EntrySet.Controls.Design
 							RichLabel currentLabel1 = GetSameControl(currentLabel) as RichLabel;
 
 							m_oSelectionService.SetSelectedComponents(new Control[] { m_Combo }, SelectionTypes.Replace);
-							m_Combo.StickyLabel.LabelControl = currentLabel1;
-							m_Combo.UpdateLabelControl();
-							m_Combo.BringToFront();
-
+							object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 							try
 							{
 								this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
@@ -315,9 +313,13 @@ namespace ObriRex.EntrySet.Controls.Design
 							{
 							}
 
+							m_Combo.StickyLabel.LabelControl = currentLabel1;
+							m_Combo.UpdateLabelControl();
+							m_Combo.BringToFront();
+
 							try
 							{
-								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, currentLabel1);
+								this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, currentLabel1);
 							}
 							catch
 							{
@@ -351,10 +353,7 @@ namespace ObriRex.EntrySet.Controls.Design
 										Label currentLabel = GetSameControl(label) as Label;
 
 										m_oSelectionService.SetSelectedComponents(new Control[] { m_Combo }, SelectionTypes.Replace);
-										m_Combo.StickyLabel.LabelControl = currentLabel;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
-
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try
 										{
 											this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
@@ -363,9 +362,13 @@ namespace ObriRex.EntrySet.Controls.Design
 										{
 										}
 
+										m_Combo.StickyLabel.LabelControl = currentLabel;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
+
 										try
 										{
-											this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, currentLabel);
+											this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, currentLabel);
 										}
 										catch
 										{
@@ -380,10 +383,7 @@ namespace ObriRex.EntrySet.Controls.Design
 										RichLabel currentLabel1 = GetSameControl(currentLabel) as RichLabel;
 
 										m_oSelectionService.SetSelectedComponents(new Control[] { m_Combo }, SelectionTypes.Replace);
-										m_Combo.StickyLabel.LabelControl = currentLabel1;
-										m_Combo.UpdateLabelControl();
-										m_Combo.BringToFront();
-
+										object oldLabelControl = m_Combo.StickyLabel.LabelControl;
 										try
 										{
 											this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
@@ -392,9 +392,13 @@ namespace ObriRex.EntrySet.Controls.Design
 										{
 										}
 
+										m_Combo.StickyLabel.LabelControl = currentLabel1;
+										m_Combo.UpdateLabelControl();
+										m_Combo.BringToFront();
+
 										try
 										{
-											this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, currentLabel1);
+											this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, currentLabel1);
 										}
 										catch
 										{
