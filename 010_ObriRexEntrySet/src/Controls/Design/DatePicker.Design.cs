@@ -262,10 +262,7 @@ namespace ObriRex.EntrySet.Controls.Design
 							// property grid and smart tag refer to it rather than to the dropped
 							// label.
 							this.m_oSelectionService.SetSelectedComponents(new Control[] { this.m_DatePicker }, SelectionTypes.Replace);
-							this.m_DatePicker.StickyLabel.LabelControl = oClone;
-							this.m_DatePicker.UpdateLabelControl();
-							this.m_DatePicker.BringToFront();
-
+							object oldLabelControl = this.m_DatePicker.StickyLabel.LabelControl;
 							try
 							{
 								// Each notification is wrapped separately so a failing changing
@@ -275,10 +272,14 @@ namespace ObriRex.EntrySet.Controls.Design
 							}
 							catch
 							{}
+
+							this.m_DatePicker.StickyLabel.LabelControl = oClone;
+							this.m_DatePicker.UpdateLabelControl();
+							this.m_DatePicker.BringToFront();
 							try
 							{
 								RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"], 
-																				(object)this.m_DatePicker.StickyLabel.LabelControl, (object)oClone );
+																				oldLabelControl, (object)oClone );
 							}
 							catch
 							{}
@@ -289,20 +290,21 @@ namespace ObriRex.EntrySet.Controls.Design
 							RichLabel oLabel = o as RichLabel;
 							RichLabel oClone = GetSameControl(oLabel) as RichLabel;
 							this.m_oSelectionService.SetSelectedComponents(new Control[] { this.m_DatePicker }, SelectionTypes.Replace);
-							this.m_DatePicker.StickyLabel.LabelControl = oClone;
-							this.m_DatePicker.UpdateLabelControl();
-							this.m_DatePicker.BringToFront();
-
+							object oldLabelControl = this.m_DatePicker.StickyLabel.LabelControl;
 							try
 							{
 								RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"] );
 							}
 							catch
 							{}
+
+							this.m_DatePicker.StickyLabel.LabelControl = oClone;
+							this.m_DatePicker.UpdateLabelControl();
+							this.m_DatePicker.BringToFront();
 							try
 							{
 								RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"], 
-																				(object)this.m_DatePicker.StickyLabel.LabelControl, (object)oClone );
+																				oldLabelControl, (object)oClone );
 							}
 							catch
 							{}
@@ -332,20 +334,21 @@ namespace ObriRex.EntrySet.Controls.Design
 										Label oLabel = o as Label;
 										Label oClone = GetSameControl(oLabel) as Label;
 										this.m_oSelectionService.SetSelectedComponents(new Control[] { this.m_DatePicker }, SelectionTypes.Replace);
-										this.m_DatePicker.StickyLabel.LabelControl = oClone;
-										this.m_DatePicker.UpdateLabelControl();
-										this.m_DatePicker.BringToFront();
-
+										object oldLabelControl = this.m_DatePicker.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"] );
 										}
 										catch
 										{}
+
+										this.m_DatePicker.StickyLabel.LabelControl = oClone;
+										this.m_DatePicker.UpdateLabelControl();
+										this.m_DatePicker.BringToFront();
 										try
 										{
 											RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"], 
-																							(object)this.m_DatePicker.StickyLabel.LabelControl, (object)oClone );
+																							oldLabelControl, (object)oClone );
 										}
 										catch
 										{}
@@ -356,20 +359,21 @@ namespace ObriRex.EntrySet.Controls.Design
 										RichLabel oLabel = o as RichLabel;
 										RichLabel oClone = GetSameControl(oLabel) as RichLabel;
 										this.m_oSelectionService.SetSelectedComponents(new Control[] { this.m_DatePicker }, SelectionTypes.Replace);
-										this.m_DatePicker.StickyLabel.LabelControl = oClone;
-										this.m_DatePicker.UpdateLabelControl();
-										this.m_DatePicker.BringToFront();
-
+										object oldLabelControl = this.m_DatePicker.StickyLabel.LabelControl;
 										try
 										{
 											RaiseComponentChanging( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"] );
 										}
 										catch
 										{}
+
+										this.m_DatePicker.StickyLabel.LabelControl = oClone;
+										this.m_DatePicker.UpdateLabelControl();
+										this.m_DatePicker.BringToFront();
 										try
 										{
 											RaiseComponentChanged( TypeDescriptor.GetProperties(this.m_DatePicker)["LabelControl"], 
-																							(object)this.m_DatePicker.StickyLabel.LabelControl, (object)oClone );
+																							oldLabelControl, (object)oClone );
 										}
 										catch{ }
 										return;
