@@ -208,6 +208,10 @@ new EventHandler(OnUsingStickyLabels)));
                 Control oParent = m_ColorPicker.Parent;
                 oParent.Controls.Remove(m_ColorPicker);
                 oParent.Controls.Add(oColorPicker);
+                if (!(oLabelControl is Label) && !(oLabelControl is RichLabel))
+                {
+                    m_ColorPicker.StickyLabel.SetLabelControl(null);
+                }
                 m_DesignerHost.DestroyComponent(m_ColorPicker);
                 m_ColorPicker = oColorPicker;
 
@@ -216,6 +220,7 @@ new EventHandler(OnUsingStickyLabels)));
                     Label oLabel = m_DesignerHost.CreateComponent(typeof(Label)) as Label;
                     oLabel.Text = oLabelControl.Text;
                     oLabel.Style.ApplyStyle((oLabelControl as Label).Style);
+                    oParent.Controls.Add(oLabel);
                     m_ColorPicker.StickyLabel.SetLabelControl(oLabel);
                     m_ColorPicker.UpdateLabelControl();
                 }
@@ -224,6 +229,7 @@ new EventHandler(OnUsingStickyLabels)));
                     RichLabel oRichLabel = m_DesignerHost.CreateComponent(typeof(RichLabel)) as RichLabel;
                     oRichLabel.Text = oLabelControl.Text;
                     oRichLabel.Style.ApplyStyle((oLabelControl as RichLabel).Style);
+                    oParent.Controls.Add(oRichLabel);
                     m_ColorPicker.StickyLabel.SetLabelControl(oRichLabel);
                     m_ColorPicker.UpdateLabelControl();
                 }
@@ -311,9 +317,7 @@ new EventHandler(OnUsingStickyLabels)));
 
                                 m_oSelectionService.SetSelectedComponents(new Control[] { m_ColorPicker },
                                     SelectionTypes.Replace);
-                                m_ColorPicker.StickyLabel.LabelControl = oSameLabel;
-                                m_ColorPicker.UpdateLabelControl();
-                                m_ColorPicker.BringToFront();
+                                object oldLabelControl = m_ColorPicker.StickyLabel.LabelControl;
                                 try
                                 {
                                     // Change notifications let the designer mark the form dirty
@@ -322,10 +326,13 @@ new EventHandler(OnUsingStickyLabels)));
                                     RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"]);
                                 }
                                 catch { }
+                                m_ColorPicker.StickyLabel.LabelControl = oSameLabel;
+                                m_ColorPicker.UpdateLabelControl();
+                                m_ColorPicker.BringToFront();
                                 try
                                 {
                                     RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"],
-                                        m_ColorPicker.StickyLabel.LabelControl, oSameLabel);
+                                        oldLabelControl, oSameLabel);
                                 }
                                 catch { }
                                 return;
@@ -337,18 +344,19 @@ new EventHandler(OnUsingStickyLabels)));
 
                                 m_oSelectionService.SetSelectedComponents(new Control[] { m_ColorPicker },
                                     SelectionTypes.Replace);
-                                m_ColorPicker.StickyLabel.LabelControl = oSameRichLabel;
-                                m_ColorPicker.UpdateLabelControl();
-                                m_ColorPicker.BringToFront();
+                                object oldLabelControl = m_ColorPicker.StickyLabel.LabelControl;
                                 try
                                 {
                                     RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"]);
                                 }
                                 catch { }
+                                m_ColorPicker.StickyLabel.LabelControl = oSameRichLabel;
+                                m_ColorPicker.UpdateLabelControl();
+                                m_ColorPicker.BringToFront();
                                 try
                                 {
                                     RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"],
-                                        m_ColorPicker.StickyLabel.LabelControl, oSameRichLabel);
+                                        oldLabelControl, oSameRichLabel);
                                 }
                                 catch { }
                                 return;
@@ -378,18 +386,19 @@ new EventHandler(OnUsingStickyLabels)));
 
                                             m_oSelectionService.SetSelectedComponents(new Control[] { m_ColorPicker },
                                                 SelectionTypes.Replace);
-                                            m_ColorPicker.StickyLabel.LabelControl = oSameLabel;
-                                            m_ColorPicker.UpdateLabelControl();
-                                            m_ColorPicker.BringToFront();
+                                            object oldLabelControl = m_ColorPicker.StickyLabel.LabelControl;
                                             try
                                             {
                                                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"]);
                                             }
                                             catch { }
+                                            m_ColorPicker.StickyLabel.LabelControl = oSameLabel;
+                                            m_ColorPicker.UpdateLabelControl();
+                                            m_ColorPicker.BringToFront();
                                             try
                                             {
                                                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"],
-                                                    m_ColorPicker.StickyLabel.LabelControl, oSameLabel);
+                                                    oldLabelControl, oSameLabel);
                                             }
                                             catch { }
                                             return;
@@ -401,18 +410,19 @@ new EventHandler(OnUsingStickyLabels)));
 
                                             m_oSelectionService.SetSelectedComponents(new Control[] { m_ColorPicker },
                                                 SelectionTypes.Replace);
-                                            m_ColorPicker.StickyLabel.LabelControl = oSameRichLabel;
-                                            m_ColorPicker.UpdateLabelControl();
-                                            m_ColorPicker.BringToFront();
+                                            object oldLabelControl = m_ColorPicker.StickyLabel.LabelControl;
                                             try
                                             {
                                                 RaiseComponentChanging(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"]);
                                             }
                                             catch { }
+                                            m_ColorPicker.StickyLabel.LabelControl = oSameRichLabel;
+                                            m_ColorPicker.UpdateLabelControl();
+                                            m_ColorPicker.BringToFront();
                                             try
                                             {
                                                 RaiseComponentChanged(TypeDescriptor.GetProperties(m_ColorPicker)["LabelControl"],
-                                                    m_ColorPicker.StickyLabel.LabelControl, oSameRichLabel);
+                                                    oldLabelControl, oSameRichLabel);
                                             }
                                             catch { }
                                             return;
