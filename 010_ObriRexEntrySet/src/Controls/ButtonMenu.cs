@@ -526,6 +526,8 @@ namespace ObriRex.EntrySet.Controls
 			byte alpha
 			)
 		{
+			m_mapItem2Rect.Clear();
+			m_mapRect2Item.Clear();
 			UpdateLayeredWindow(m_oCurrentPoint, m_oCurrentSize, alpha);
 		}
 
