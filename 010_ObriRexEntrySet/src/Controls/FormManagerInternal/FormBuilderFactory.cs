@@ -188,15 +188,17 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 		}
 
 		/// <summary>
-		/// Returns the text between the first "SELECT " and the first "FROM", split on commas. Both
-		/// keywords must be upper case, and "FROM" must come after "SELECT ". The parts are not
-		/// trimmed: "SELECT Id, Name FROM T" gives "Id" and " Name ". CreateControl trims them
-		/// later.
+		/// Returns the text between the first "SELECT" and the first "FROM", split on commas. The
+		/// keywords are found in any case, an upper-case "FROM" first, and "FROM" must come after
+		/// "SELECT". The parts are not trimmed: "SELECT Id, Name FROM T" gives "Id" and " Name ".
+		/// CreateControl trims them later.
 		/// </summary>
 		public static string[] GetColumnNames(string selectCommand)
 		{
-			int selIdx = selectCommand.IndexOf("SELECT ");
+			int selIdx = selectCommand.IndexOf("SELECT", StringComparison.OrdinalIgnoreCase);
 			int fromIdx = selectCommand.IndexOf("FROM");
+			if (fromIdx < 0)
+				fromIdx = selectCommand.IndexOf("FROM", StringComparison.OrdinalIgnoreCase);
 			
 			string columnName = selectCommand.Substring(selIdx + 7, (fromIdx - selIdx - 7));
 
