@@ -128,9 +128,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			taskpanelitem8.Description = "";
 			taskpanelitem8.Image = System.Drawing.Image.FromStream(ObriRex.EntrySet.Controls.Common.Helper.GetResourceStream("FormManager.FormTemplate.Images.CreditMemo.gif"));
 			taskpanelitem8.Text = "New Credit Memo";
-
-			// The panel is returned without a matching EndInit call, so the caller owns adding it
-			// to a form and finishing its initialization.
+			taskpanel1.EndInit();
 			return taskpanel1;
 		}
 	}
