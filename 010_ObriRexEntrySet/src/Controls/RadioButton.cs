@@ -283,9 +283,9 @@ namespace ObriRex.EntrySet.Controls
 			set
 			{
 				m_ValueForCheck = value;
-				// The new value itself goes to SetSign. Unless it is also the ValueForUncheck
-				// object, assigning it checks the control.
-				SetSign(value);
+				// A Value already set is matched again; an unset Value leaves Checked alone.
+				if (m_Value != null)
+					SetSign(m_Value);
 				Invalidate();
 			}
 		}
@@ -308,8 +308,8 @@ namespace ObriRex.EntrySet.Controls
 			set
 			{
 				m_ValueForUncheck = value;
-				// The new value itself goes to SetSign, so assigning it unchecks the control.
-				SetSign(value);
+				if (m_Value != null)
+					SetSign(m_Value);
 				Invalidate();
 			}
 		}
@@ -508,12 +508,12 @@ namespace ObriRex.EntrySet.Controls
 							// Walks the parent's children in tab order starting after this one.
 							// When the walk runs past the last child, GetNextControl returns null,
 							// and passing null back starts again at the first child, so the loop
-							// ends once it comes round to this control. Every other RadioButton
-							// met on the way is unchecked, which makes each one raise its own
-							// CheckedChanged.
+							// ends once it comes round to this control. The walk also enters
+							// nested containers, so only the other RadioButtons of this parent
+							// are unchecked, which makes each one raise its own CheckedChanged.
 							for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 							{
-								if (c is RadioButton && ((RadioButton)c).ExcludesOthers)
+								if (c is RadioButton && c.Parent == Parent && ((RadioButton)c).ExcludesOthers)
 								{
 									RadioButton r = c as RadioButton;
 									// Setting false on a sibling never reaches this loop again,
@@ -1162,13 +1162,13 @@ namespace ObriRex.EntrySet.Controls
 		/// <param name="Value">object</param>
 		private void SetSign(object Value)
 		{
-			// The == on object compares references, so two separately boxed equal numbers, or
-			// equal strings that are not the same instance, do not match. Uncheck is tested first,
-			// so if ValueForCheck and ValueForUncheck are the same object the control ends up
-			// unchecked. A value matching neither leaves Checked as it was.
-			if (Value == ValueForUncheck) 
+			// object.Equals matches by value, so separately boxed equal numbers, or equal strings
+			// that are not the same instance, match. Uncheck is tested first, so if ValueForCheck
+			// and ValueForUncheck are equal the control ends up unchecked. A value matching
+			// neither leaves Checked as it was.
+			if (object.Equals(Value, ValueForUncheck)) 
 				Checked = false;
-			else if (Value == ValueForCheck) 
+			else if (object.Equals(Value, ValueForCheck)) 
 				Checked = true;
 		}
 		#endregion
@@ -1518,7 +1518,7 @@ namespace ObriRex.EntrySet.Controls
 				{
 					for (Control c = Parent.GetNextControl(this, true); c != this; c = Parent.GetNextControl(c, true))
 					{
-						if (c is RadioButton && ((RadioButton)c).ExcludesOthers)
+						if (c is RadioButton && c.Parent == Parent && ((RadioButton)c).ExcludesOthers)
 						{
 							RadioButton r = c as RadioButton;
 							r.Checked = false;
