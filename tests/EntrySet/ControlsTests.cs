@@ -104,6 +104,18 @@ namespace Tests.EntrySet
                 cash.Checked = true;
                 Assert.False(card.Checked || cardNumber.Enabled);
                 Assert.True(receipt.Checked);
+
+                // A check leaves the buttons of a nested group alone. A compare value checks only
+                // through Value, which matches by content.
+                Panel group = new Panel();
+                RadioButton post = new RadioButton();
+                group.Controls.Add(post);
+                panel.Controls.Add(group);
+                post.Checked = true;
+                card.ValueForCheck = "card";
+                Assert.False(card.Checked);
+                card.Value = new string("card".ToCharArray());
+                Assert.True(card.Checked && post.Checked && !cash.Checked);
             }
         }
 
