@@ -208,6 +208,15 @@ namespace ObriRex.EntrySet.Controls
 				// design time only the value is stored.
 				if ( !DesignMode )
 				{
+					// A panel folded from its caption has its body colours at alpha 0; they are
+					// restored as the expand animation does. A panel collapsed through Expanded, as
+					// EndInit does at load, keeps its colours.
+					if ( value && !m_Expanded && m_Style.PanelStyle.BackColor.A == 0 )
+					{
+						m_Style.PanelStyle.FadeColor = Color.FromArgb( 255, m_Style.PanelStyle.FadeColor );
+						m_Style.PanelStyle.BackColor = Color.FromArgb( 255, m_Style.PanelStyle.BackColor );
+						m_Style.PanelStyle.BorderColor = Color.FromArgb( 255, m_Style.PanelStyle.BorderColor );
+					}
 					CalcHeight();
 					Refresh();
 				}
