@@ -90,6 +90,13 @@ namespace Tests.EntrySet
 
                 panel.Expanded = false;
                 Assert.Equal(caption, panel.Height);
+
+                // Opened from code after a fold from its caption, the panel shows its body again.
+                panel.Expanded = true;
+                Ui.Raise(panel, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+                Assert.True(Ui.Until(() => !panel.Expanded, 5000));
+                panel.Expanded = true;
+                Assert.Equal(255, panel.Style.PanelStyle.BackColor.A);
             }
         }
     }
