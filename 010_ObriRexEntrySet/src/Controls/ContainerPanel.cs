@@ -282,6 +282,7 @@ namespace ObriRex.EntrySet.Controls
 				if ((m_Border & ContainerPanelBorder.Left) == ContainerPanelBorder.Left)
 					graphics.DrawLine(p, 1, Height - 1, 1, 0);
 			}
+			p.Dispose();
 		}
 		
 		/// <summary>
