@@ -108,8 +108,10 @@ using BorderStyle = ObriRex.EntrySet.BorderStyle;
 
             // Double adds a second line one pixel inside each selected side, e.g. on a 200 x 96
             // panel the inner right line is at x = 198.
-            if(m_Style.BorderStyle != BorderStyle.Double)
+            if(m_Style.BorderStyle != BorderStyle.Double) {
+                pen.Dispose();
                 return;
+            }
             if((m_Border & ContainerPanelBorder.Top) == ContainerPanelBorder.Top)
                 graphics.DrawLine(pen, 0, 1, Width, 1);
             if((m_Border & ContainerPanelBorder.Right) == ContainerPanelBorder.Right)
@@ -118,6 +120,7 @@ using BorderStyle = ObriRex.EntrySet.BorderStyle;
                 graphics.DrawLine(pen, Width - 1, Height - 2, 0, Height - 2);
             if((m_Border & ContainerPanelBorder.Left) == ContainerPanelBorder.Left)
                 graphics.DrawLine(pen, 1, Height - 1, 1, 0);
+            pen.Dispose();
         }
 
         // Invalidate
