@@ -1073,7 +1073,8 @@ namespace ObriRex.EntrySet.Controls
             if (DialogResult != DialogResult.None)
             {
                 Form form = FindForm();
-                form.DialogResult = DialogResult;
+                if (form != null)
+                    form.DialogResult = DialogResult;
             }
 
             base.OnClick(e);
