@@ -788,7 +788,8 @@ namespace ObriRex.EntrySet.Controls
 			if( DialogResult != DialogResult.None )
 			{
 				Form frm = FindForm();
-				frm.DialogResult = DialogResult;
+				if( frm != null )
+					frm.DialogResult = DialogResult;
 
 			}
 			
