@@ -97,6 +97,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 		{
 			base.OnPaint(e);
 			ArrayList rows = GetRows();
+			Font bold = new Font(Font, FontStyle.Bold);
 			for (int i = 0; i < rows.Count; i++)
 			{
 				Rectangle rect = new Rectangle(1, 1 + i * RowHeight, Width - 2, RowHeight);
@@ -104,13 +105,13 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 				if (i == 0)
 				{
 					e.Graphics.FillRectangle(Brushes.SteelBlue, rect);
-					TextRenderer.DrawText(e.Graphics, m_Title, new Font(Font, FontStyle.Bold), rect, Color.White, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+					TextRenderer.DrawText(e.Graphics, m_Title, bold, rect, Color.White, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
 				}
 				else if (row is ActionMenuGroup)
 				{
 					ActionMenuGroup group = (ActionMenuGroup)row;
 					e.Graphics.FillRectangle(Brushes.LightSteelBlue, rect);
-					TextRenderer.DrawText(e.Graphics, (group.Expanded ? "- " : "+ ") + group.Title, new Font(Font, FontStyle.Bold), rect, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+					TextRenderer.DrawText(e.Graphics, (group.Expanded ? "- " : "+ ") + group.Title, bold, rect, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
 				}
 				else
 				{
@@ -122,6 +123,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 					TextRenderer.DrawText(e.Graphics, item.Text, Font, rect, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
 				}
 			}
+			bold.Dispose();
 			e.Graphics.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
 		}
 
