@@ -144,6 +144,7 @@ namespace ObriRex.EntrySet.Controls
             // Offsets here must match RecalcLayout: header at 4,4, body at 8 + image width and
             // header height + 12.
             e.Graphics.DrawString(m_Header, font, br, new RectangleF(4 , 4, m_TextSize.Width, m_TextSize.Height + 4));
+            font.Dispose();
             font = null;
 
             e.Graphics.DrawString(this.Text, m_Font, br, new RectangleF(8 + m_ImageSize.Width, 
@@ -172,6 +173,7 @@ namespace ObriRex.EntrySet.Controls
             // The header wraps at Width - 6 and the body at Width - 12 - image width.
             m_TextSize = graphics.MeasureString(m_Header, font, this.Width - 6);
             m_DescSize = graphics.MeasureString(this.Text, m_Font, Width - 12 - m_ImageSize.Width);
+            font.Dispose();
 
             // The body row is as tall as the taller of the text and the image, plus 1 px.
             int h = (int)m_DescSize.Height + 1;
