@@ -409,9 +409,10 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			// The form manager is selected before AddControl is raised. The handler receives the
-			// first selected row, so a row must be selected.
-			this.m_SelectionService.SetSelectedComponents( new object[] { m_FormManager}, SelectionTypes.Replace );
-			if(this.AddControl!=null)
+			// first selected row; with no row selected it is not raised.
+			if(this.m_SelectionService!=null)
+				this.m_SelectionService.SetSelectedComponents( new object[] { m_FormManager}, SelectionTypes.Replace );
+			if(this.AddControl!=null && this.listView1.SelectedItems.Count>0)
 				this.AddControl(this.listView1.SelectedItems[0],EventArgs.Empty);
 		}
 
