@@ -2316,7 +2316,7 @@ namespace ObriRex.EntrySet.Controls
 						int index = cItems.IndexOf(item);
 						if(index < 0 || index > GetItems().Count - 1)
 							return;
-						m_List.SelectedIndex = index;							
+						m_List.SelectedItem = item;							
 						SelectCurrent();
 						return;
 					}
@@ -2329,7 +2329,7 @@ namespace ObriRex.EntrySet.Controls
 			get
 			{
 				int index = m_SelectedIndex;
-				if(index < 0 || index > m_Items.Count - 1)
+				if(index < 0 || index > GetItems().Count - 1)
 					return null;
 				return this.GetItems()[index];
 			}
@@ -2365,7 +2365,7 @@ namespace ObriRex.EntrySet.Controls
 							int index = this.GetItems().IndexOf(item);
 							if(index < 0 || index > GetItems().Count - 1)
 								break;
-							m_List.SelectedIndex = index;							
+							m_List.SelectedItem = item;							
 							SelectCurrent();
 							break;
 						}
