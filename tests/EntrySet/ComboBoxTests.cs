@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using ObriRex.EntrySet;
 using ObriRex.EntrySet.Controls;
 using Tests.Common;
@@ -33,6 +34,22 @@ namespace Tests.EntrySet
                 combo.SelectedIndex = 2;
                 Assert.Equal("Blue", combo.Text);
                 Assert.Equal(2, changes);
+
+                // Sorted, or bound to rows, the entry set is the one chosen and read back.
+                combo.Sorted = true;
+                combo.SelectedItem = "Red";
+                Assert.Equal("Red", combo.Text);
+                DataTable colours = new DataTable();
+                colours.Columns.Add("Name");
+                colours.Columns.Add("Code", typeof(int));
+                colours.Rows.Add("Red", 1);
+                colours.Rows.Add("Blue", 3);
+                combo.DisplayMember = "Name";
+                combo.ValueMember = "Code";
+                combo.DataSource = colours;
+                combo.SelectedValue = 3;
+                Assert.Equal("Blue", combo.SelectedItem);
+                Assert.Equal(3, combo.SelectedValue);
             }
         }
     }

@@ -136,6 +136,13 @@ namespace Tests.EntrySet
                 Ui.Raise(ok, "OnKeyDown", new KeyEventArgs(Keys.Enter | Keys.Shift));
                 Assert.Equal(2, clicks);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                // Off a form the click still runs.
+                using (Button loose = new Button())
+                {
+                    loose.DialogResult = DialogResult.Cancel;
+                    Ui.Raise(loose, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                }
             }
         }
 

@@ -36,6 +36,10 @@ namespace Tests.EntrySet
                 box.Mask = "99";
                 Assert.Equal(string.Empty, box.Value);
 
+                // A change of alignment keeps the mask.
+                box.TextAlign = HorizontalAlignment.Right;
+                Assert.Equal("99", box.Mask);
+
                 // A key typed after Text is set overwrites the first slot; Backspace there keeps a
                 // leading literal.
                 TextBox inner = (TextBox)typeof(EditBox).GetField("m_TextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
