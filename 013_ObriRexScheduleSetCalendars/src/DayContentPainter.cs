@@ -244,6 +244,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
 				bFirst = false;
 			}
+			g.Dispose();
 
 			//full size is the size of all the items specific to the parent control
 			return size;
@@ -429,7 +430,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				Rectangle rectTime = new Rectangle();
 				if (m_ShowTime)
 				{
-					rectTime.X = rectText.Right;
+					rectTime.X = m_ShowText ? rectText.Right : rectImage.Right;
 					rectTime.Width = e.DayRectangle.Width - rectImage.Width - rectText.Width;
 					rectTime.Height = e.Graphics.MeasureString(cdi.Date.ToShortTimeString(), m_Style.TextFont, rectText.Width, format).ToSize().Height;
 				}
@@ -513,7 +514,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
 					if (m_ShowTime)
 					{
-						rectTime.Y = rectText.Y;
+						rectTime.Y = m_ShowText ? rectText.Y : rectImage.Y;
 						Brush textBrush = new SolidBrush(m_UseLocalTextStyle ? m_Style.TextColor : e.DayStyle.ForeColor);
 						e.Graphics.DrawString(cdi.Date.ToShortTimeString(), m_Style.TextFont, textBrush, rectTime.X, rectTime.Y);
 

@@ -87,6 +87,15 @@ namespace Tests.ScheduleSet
                 Assert.Equal(new DateTime(2026, 4, 1), calendar.FirstVisibleDate);
                 Assert.Equal(new DateTime(2026, 4, 30), calendar.LastVisibleDate);
             }
+
+            // A grid calendar too narrow for its days starts on the same day.
+            using (GridCalendar grid = new GridCalendar())
+            {
+                grid.ShowMode = CalendarShowMode.MinDate;
+                grid.MinDate = new DateTime(2026, 4, 1);
+                grid.FirstDayOfWeek = DayOfWeek.Monday;
+                Assert.Equal(new DateTime(2026, 3, 30), grid.FirstVisibleDate);
+            }
         }
 
         [Fact]
@@ -116,6 +125,25 @@ namespace Tests.ScheduleSet
         }
 
         [Fact]
+        public void DragOverACalendarOutsideItsDaysRefusesTheDrop()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Form form = new Form())
+            {
+                RichCalendar calendar = new RichCalendar();
+                form.Controls.Add(calendar);
+                form.Show();
+                Application.DoEvents();
+
+                // The drag comes in at the corner, before the mouse was over any month.
+                Point corner = calendar.PointToScreen(new Point(2, 2));
+                DragEventArgs e = new DragEventArgs(new DataObject("text"), 0, corner.X, corner.Y, DragDropEffects.All, DragDropEffects.Copy);
+                Ui.Raise(calendar, "OnDragOver", e);
+                Assert.Equal(DragDropEffects.None, e.Effect);
+            }
+        }
+
+        [Fact]
         public void MonthClickedFirstSelectsThatMonthOfTheListedYear()
         {
             LicenceDialogs.CloseWhenShown();
@@ -141,6 +169,12 @@ namespace Tests.ScheduleSet
                 Ui.Raise(calendar.m_Navigation.Control.Controls[2], "OnClick", EventArgs.Empty);
 
                 Assert.Equal(shown.AddMonths(calendar.m_Navigation.SmallChange), calendar.m_StartDate);
+
+                // With the month header hidden, the wheel still scrolls a row of months.
+                calendar.ShowMonthHeader = false;
+                DateTime before = calendar.m_StartDate;
+                Ui.Raise(calendar, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                Assert.Equal(before.AddMonths(calendar.m_Dimensions.Width), calendar.m_StartDate);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using ObriRex.ScheduleSet.Calendars;
 using ObriRex.ScheduleSet.Calendars.EditBoxInternal;
 using Tests.Common;
@@ -28,6 +29,24 @@ namespace Tests.ScheduleSet
         }
 
         [Fact]
+        public void DateTimePickerSizedBeforeItsFormIsShownShowsItsTimeBox()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                DateTimePicker picker = new DateTimePicker();
+                form.Controls.Add(picker);
+                picker.Width = 200;
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+
+                // The date box leaves the 75-pixel time box and a 1-pixel gap on its right.
+                Assert.Equal(124, picker.Controls.OfType<DatePicker>().Single().Width);
+                Assert.Equal(125, picker.Controls.OfType<TimePicker>().Single().Left);
+            }
+        }
+
+        [Fact]
         public void DatePickerTakesTheDayOfItsValueAndParsesItsText()
         {
             LicenceDialogs.CloseWhenShown();
@@ -45,6 +64,11 @@ namespace Tests.ScheduleSet
                 picker.Text = "not a date";
                 Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
                 Assert.Equal("2027-01-31", picker.Text);
+
+                // In Time format the text holds no date, so committing it keeps the day.
+                picker.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+                typeof(DatePickerBase).GetMethod("UpdateValueFromTextbox", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, null);
+                Assert.Equal(new DateTime(2027, 1, 31), picker.Value);
             }
         }
 

@@ -215,6 +215,10 @@ namespace ObriRex.EntrySet.Controls.Design
 
 			oParentControl.Controls.Remove(m_Combo);
 			oParentControl.Controls.Add(oComboBox);
+			if(!(oLabelControl is Label) && !(oLabelControl is RichLabel))
+			{
+				m_Combo.StickyLabel.SetLabelControl(null);
+			}
 			m_DesignerHost.DestroyComponent(m_Combo);
 			m_Combo = oComboBox;
 
@@ -225,6 +229,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				Label oLabel = m_DesignerHost.CreateComponent(typeof(Label)) as Label;
 				oLabel.Text = oLabelControl.Text;
 				oLabel.Style.ApplyStyle(((Label)oLabelControl).Style);
+				oParentControl.Controls.Add(oLabel);
 				// attach it
 				m_Combo.StickyLabel.SetLabelControl(oLabel);
 				// update the design
@@ -236,6 +241,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				RichLabel oLabel = m_DesignerHost.CreateComponent(typeof(RichLabel)) as RichLabel;
 				oLabel.Text = oLabelControl.Text;
 				oLabel.Style.ApplyStyle(((RichLabel)oLabelControl).Style);
+				oParentControl.Controls.Add(oLabel);
 				// attach it
 				m_Combo.StickyLabel.SetLabelControl(oLabel);
 				// update the design
@@ -331,23 +337,22 @@ namespace ObriRex.EntrySet.Controls.Design
             // Selecting only the combo before attaching keeps the label from staying selected
             // along with it, which the selection handler would otherwise split apart.
             m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-            m_Combo.StickyLabel.LabelControl = oLabel;
-            m_Combo.UpdateLabelControl();
-            m_Combo.BringToFront();
-            
-            // Change notifications go out after the property is already set, and their failures
-            // are ignored, so the drop still takes effect if the designer cannot record it.
+            // Change notifications go out around the assignment, and their failures are ignored,
+            // so the drop still takes effect if the designer cannot record it.
+            object oldLabelControl = m_Combo.StickyLabel.LabelControl;
             try
             {
               this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
             }
             catch{}
+
+            m_Combo.StickyLabel.LabelControl = oLabel;
+            m_Combo.UpdateLabelControl();
+            m_Combo.BringToFront();
             
             try
             {
-              // The old and new values passed here are the same object, because LabelControl was
-              // already assigned above.
-              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
             }
             catch{}
 
@@ -359,19 +364,20 @@ namespace ObriRex.EntrySet.Controls.Design
             RichLabel oLabel = GetSameControl(oDragLabel) as RichLabel;
 
             m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-            m_Combo.StickyLabel.LabelControl = oLabel;
-            m_Combo.UpdateLabelControl();
-            m_Combo.BringToFront();
-
+            object oldLabelControl = m_Combo.StickyLabel.LabelControl;
             try
             {
               this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
             }
             catch{}
+
+            m_Combo.StickyLabel.LabelControl = oLabel;
+            m_Combo.UpdateLabelControl();
+            m_Combo.BringToFront();
             
             try
             {
-              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+              this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
             }
             catch{}
             return;
@@ -388,12 +394,11 @@ namespace ObriRex.EntrySet.Controls.Design
           object oObject = de.Data.GetData(format);
           if(oObject != null)
           {
-            // Deserialize may throw or return null; the try below covers enumerating the result,
-            // so such a failure is written to the console and the drop is ignored.
-            System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
-
+            // Deserialize may throw or return null; the try below covers deserializing and enumerating
+            // the result, so such a failure is written to the console and the drop is ignored.
             try
             {
+              System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
               foreach(object oCollectionObject in oCollection)
               {
                 if(oCollectionObject is Label)
@@ -402,19 +407,20 @@ namespace ObriRex.EntrySet.Controls.Design
                   Label oLabel = GetSameControl(oDragLabel) as Label;
 
                   m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-                  m_Combo.StickyLabel.LabelControl = oLabel;
-                  m_Combo.UpdateLabelControl();
-                  m_Combo.BringToFront();
-                  
+                  object oldLabelControl = m_Combo.StickyLabel.LabelControl;
                   try
                   {
                     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
                   }
                   catch{}
                   
+                  m_Combo.StickyLabel.LabelControl = oLabel;
+                  m_Combo.UpdateLabelControl();
+                  m_Combo.BringToFront();
+                  
                   try
                   {
-                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
                   }
                   catch{}
                   return;
@@ -425,19 +431,20 @@ namespace ObriRex.EntrySet.Controls.Design
                   RichLabel oLabel = GetSameControl(oDragLabel) as RichLabel;
 
                   m_oSelectionService.SetSelectedComponents(new System.Windows.Forms.Control[] { m_Combo }, SelectionTypes.Replace);
-                  m_Combo.StickyLabel.LabelControl = oLabel;
-                  m_Combo.UpdateLabelControl();
-                  m_Combo.BringToFront();
-                  
+                  object oldLabelControl = m_Combo.StickyLabel.LabelControl;
                   try
                   {
                     this.RaiseComponentChanging(TypeDescriptor.GetProperties(m_Combo)["LabelControl"]);
                   }
                   catch{}
                   
+                  m_Combo.StickyLabel.LabelControl = oLabel;
+                  m_Combo.UpdateLabelControl();
+                  m_Combo.BringToFront();
+                  
                   try
                   {
-                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], m_Combo.StickyLabel.LabelControl, oLabel);
+                    this.RaiseComponentChanged(TypeDescriptor.GetProperties(m_Combo)["LabelControl"], oldLabelControl, oLabel);
                   }
                   catch{}
                   return;
@@ -539,9 +546,9 @@ namespace ObriRex.EntrySet.Controls.Design
           object oObject = de.Data.GetData(format);
           if(oObject != null)
           {
-            System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
             try
             {
+              System.Collections.ICollection oCollection = m_oDesignerSerializationService.Deserialize(oObject);
               foreach(object oCollectionObject in oCollection)
               {
                 if(oCollectionObject is Label || oCollectionObject is RichLabel)

@@ -177,7 +177,10 @@ namespace ObriRex.ScheduleSet.Calendars.Common
             }
             
             // parameters assigning
-            m_originalWidth = Width;
+            if (m_originalWidth == -1)
+            {
+                m_originalWidth = Width;
+            }
 
             // In the animated path, Minimalized stays false for the whole animation and only
             // becomes true in AnimatedMinimalizeFinished. Layout stays suspended until that
@@ -263,8 +266,10 @@ namespace ObriRex.ScheduleSet.Calendars.Common
 
                 Image txt = StringDrawUtils.GetInstance().DrawStringInRectangle(this.Text, new SizeF(rect.Height, rect.Width), charFormat, ParagraphFormat.Centered);
                 gr.DrawImage(txt, rect.Left, rect.Top);
+                txt.Dispose();
                 
                 textBrush.Dispose();
+                textFont.Dispose();
             }
         }
 
