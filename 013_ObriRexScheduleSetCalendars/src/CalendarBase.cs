@@ -863,7 +863,7 @@ namespace ObriRex.ScheduleSet.Calendars
 
             // This is the same lock OnPaintScrolling takes, so painting never reads the position
             // while Next advances it, or after the timer is disposed. The field is checked again
-            // inside because a finished scroll sets it to null.
+            // inside because a finished scroll sets it to null and a new scroll replaces it.
             lock (timer)
             {
                 if (m_ScrollingTimer != timer)
