@@ -12,9 +12,9 @@ namespace JaldaVia.My {
             lock (list) {
                 if ((__ENCList.Count == __ENCList.Capacity)) {
                     int index = 0;
-                    int num = (__ENCList.Count - 1);
+                    int lastIndex = (__ENCList.Count - 1);
                     int i = 0;
-                    for (i = 0; (i <= num); i = (i + 1)) {
+                    for (i = 0; (i <= lastIndex); i = (i + 1)) {
                         global::System.WeakReference wr = __ENCList[i];
                         if (wr.IsAlive) {
                             if ((i != index)) {

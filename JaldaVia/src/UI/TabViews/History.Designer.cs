@@ -221,9 +221,9 @@ public class History : UI.Base.BaseTabViewControl
             if (__ENCList.Count == __ENCList.Capacity)
             {
                 int index = 0;
-                int num = __ENCList.Count - 1;
+                int lastIndex = __ENCList.Count - 1;
                 int i = 0;
-                while (i <= num)
+                while (i <= lastIndex)
                 {
                     WeakReference reference = __ENCList[i];
                     if (reference.IsAlive)

@@ -17,19 +17,19 @@ namespace JaldaVia.UI.TabViews {
             global::System.WeakReference wref;
             lock (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList) {
                 if ((global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count == global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Capacity)) {
-                    int num = 0;
-                    int num2 = (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count - 1);
+                    int liveCount = 0;
+                    int lastIndex = (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count - 1);
                     i = 0;
-                    for (; i <= num2; i++) {
+                    for (; i <= lastIndex; i++) {
                         wref = ((global::System.WeakReference)(global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i]));
                         if (wref.IsAlive) {
-                            if ((i != num)) {
-                                global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[num] = global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i];
+                            if ((i != liveCount)) {
+                                global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[liveCount] = global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i];
                             }
-                            num = (num + 1);
+                            liveCount = (liveCount + 1);
                         }
                     }
-                    global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.RemoveRange(num, (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count - num));
+                    global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.RemoveRange(liveCount, (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count - liveCount));
                     global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Capacity = global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count;
                 }
                 global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Add(new global::System.WeakReference(global::System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(value)));

@@ -30,21 +30,21 @@ namespace JaldaVia.UI.Wizard
                     // dead ones are dropped and capacity shrinks to the live count.
                     if (__ENCList.Count == __ENCList.Capacity)
                     {
-                        int num = 0;
-                        int num2 = __ENCList.Count - 1;
-                        for (int i = 0; i <= num2; i++)
+                        int liveCount = 0;
+                        int lastIndex = __ENCList.Count - 1;
+                        for (int i = 0; i <= lastIndex; i++)
                         {
                             global::System.WeakReference weakReference = __ENCList[i];
                             if (weakReference.IsAlive)
                             {
-                                if (i != num)
+                                if (i != liveCount)
                                 {
-                                    __ENCList[num] = __ENCList[i];
+                                    __ENCList[liveCount] = __ENCList[i];
                                 }
-                                num++;
+                                liveCount++;
                             }
                         }
-                        __ENCList.RemoveRange(num, __ENCList.Count - num);
+                        __ENCList.RemoveRange(liveCount, __ENCList.Count - liveCount);
                         __ENCList.Capacity = __ENCList.Count;
                     }
                     __ENCList.Add(new global::System.WeakReference(global::System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(value)));
