@@ -21,7 +21,7 @@ namespace JaldaVia.UI.StorageAccount
 		{
 			// Load is wired before InitializeComponent, but it only fires when the form is first
 			// shown, so the handler always sees the controls already built.
-			Load += new System.EventHandler(BackupWizard_Load);
+			Load += new System.EventHandler(CreateAmazonS3_Load);
 			InitializeComponent();
 		}
 
@@ -732,7 +732,7 @@ namespace JaldaVia.UI.StorageAccount
 
         }
         #region
-        void BackupWizard_Load(object sender, System.EventArgs e)
+        void CreateAmazonS3_Load(object sender, System.EventArgs e)
         {
             // This replaces the designer's "CreateStorageAccount" text. The form has no border, so
             // its own Text is not drawn as a caption. The dialog title shown to the user is the

@@ -7,7 +7,7 @@ public partial class CreateStorageAccount : JaldaVia.UI.Base.BaseDialogForm
     [System.Diagnostics.DebuggerNonUserCode()]
     public CreateStorageAccount()
     {
-        Load += BackupWizard_Load;
+        Load += CreateStorageAccount_Load;
         __ENCAddToList(this);
         InitializeComponent();
     }

@@ -4,7 +4,7 @@ namespace JaldaVia.UI.StorageAccount;
 
 public partial class CreateStorageAccount
 {
-    private void BackupWizard_Load(object sender, System.EventArgs e)
+    private void CreateStorageAccount_Load(object sender, System.EventArgs e)
     {
         Text = Common.TitleBackupWizardDialog;
         // The form has no border, so the ribbon form's text is the title the user sees.

@@ -13,7 +13,7 @@ namespace JaldaVia.UI.Wizard
         {
             // Subscribed before InitializeComponent; the handler runs on Load and replaces the
             // designer's "RestoreWizard" text.
-            this.Load += this.BackupWizard_Load;
+            this.Load += this.RestoreWizard_Load;
             __ENCAddToList(this);
             //This call is required by the Windows Form Designer.
             InitializeComponent();
@@ -169,7 +169,7 @@ namespace JaldaVia.UI.Wizard
         /// <summary>
         /// Gives the form and the ribbon the same shared title.
         /// </summary>
-        private void BackupWizard_Load(object sender, global::System.EventArgs e)
+        private void RestoreWizard_Load(object sender, global::System.EventArgs e)
         {
             this.Text = global::JaldaVia.UI.Base.Common.TitleRestoreWizardDialog;
             this.RibbonForm1.Text = global::JaldaVia.UI.Base.Common.TitleRestoreWizardDialog;
