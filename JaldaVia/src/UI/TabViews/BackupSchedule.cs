@@ -21,15 +21,15 @@ namespace JaldaVia.UI.TabViews
         {
             {
                 // One BackupJob tile per scheduled job.
-                var withBlock = default(JaldaVia.UI.Controls.BackupJob);
+                var job = default(JaldaVia.UI.Controls.BackupJob);
                 int i = 1;
 
                 for (i = 1; i <= 5; i += 1)
                 {
                     // A new control each pass gives every entry its own instance and title.
-                    withBlock = new JaldaVia.UI.Controls.BackupJob();
-                    withBlock.LabelTitle.Text = "Backup Job " + i;
-                    ScrollablePanelBackup.ControlItems.Add(withBlock);
+                    job = new JaldaVia.UI.Controls.BackupJob();
+                    job.LabelTitle.Text = "Backup Job " + i;
+                    ScrollablePanelBackup.ControlItems.Add(job);
                 }
             }
         }
