@@ -21,7 +21,7 @@ namespace JaldaVia.UI.TabViews {
                     int lastIndex = (global::JaldaVia.UI.TabViews.StorageAccount.__ENCList.Count - 1);
                     i = 0;
                     for (; i <= lastIndex; i++) {
-                        wref = ((global::System.WeakReference)(global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i]));
+                        wref = global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i];
                         if (wref.IsAlive) {
                             if ((i != liveCount)) {
                                 global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[liveCount] = global::JaldaVia.UI.TabViews.StorageAccount.__ENCList[i];
