@@ -18,9 +18,8 @@ namespace JaldaVia.Storage.AmazonS3
         private int NodeSelectedImageIndex;
         public void FillDirectoryInTreeNode(string directoryPath, ref TreeNode treeNode)
         {
-		    foreach(S3Directory tempLoopVar_directoryInfo in S3Directory.GetFileSystemEntries(directoryPath))
+		    foreach(S3Directory directoryInfo in S3Directory.GetFileSystemEntries(directoryPath))
             {
-			    S3Directory directoryInfo = tempLoopVar_directoryInfo;
                 if (!treeNode.Nodes.ContainsKey(directoryInfo.Name))
                 {
                     TreeNode selectedTreeNode = treeNode.Nodes.Add(directoryInfo.Name, directoryInfo.Name);
@@ -38,9 +37,8 @@ namespace JaldaVia.Storage.AmazonS3
         /// </summary>
         public void FillDirectoryInTreeView(string directoryPath, ref TreeView treeView)
         {
-		    foreach(S3Directory tempLoopVar_directoryInfo in S3Directory.GetFileSystemEntries(directoryPath))
+		    foreach(S3Directory directoryInfo in S3Directory.GetFileSystemEntries(directoryPath))
             {
-			    S3Directory directoryInfo = tempLoopVar_directoryInfo;
                 TreeNode selectedTreeNode = treeView.Nodes.Add(directoryInfo.Name);
                 selectedTreeNode.ImageIndex = NodeImageIndex;
                 selectedTreeNode.SelectedImageIndex = NodeSelectedImageIndex;
@@ -60,9 +58,8 @@ namespace JaldaVia.Storage.AmazonS3
             string extension = "";
             System.Windows.Forms.ImageList imglist = listView.SmallImageList;
 
-		    foreach(S3File tempLoopVar_fileInfo in S3Directory.GetFiles(directoryPath))
+		    foreach(S3File fileInfo in S3Directory.GetFiles(directoryPath))
             {
-			    S3File fileInfo = tempLoopVar_fileInfo;
 
                 extension = fileInfo.Extension;
                 // Each extension's icon is fetched once and stored under the extension as key.
@@ -91,9 +88,8 @@ namespace JaldaVia.Storage.AmazonS3
         public void FillNodesInTreeView(ref TreeView treeView)
         {
             // Fill nodes list.
-		    foreach(JaldaVia.Storage.AmazonS3.Account tempLoopVar_account in Account.GetAccounts())
+		    foreach(JaldaVia.Storage.AmazonS3.Account account in Account.GetAccounts())
             {
-			    JaldaVia.Storage.AmazonS3.Account account = tempLoopVar_account;
                 TreeNode selectedTreeNode = treeView.Nodes.Add(account.Name);
                 selectedTreeNode.ImageIndex = AccountImageIndex;
                 selectedTreeNode.SelectedImageIndex = AccountSelectedImageIndex;
@@ -129,9 +125,8 @@ namespace JaldaVia.Storage.AmazonS3
             string extension = "";
             System.Windows.Forms.ImageList imglist = treeNode.TreeView.ImageList;
 
-		    foreach(S3File tempLoopVar_fileInfo in S3Directory.GetFiles(directoryPath))
+		    foreach(S3File fileInfo in S3Directory.GetFiles(directoryPath))
             {
-				S3File fileInfo = tempLoopVar_fileInfo;
 
                 extension = fileInfo.Extension;
                 if (!imglist.Images.ContainsKey(extension))

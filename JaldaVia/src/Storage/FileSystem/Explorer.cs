@@ -36,9 +36,8 @@ namespace JaldaVia.Storage.FileSystem
                 return;
             }
 
-		    foreach(string tempLoopVar_directory in directoryInfo)
+		    foreach(string directory in directoryInfo)
             {
-				string directory = tempLoopVar_directory;
                 // GetFileSystemEntries returns files too; only folders become nodes here.
                 if (!Directory.Exists(directory))
                     continue;
@@ -77,9 +76,8 @@ namespace JaldaVia.Storage.FileSystem
                 return;
             }
 
-		    foreach(string tempLoopVar_directory in directoryInfo)
+		    foreach(string directory in directoryInfo)
             {
-				string directory = tempLoopVar_directory;
                 if (!Directory.Exists(directory))
                     continue;
 
