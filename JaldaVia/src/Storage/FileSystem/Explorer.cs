@@ -119,9 +119,9 @@ namespace JaldaVia.Storage.FileSystem
 
             if (fileInfo.GetUpperBound(0) >= 0)
             {
-			    foreach(string tempLoopVar_file in fileInfo)
+			    foreach(string filePath in fileInfo)
                 {
-                    var file = new FileInfo(tempLoopVar_file);
+                    var file = new FileInfo(filePath);
                     extension = file.Extension;
                     // Icons are cached by extension. Files with no extension share the "" key.
                     if (!imglist.Images.ContainsKey(extension))

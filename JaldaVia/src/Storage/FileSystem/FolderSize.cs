@@ -75,14 +75,14 @@ namespace JaldaVia.Storage.FileSystem
                     files = dir.GetFiles("*", SearchOption.TopDirectoryOnly);
                 }
 
-                foreach (var tempLoopVar_fileInfo in files)
+                foreach (var fileInfo in files)
                 {
                     // A stop is only seen between files, not during listing. A stopped run still
                     // ends with done set and a partial total.
                     if (stopProcess)
                         break;
                     // On overflow, checked throws into the catch below, so the total becomes 0.
-                    folderSizeCalculated = checked(folderSizeCalculated + tempLoopVar_fileInfo.Length);
+                    folderSizeCalculated = checked(folderSizeCalculated + fileInfo.Length);
                 }
             }
             catch (Exception ex)
