@@ -846,22 +846,22 @@ namespace JaldaVia {
 
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonForm_RibbonApplicationMenuOptionsButtonClick;
-                EventHandler withEvents_ReventHandler1 = Ribbon1_RibbonApplicationMenuExitButtonClick;
-                EventHandler withEvents_ReventHandler2 = Ribbon1_ActiveTabChanged;
-                ObriRex.ActionSet.RibbonUI.RibbonMenuItemEventHandler withEvents_ReventHandler3 = RibbonForm_RibbonApplicationMenuItemClick;
+                EventHandler ribbonApplicationMenuOptionsButtonClickHandler = RibbonForm_RibbonApplicationMenuOptionsButtonClick;
+                EventHandler ribbonApplicationMenuExitButtonClickHandler = Ribbon1_RibbonApplicationMenuExitButtonClick;
+                EventHandler activeTabChangedHandler = Ribbon1_ActiveTabChanged;
+                ObriRex.ActionSet.RibbonUI.RibbonMenuItemEventHandler ribbonApplicationMenuItemClickHandler = RibbonForm_RibbonApplicationMenuItemClick;
                 if (_RibbonForm != null) {
-                    _RibbonForm.RibbonApplicationMenuOptionsButtonClick -= withEvents_ReventHandler;
-                    _RibbonForm.RibbonApplicationMenuExitButtonClick -= withEvents_ReventHandler1;
-                    _RibbonForm.ActiveTabChanged -= withEvents_ReventHandler2;
-                    _RibbonForm.RibbonApplicationMenuItemClick -= withEvents_ReventHandler3;
+                    _RibbonForm.RibbonApplicationMenuOptionsButtonClick -= ribbonApplicationMenuOptionsButtonClickHandler;
+                    _RibbonForm.RibbonApplicationMenuExitButtonClick -= ribbonApplicationMenuExitButtonClickHandler;
+                    _RibbonForm.ActiveTabChanged -= activeTabChangedHandler;
+                    _RibbonForm.RibbonApplicationMenuItemClick -= ribbonApplicationMenuItemClickHandler;
                 }
                 _RibbonForm = value;
                 if (_RibbonForm != null) {
-                    _RibbonForm.RibbonApplicationMenuOptionsButtonClick += withEvents_ReventHandler;
-                    _RibbonForm.RibbonApplicationMenuExitButtonClick += withEvents_ReventHandler1;
-                    _RibbonForm.ActiveTabChanged += withEvents_ReventHandler2;
-                    _RibbonForm.RibbonApplicationMenuItemClick += withEvents_ReventHandler3;
+                    _RibbonForm.RibbonApplicationMenuOptionsButtonClick += ribbonApplicationMenuOptionsButtonClickHandler;
+                    _RibbonForm.RibbonApplicationMenuExitButtonClick += ribbonApplicationMenuExitButtonClickHandler;
+                    _RibbonForm.ActiveTabChanged += activeTabChangedHandler;
+                    _RibbonForm.RibbonApplicationMenuItemClick += ribbonApplicationMenuItemClickHandler;
                 }
             }
         }
@@ -906,13 +906,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonGroupPanelStorage_DialogLauncherClick;
+                EventHandler dialogLauncherClickHandler = RibbonGroupPanelStorage_DialogLauncherClick;
                 if (_RibbonGroupPanelStorage != null) {
-                    _RibbonGroupPanelStorage.DialogLauncherClick -= withEvents_ReventHandler;
+                    _RibbonGroupPanelStorage.DialogLauncherClick -= dialogLauncherClickHandler;
                 }
                 _RibbonGroupPanelStorage = value;
                 if (_RibbonGroupPanelStorage != null) {
-                    _RibbonGroupPanelStorage.DialogLauncherClick += withEvents_ReventHandler;
+                    _RibbonGroupPanelStorage.DialogLauncherClick += dialogLauncherClickHandler;
                 }
             }
         }
@@ -972,13 +972,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonStorageAccount_Click;
+                EventHandler clickHandler = RibbonButtonStorageAccount_Click;
                 if (_RibbonButtonStorageAccount != null) {
-                    _RibbonButtonStorageAccount.Click -= withEvents_ReventHandler;
+                    _RibbonButtonStorageAccount.Click -= clickHandler;
                 }
                 _RibbonButtonStorageAccount = value;
                 if (_RibbonButtonStorageAccount != null) {
-                    _RibbonButtonStorageAccount.Click += withEvents_ReventHandler;
+                    _RibbonButtonStorageAccount.Click += clickHandler;
                 }
             }
         }
@@ -1002,13 +1002,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonRestoreWizard_Click;
+                EventHandler clickHandler = RibbonButtonRestoreWizard_Click;
                 if (_RibbonButtonRestoreWizard != null) {
-                    _RibbonButtonRestoreWizard.Click -= withEvents_ReventHandler;
+                    _RibbonButtonRestoreWizard.Click -= clickHandler;
                 }
                 _RibbonButtonRestoreWizard = value;
                 if (_RibbonButtonRestoreWizard != null) {
-                    _RibbonButtonRestoreWizard.Click += withEvents_ReventHandler;
+                    _RibbonButtonRestoreWizard.Click += clickHandler;
                 }
             }
         }
@@ -1020,13 +1020,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonBackupWizard_Click;
+                EventHandler clickHandler = RibbonButtonBackupWizard_Click;
                 if (_RibbonButtonBackupWizard != null) {
-                    _RibbonButtonBackupWizard.Click -= withEvents_ReventHandler;
+                    _RibbonButtonBackupWizard.Click -= clickHandler;
                 }
                 _RibbonButtonBackupWizard = value;
                 if (_RibbonButtonBackupWizard != null) {
-                    _RibbonButtonBackupWizard.Click += withEvents_ReventHandler;
+                    _RibbonButtonBackupWizard.Click += clickHandler;
                 }
             }
         }
@@ -1038,13 +1038,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonAmazonS3_Click;
+                EventHandler clickHandler = RibbonButtonAmazonS3_Click;
                 if (_RibbonButtonAmazonS3 != null) {
-                    _RibbonButtonAmazonS3.Click -= withEvents_ReventHandler;
+                    _RibbonButtonAmazonS3.Click -= clickHandler;
                 }
                 _RibbonButtonAmazonS3 = value;
                 if (_RibbonButtonAmazonS3 != null) {
-                    _RibbonButtonAmazonS3.Click += withEvents_ReventHandler;
+                    _RibbonButtonAmazonS3.Click += clickHandler;
                 }
             }
         }
@@ -1092,13 +1092,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonGroupPanelAmazonS3_DialogLauncherClick;
+                EventHandler dialogLauncherClickHandler = RibbonGroupPanelAmazonS3_DialogLauncherClick;
                 if (_RibbonGroupPanelAmazonS3 != null) {
-                    _RibbonGroupPanelAmazonS3.DialogLauncherClick -= withEvents_ReventHandler;
+                    _RibbonGroupPanelAmazonS3.DialogLauncherClick -= dialogLauncherClickHandler;
                 }
                 _RibbonGroupPanelAmazonS3 = value;
                 if (_RibbonGroupPanelAmazonS3 != null) {
-                    _RibbonGroupPanelAmazonS3.DialogLauncherClick += withEvents_ReventHandler;
+                    _RibbonGroupPanelAmazonS3.DialogLauncherClick += dialogLauncherClickHandler;
                 }
             }
         }
@@ -1230,13 +1230,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                ObriRex.ActionSet.RibbonUI.RibbonMenuItemEventHandler withEvents_ReventHandler = RibbonDropDownButtonService_MenuItemClick;
+                ObriRex.ActionSet.RibbonUI.RibbonMenuItemEventHandler menuItemClickHandler = RibbonDropDownButtonService_MenuItemClick;
                 if (_RibbonDropDownButtonService != null) {
-                    _RibbonDropDownButtonService.MenuItemClick -= withEvents_ReventHandler;
+                    _RibbonDropDownButtonService.MenuItemClick -= menuItemClickHandler;
                 }
                 _RibbonDropDownButtonService = value;
                 if (_RibbonDropDownButtonService != null) {
-                    _RibbonDropDownButtonService.MenuItemClick += withEvents_ReventHandler;
+                    _RibbonDropDownButtonService.MenuItemClick += menuItemClickHandler;
                 }
             }
         }
@@ -1368,13 +1368,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonRestoreWizard2_Click;
+                EventHandler clickHandler = RibbonButtonRestoreWizard2_Click;
                 if (_RibbonButtonRestoreWizard2 != null) {
-                    _RibbonButtonRestoreWizard2.Click -= withEvents_ReventHandler;
+                    _RibbonButtonRestoreWizard2.Click -= clickHandler;
                 }
                 _RibbonButtonRestoreWizard2 = value;
                 if (_RibbonButtonRestoreWizard2 != null) {
-                    _RibbonButtonRestoreWizard2.Click += withEvents_ReventHandler;
+                    _RibbonButtonRestoreWizard2.Click += clickHandler;
                 }
             }
         }
@@ -1386,13 +1386,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonBackupWizard2_Click;
+                EventHandler clickHandler = RibbonButtonBackupWizard2_Click;
                 if (_RibbonButtonBackupWizard2 != null) {
-                    _RibbonButtonBackupWizard2.Click -= withEvents_ReventHandler;
+                    _RibbonButtonBackupWizard2.Click -= clickHandler;
                 }
                 _RibbonButtonBackupWizard2 = value;
                 if (_RibbonButtonBackupWizard2 != null) {
-                    _RibbonButtonBackupWizard2.Click += withEvents_ReventHandler;
+                    _RibbonButtonBackupWizard2.Click += clickHandler;
                 }
             }
         }
@@ -1512,13 +1512,13 @@ namespace JaldaVia {
             }
             [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
             set {
-                EventHandler withEvents_ReventHandler = RibbonButtonStorageAccount2_Click;
+                EventHandler clickHandler = RibbonButtonStorageAccount2_Click;
                 if (_RibbonButtonStorageAccount2 != null) {
-                    _RibbonButtonStorageAccount2.Click -= withEvents_ReventHandler;
+                    _RibbonButtonStorageAccount2.Click -= clickHandler;
                 }
                 _RibbonButtonStorageAccount2 = value;
                 if (_RibbonButtonStorageAccount2 != null) {
-                    _RibbonButtonStorageAccount2.Click += withEvents_ReventHandler;
+                    _RibbonButtonStorageAccount2.Click += clickHandler;
                 }
             }
         }
