@@ -283,15 +283,15 @@ namespace JaldaVia.UI.Options
 			[DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				GroupEventHandler value2 = new GroupEventHandler(SimpleNavigator1_ItemSelected);
+				GroupEventHandler itemSelectedHandler = new GroupEventHandler(SimpleNavigator1_ItemSelected);
 				if ((_SimpleNavigator1 != null))
 				{
-					_SimpleNavigator1.ItemSelected -= value2;
+					_SimpleNavigator1.ItemSelected -= itemSelectedHandler;
 				}
 				_SimpleNavigator1 = value;
 				if ((_SimpleNavigator1 != null))
 				{
-					_SimpleNavigator1.ItemSelected += value2;
+					_SimpleNavigator1.ItemSelected += itemSelectedHandler;
 				}
 			}
 		}
@@ -337,15 +337,15 @@ namespace JaldaVia.UI.Options
 			[DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(Button2_Click);
+				EventHandler clickHandler = new EventHandler(Button2_Click);
 				if ((_Button2 != null))
 				{
-					_Button2.Click -= value2;
+					_Button2.Click -= clickHandler;
 				}
 				_Button2 = value;
 				if ((_Button2 != null))
 				{
-					_Button2.Click += value2;
+					_Button2.Click += clickHandler;
 				}
 			}
 		}
@@ -356,15 +356,15 @@ namespace JaldaVia.UI.Options
 			[DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(Button1_Click);
+				EventHandler clickHandler = new EventHandler(Button1_Click);
 				if ((_Button1 != null))
 				{
-					_Button1.Click -= value2;
+					_Button1.Click -= clickHandler;
 				}
 				_Button1 = value;
 				if ((_Button1 != null))
 				{
-					_Button1.Click += value2;
+					_Button1.Click += clickHandler;
 				}
 			}
 		}
