@@ -231,16 +231,16 @@ namespace JaldaVia.UI.Controls {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.Windows.Forms.TreeViewEventHandler EventHandler = new System.Windows.Forms.TreeViewEventHandler(this.trv_Directory_AfterCheck);
-                System.Windows.Forms.TreeViewEventHandler EventHandler1 = new System.Windows.Forms.TreeViewEventHandler(this.trv_Directory_AfterSelect);
+                System.Windows.Forms.TreeViewEventHandler afterCheckHandler = new System.Windows.Forms.TreeViewEventHandler(this.trv_Directory_AfterCheck);
+                System.Windows.Forms.TreeViewEventHandler afterSelectHandler = new System.Windows.Forms.TreeViewEventHandler(this.trv_Directory_AfterSelect);
                 if ((this._trv_Directory != null)) {
-                    this._trv_Directory.AfterCheck -= EventHandler;
-                    this._trv_Directory.AfterSelect -= EventHandler1;
+                    this._trv_Directory.AfterCheck -= afterCheckHandler;
+                    this._trv_Directory.AfterSelect -= afterSelectHandler;
                 }
                 this._trv_Directory = value;
                 if ((this._trv_Directory != null)) {
-                    this._trv_Directory.AfterCheck += EventHandler;
-                    this._trv_Directory.AfterSelect += EventHandler1;
+                    this._trv_Directory.AfterCheck += afterCheckHandler;
+                    this._trv_Directory.AfterSelect += afterSelectHandler;
                 }
             }
         }
@@ -263,13 +263,13 @@ namespace JaldaVia.UI.Controls {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.Windows.Forms.ItemCheckedEventHandler EventHandler = new System.Windows.Forms.ItemCheckedEventHandler(this.lstv_Files_ItemChecked);
+                System.Windows.Forms.ItemCheckedEventHandler itemCheckedHandler = new System.Windows.Forms.ItemCheckedEventHandler(this.lstv_Files_ItemChecked);
                 if ((this._lstv_Files != null)) {
-                    this._lstv_Files.ItemChecked -= EventHandler;
+                    this._lstv_Files.ItemChecked -= itemCheckedHandler;
                 }
                 this._lstv_Files = value;
                 if ((this._lstv_Files != null)) {
-                    this._lstv_Files.ItemChecked += EventHandler;
+                    this._lstv_Files.ItemChecked += itemCheckedHandler;
                 }
             }
         }
