@@ -30,35 +30,35 @@ namespace ObriRex.ActionSet.Navigators.Common
         {
             Brush brush;
             Pen pen;
-            Color radioBackColor1 = radioFadeColor;
-            Color radioBackColor2 = radioBackColor;
-            Color radioForeColor1 = radioForeColor;
-            Color radioBorderColor1 = radioBorderColor;
+            Color radioFadeColorInternal = radioFadeColor;
+            Color radioBackColorInternal = radioBackColor;
+            Color radioForeColorInternal = radioForeColor;
+            Color radioBorderColorInternal = radioBorderColor;
             if (theme == RadioButtonTheme.Default)
             {
-                brush = new SolidBrush(radioBackColor2);
+                brush = new SolidBrush(radioBackColorInternal);
                 // Default fills the whole sign area (Width-3 by Height-2, inset by 1), then draws
                 // a 12x12 ring.
                 Rectangle rect = new Rectangle(((rectSign.X + 1) + (rectSign.Width / 2)) - 8, ((rectSign.Y + 1) + (rectSign.Height / 2)) - 8, 12, 12);
                 g.FillRectangle(brush, rectSign.X + 1, rectSign.Y + 1, rectSign.Width - 3, rectSign.Height - 2);
                 brush.Dispose();
                 brush = null;
-                pen = new Pen(radioBorderColor1);
+                pen = new Pen(radioBorderColorInternal);
                 g.DrawEllipse(pen, rect);
                 pen.Dispose();
                 pen = null;
             }
             else if (theme == RadioButtonTheme.Glass)
             {
-                Rectangle rectangle2 = new Rectangle(((rectSign.X + 1) + (rectSign.Width / 2)) - 8, ((rectSign.Y + 1) + (rectSign.Height / 2)) - 8, 11, 11);
+                Rectangle ringRect = new Rectangle(((rectSign.X + 1) + (rectSign.Width / 2)) - 8, ((rectSign.Y + 1) + (rectSign.Height / 2)) - 8, 11, 11);
                 // The gradient runs from the back colour at the top-left to the fade colour at the
                 // bottom-right.
-                brush = new LinearGradientBrush(rectangle2, radioBackColor2, radioBackColor1, LinearGradientMode.ForwardDiagonal);
-                g.FillEllipse(brush, rectangle2);
+                brush = new LinearGradientBrush(ringRect, radioBackColorInternal, radioFadeColorInternal, LinearGradientMode.ForwardDiagonal);
+                g.FillEllipse(brush, ringRect);
                 brush.Dispose();
                 brush = null;
-                pen = new Pen(radioBorderColor1);
-                g.DrawEllipse(pen, rectangle2);
+                pen = new Pen(radioBorderColorInternal);
+                g.DrawEllipse(pen, ringRect);
                 pen.Dispose();
                 pen = null;
             }
@@ -67,20 +67,20 @@ namespace ObriRex.ActionSet.Navigators.Common
             {
                 if ((theme == RadioButtonTheme.Default) || (theme == RadioButtonTheme.Glass))
                 {
-                    Rectangle rectangle3 = new Rectangle(((rectSign.X + 1) + (rectSign.Width / 2)) - 6, ((rectSign.Y + 1) + (rectSign.Height / 2)) - 6, 7, 7);
-                    g.FillEllipse(new SolidBrush(radioForeColor1), rectangle3);
+                    Rectangle dotRect = new Rectangle(((rectSign.X + 1) + (rectSign.Width / 2)) - 6, ((rectSign.Y + 1) + (rectSign.Height / 2)) - 6, 7, 7);
+                    g.FillEllipse(new SolidBrush(radioForeColorInternal), dotRect);
                 }
             }
-            // The highlight is drawn last so it lies over the dot. For a 20x20 sign, num and num2
+            // The highlight is drawn last so it lies over the dot. For a 20x20 sign, offsetX and offsetY
             // are 3, and the three strokes run (5,6)-(5,8), (5,7)-(7,5) and (6,5)-(8,5).
             if (theme == RadioButtonTheme.Glass)
             {
                 pen = new Pen(radioGlassEffectColor, 1f);
-                int num = (rectSign.Width / 2) - 7;
-                int num2 = (rectSign.Height / 2) - 7;
-                g.DrawLine(pen, (int) ((((rectSign.X + 2) + num) - 1) + 1), (int) ((((rectSign.Y + 3) + num2) - 1) + 1), (int) ((((rectSign.X + 2) + num) - 1) + 1), (int) ((((rectSign.Y + 5) + num2) - 1) + 1));
-                g.DrawLine(pen, (int) ((((rectSign.X + 2) + num) - 1) + 1), (int) ((((rectSign.Y + 4) + num2) - 1) + 1), (int) ((((rectSign.X + 4) + num) - 1) + 1), (int) ((((rectSign.Y + 2) + num2) - 1) + 1));
-                g.DrawLine(pen, (int) ((((rectSign.X + 3) + num) - 1) + 1), (int) ((((rectSign.Y + 2) + num2) - 1) + 1), (int) ((((rectSign.X + 5) + num) - 1) + 1), (int) ((((rectSign.Y + 2) + num2) - 1) + 1));
+                int offsetX = (rectSign.Width / 2) - 7;
+                int offsetY = (rectSign.Height / 2) - 7;
+                g.DrawLine(pen, (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 3) + offsetY) - 1) + 1), (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 5) + offsetY) - 1) + 1));
+                g.DrawLine(pen, (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 4) + offsetY) - 1) + 1), (int) ((((rectSign.X + 4) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1));
+                g.DrawLine(pen, (int) ((((rectSign.X + 3) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1), (int) ((((rectSign.X + 5) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1));
                 pen.Dispose();
                 pen = null;
             }
