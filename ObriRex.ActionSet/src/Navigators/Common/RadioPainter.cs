@@ -78,9 +78,9 @@ namespace ObriRex.ActionSet.Navigators.Common
                 pen = new Pen(radioGlassEffectColor, 1f);
                 int offsetX = (rectSign.Width / 2) - 7;
                 int offsetY = (rectSign.Height / 2) - 7;
-                g.DrawLine(pen, (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 3) + offsetY) - 1) + 1), (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 5) + offsetY) - 1) + 1));
-                g.DrawLine(pen, (int) ((((rectSign.X + 2) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 4) + offsetY) - 1) + 1), (int) ((((rectSign.X + 4) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1));
-                g.DrawLine(pen, (int) ((((rectSign.X + 3) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1), (int) ((((rectSign.X + 5) + offsetX) - 1) + 1), (int) ((((rectSign.Y + 2) + offsetY) - 1) + 1));
+                g.DrawLine(pen, ((((rectSign.X + 2) + offsetX) - 1) + 1), ((((rectSign.Y + 3) + offsetY) - 1) + 1), ((((rectSign.X + 2) + offsetX) - 1) + 1), ((((rectSign.Y + 5) + offsetY) - 1) + 1));
+                g.DrawLine(pen, ((((rectSign.X + 2) + offsetX) - 1) + 1), ((((rectSign.Y + 4) + offsetY) - 1) + 1), ((((rectSign.X + 4) + offsetX) - 1) + 1), ((((rectSign.Y + 2) + offsetY) - 1) + 1));
+                g.DrawLine(pen, ((((rectSign.X + 3) + offsetX) - 1) + 1), ((((rectSign.Y + 2) + offsetY) - 1) + 1), ((((rectSign.X + 5) + offsetX) - 1) + 1), ((((rectSign.Y + 2) + offsetY) - 1) + 1));
                 pen.Dispose();
                 pen = null;
             }

@@ -159,7 +159,7 @@ namespace ObriRex.ActionSet.Navigators.Design
 			{
 				// The value is scaled and truncated, so 0.355 becomes 35. A result outside 0 to
 				// 100 makes the TrackBar throw. The value set here is the one Cancel restores.
-				trackBar.Value = (int)((double)value * 100);
+				trackBar.Value = (int)(value * 100);
 				//Need this to restore the original value if the user presses cancel.
 				m_OldValue = trackBar.Value;
 			}

@@ -269,8 +269,8 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 				if (sz.Width==0 || sz.Height==0)
 					sz=new Size(1, 1);
 				else
-				{	sz.Width+=(int)((float)m_vertGap*2+2);
-					sz.Height+=(int)((float)m_horizGap*2);
+				{	sz.Width+=(int)(m_vertGap*2+2);
+					sz.Height+=(int)(m_horizGap*2);
 				}
 				
 				// Create the image
