@@ -26,11 +26,11 @@ namespace ObriRex.ActionSet.Common
 
 			// Using the Win32 API call MapVirtualKey we can convert a Keys value
 			// to the corresponding char
-			uint ch2 = Win32.MapVirtualKey((uint) k, 2) & 0x0000FFFF;
+			uint charCode = Win32.MapVirtualKey((uint) k, 2) & 0x0000FFFF;
 			// MapVirtualKey mode 2 gives the unshifted character in the low word, so letters come
 			// back upper case; lowering them matches what a typed key would produce without Shift.
-			char ch3 = char.ToLower((char) ch2);
-			return ch3;
+			char lowerChar = char.ToLower((char) charCode);
+			return lowerChar;
 		}
 
 		public static Size PntDiff(Point p1, Point p2)
@@ -154,23 +154,23 @@ namespace ObriRex.ActionSet.Common
 		public static Rectangle GetInnerRectangle(Control ctl)
 		{
 			Padding p = new Padding(0);
-			foreach (Control ctl1 in ctl.Controls)
+			foreach (Control child in ctl.Controls)
 			{
-				if (ctl1.Visible)
+				if (child.Visible)
 				{
-					switch (ctl1.Dock)
+					switch (child.Dock)
 					{
 						case DockStyle.Top:
-							p.Top += ctl1.Height;
+							p.Top += child.Height;
 							continue;
 						case DockStyle.Bottom:
-							p.Bottom += ctl1.Height;
+							p.Bottom += child.Height;
 							continue;
 						case DockStyle.Left:
-							p.Left += ctl1.Width;
+							p.Left += child.Width;
 							continue;
 						case DockStyle.Right:
-							p.Right += ctl1.Width;
+							p.Right += child.Width;
 							continue;
 						default:
 							continue;
@@ -213,31 +213,31 @@ namespace ObriRex.ActionSet.Common
 		{
 			if (dlg == null)
 				return;
-			bool flag = false;
+			bool invoked = false;
 			if (CommonProcs.IsControlThatCanInvoke(responsibleObject))
 			{
 				try
 				{
 					((Control) responsibleObject).BeginInvoke(dlg, args);
-					flag = true;
+					invoked = true;
 				}
 				catch (InvalidOperationException)
 				{
 				}
 			}
 			object target = dlg.Target;
-			if (!flag && CommonProcs.IsControlThatCanInvoke(target))
+			if (!invoked && CommonProcs.IsControlThatCanInvoke(target))
 			{
 				try
 				{
 					((Control) target).BeginInvoke(dlg, args);
-					flag = true;
+					invoked = true;
 				}
 				catch (InvalidOperationException)
 				{
 				}
 			}
-			if (flag)
+			if (invoked)
 				return;
 			dlg.DynamicInvoke(args);
 		}
