@@ -679,7 +679,7 @@ namespace ObriRex.ActionSet.Navigators
                 // touched.
                 foreach (NavigatorGroupItem item in group.Items)
                 {
-                    int counter2 = 0;
+                    int hiddenSubitemCount = 0;
                     // An item or subitem whose Text is null keeps its visibility and is not
                     // counted as hidden.
                     if (item.Text != null)
@@ -699,14 +699,14 @@ namespace ObriRex.ActionSet.Navigators
                             if (!subItem.Text.ToLower().StartsWith(text))
                             {
                                 subItem.Visible = false;
-                                counter2++;
+                                hiddenSubitemCount++;
                             }
                             else
                                 subItem.Visible = true;
                         }
                     }
                     //subItems left -> show parent Item
-                    if (counter2 != item.Items.Count)
+                    if (hiddenSubitemCount != item.Items.Count)
                     {
                         // An item stays shown while any of its subitems matches, even when its own
                         // text doesn't: "Mail" with a subitem "Cars" remains for "ca". An item

@@ -316,12 +316,12 @@ namespace ObriRex.ActionSet.Navigators {
 		}
 
 		private void RefreshScrollBars() {
-			int num = m_Inside.Height;
+			int insideHeight = m_Inside.Height;
 			// The bar is needed only when the inner content is taller than the visible area and
 			// the panel is not Minimalized.
-			VScrollVisible = (num > InnerRect.Height && !Minimalized) ? true : false;
+			VScrollVisible = (insideHeight > InnerRect.Height && !Minimalized) ? true : false;
 			if (VScrollVisible) {
-				m_Vscroll.Maximum = num;
+				m_Vscroll.Maximum = insideHeight;
 				m_Vscroll.LargeChange = InnerRect.Height;
 				// This clamps the old position when the content shrinks; with content 500 high and
 				// a view 300 high, Value is held within 0..200 so no space appears below the last
@@ -435,9 +435,9 @@ namespace ObriRex.ActionSet.Navigators {
 				// are left untouched.
 				foreach (Control control in m_Inside.Controls) {
 					if (control is AccessNavigatorItemInside) {
-						foreach (Control control2 in control.Controls) {
-							if (control2 is AccessNavigatorItemControl) {
-								if (((AccessNavigatorItemControl)control2).AssociatedNavigatorGroup != value) {
+						foreach (Control child in control.Controls) {
+							if (child is AccessNavigatorItemControl) {
+								if (((AccessNavigatorItemControl)child).AssociatedNavigatorGroup != value) {
 									// A mismatch moves on to the next child, so later item
 									// controls in the same group are still checked.
 									continue;
@@ -452,15 +452,15 @@ namespace ObriRex.ActionSet.Navigators {
 								if (m_SelectedControl != null) {
 									m_SelectedControl.Selected = false;
 								}
-								m_SelectedControl = (AccessNavigatorItemControl)control2;
+								m_SelectedControl = (AccessNavigatorItemControl)child;
 								// ItemSelected handlers already see the new SelectedItem, but the
 								// control's Selected flag is set only after they return.
-								InvokeItemSelected(this, new GroupEventArgs(value, control2));
+								InvokeItemSelected(this, new GroupEventArgs(value, child));
 								m_SelectedControl.Selected = true;
 								return;
 							}
-							if (control2 is AccessNavigatorSubitemInside) {
-								foreach (Control subc in control2.Controls) {
+							if (child is AccessNavigatorSubitemInside) {
+								foreach (Control subc in child.Controls) {
 									if ((subc is AccessNavigatorItemControl) && (((AccessNavigatorItemControl)subc).AssociatedNavigatorGroup == value)) {
 										// This is the same selection sequence as for top-level
 										// items, applied to a nested subitem.

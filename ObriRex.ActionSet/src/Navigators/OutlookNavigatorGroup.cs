@@ -78,12 +78,12 @@ namespace ObriRex.ActionSet.Navigators
                 return;
             }
 
-            Point visir1 = new Point(e.X, e.Y);
+            Point mousePoint = new Point(e.X, e.Y);
             // Only a release that follows a press changes the state: inside the band it shows as
             // hovered, outside as default.
             if ((CurrentState & ControlState.BasicStatesMask) == ControlState.Pushed)
             {
-                if (ClientRectangle.Contains(visir1))
+                if (ClientRectangle.Contains(mousePoint))
                 {
                     SetState(ControlState.Hovered, true);
                 }
@@ -221,10 +221,10 @@ namespace ObriRex.ActionSet.Navigators
             {
                 e.Graphics.DrawRectangle(Pens.Black, 0, 0, Width - 1, Height - 1);
 
-                Pen pen2 = new Pen(Color.Black);
-                pen2.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-                e.Graphics.DrawRectangle(pen2, 1, 1, Width - 3, Height - 3);
-                pen2.Dispose();
+                Pen dotPen = new Pen(Color.Black);
+                dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+                e.Graphics.DrawRectangle(dotPen, 1, 1, Width - 3, Height - 3);
+                dotPen.Dispose();
             }
         }
 
