@@ -15,7 +15,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
     {
         ActionMenuNative m_Menu = new ActionMenuNative();
         Image m_Image;
-        Image m_Image2;
+        Image m_SelectImage;
         internal bool m_Select;
         bool m_MenuShow;
         public HelpMeButtonCtrl(string nameControl, ICollection helpMeItems, int width)
@@ -46,7 +46,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
             }
             m_Menu.ItemClick += new ActionMenuNative.ItemClickEventHandler(m_Menu_ItemClick);
             m_Image = Image.FromStream(RuntimeEngine.GetResourceStream("HelpMeSelector.png"));
-            m_Image2 = Image.FromStream(RuntimeEngine.GetResourceStream("HelpMeSelector_Select.PNG"));
+            m_SelectImage = Image.FromStream(RuntimeEngine.GetResourceStream("HelpMeSelector_Select.PNG"));
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -60,7 +60,7 @@ namespace ObriRex.ActionSet.RibbonUI.Design
             }
             else
             {
-                e.Graphics.DrawImage(m_Image2, 0, 0, Width, Height);
+                e.Graphics.DrawImage(m_SelectImage, 0, 0, Width, Height);
             }
         }
 

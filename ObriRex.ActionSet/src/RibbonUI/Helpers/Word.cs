@@ -118,12 +118,12 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
             Word nextWord = (Word)Parent[SelfIndex + 1];
 
             // A word holding only format marks can merge with either kind of word.
-            bool condition0 = true;
+            bool onlyFormatMarks = true;
             for (int i = 0; i < Size; i++)
             {
-                if (!(this[i] is FormatData)) { condition0 = false; break; }
+                if (!(this[i] is FormatData)) { onlyFormatMarks = false; break; }
             }
-            if (condition0) { return true; }
+            if (onlyFormatMarks) { return true; }
             else
             {
                 return IsWhiteSpace == (nextWord.IsWhiteSpace);

@@ -20,8 +20,8 @@ namespace ObriRex.ActionSet.RibbonUI.Windows
 
         internal override ObriRex.ActionSet.RibbonUI.Elements.Background RetrieveBackground()
         {
-            object obj2 = VisualManager.Instance.GetFill(FillTarget.RibbonMainMenuBg);
-            return new ObriRex.ActionSet.RibbonUI.Elements.FillObjectBackground(obj2, obj2, obj2);
+            object fill = VisualManager.Instance.GetFill(FillTarget.RibbonMainMenuBg);
+            return new ObriRex.ActionSet.RibbonUI.Elements.FillObjectBackground(fill, fill, fill);
         }
 
         protected override void OnPaintFace(PaintEventArgs e, int faceIndex)
@@ -33,20 +33,20 @@ namespace ObriRex.ActionSet.RibbonUI.Windows
             // The text starts 5 pixels in so it does not touch the left edge, and its width
             // shrinks by the same 5.
             Rectangle layout = new Rectangle(5, 0, base.Width - 5, this.TitleHeight);
-            Color color = VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparatorLight);
-            Color color2 = VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparator);
+            Color lightColor = VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparatorLight);
+            Color darkColor = VisualManager.Instance.GetColor(ColorTarget.RibbonMainMenuSeparator);
             object fillObject = VisualManager.Instance.GetFill(FillTarget.RibbonSubmenuTitleBg);
             DrawUtils.DrawFillObject(graphics, fillObject, rect);
             StringDrawUtils.Instance.DrawStringInRectangle(graphics, this.Title, layout, new CharacterFormat(this.m_titleFont, VisualManager.Instance.ControlForeColor), new ParagraphFormat(ParagraphAlignment.Left, ParagraphVerticalAlignment.Center, false, true, StringTrimming.EllipsisCharacter, null));
             // A dark line sits on the band's bottom edge and a light line one pixel below it, so
             // together they cover the 2 pixels that InnerRect reserves.
-            using (Pen pen = new Pen(color2))
+            using (Pen darkPen = new Pen(darkColor))
             {
-                graphics.DrawLine(pen, 0, rect.Bottom, base.Width, rect.Bottom);
+                graphics.DrawLine(darkPen, 0, rect.Bottom, base.Width, rect.Bottom);
             }
-            using (Pen pen2 = new Pen(color))
+            using (Pen lightPen = new Pen(lightColor))
             {
-                graphics.DrawLine(pen2, 0, rect.Bottom + 1, base.Width, rect.Bottom + 1);
+                graphics.DrawLine(lightPen, 0, rect.Bottom + 1, base.Width, rect.Bottom + 1);
             }
         }
 
