@@ -472,10 +472,10 @@ namespace ObriRex.ActionSet.Navigators
         #region Fields
         
         private Frame m_frame;
-        private FillControl m_fill1;
-        private FillControl m_fill2;
-        private FillControl m_fill3;
-        private FillControl m_fill4;
+        private FillControl m_fillTop;
+        private FillControl m_fillBottom;
+        private FillControl m_fillLeft;
+        private FillControl m_fillRight;
         
         private bool m_appearanceLoaded;
         #endregion
@@ -486,19 +486,19 @@ namespace ObriRex.ActionSet.Navigators
 
             // Four transparent strips docked to the edges reserve the frame's border thickness
             // inside the client area.
-            m_fill1 = new FillControl();
-            m_fill1.Dock = DockStyle.Top;
-            m_fill2 = new FillControl();
-            m_fill2.Dock = DockStyle.Bottom;
-            m_fill3 = new FillControl();
-            m_fill3.Dock = DockStyle.Left;
-            m_fill4 = new FillControl();
-            m_fill4.Dock = DockStyle.Right;
+            m_fillTop = new FillControl();
+            m_fillTop.Dock = DockStyle.Top;
+            m_fillBottom = new FillControl();
+            m_fillBottom.Dock = DockStyle.Bottom;
+            m_fillLeft = new FillControl();
+            m_fillLeft.Dock = DockStyle.Left;
+            m_fillRight = new FillControl();
+            m_fillRight.Dock = DockStyle.Right;
 
-            this.Controls.Add(m_fill1);
-            this.Controls.Add(m_fill2);
-            this.Controls.Add(m_fill3);
-            this.Controls.Add(m_fill4);
+            this.Controls.Add(m_fillTop);
+            this.Controls.Add(m_fillBottom);
+            this.Controls.Add(m_fillLeft);
+            this.Controls.Add(m_fillRight);
 
             // Appearance is reloaded whenever the visual style changes. The handler is removed in
             // Dispose so the singleton does not keep calling a disposed control.
@@ -569,10 +569,10 @@ namespace ObriRex.ActionSet.Navigators
             // The strip sizes follow the frame's border widths. For example, a border of 1 on each
             // side gives four strips 1 pixel thick.
             m_frame = this.RetrieveFrame();
-            m_fill1.Height = m_frame.Border.Top;
-            m_fill2.Height = m_frame.Border.Bottom;
-            m_fill3.Width = m_frame.Border.Left;
-            m_fill4.Width = m_frame.Border.Right;
+            m_fillTop.Height = m_frame.Border.Top;
+            m_fillBottom.Height = m_frame.Border.Bottom;
+            m_fillLeft.Width = m_frame.Border.Left;
+            m_fillRight.Width = m_frame.Border.Right;
             this.Invalidate();
         }
 
