@@ -18,8 +18,9 @@ namespace ObriRex.EntrySet.Lists
 	/// The piece of the grid that holds its fields, its constructor and properties, the filter
 	/// table behind rows, filtering, sorting and totals, the binding to a data source, the cell
 	/// editors and the filter and total row menus. LightGrid.cs holds the selection and total
-	/// functions, LightGrid.2.cs and LightGrid.3.cs the events, LightGrid_Class.cs the automatic
-	/// column resizing and LightGrid.Paint.cs the layout, painting, mouse and keyboard.
+	/// functions, LightGrid.EventHandlers.cs and LightGrid.Delegates.cs the events,
+	/// LightGrid.AutoResizeColumn.cs the automatic column resizing and LightGrid.Paint.cs the
+	/// layout, painting, mouse and keyboard.
 	/// </summary>
 	public partial class LightGrid
 	{

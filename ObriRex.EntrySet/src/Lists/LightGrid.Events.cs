@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace ObriRex.EntrySet.Lists
 {
 	/// <summary>
-	/// The event data classes of the grid and the events that LightGrid.2.cs and LightGrid.3.cs do
-	/// not declare (horizontal scroll, row deleting and deleted, fx row custom calculation, error).
+	/// The event data classes of the grid and the events that LightGrid.EventHandlers.cs and
+	/// LightGrid.Delegates.cs do not declare (horizontal scroll, row deleting and deleted, fx row
+	/// custom calculation, error).
 	/// </summary>
 	public partial class LightGrid
 	{

@@ -23,7 +23,8 @@ namespace ObriRex.EntrySet.Lists
 	/// the items can be bound to a data source and printed.
 	/// This piece holds the list's fields, its properties, the item, row and column bookkeeping,
 	/// binding, filtering, sorting, selection and mouse and keyboard handling; OutlookList.cs and
-	/// OutlookList.Paint.cs paint it, OutlookList.2.cs draws its headers and rows.
+	/// OutlookList.Paint.cs paint it, OutlookList.ColumnHeaderAndRows.cs draws its headers and
+	/// rows.
 	/// </summary>
 	[
 	ToolboxItem(true),
