@@ -154,17 +154,17 @@ namespace ObriRex.EntrySet.Lists
 		{
 			// Removes one by one through Remove so each deletion can be cancelled; a cancelled
 			// item stays and the cursor steps past it. Example: with 3 items where the first is
-			// cancelled, num becomes 1 and the next two are removed from index 1.
+			// cancelled, index becomes 1 and the next two are removed from index 1.
 			int startsize = List.Count;
-			int num = 0;
+			int index = 0;
 			int newSize = List.Count;
 			for (int i = 0; i < startsize; i++)
 			{
-				ColorListItem ll = (ColorListItem)List[num];
+				ColorListItem ll = (ColorListItem)List[index];
 				Remove(ll);
 				//if ll is not removed
 				if (newSize == List.Count)
-					num++;
+					index++;
 				else
 					newSize = List.Count;
 			}

@@ -329,16 +329,16 @@ namespace ObriRex.EntrySet.Lists
             if (menuItem == null)
                 return;
 
-            // flag is true only when no submenu was open, so a click on Text Filters while it is
-            // open closes it instead of opening it again.
-            bool flag = false;
+            // True only when no submenu was open, so a click on Text Filters while it is open
+            // closes it instead of opening it again.
+            bool canCreateTextFilterMenu = false;
 
             if (m_textFilterMenu != null)
             {
                 DestroyTextFilterMenu();
             }
             else
-                flag = true;
+                canCreateTextFilterMenu = true;
 
             switch (menuItem.Type)
             {
@@ -382,7 +382,7 @@ namespace ObriRex.EntrySet.Lists
                 case OutlookListFilterMenuItemType.TextFilter:
 
                     // The submenu opens beside the menu, level with the clicked entry.
-                    if (!flag)
+                    if (!canCreateTextFilterMenu)
                         break;
 
                     m_textFilterMenu = new OutlookListFilterMenuTextFilter();
