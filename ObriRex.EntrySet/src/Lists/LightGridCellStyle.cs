@@ -61,29 +61,29 @@ namespace ObriRex.EntrySet.Lists
 				// Lock-free add: read the current list, build a combined copy, and publish it only
 				// if the field still holds what was read. If another thread changed it in between,
 				// CompareExchange returns the newer list and the loop retries on that.
-				EventHandler onInvalidateEventHandler = m_OnInvalidate;
-				EventHandler onInvalidateEventHandler2;
+				EventHandler current = m_OnInvalidate;
+				EventHandler previous;
 				do
 				{
-					onInvalidateEventHandler2 = onInvalidateEventHandler;
-					EventHandler value2 = (EventHandler)Delegate.Combine(onInvalidateEventHandler2, value);
-					onInvalidateEventHandler = System.Threading.Interlocked.CompareExchange(ref m_OnInvalidate, value2, onInvalidateEventHandler2);
+					previous = current;
+					EventHandler combined = (EventHandler)Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_OnInvalidate, combined, previous);
 				}
-				while ((object)onInvalidateEventHandler != onInvalidateEventHandler2);
+				while ((object)current != previous);
 			}
 			remove
 			{
 				// Same compare-and-retry scheme as add. Removing a handler that was never added
 				// leaves the list unchanged, and the exchange still succeeds.
-				EventHandler onInvalidateEventHandler = m_OnInvalidate;
-				EventHandler onInvalidateEventHandler2;
+				EventHandler current = m_OnInvalidate;
+				EventHandler previous;
 				do
 				{
-					onInvalidateEventHandler2 = onInvalidateEventHandler;
-					EventHandler value2 = (EventHandler)Delegate.Remove(onInvalidateEventHandler2, value);
-					onInvalidateEventHandler = System.Threading.Interlocked.CompareExchange(ref m_OnInvalidate, value2, onInvalidateEventHandler2);
+					previous = current;
+					EventHandler combined = (EventHandler)Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_OnInvalidate, combined, previous);
 				}
-				while ((object)onInvalidateEventHandler != onInvalidateEventHandler2);
+				while ((object)current != previous);
 			}
 		}
 

@@ -26,38 +26,38 @@ namespace ObriRex.EntrySet.Lists
 
         private LightGrid					m_Parent;
 		private bool						m_bSuspendEvents;
-		private LightGrid.ChangeEventHandler    tm;
+		private LightGrid.ChangeEventHandler    m_ChangedEvent;
 
         /// <summary>
         /// Lock-free subscription: the delegate is rebuilt from the value just read and swapped in
-        /// only if tm is unchanged. If another thread subscribed in between, the loop rereads and
-        /// retries, so no handler is lost.
+        /// only if m_ChangedEvent is unchanged. If another thread subscribed in between, the loop
+        /// rereads and retries, so no handler is lost.
         /// </summary>
         public event LightGrid.ChangeEventHandler ChangedEvent
         {
             add
             {
-                LightGrid.ChangeEventHandler handler2;
-                LightGrid.ChangeEventHandler changedEvent = tm;
+                LightGrid.ChangeEventHandler previous;
+                LightGrid.ChangeEventHandler current = m_ChangedEvent;
                 do
                 {
-                    handler2 = changedEvent;
-                    LightGrid.ChangeEventHandler handler3 = (LightGrid.ChangeEventHandler)Delegate.Combine(handler2, value);
-                    changedEvent = System.Threading.Interlocked.CompareExchange<LightGrid.ChangeEventHandler>(ref tm, handler3, handler2);
+                    previous = current;
+                    LightGrid.ChangeEventHandler combined = (LightGrid.ChangeEventHandler)Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<LightGrid.ChangeEventHandler>(ref m_ChangedEvent, combined, previous);
                 }
-                while (changedEvent != handler2);
+                while (current != previous);
             }
             remove
             {
-                LightGrid.ChangeEventHandler handler2;
-                LightGrid.ChangeEventHandler changedEvent = tm;
+                LightGrid.ChangeEventHandler previous;
+                LightGrid.ChangeEventHandler current = m_ChangedEvent;
                 do
                 {
-                    handler2 = changedEvent;
-                    LightGrid.ChangeEventHandler handler3 = (LightGrid.ChangeEventHandler)Delegate.Remove(handler2, value);
-                    changedEvent = System.Threading.Interlocked.CompareExchange<LightGrid.ChangeEventHandler>(ref tm, handler3, handler2);
+                    previous = current;
+                    LightGrid.ChangeEventHandler combined = (LightGrid.ChangeEventHandler)Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<LightGrid.ChangeEventHandler>(ref m_ChangedEvent, combined, previous);
                 }
-                while (changedEvent != handler2);
+                while (current != previous);
             }
         }
 
@@ -67,9 +67,9 @@ namespace ObriRex.EntrySet.Lists
 		/// </summary>
 		public void ItemChanged(object source,LightGrid.ChangeEventArgs e)
 		{
-			if(tm != null && !SuspendEvents) 				
+			if(m_ChangedEvent != null && !SuspendEvents) 				
 			{ 
-				tm(source,e);
+				m_ChangedEvent(source,e);
 			}
 		}
 
@@ -115,9 +115,9 @@ namespace ObriRex.EntrySet.Lists
 			}
 
 			// Raised even without a parent, so subscribers always learn of the clear.
-			if (tm != null)
+			if (m_ChangedEvent != null)
 			{
-				tm(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange,null,null,null));
+				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange,null,null,null));
 			}
 		}
 
@@ -501,9 +501,9 @@ namespace ObriRex.EntrySet.Lists
 			newItem.ChangedEvent += new LightGrid.ChangeEventHandler(ItemChanged);
 			nIndex = Insert(nIndex,newItem);
 			Parent.IsFilterChanged = true;
-			if(tm != null)
+			if(m_ChangedEvent != null)
 			{
-				tm(this, new LightGrid.ChangeEventArgs(
+				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(
 					LightGrid.ChangedTypes.RowCollectionChange,null,newItem,null));
 			}
 			OnInsert(nIndex,newItem);
@@ -544,9 +544,9 @@ namespace ObriRex.EntrySet.Lists
 
 			Parent.IsFilterChanged = true;
 			OnSet(index, oldValue, newValue);
-			if (tm != null)
+			if (m_ChangedEvent != null)
 			{
-				tm(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange,null,null,null));
+				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange,null,null,null));
 			}
 		}
 
@@ -592,9 +592,9 @@ namespace ObriRex.EntrySet.Lists
 			// While the grid initializes, the change event and OnInsert are skipped.
 			if(Parent.Initializing) { return nIndex; }
 
-			if(tm != null)
+			if(m_ChangedEvent != null)
 			{
-				tm(this, new LightGrid.ChangeEventArgs(
+				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(
 					LightGrid.ChangedTypes.RowCollectionChange,null,item,null));
 			}
 			OnInsert(nIndex,item);
@@ -700,9 +700,9 @@ namespace ObriRex.EntrySet.Lists
 						Parent.FilterProcessing();
 					}
 				}
-                if (tm != null)
+                if (m_ChangedEvent != null)
                 {
-                    tm(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange, null, null, null));
+                    m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange, null, null, null));
                 }
 
                 // RowDeleted follows the collection change event and is not raised once the grid

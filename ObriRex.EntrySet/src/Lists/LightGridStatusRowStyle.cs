@@ -56,30 +56,30 @@ namespace ObriRex.EntrySet.Lists
             // between the read and the write, so concurrent subscriptions are not lost.
             add
             {
-                EventHandler handler2;
-                EventHandler onInvalidateEvent = this.OnInvalidateEvent;
+                EventHandler previous;
+                EventHandler current = this.OnInvalidateEvent;
                 do
                 {
-                    handler2 = onInvalidateEvent;
+                    previous = current;
                     // Delegate.Combine builds a new delegate; the field is replaced only if it
-                    // still holds handler2.
-                    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-                    onInvalidateEvent = Interlocked.CompareExchange<EventHandler>(ref this.OnInvalidateEvent, handler3, handler2);
+                    // still holds previous.
+                    EventHandler combined = (EventHandler) Delegate.Combine(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.OnInvalidateEvent, combined, previous);
                 }
-                while (onInvalidateEvent != handler2);
+                while (current != previous);
             }
             // Same retry loop as add, so concurrent removals are not lost.
             remove
             {
-                EventHandler handler2;
-                EventHandler onInvalidateEvent = this.OnInvalidateEvent;
+                EventHandler previous;
+                EventHandler current = this.OnInvalidateEvent;
                 do
                 {
-                    handler2 = onInvalidateEvent;
-                    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-                    onInvalidateEvent = Interlocked.CompareExchange<EventHandler>(ref this.OnInvalidateEvent, handler3, handler2);
+                    previous = current;
+                    EventHandler combined = (EventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.OnInvalidateEvent, combined, previous);
                 }
-                while (onInvalidateEvent != handler2);
+                while (current != previous);
             }
         }
 
