@@ -39,12 +39,12 @@ namespace ObriRex.EntrySet.Lists.Design
                     }
                     catch
                     {
-                        newValue = (int)-1;
+                        newValue = -1;
                     }
                 }
                 else
                 {
-                    return (int)-1;
+                    return -1;
                 }
             }
             else
