@@ -83,8 +83,8 @@ namespace ObriRex.EntrySet.Design
 
 		private void m_textBox_TextChanged(object sender, EventArgs e)
 		{
-			if(dl!=null)
-				dl(this,e);
+			if(m_MultilineStringChanged!=null)
+				m_MultilineStringChanged(this,e);
 		}
 		public string MultilineString 
 		{ 
@@ -94,16 +94,16 @@ namespace ObriRex.EntrySet.Design
  
 		}
 
-		private EventHandler dl;
+		private EventHandler m_MultilineStringChanged;
 
 		/// <summary>
-		/// Backed by the dl field; raised on every text change, including changes made through
-		/// MultilineString.
+		/// Backed by the m_MultilineStringChanged field; raised on every text change, including
+		/// changes made through MultilineString.
 		/// </summary>
 		public event EventHandler MultilineStringChanged
 		{
-			add{dl= (EventHandler)System.Delegate.Combine(dl,value);}
-			remove{dl= (EventHandler)System.Delegate.Remove(dl,value);}
+			add{m_MultilineStringChanged= (EventHandler)System.Delegate.Combine(m_MultilineStringChanged,value);}
+			remove{m_MultilineStringChanged= (EventHandler)System.Delegate.Remove(m_MultilineStringChanged,value);}
  
 		
 		}

@@ -78,7 +78,7 @@ namespace ObriRex.EntrySet.Lists
         /// <summary>
         /// ColumnButtonClick subscribers.
         /// </summary>
-        private ColumnButtonClickEventHandler tq;
+        private ColumnButtonClickEventHandler m_ColumnButtonClick;
 
         public delegate void ColumnButtonClickEventHandler(object source, ColumnButtonClickEventArgs e);
 
@@ -98,14 +98,14 @@ namespace ObriRex.EntrySet.Lists
 
         public event ColumnButtonClickEventHandler ColumnButtonClick
         {
-            add { tq += value; }
-            remove { tq -= value; }
+            add { m_ColumnButtonClick += value; }
+            remove { m_ColumnButtonClick -= value; }
         }
 
         protected virtual void OnColumnButtonClick(object sender, ColumnButtonClickEventArgs e)
         {
-            if (tq != null)
-                tq(sender, e);
+            if (m_ColumnButtonClick != null)
+                m_ColumnButtonClick(sender, e);
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace ObriRex.EntrySet.Lists
         /// ChangedEvent subscribers; Add, Remove and Clear also raise it directly with
         /// ColumnCollectionChanged.
         /// </summary>
-        private LightGrid.ChangeEventHandler tp;
+        private LightGrid.ChangeEventHandler m_ChangedEvent;
         private LightGrid m_Parent;
 
         #endregion
@@ -82,8 +82,8 @@ namespace ObriRex.EntrySet.Lists
 
         public event LightGrid.ChangeEventHandler ChangedEvent
         {
-            add { tp += value; }
-            remove { tp -= value; }
+            add { m_ChangedEvent += value; }
+            remove { m_ChangedEvent -= value; }
         }
 
         #endregion
@@ -96,9 +96,9 @@ namespace ObriRex.EntrySet.Lists
         /// </summary>
         public void ColumnChanged(object source, LightGrid.ChangeEventArgs e)
         {
-            if (tp != null)
+            if (m_ChangedEvent != null)
             {
-                tp(source, e);
+                m_ChangedEvent(source, e);
             }
         }
 
@@ -616,9 +616,9 @@ namespace ObriRex.EntrySet.Lists
             {
                 Parent.AddNewFilterDataTableColumn(newLightGridColumn);
             }
-            if (tp != null)
+            if (m_ChangedEvent != null)
             {
-                tp(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, newLightGridColumn, null, null));
+                m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, newLightGridColumn, null, null));
             }
 
             // Flags a layout change; Width and Height here change only when InitColumns runs.
@@ -704,9 +704,9 @@ namespace ObriRex.EntrySet.Lists
                 Parent.RemoveFilterDataTableColumn((LightGridColumn)List[nColumnIndex]);
             }
             List.RemoveAt(nColumnIndex);
-            if (tp != null)
+            if (m_ChangedEvent != null)
             {
-                tp(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
+                m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
             }
 
             Parent.IsColumnSizeChanged = true;
@@ -743,9 +743,9 @@ namespace ObriRex.EntrySet.Lists
                 Parent.RemoveFilterDataTableColumn(column);
             }
 
-            if (tp != null)
+            if (m_ChangedEvent != null)
             {
-                tp(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
+                m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
             }
 
             Parent.IsColumnSizeChanged = true;
@@ -816,9 +816,9 @@ namespace ObriRex.EntrySet.Lists
         {
             // Hides CollectionBase.Clear. Callers holding a CollectionBase or IList reference get
             // the base Clear and skip these steps. The event is raised before anything is cleared.
-            if (tp != null)
+            if (m_ChangedEvent != null)
             {
-                tp(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
+                m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.ColumnCollectionChanged, null, null, null));
             }
 
             //clear
