@@ -1210,7 +1210,7 @@ namespace ObriRex.EntrySet.Lists
 		{
 			// Unselecting cells must not change which cell index is remembered, so the index is
 			// saved here and put back at the end.
-			int temp = this.m_SelectedCellIndex;
+			int selectedCellIndex = this.m_SelectedCellIndex;
 			gridRow.Selected = false;
 			if (this.m_SelectedRows.Contains(gridRow))
 			{
@@ -1226,7 +1226,7 @@ namespace ObriRex.EntrySet.Lists
 				}
 			}
 
-			this.m_SelectedCellIndex = temp;
+			this.m_SelectedCellIndex = selectedCellIndex;
 		}
 
 		/// <summary>

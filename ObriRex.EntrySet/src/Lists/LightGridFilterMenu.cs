@@ -167,8 +167,8 @@ namespace ObriRex.EntrySet.Lists
                 lastItem = TotalRows;
             }
 
-            bool any = true;
-            bool temp = false;
+            bool allChecked = true;
+            bool isChecked = false;
             // With no checklist the popup is sized only for the menu rows and buttons: 160 pixels,
             // or 190 when the total-row item adds one more row.
             if (m_checkItems == null || m_checkItems.Count == 0)
@@ -195,34 +195,34 @@ namespace ObriRex.EntrySet.Lists
                     if (check != string.Empty)
                     {
                         // The value is stored as an object and round-tripped through ToString, so
-                        // any value that does not parse as a bool leaves temp false and the entry
-                        // unchecked; a value missing from m_checkItems makes ToString throw.
-                        bool.TryParse(m_checkItems[check].ToString(), out temp);
-                        m_listBox.Items.Add(check, temp);
-                        if (!temp)
-                            any = false;
+                        // any value that does not parse as a bool leaves isChecked false and the
+                        // entry unchecked; a value missing from m_checkItems makes ToString throw.
+                        bool.TryParse(m_checkItems[check].ToString(), out isChecked);
+                        m_listBox.Items.Add(check, isChecked);
+                        if (!isChecked)
+                            allChecked = false;
                     }
                 }
 
                 // Blanks is always inserted, but only checked when m_checkItems has an
-                // empty-string key whose value parses as true; after this block temp holds that
-                // blanks state.
+                // empty-string key whose value parses as true; after this block isChecked holds
+                // that blanks state.
                 bool containsItem = m_checkItems.Contains(string.Empty);
-                temp = false;
+                isChecked = false;
                 if (containsItem)
-                    bool.TryParse(m_checkItems[string.Empty].ToString(), out temp);
+                    bool.TryParse(m_checkItems[string.Empty].ToString(), out isChecked);
                 m_listBox.Items.Insert(0, m_Localization.Blanks);
                 if (containsItem)
-                    m_listBox.SetItemChecked(0, temp);
+                    m_listBox.SetItemChecked(0, isChecked);
                 // An unchecked blanks entry clears "select all", while a checked or absent one
                 // leaves it alone.
-                if (containsItem && !temp) any = false;
+                if (containsItem && !isChecked) allChecked = false;
 
                 // Inserting at index 0 after blanks puts "select all" first and blanks second;
                 // ListBoxItemSelectAll and m_listBox_SelectedIndexChanged rely on index 0 being
                 // "select all".
                 m_listBox.Items.Insert(0, m_Localization.SelectAll);
-                m_listBox.SetItemChecked(0, any);
+                m_listBox.SetItemChecked(0, allChecked);
                 m_listBox.CheckOnClick = true;
                 m_listBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 m_listBox.ThreeDCheckBoxes = false;

@@ -147,7 +147,7 @@ namespace ObriRex.EntrySet.Lists
 
             // Stays true only while every non-blank value is checked; it then decides the "Select
             // all" tick.
-            bool segundaChance = true;
+            bool allChecked = true;
             bool flagCheck = false;
 
             foreach (string subItemName in m_checkItems.Keys)
@@ -162,7 +162,7 @@ namespace ObriRex.EntrySet.Lists
                     m_listBox.Items.Add(subItemName, flagCheck);
 
                     if (!flagCheck)
-                        segundaChance = false;
+                        allChecked = false;
                 }
                 
             }
@@ -178,7 +178,7 @@ namespace ObriRex.EntrySet.Lists
             {
                 m_listBox.Items.Insert(0, m_Localization.Blanks);
                 m_listBox.SetItemChecked(0, false);
-                segundaChance = false;
+                allChecked = false;
             }
             else
             {
@@ -189,7 +189,7 @@ namespace ObriRex.EntrySet.Lists
             // Inserted last so Select all is index 0 and Blanks index 1; the rest of the class
             // assumes index 0 is Select all.
             m_listBox.Items.Insert(0, m_Localization.SelectAll);
-            m_listBox.SetItemChecked(0, segundaChance);
+            m_listBox.SetItemChecked(0, allChecked);
 
             m_listBox.CheckOnClick = true;
             m_listBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
