@@ -55,9 +55,9 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
 		#region [ == Internal functions == ]
     /// <summary>
     /// Quicksort with median-of-three pivoting; ranges of four items or fewer are left unsorted and
-    /// finished by Sort2.
+    /// finished by InsertionSort.
     /// </summary>
-    private void Sort1(LightGridRowCollection items, int vleft, int vright)
+    private void QuickSort(LightGridRowCollection items, int vleft, int vright)
     {
       int i;
 
@@ -99,8 +99,8 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
         }
         // Puts the pivot back between the two partitions.
         Swap(items, m, vright - 1);
-        Sort1(items, vleft, i);
-        Sort1(items, m + 1, vright);
+        QuickSort(items, vleft, i);
+        QuickSort(items, m + 1, vright);
       }
     }
 
@@ -112,9 +112,9 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
     }
 
     /// <summary>
-    /// Insertion sort over the whole range; it is quick on the nearly sorted output of Sort1.
+    /// Insertion sort over the whole range; it is quick on the nearly sorted output of QuickSort.
     /// </summary>
-    private void Sort2(LightGridRowCollection items, int nLow0, int nHigh0)
+    private void InsertionSort(LightGridRowCollection items, int nLow0, int nHigh0)
     {
       for (int i = nLow0 + 1 ; i <= nHigh0 ; i++)
       {
@@ -132,13 +132,13 @@ namespace ObriRex.EntrySet.Lists.LightGridInternal
 
 		#region [ == Public functions == ]
 		/// <summary>
-		/// Sort1 orders all but small runs and Sort2 finishes them, so both passes are needed; with
-		/// an empty collection both get the range 0..-1 and do nothing.
+		/// QuickSort orders all but small runs and InsertionSort finishes them, so both passes are
+		/// needed; with an empty collection both get the range 0..-1 and do nothing.
 		/// </summary>
 		public void Sort(LightGridRowCollection items)
 		{
-			Sort1(items, 0, items.Count -1);
-			Sort2(items, 0, items.Count - 1); 
+			QuickSort(items, 0, items.Count -1);
+			InsertionSort(items, 0, items.Count - 1); 
 		}
 		#endregion
 
