@@ -112,25 +112,25 @@ namespace ObriRex.EntrySet.Lists
 				// The style heights and widths are cast to int and compared with the values from
 				// the last paint. A change only sets the dirty flags, and the matching rectangles
 				// and scrollbars are rebuilt once below.
-				if (m_lastRowHeight != (int)m_Style.ListStyle.RowHeight)
+				if (m_lastRowHeight != m_Style.ListStyle.RowHeight)
 				{
-					m_lastRowHeight = (int)m_Style.ListStyle.RowHeight;
+					m_lastRowHeight = m_Style.ListStyle.RowHeight;
 					IsCellSizeChanged = true;
 				}
-				if (m_lastHeaderRowHeight != (int)m_Style.ColumnHeaderStyle.Height)
+				if (m_lastHeaderRowHeight != m_Style.ColumnHeaderStyle.Height)
 				{
-					m_lastHeaderRowHeight = (int)m_Style.ColumnHeaderStyle.Height;
+					m_lastHeaderRowHeight = m_Style.ColumnHeaderStyle.Height;
 					IsColumnSizeChanged = true;
 				}
-				if (m_lastHeaderHeight != (int)m_Style.GridHeaderStyle.Height)
+				if (m_lastHeaderHeight != m_Style.GridHeaderStyle.Height)
 				{
-					m_lastHeaderHeight = (int)m_Style.GridHeaderStyle.Height;
+					m_lastHeaderHeight = m_Style.GridHeaderStyle.Height;
 					IsColumnSizeChanged = true;
 				}
 
-				if (m_lastRowHeaderWidth != (int)m_Style.RowHeaderStyle.Width)
+				if (m_lastRowHeaderWidth != m_Style.RowHeaderStyle.Width)
 				{
-					m_lastRowHeaderWidth = (int)m_Style.RowHeaderStyle.Width;
+					m_lastRowHeaderWidth = m_Style.RowHeaderStyle.Width;
 					IsColumnSizeChanged = true;
 				}
 
