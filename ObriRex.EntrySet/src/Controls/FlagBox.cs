@@ -118,7 +118,7 @@ using LicenseKit;
         {
             try
             {
-                Pen pen3;
+                Pen arrowPen;
                 int x = 2;
                 int y = 2;
                 Pen pen = null;
@@ -137,31 +137,31 @@ using LicenseKit;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.Diamond)
                 {
-                    Pen pen2 = new Pen(this.Flag.Color);
+                    Pen diamondPen = new Pen(this.Flag.Color);
                     points = new Point[] { new Point(x + 2, y + 7), new Point(x + 6, y + 3), new Point(x + 10, y + 7), new Point(x + 6, y + 11) };
-                    SolidBrush brush2 = new SolidBrush(Color.FromArgb(0x94, this.Flag.Color));
-                    e.Graphics.FillPolygon(brush2, points);
-                    e.Graphics.DrawPolygon(pen2, points);
-                    pen2.Dispose();
-                    pen2 = null;
+                    SolidBrush diamondBrush = new SolidBrush(Color.FromArgb(0x94, this.Flag.Color));
+                    e.Graphics.FillPolygon(diamondBrush, points);
+                    e.Graphics.DrawPolygon(diamondPen, points);
+                    diamondPen.Dispose();
+                    diamondPen = null;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.Arrow)
                 {
-                    pen3 = new Pen(this.Flag.Color);
+                    arrowPen = new Pen(this.Flag.Color);
                     // The points are listed in pairs that repeat each corner. The outline is drawn
                     // below with separate DrawLine calls, so only the fill uses this array.
                     points = new Point[] { new Point(x + 7, y + 2), new Point(x + 7, y + 5), new Point(x + 7, y + 5), new Point(x + 2, y + 5), new Point(x + 2, y + 5), new Point(x + 2, y + 9), new Point(x + 2, y + 9), new Point(x + 7, y + 9), new Point(x + 7, y + 9), new Point(x + 7, y + 12), new Point(x + 7, y + 12), new Point(x + 12, y + 7), new Point(x + 12, y + 7), new Point(x + 7, y + 2) };
-                    SolidBrush brush3 = new SolidBrush(Color.FromArgb(0x94, this.Flag.Color));
-                    e.Graphics.FillPolygon(brush3, points);
-                    e.Graphics.DrawLine(pen3, new Point(x + 7, y + 2), new Point(x + 7, y + 5));
-                    e.Graphics.DrawLine(pen3, new Point(x + 7, y + 5), new Point(x + 2, y + 5));
-                    e.Graphics.DrawLine(pen3, new Point(x + 2, y + 5), new Point(x + 2, y + 9));
-                    e.Graphics.DrawLine(pen3, new Point(x + 2, y + 9), new Point(x + 7, y + 9));
-                    e.Graphics.DrawLine(pen3, new Point(x + 7, y + 9), new Point(x + 7, y + 12));
-                    e.Graphics.DrawLine(pen3, new Point(x + 7, y + 12), new Point(x + 12, y + 7));
-                    e.Graphics.DrawLine(pen3, new Point(x + 12, y + 7), new Point(x + 7, y + 2));
-                    pen3.Dispose();
-                    pen3 = null;
+                    SolidBrush arrowBrush = new SolidBrush(Color.FromArgb(0x94, this.Flag.Color));
+                    e.Graphics.FillPolygon(arrowBrush, points);
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 7, y + 2), new Point(x + 7, y + 5));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 7, y + 5), new Point(x + 2, y + 5));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 2, y + 5), new Point(x + 2, y + 9));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 2, y + 9), new Point(x + 7, y + 9));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 7, y + 9), new Point(x + 7, y + 12));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 7, y + 12), new Point(x + 12, y + 7));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 12, y + 7), new Point(x + 7, y + 2));
+                    arrowPen.Dispose();
+                    arrowPen = null;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.Exclamation)
                 {
@@ -210,62 +210,62 @@ using LicenseKit;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.ArrowDown)
                 {
-                    pen3 = new Pen(this.Flag.Color);
+                    arrowPen = new Pen(this.Flag.Color);
                     // The shaft is drawn at half alpha, 0x80 of 255, before the pen goes back to
                     // the opaque colour for the outline. ArrowUp below is this shape mirrored
                     // vertically about y+7.
-                    pen3.Color = Color.FromArgb(0x80, pen3.Color);
-                    e.Graphics.DrawLine(pen3, new Point(x + 7, y + 3), new Point(x + 7, y + 11));
-                    e.Graphics.DrawLine(pen3, new Point(x + 6, y + 6), new Point(x + 6, y + 9));
-                    e.Graphics.DrawLine(pen3, new Point(x + 8, y + 6), new Point(x + 8, y + 9));
-                    pen3.Color = this.Flag.Color;
-                    e.Graphics.DrawLine(pen3, new Point(x + 6, y + 2), new Point(x + 6, y + 5));
-                    e.Graphics.DrawLine(pen3, new Point(x + 6, y + 2), new Point(x + 8, y + 2));
-                    e.Graphics.DrawLine(pen3, new Point(x + 8, y + 2), new Point(x + 8, y + 5));
-                    e.Graphics.DrawLine(pen3, new Point(x + 4, y + 6), new Point(x + 5, y + 6));
-                    e.Graphics.DrawLine(pen3, new Point(x + 9, y + 6), new Point(x + 10, y + 6));
-                    e.Graphics.DrawLine(pen3, new Point(x + 5, y + 6), new Point(x + 5, y + 8));
-                    e.Graphics.DrawLine(pen3, new Point(x + 9, y + 6), new Point(x + 9, y + 8));
-                    e.Graphics.DrawLine(pen3, new Point(x + 6, y + 9), new Point(x + 6, y + 10));
-                    e.Graphics.DrawLine(pen3, new Point(x + 8, y + 9), new Point(x + 8, y + 10));
-                    e.Graphics.DrawLine(pen3, new Point(x + 6, y + 10), new Point(x + 7, y + 11));
-                    pen3.Dispose();
-                    pen3 = null;
+                    arrowPen.Color = Color.FromArgb(0x80, arrowPen.Color);
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 7, y + 3), new Point(x + 7, y + 11));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 6, y + 6), new Point(x + 6, y + 9));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 8, y + 6), new Point(x + 8, y + 9));
+                    arrowPen.Color = this.Flag.Color;
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 6, y + 2), new Point(x + 6, y + 5));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 6, y + 2), new Point(x + 8, y + 2));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 8, y + 2), new Point(x + 8, y + 5));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 4, y + 6), new Point(x + 5, y + 6));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 9, y + 6), new Point(x + 10, y + 6));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 5, y + 6), new Point(x + 5, y + 8));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 9, y + 6), new Point(x + 9, y + 8));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 6, y + 9), new Point(x + 6, y + 10));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 8, y + 9), new Point(x + 8, y + 10));
+                    e.Graphics.DrawLine(arrowPen, new Point(x + 6, y + 10), new Point(x + 7, y + 11));
+                    arrowPen.Dispose();
+                    arrowPen = null;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.ArrowUp)
                 {
-                    Pen pen4 = new Pen(this.Flag.Color);
-                    pen4.Color = Color.FromArgb(0x80, pen4.Color);
-                    e.Graphics.DrawLine(pen4, new Point(x + 7, y + 11), new Point(x + 7, y + 3));
-                    e.Graphics.DrawLine(pen4, new Point(x + 6, y + 8), new Point(x + 6, y + 5));
-                    e.Graphics.DrawLine(pen4, new Point(x + 8, y + 8), new Point(x + 8, y + 5));
-                    pen4.Color = this.Flag.Color;
-                    e.Graphics.DrawLine(pen4, new Point(x + 6, y + 12), new Point(x + 6, y + 9));
-                    e.Graphics.DrawLine(pen4, new Point(x + 6, y + 12), new Point(x + 8, y + 12));
-                    e.Graphics.DrawLine(pen4, new Point(x + 8, y + 12), new Point(x + 8, y + 9));
-                    e.Graphics.DrawLine(pen4, new Point(x + 4, y + 8), new Point(x + 5, y + 8));
-                    e.Graphics.DrawLine(pen4, new Point(x + 9, y + 8), new Point(x + 10, y + 8));
-                    e.Graphics.DrawLine(pen4, new Point(x + 5, y + 8), new Point(x + 5, y + 6));
-                    e.Graphics.DrawLine(pen4, new Point(x + 9, y + 8), new Point(x + 9, y + 6));
-                    e.Graphics.DrawLine(pen4, new Point(x + 6, y + 5), new Point(x + 6, y + 4));
-                    e.Graphics.DrawLine(pen4, new Point(x + 8, y + 5), new Point(x + 8, y + 4));
-                    e.Graphics.DrawLine(pen4, new Point(x + 6, y + 4), new Point(x + 7, y + 3));
-                    pen4.Dispose();
-                    pen4 = null;
+                    Pen arrowUpPen = new Pen(this.Flag.Color);
+                    arrowUpPen.Color = Color.FromArgb(0x80, arrowUpPen.Color);
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 7, y + 11), new Point(x + 7, y + 3));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 6, y + 8), new Point(x + 6, y + 5));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 8, y + 8), new Point(x + 8, y + 5));
+                    arrowUpPen.Color = this.Flag.Color;
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 6, y + 12), new Point(x + 6, y + 9));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 6, y + 12), new Point(x + 8, y + 12));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 8, y + 12), new Point(x + 8, y + 9));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 4, y + 8), new Point(x + 5, y + 8));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 9, y + 8), new Point(x + 10, y + 8));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 5, y + 8), new Point(x + 5, y + 6));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 9, y + 8), new Point(x + 9, y + 6));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 6, y + 5), new Point(x + 6, y + 4));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 8, y + 5), new Point(x + 8, y + 4));
+                    e.Graphics.DrawLine(arrowUpPen, new Point(x + 6, y + 4), new Point(x + 7, y + 3));
+                    arrowUpPen.Dispose();
+                    arrowUpPen = null;
                 }
                 else if (this.Flag.Shape == ControlsFlagShape.Information)
                 {
-                    Brush brush5 = new SolidBrush(this.Flag.Color);
+                    Brush textBrush = new SolidBrush(this.Flag.Color);
                     // The font is disposed straight after drawing, in this branch. If the font
                     // cannot be created, the exception ends in the outer empty catch.
                     Font font = new Font("Webdings", 10.25f);
                     if (font != null)
                     {
                         // Here x is passed as the y coordinate, and the horizontal position is 0.
-                        e.Graphics.DrawString("i", font, brush5, 0f, (float)x);
+                        e.Graphics.DrawString("i", font, textBrush, 0f, (float)x);
                     }
-                    brush5.Dispose();
-                    brush5 = null;
+                    textBrush.Dispose();
+                    textBrush = null;
                     font.Dispose();
                 }
             }
