@@ -335,7 +335,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                 x1 = x + width - 2 - (int) sizeF.Width;
                 y1 = y + 2;
             }
-            Font font1 = style.Font;
+            Font font = style.Font;
             Color color = style.ForeColor;
             // Hyperlink colouring replaces the style's ForeColor entirely: the active colour is
             // used while hyperlinkActive is set, otherwise the normal hyperlink colour.
@@ -346,13 +346,13 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                 else
                     color = hyperlinkColor;
                 if (hyperLinkUnderline)
-                    font1 = new Font( font1, FontStyle.Underline );
+                    font = new Font( font, FontStyle.Underline );
             }
             Brush brush = (Brush) new SolidBrush( color );
             // The returned rectangle is the measured text size at the aligned position, not the
             // full layout box that is passed to DrawString.
             rect = new Rectangle( x1, y1, (int) sizeF.Width, (int) sizeF.Height );
-            graphics.DrawString( label, font1, brush, (RectangleF) new Rectangle( x1, y1, width, height ) );
+            graphics.DrawString( label, font, brush, (RectangleF) new Rectangle( x1, y1, width, height ) );
             brush.Dispose();
             if (underline)
             {
@@ -362,22 +362,22 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                 SizeF sizeF1=graphics.MeasureString( label, style.Font, width - 4 );
                 if (style.UnderlineStyle == UnderlineStyle.Tilde)
                 {
-                    int num1 = x1;
-                    int num2 = x1 + (int) sizeF.Width;
-                    int num3 = y1 + (int) sizeF.Height;
+                    int left = x1;
+                    int right = x1 + (int) sizeF.Width;
+                    int bottom = y1 + (int) sizeF.Height;
                     // One 2-pixel segment per pair of pixels of text width, alternating between 1
                     // pixel above and 1 pixel below the text bottom. Example: text width 40 gives
                     // 20 segments forming a zigzag.
-                    int num4 = (num2 - num1) / 2;
-                    bool flag = true;
+                    int segmentCount = (right - left) / 2;
+                    bool descending = true;
                     GraphicsPath path = new GraphicsPath();
-                    for (int index = 0; index < num4; ++index)
+                    for (int index = 0; index < segmentCount; ++index)
                     {
-                        if (flag)
-                            path.AddLine((float) (num1 + index * 2), (float) (num3 - 1), (float) (num1 + (index + 1) * 2), (float) (num3 + 1));
+                        if (descending)
+                            path.AddLine((float) (left + index * 2), (float) (bottom - 1), (float) (left + (index + 1) * 2), (float) (bottom + 1));
                         else
-                            path.AddLine((float) (num1 + index * 2), (float) (num3 + 1), (float) (num1 + (index + 1) * 2), (float) (num3 - 1));
-                        flag = !flag;
+                            path.AddLine((float) (left + index * 2), (float) (bottom + 1), (float) (left + (index + 1) * 2), (float) (bottom - 1));
+                        descending = !descending;
                     }
                     graphics.DrawPath( pen, path );
                     path.Dispose();
