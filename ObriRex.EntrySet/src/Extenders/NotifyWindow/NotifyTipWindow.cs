@@ -156,30 +156,30 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             // The menu button sits 16 px left of close, at x 293 for the default width. This
             // leaves a 3 px gap between the two.
             this.m_RectMenu.Offset(-16, 0);
-            int num4 = 0;
+            int textTop = 0;
             if (this.m_Title != null)
             {
                 using (Graphics graphics = base.CreateGraphics())
                 {
                     // The title may wrap within the width left of the close button, 330 - 13 - 22
                     // = 295 px by default.
-                    SizeF ef = graphics.MeasureString(this.m_Title, this.m_TitleFont, (this.m_ActualWidth - this.m_RectClose.Width) - 22, this.m_StringFormat);
-                    this.m_RectTitle = new Rectangle(11, 15, (int)Math.Ceiling((double)ef.Width), (int)Math.Ceiling((double)ef.Height));
+                    SizeF titleSize = graphics.MeasureString(this.m_Title, this.m_TitleFont, (this.m_ActualWidth - this.m_RectClose.Width) - 22, this.m_StringFormat);
+                    this.m_RectTitle = new Rectangle(11, 15, (int)Math.Ceiling((double)titleSize.Width), (int)Math.Ceiling((double)titleSize.Height));
                     // Text starts below whichever is lower: the title plus 2 px, or the close
                     // button plus 5. For a 13 px title: max(13 + 15 + 2, 27 + 5) = 32.
-                    num4 = (int)Math.Max(Math.Ceiling((double)(ef.Height + this.m_RectTitle.Top + 2f)), (double)(this.m_RectClose.Bottom + 5));
+                    textTop = (int)Math.Max(Math.Ceiling((double)(titleSize.Height + this.m_RectTitle.Top + 2f)), (double)(this.m_RectClose.Bottom + 5));
                 }
             }
             else
             {
                 // With no title, text starts just below the close button, at 27 + 1 = 28. The
                 // title rectangle is parked at -1,-1 so hit tests on it should not match.
-                num4 = this.m_RectClose.Bottom + 1;
+                textTop = this.m_RectClose.Bottom + 1;
                 this.m_RectTitle = new Rectangle(-1, -1, 1, 1);
             }
             // The text height subtracts 1.5 times its top offset. With no title: 75 - 42 = 33.
             // With the 32 px case: 75 - 48 = 27.
-            this.m_RectText = new Rectangle(11, num4, this.m_ActualWidth - 22, this.m_ActualHeight - ((int)(num4 * 1.5)));
+            this.m_RectText = new Rectangle(11, textTop, this.m_ActualWidth - 22, this.m_ActualHeight - ((int)(textTop * 1.5)));
             // The Glob rectangles are the client rectangles shifted to screen coordinates. The
             // hook reports Cursor.Position in screen space, so these are what hit tests compare
             // against.
@@ -316,9 +316,9 @@ namespace ObriRex.EntrySet.Extenders.NotifyWindow
             {
                 textColor = this.m_TextColor;
             }
-            using (SolidBrush brush2 = new SolidBrush(textColor))
+            using (SolidBrush textBrush = new SolidBrush(textColor))
             {
-                e.Graphics.DrawString(this.Text, f, brush2, this.m_RectText, this.m_StringFormat);
+                e.Graphics.DrawString(this.Text, f, textBrush, this.m_RectText, this.m_StringFormat);
             }
         }
 
