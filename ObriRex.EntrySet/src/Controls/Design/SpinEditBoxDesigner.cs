@@ -383,17 +383,15 @@ namespace ObriRex.EntrySet.Controls.Design
 		/// </summary>
 		Control GetSameControl(Control control)
 		{
-			Control control1 = control;
-			Control control2 = m_Combo;
-			while (control2.Parent != null)
+			Control topControl = m_Combo;
+			while (topControl.Parent != null)
 			{
-				control2 = control2.Parent;
+				topControl = topControl.Parent;
 			}
-			Control control3 = control2;
 
-			foreach (Control c in control3.Controls)
+			foreach (Control c in topControl.Controls)
 			{
-				Control resultControl = GetSameControl(control1, c);
+				Control resultControl = GetSameControl(control, c);
 				if (resultControl != null)
 					return resultControl;
 			}
