@@ -500,31 +500,31 @@ namespace ObriRex.EntrySet.Controls
 			// the button width plus 5 pixels.
 			if(m_DesignDisabled == true)
 			{
-				Brush brush1 = new SolidBrush(m_Style.ForeColor);
+				Brush textBrush = new SolidBrush(m_Style.ForeColor);
 				
 				if(FormManagerStyle != null  && !m_ControlHighlight)
 				{
-                    brush1 = new SolidBrush(FormManagerStyle.ForeColor);
+                    textBrush = new SolidBrush(FormManagerStyle.ForeColor);
 				}
 
 				if(TextAlign == HorizontalAlignment.Right)
 				{
 					SizeF stringSize = pevent.Graphics.MeasureString(m_TextBox.Text, m_TextBox.Font);
-					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, brush1, (float)(Width - m_ButtonUp.Width - 5 - (int)stringSize.Width), m_TextBox.Top);
+					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, textBrush, (float)(Width - m_ButtonUp.Width - 5 - (int)stringSize.Width), m_TextBox.Top);
 				}
 				else if(TextAlign == HorizontalAlignment.Center)
 				{
 					SizeF stringSize = pevent.Graphics.MeasureString(m_TextBox.Text, m_TextBox.Font);
-					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, brush1, (float)((Width - m_ButtonUp.Width - 5)/2 - (int)(stringSize.Width/2)), m_TextBox.Top);
+					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, textBrush, (float)((Width - m_ButtonUp.Width - 5)/2 - (int)(stringSize.Width/2)), m_TextBox.Top);
 				}
 				else if(TextAlign == HorizontalAlignment.Left)
 				{
-					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, brush1, 1, m_TextBox.Top);
+					pevent.Graphics.DrawString(m_TextBox.Text, m_TextBox.Font, textBrush, 1, m_TextBox.Top);
 				}
 		
 				
-				brush1.Dispose();
-				brush1 = null;
+				textBrush.Dispose();
+				textBrush = null;
 			}
 		}
 
