@@ -162,7 +162,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 				return m_containsFormatDataCache;
 			}
 
-			bool flag= false;
+			bool containsFormatData= false;
 			// A nested container counts when any descendant is FormatData, and the scan stops at
 			// the first hit.
 			for (int i = 0; i < Size; i++)
@@ -172,21 +172,21 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 					if (((TextContainer)(this[i])).ContainsFormatData() == false) 
 						continue;
 
-					flag= true;
+					containsFormatData= true;
 					break;
 				}
 				else if ( this[i] is FormatData)
 				{
-					flag= true;
+					containsFormatData= true;
 					break;
 				}
 			}
 
 			/* Update the cache */
-			m_containsFormatDataCache= flag;
+			m_containsFormatDataCache= containsFormatData;
 			m_containsFormatDataCacheVersion= VersionIndex;
 
-			return flag;
+			return containsFormatData;
 		}
 
     public abstract bool CanDeleteChild(int index);
