@@ -257,7 +257,7 @@ namespace ObriRex.EntrySet.Controls.Design
      if (parent is ContainerPanel)
      {
       m_ContainerPanel = parent as ContainerPanel;
-      DesignerVerbCollection __verbs = new DesignerVerbCollection();
+      DesignerVerbCollection verbs = new DesignerVerbCollection();
 
       if (m_ContainerPanel.LockSubcontrols)
       {
@@ -268,8 +268,8 @@ namespace ObriRex.EntrySet.Controls.Design
        m_VerbLock = new DesignerVerb("Lock Sub Controls", new EventHandler(this.OnLockUnlockControls));
       }
 
-      __verbs.Add(m_VerbLock);
-      return __verbs;
+      verbs.Add(m_VerbLock);
+      return verbs;
      }
     }
 
