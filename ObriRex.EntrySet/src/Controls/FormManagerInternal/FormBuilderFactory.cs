@@ -172,11 +172,11 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 				exists = false;
 				foreach(System.ComponentModel.IComponent tmpC in coll)
 				{
-					string obj = refService.GetName(tmpC);
+					string componentName = refService.GetName(tmpC);
 
 					// The comparison ignores case, so a name that differs from an existing one
 					// only by case counts as taken.
-					if(obj.ToLower() == newName.ToLower())
+					if(componentName.ToLower() == newName.ToLower())
 						exists = true;
 				}
 	
