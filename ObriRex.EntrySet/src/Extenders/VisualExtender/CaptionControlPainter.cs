@@ -68,29 +68,29 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
         }
         private static void OnPaintBackgroundChamfered( int x, int y, int width, int height, string label, CaptionControlStyle style, Graphics graphics )
         {
-            Brush brush = (Brush) null;
+            Brush brush = null;
             if (style.FillStyle == FillStyle.DiagonalBackward)
             {
                 // The gradient rectangle is one pixel larger on every side than the painted area,
                 // so both gradient end colours lie just outside the shape and the whole shape is
                 // covered by the blend.
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.DiagonalForward)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.Solid)
             {
-                brush = (Brush) new SolidBrush( style.BackColor );
+                brush = new SolidBrush( style.BackColor );
             }
             else if (style.FillStyle == FillStyle.HorizontalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
             }
             else if (style.FillStyle == FillStyle.VerticalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
             }
             if (style.BorderStyle == BorderStyle.Dot)
             {
@@ -163,26 +163,26 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
         }
         private static void OnPaintBackgroundClassic( int x, int y, int width, int height, string label, CaptionControlStyle style, Graphics graphics )
         {
-            Brush brush = (Brush) null;
+            Brush brush = null;
             if (style.FillStyle == FillStyle.DiagonalBackward)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.DiagonalForward)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.Solid)
             {
-                brush = (Brush) new SolidBrush( style.BackColor );
+                brush = new SolidBrush( style.BackColor );
             }
             else if (style.FillStyle == FillStyle.HorizontalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
             }
             else if (style.FillStyle == FillStyle.VerticalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
             }
             // The fill covers the full width and height. The border below uses width - 1 and
             // height - 1 because a GDI+ rectangle outline covers one pixel more than its given
@@ -213,26 +213,26 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
         }
         private static void OnPaintBackgroundRounded( int x, int y, int width, int height, string label, CaptionControlStyle style, Graphics graphics )
         {
-            Brush brush = (Brush) null;
+            Brush brush = null;
             if (style.FillStyle == FillStyle.DiagonalBackward)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.BackwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.DiagonalForward)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.ForwardDiagonal );
             }
             else if (style.FillStyle == FillStyle.Solid)
             {
-                brush = (Brush) new SolidBrush( style.BackColor );
+                brush = new SolidBrush( style.BackColor );
             }
             else if (style.FillStyle == FillStyle.HorizontalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Horizontal );
             }
             else if (style.FillStyle == FillStyle.VerticalFading)
             {
-                brush = (Brush) new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
+                brush = new LinearGradientBrush( new Rectangle( x - 1, y - 1, width + 2, height + 2 ), style.BackColor, style.FadeColor, LinearGradientMode.Vertical );
             }
             // Corners are built from 1-pixel steps, roughly a 4-pixel radius. Each AddLine joins
             // to the previous end, so the segment order must stay clockwise from the top edge. The
@@ -348,7 +348,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                 if (hyperLinkUnderline)
                     font = new Font( font, FontStyle.Underline );
             }
-            Brush brush = (Brush) new SolidBrush( color );
+            Brush brush = new SolidBrush( color );
             // The returned rectangle is the measured text size at the aligned position, not the
             // full layout box that is passed to DrawString.
             rect = new Rectangle( x1, y1, (int) sizeF.Width, (int) sizeF.Height );
@@ -381,7 +381,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                     }
                     graphics.DrawPath( pen, path );
                     path.Dispose();
-                    path = (GraphicsPath) null;
+                    path = null;
                 }
                 else
                 {
@@ -394,7 +394,7 @@ namespace ObriRex.EntrySet.Extenders.VisualExtender
                     graphics.DrawLine( pen, (float) (x1 + 4), sizeF1.Height + (float) y1 - 2f, (float) x1 + sizeF1.Width, sizeF1.Height + (float) y1 - 2f );
                 }
                 pen.Dispose();
-                pen = (Pen) null;
+                pen = null;
             }
             return rect;
         }
