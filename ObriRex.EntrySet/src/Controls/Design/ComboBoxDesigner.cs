@@ -176,7 +176,7 @@ namespace ObriRex.EntrySet.Controls.Design
 				}
 				return;
 			}
-			Control Label = m_Combo.StickyLabel.LabelControl as Control;
+			Control Label = m_Combo.StickyLabel.LabelControl;
 			m_Combo.StickyLabel.LabelControl = null;
 			if (m_OldCmdCopy != null)
 			{
@@ -338,7 +338,7 @@ namespace ObriRex.EntrySet.Controls.Design
 						{
 							// Only the first Label or RichLabel found in the deserialized set is
 							// attached; the rest are ignored.
-							ICollection oCol = (ICollection) m_oDesignerSerializationService.Deserialize(dataObject);
+							ICollection oCol = m_oDesignerSerializationService.Deserialize(dataObject);
 						
 							try
 							{
@@ -477,7 +477,7 @@ namespace ObriRex.EntrySet.Controls.Design
 					Object dataObject = de.Data.GetData(format);
 					if (dataObject != null)
 					{
-						ICollection oCol = (ICollection) m_oDesignerSerializationService.Deserialize(dataObject);
+						ICollection oCol = m_oDesignerSerializationService.Deserialize(dataObject);
 
 						try
 						{

@@ -324,7 +324,7 @@ namespace ObriRex.EntrySet.Controls.Design
 						object od = de.Data.GetData(strFormat);
 						if (od != null)
 						{
-							ICollection objs = m_oDesignerSerializationService.Deserialize(od) as ICollection;
+							ICollection objs = m_oDesignerSerializationService.Deserialize(od);
 							try
 							{
 								foreach (object o in objs)
@@ -465,7 +465,7 @@ namespace ObriRex.EntrySet.Controls.Design
 						object od = de.Data.GetData(strFormat);
 						if (od != null)
 						{
-							ICollection objs = m_oDesignerSerializationService.Deserialize(od) as ICollection;
+							ICollection objs = m_oDesignerSerializationService.Deserialize(od);
 							try
 							{
 								foreach (object o in objs)

@@ -315,7 +315,7 @@ namespace ObriRex.EntrySet.Controls.Design
 						Object data = de.Data.GetData (format);
 						if (data != null) 
 						{
-							ICollection comps = m_oDesignerSerializationService.Deserialize (data) as ICollection;
+							ICollection comps = m_oDesignerSerializationService.Deserialize (data);
 							try
 							{
 								foreach (object comp in comps)
