@@ -500,15 +500,15 @@ namespace ObriRex.EntrySet.Controls
       // A pen is centred on its line, so placing the line at Width/2 keeps an odd-width left
       // border inside the control. For example, width 3 gives x = 1 and covers columns 0 to 2.
       if (m_Style.BorderLeft.Width > 0)
-        PaintLineVertical(e.Graphics, m_Style.BorderLeft, (int)(m_Style.BorderLeft.Width / 2), 0, (int)(m_Style.BorderLeft.Width / 2), Height);
+        PaintLineVertical(e.Graphics, m_Style.BorderLeft, (m_Style.BorderLeft.Width / 2), 0, (m_Style.BorderLeft.Width / 2), Height);
       if (m_Style.BorderRight.Width > 0)
       {
         // Odd and even widths are offset differently so the pen stays at the right edge. On a
         // 152-wide control, width 3 draws at x = 149 and width 2 draws at x = 151.
         if ((m_Style.BorderRight.Width & 1) == 1)
-          PaintLineVertical(e.Graphics, m_Style.BorderRight, this.Width - 1 - (int)(m_Style.BorderRight.Width / 2), 0, this.Width - 1 - (int)(m_Style.BorderRight.Width / 2), Height);
+          PaintLineVertical(e.Graphics, m_Style.BorderRight, this.Width - 1 - (m_Style.BorderRight.Width / 2), 0, this.Width - 1 - (m_Style.BorderRight.Width / 2), Height);
         else
-          PaintLineVertical(e.Graphics, m_Style.BorderRight, this.Width - (int)(m_Style.BorderRight.Width / 2), 0, this.Width - (int)(m_Style.BorderRight.Width / 2), Height);
+          PaintLineVertical(e.Graphics, m_Style.BorderRight, this.Width - (m_Style.BorderRight.Width / 2), 0, this.Width - (m_Style.BorderRight.Width / 2), Height);
       }
       // This is a filled band rather than a pen line, so it starts Width pixels above the bottom.
       // With height 32 and width 3 it fills rows 29 to 31.

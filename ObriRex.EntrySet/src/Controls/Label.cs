@@ -409,13 +409,13 @@ namespace ObriRex.EntrySet.Controls
                     {
                         if (go)
                         {
-                            gpUnderline.AddLine(leftUnderline + (Int32)(i * 2),
-                                vPosUnderline - 1, leftUnderline + (Int32)((i + 1) * 2), vPosUnderline + 1);
+                            gpUnderline.AddLine(leftUnderline + (i * 2),
+                                vPosUnderline - 1, leftUnderline + ((i + 1) * 2), vPosUnderline + 1);
                         }
                         else
                         {
-                            gpUnderline.AddLine(leftUnderline + (Int32)(i * 2),
-                                vPosUnderline + 1, leftUnderline + (Int32)((i + 1) * 2), vPosUnderline - 1);
+                            gpUnderline.AddLine(leftUnderline + (i * 2),
+                                vPosUnderline + 1, leftUnderline + ((i + 1) * 2), vPosUnderline - 1);
                         }
                         go = !go;
                     }

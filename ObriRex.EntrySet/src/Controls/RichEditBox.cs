@@ -328,7 +328,7 @@ namespace ObriRex.EntrySet.Controls
             Point p = GetPositionCoords(m_Caret.Position);
             // Coordinates become relative to the inner area, so 0 is the first pixel inside the
             // border.
-            p -= (Size)TopLeftBorderSize;
+            p -= TopLeftBorderSize;
 
             Size ofs = new Size(0, 0);
 

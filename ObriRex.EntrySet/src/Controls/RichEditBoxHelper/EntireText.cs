@@ -274,7 +274,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
             copy.m_lastUid = m_lastUid;
 
             for (int i = 0; i < this.Size; i++)
-                copy.AddChildAtEnd((IContainable) this[i].Clone (copy));
+                copy.AddChildAtEnd(this[i].Clone (copy));
 
             return copy;
         }
