@@ -149,30 +149,30 @@ namespace ObriRex.EntrySet
 					// This is the upper half of the chamfered outline: 4-pixel diagonal cuts at
 					// both top corners, then a line straight across at the midline. CloseFigure
 					// joins the last point back to (x, y + 4).
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
 					// height / 2 truncates, so height 21 splits at y + 10 and the lower half gets
 					// the extra row.
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
 					// The lower half mirrors the upper one from the midline down, with 4-pixel
 					// cuts at both bottom corners. Height 20 puts the midline at y + 10 and starts
 					// the cuts at y + 16.
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					// The highlight is painted after both halves so it blends over the lower
 					// gradient. It is inset one pixel left and right; with height 20 it covers
 					// rows y + 10 to y + 16.
@@ -190,20 +190,20 @@ namespace ObriRex.EntrySet
 					
 					// The full outline is rebuilt rather than reusing the two halves, so the
 					// stroke does not include the midline.
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 					
 					// Dotted outlines are drawn in whatever SmoothingMode the caller set.
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -234,25 +234,25 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0f, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -263,24 +263,24 @@ namespace ObriRex.EntrySet
 					mBrushBackBottom.Dispose();
 					mBrushForeTop.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
+					Pen pen = new Pen(borderColor);
 
 					// The previous mode is saved and restored, so the antialiasing used for the
 					// solid outline does not carry over to the caller's later drawing.
-					SmoothingMode x5 = graphics.SmoothingMode;
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 
@@ -315,25 +315,25 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0f, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -372,43 +372,43 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-						graphics.FillRegion(mBrushBackTop, x2);
+						graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -427,45 +427,45 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
+					Pen pen = new Pen(borderColor);
 
-					SmoothingMode x5 = graphics.SmoothingMode;
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 
@@ -486,25 +486,25 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 4, y, x + width, y + 4);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 4, y, x + width, y + 4);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height - 4, x + width - 4, y + height);
-					x3.AddLine(x + 4, y + height, x, y + height - 4);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height - 4, x + width - 4, y + height);
+					path.AddLine(x + 4, y + height, x, y + height - 4);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 		
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
@@ -559,84 +559,84 @@ namespace ObriRex.EntrySet
 				// all.
 				if (borderStyle == BorderStyle.Dotted) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
 					// Width is not reduced here, so the right and bottom edges sit at x + width -
 					// 1 and y + height - 1. The far cuts start 5 pixels in, which keeps them 4
 					// pixels from the last column and row, like the near cuts. Width 100 puts the
 					// right edge at x + 99, with the top-right cut starting at x + 95.
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 5, y, x + width - 1, y + 4);
-					x3.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
-					x3.AddLine(x + 4, y + height - 1, x, y + height - 5);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 5, y, x + width - 1, y + 4);
+					path.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
+					path.AddLine(x + 4, y + height - 1, x, y + height - 5);
+					path.CloseFigure();
+					Region region = new Region(path);
 	
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 5, y, x + width - 1, y + 4);
-					x3.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
-					x3.AddLine(x + 4, y + height - 1, x, y + height - 5);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 5, y, x + width - 1, y + 4);
+					path.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
+					path.AddLine(x + 4, y + height - 1, x, y + height - 5);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
-					Pen x1 = new Pen(borderColor);
-					SmoothingMode x5 = graphics.SmoothingMode;
+					Pen pen = new Pen(borderColor);
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 				else if (borderStyle == BorderStyle.Thick) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 5, y, x + width - 1, y + 4);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 5, y, x + width - 1, y + 4);
 					// With the 2-pixel pen, the bottom-right cut starts 6 pixels in on both axes
 					// instead of 5.
-					x3.AddLine(x + width - 1, y + height - 6, x + width - 6, y + height - 1);
-					x3.AddLine(x + 4, y + height - 1, x, y + height - 5);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					path.AddLine(x + width - 1, y + height - 6, x + width - 6, y + height - 1);
+					path.AddLine(x + 4, y + height - 1, x, y + height - 5);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
 					// A pen width of 2 is centred on the path, so half the stroke falls outside
 					// the filled shape.
-					Pen x1 = new Pen(borderColor, 2);
-					SmoothingMode x5 = graphics.SmoothingMode;
+					Pen pen = new Pen(borderColor, 2);
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 				else if (borderStyle == BorderStyle.None) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + 4, x + 4, y);
-					x3.AddLine(x + width - 5, y, x + width - 1, y + 4);
-					x3.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
-					x3.AddLine(x + 4, y + height - 1, x, y + height - 5);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + 4, x + 4, y);
+					path.AddLine(x + width - 5, y, x + width - 1, y + 4);
+					path.AddLine(x + width - 1, y + height - 5, x + width - 5, y + height - 1);
+					path.AddLine(x + 4, y + height - 1, x, y + height - 5);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 				}
 				
 				// This disposes whichever brush the fill-style checks above left in mBrush.
@@ -800,30 +800,30 @@ namespace ObriRex.EntrySet
 
 			if (borderStyle == BorderStyle.Dotted) 
 			{
-				Pen x1 = new Pen(borderColor);
-				x1.DashStyle = DashStyle.Dot;
+				Pen pen = new Pen(borderColor);
+				pen.DashStyle = DashStyle.Dot;
 				// DrawRectangle covers width + 1 columns, so width - 1 keeps the line on the last
 				// column: width 100 draws from x to x + 99.
-				graphics.DrawRectangle(x1, x, y, width - 1, height - 1);
-				x1.Dispose();
+				graphics.DrawRectangle(pen, x, y, width - 1, height - 1);
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Solid) 
 			{
-				Pen x1 = new Pen(borderColor);
-				graphics.DrawRectangle(x1, x, y, width - 1, height - 1);
-				x1.Dispose();
+				Pen pen = new Pen(borderColor);
+				graphics.DrawRectangle(pen, x, y, width - 1, height - 1);
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Thick) 
 			{
-				Pen x1 = new Pen(borderColor, 2);
+				Pen pen = new Pen(borderColor, 2);
 				// A 2-pixel pen straddles its path. Moving the rectangle in by one pixel and
 				// shrinking it by two keeps the whole stroke inside the area.
-				graphics.DrawRectangle(x1, 
+				graphics.DrawRectangle(pen, 
 					x + 1, 
 					y + 1, 
 					width - 2, 
 					height - 2);
-				x1.Dispose();
+				pen.Dispose();
 			}
 		}
 
@@ -884,41 +884,41 @@ namespace ObriRex.EntrySet
 
 					// The upper half runs from the top staircase down to the midline. Its closing
 					// segment reaches x + width, one column past the side edge.
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 
 					mBrush = mBrushBackTop;
 					// Smoothing stays raised for both fills and the highlight. It is restored only
 					// before the dotted outline, so the dots use the caller's mode.
-					SmoothingMode x5 = graphics.SmoothingMode;
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 
 					mBrush = mBrushBackBottom;
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					mBrush = mBrushForeTop;
 					// height / 2 - 5 stops the highlight where the bottom corner steps begin.
 					// Height 20 gives rows y + 10 to y + 14, and the steps start at y + 15.
@@ -934,28 +934,28 @@ namespace ObriRex.EntrySet
 					
 					// The full outline is rebuilt from the same staircase points, without the
 					// midline, so only the outer edge is stroked.
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					region = new Region(path);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.SmoothingMode = x5;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.SmoothingMode = prevSmoothingMode;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -986,35 +986,35 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -1025,29 +1025,29 @@ namespace ObriRex.EntrySet
 					mBrushBackBottom.Dispose();
 					mBrushForeTop.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
-					SmoothingMode x5 = graphics.SmoothingMode;
+					Pen pen = new Pen(borderColor);
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 				else 
@@ -1079,34 +1079,34 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0f, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 	
-					graphics.FillRegion(mBrushBackTop, x2);
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					graphics.FillRegion(mBrushBackTop, region);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 		
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -1144,61 +1144,61 @@ namespace ObriRex.EntrySet
 						LinearGradientMode.Vertical);
 
 					// WinXP reuses the glassy halves without the highlight.
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					region = new Region(path);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -1217,62 +1217,62 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
-					SmoothingMode x5 = graphics.SmoothingMode;
+					Pen pen = new Pen(borderColor);
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 				else 
@@ -1292,34 +1292,34 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 4, y, x + width - 5, y);
-					x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-					x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.AddLine(x, y + height / 2, x, y + 4);
-					x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-					x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 4, y, x + width - 5, y);
+					path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+					path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.AddLine(x, y + height / 2, x, y + 4);
+					path.AddLine(x + 1, y + 3, x + 1, y + 2);
+					path.AddLine(x + 2, y + 1, x + 3, y + 1);
+					path.CloseFigure();
+					Region region = new Region(path);
 	
-					graphics.FillRegion(mBrushBackTop, x2);
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-					x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-					x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-					x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-					x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-					x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-					x3.AddLine(x, y + height - 5, x, y + height / 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					graphics.FillRegion(mBrushBackTop, region);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+					path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+					path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+					path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+					path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+					path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+					path.AddLine(x, y + height - 5, x, y + height / 2);
+					path.CloseFigure();
+					region = new Region(path);
 		
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
@@ -1368,99 +1368,99 @@ namespace ObriRex.EntrySet
 
 				// The whole staircase outline is filled directly with FillPath; no Region is built
 				// for this branch.
-				GraphicsPath x3 = new GraphicsPath();
-				x3.StartFigure();
-				x3.AddLine(x + 4, y, x + width - 5, y);
-				x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-				x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-				x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-				x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-				x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-				x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-				x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-				x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-				x3.AddLine(x, y + height - 5, x, y + 4);
-				x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-				x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-				x3.CloseFigure();
+				GraphicsPath path = new GraphicsPath();
+				path.StartFigure();
+				path.AddLine(x + 4, y, x + width - 5, y);
+				path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+				path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+				path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+				path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+				path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+				path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+				path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+				path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+				path.AddLine(x, y + height - 5, x, y + 4);
+				path.AddLine(x + 1, y + 3, x + 1, y + 2);
+				path.AddLine(x + 2, y + 1, x + 3, y + 1);
+				path.CloseFigure();
 				
-				graphics.FillPath(mBrush, x3);
+				graphics.FillPath(mBrush, path);
 				mBrush.Dispose();
 			}
 
 			// Only fills other than Glassy and WinXP reach this point, because those return above.
 			if (borderStyle == BorderStyle.Dotted) 
 			{
-				GraphicsPath x3 = new GraphicsPath();
-				x3.StartFigure();
-				x3.AddLine(x + 4, y, x + width - 5, y);
-				x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-				x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-				x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-				x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-				x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-				x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-				x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-				x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-				x3.AddLine(x, y + height - 5, x, y + 4);
-				x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-				x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-				x3.CloseFigure();
+				GraphicsPath path = new GraphicsPath();
+				path.StartFigure();
+				path.AddLine(x + 4, y, x + width - 5, y);
+				path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+				path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+				path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+				path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+				path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+				path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+				path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+				path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+				path.AddLine(x, y + height - 5, x, y + 4);
+				path.AddLine(x + 1, y + 3, x + 1, y + 2);
+				path.AddLine(x + 2, y + 1, x + 3, y + 1);
+				path.CloseFigure();
 				
-				Pen x1 = new Pen(borderColor);
-				x1.DashStyle = DashStyle.Dot;
-				graphics.DrawPath(x1, x3);		
-				x1.Dispose();
+				Pen pen = new Pen(borderColor);
+				pen.DashStyle = DashStyle.Dot;
+				graphics.DrawPath(pen, path);		
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Solid) 
 			{
-				GraphicsPath x3 = new GraphicsPath();
-				x3.StartFigure();
-				x3.AddLine(x + 4, y, x + width - 5, y);
-				x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-				x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-				x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-				x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-				x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-				x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-				x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-				x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-				x3.AddLine(x, y + height - 5, x, y + 4);
-				x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-				x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-				x3.CloseFigure();
+				GraphicsPath path = new GraphicsPath();
+				path.StartFigure();
+				path.AddLine(x + 4, y, x + width - 5, y);
+				path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+				path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+				path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+				path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+				path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+				path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+				path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+				path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+				path.AddLine(x, y + height - 5, x, y + 4);
+				path.AddLine(x + 1, y + 3, x + 1, y + 2);
+				path.AddLine(x + 2, y + 1, x + 3, y + 1);
+				path.CloseFigure();
 				
-				Pen x1 = new Pen(borderColor);
-				SmoothingMode x5 = graphics.SmoothingMode;
+				Pen pen = new Pen(borderColor);
+				SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 				graphics.SmoothingMode = SmoothingMode.HighQuality;
-				graphics.DrawPath(x1, x3);		
-				graphics.SmoothingMode = x5;
-				x1.Dispose();
+				graphics.DrawPath(pen, path);		
+				graphics.SmoothingMode = prevSmoothingMode;
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Thick) 
 			{
-				GraphicsPath x3 = new GraphicsPath();
-				x3.StartFigure();
-				x3.AddLine(x + 4, y, x + width - 5, y);
-				x3.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
-				x3.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
-				x3.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
-				x3.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
-				x3.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
-				x3.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
-				x3.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
-				x3.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
-				x3.AddLine(x, y + height - 5, x, y + 4);
-				x3.AddLine(x + 1, y + 3, x + 1, y + 2);
-				x3.AddLine(x + 2, y + 1, x + 3, y + 1);
-				x3.CloseFigure();
+				GraphicsPath path = new GraphicsPath();
+				path.StartFigure();
+				path.AddLine(x + 4, y, x + width - 5, y);
+				path.AddLine(x + width - 4, y + 1, x + width - 3, y + 1);
+				path.AddLine(x + width - 2, y + 2, x + width - 2, y + 3);
+				path.AddLine(x + width - 1, y + 4, x + width - 1, y + height - 5);
+				path.AddLine(x + width - 2, y + height - 4, x + width - 2, y + height - 3);
+				path.AddLine(x + width - 3, y + height - 2, x + width - 4, y + height - 2);
+				path.AddLine(x + width - 5, y + height - 1, x + 4, y + height - 1);
+				path.AddLine(x + 3, y + height - 2, x + 2, y + height - 2);
+				path.AddLine(x + 1, y + height - 3, x + 1, y + height - 4);
+				path.AddLine(x, y + height - 5, x, y + 4);
+				path.AddLine(x + 1, y + 3, x + 1, y + 2);
+				path.AddLine(x + 2, y + 1, x + 3, y + 1);
+				path.CloseFigure();
 				
-				Pen x1 = new Pen(borderColor, 2);
-				SmoothingMode x5 = graphics.SmoothingMode;
+				Pen pen = new Pen(borderColor, 2);
+				SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 				graphics.SmoothingMode = SmoothingMode.HighQuality;
-				graphics.DrawPath(x1, x3);		
-				graphics.SmoothingMode = x5;
-				x1.Dispose();
+				graphics.DrawPath(pen, path);		
+				graphics.SmoothingMode = prevSmoothingMode;
+				pen.Dispose();
 			}
 		}
 
@@ -1526,27 +1526,27 @@ namespace ObriRex.EntrySet
 
 					// The fill halves cut only the top-left and top-right corners, by one pixel.
 					// The 2-pixel cuts appear only in the outline drawn afterwards.
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
 					// In the dotted variant the top edge stops at x + width - 2, one pixel short
 					// of the solid variant's x + width - 1.
-					x3.AddLine(x + 1, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					path.AddLine(x + 1, y, x + width - 2, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 2, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 2, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -1559,19 +1559,19 @@ namespace ObriRex.EntrySet
 					
 					// The outline here starts its top edge at x + 1 and ends its bottom edge
 					// there, while the solid variant uses x + 2 at both ends.
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 1, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 1, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					region = new Region(path);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -1602,56 +1602,56 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0f, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 1, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 1, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 1, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 1, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					// The solid glassy variant antialiases the highlight as well as the outline,
 					// restoring the mode after each.
-					SmoothingMode x5 = graphics.SmoothingMode;
+					SmoothingMode prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
 						width - 2, 
 						height / 2 - 3);
-					graphics.SmoothingMode = x5;
+					graphics.SmoothingMode = prevSmoothingMode;
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					mBrushForeTop.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
+					Pen pen = new Pen(borderColor);
 
-					x5 = graphics.SmoothingMode;
+					prevSmoothingMode = graphics.SmoothingMode;
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
-					graphics.DrawPath(x1, x3);		
-					graphics.SmoothingMode = x5;
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					graphics.SmoothingMode = prevSmoothingMode;
+					pen.Dispose();
 
 				}
 
@@ -1684,24 +1684,24 @@ namespace ObriRex.EntrySet
 					blend.Positions = new float[]{0, .5f, .55f, 1f};
 					((LinearGradientBrush)mBrushForeTop).Blend = blend;
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 1, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 1, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 	
-					graphics.FillRegion(mBrushBackTop, x2);
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 1, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					graphics.FillRegion(mBrushBackTop, region);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 1, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 		
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					graphics.FillRectangle(mBrushForeTop, 
 						x + 1, 
 						y + height / 2, 
@@ -1735,43 +1735,43 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 2, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 2, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 2, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 1, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 1, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					region = new Region(path);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
@@ -1790,44 +1790,44 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 1, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 1, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
+					graphics.FillRegion(mBrushBackTop, region);
 
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 1, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 1, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 					
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
 					
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					region = new Region(path);
 
-					Pen x1 = new Pen(borderColor);
+					Pen pen = new Pen(borderColor);
 
 					// This solid outline, and those of the flat fills below, are drawn in the
 					// caller's SmoothingMode.
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 
 				}
 
@@ -1848,24 +1848,24 @@ namespace ObriRex.EntrySet
 						fadeColor,
 						LinearGradientMode.Vertical);
 
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 1, y, x + width - 1, y);
-					x3.AddLine(x + width, y + 1, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height/2, x, y + height/2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 1, y, x + width - 1, y);
+					path.AddLine(x + width, y + 1, x + width, y + height / 2);
+					path.AddLine(x + width, y + height/2, x, y + height/2);
+					path.CloseFigure();
+					Region region = new Region(path);
 
-					graphics.FillRegion(mBrushBackTop, x2);
-					x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x, y + height / 2, x + width, y + height / 2);
-					x3.AddLine(x + width, y + height / 2, x + width, y + height - 1);
-					x3.AddLine(x + width - 1, y + height, x + 1, y + height);
-					x3.CloseFigure();
-					x2 = new Region(x3);
+					graphics.FillRegion(mBrushBackTop, region);
+					path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x, y + height / 2, x + width, y + height / 2);
+					path.AddLine(x + width, y + height / 2, x + width, y + height - 1);
+					path.AddLine(x + width - 1, y + height, x + 1, y + height);
+					path.CloseFigure();
+					region = new Region(path);
 		
-					graphics.FillRegion(mBrushBackBottom, x2);
+					graphics.FillRegion(mBrushBackBottom, region);
 
 					mBrushBackTop.Dispose();
 					mBrushBackBottom.Dispose();
@@ -1913,74 +1913,74 @@ namespace ObriRex.EntrySet
 
 				if (borderStyle == BorderStyle.Dotted) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
 					// The outline has 2-pixel cuts at all four corners and spans x to x + width
 					// and y to y + height.
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					Region region = new Region(path);
 	
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
-					Pen x1 = new Pen(borderColor);
-					x1.DashStyle = DashStyle.Dot;
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					pen.DashStyle = DashStyle.Dot;
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 				}
 				else if (borderStyle == BorderStyle.Solid) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
-					Pen x1 = new Pen(borderColor);
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor);
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 
 				}
 				else if (borderStyle == BorderStyle.Thick) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
 					// The 2-pixel pen is centred on the same path as the fill, so the stroke
 					// spreads one pixel outside the filled shape.
-					Pen x1 = new Pen(borderColor, 2);
-					graphics.DrawPath(x1, x3);		
-					x1.Dispose();
+					Pen pen = new Pen(borderColor, 2);
+					graphics.DrawPath(pen, path);		
+					pen.Dispose();
 
 				}
 				else if (borderStyle == BorderStyle.None) 
 				{
-					GraphicsPath x3 = new GraphicsPath();
-					x3.StartFigure();
-					x3.AddLine(x + 2, y, x + width - 2, y);
-					x3.AddLine(x + width, y + 2, x + width, y + height - 2);
-					x3.AddLine(x + width - 2, y + height, x + 2, y + height);
-					x3.AddLine(x, y + height - 2, x, y + 2);
-					x3.CloseFigure();
-					Region x2 = new Region(x3);
+					GraphicsPath path = new GraphicsPath();
+					path.StartFigure();
+					path.AddLine(x + 2, y, x + width - 2, y);
+					path.AddLine(x + width, y + 2, x + width, y + height - 2);
+					path.AddLine(x + width - 2, y + height, x + 2, y + height);
+					path.AddLine(x, y + height - 2, x, y + 2);
+					path.CloseFigure();
+					Region region = new Region(path);
 		
-					graphics.FillRegion(mBrush, x2);
+					graphics.FillRegion(mBrush, region);
 					
 				}
 				
