@@ -150,7 +150,7 @@ namespace ObriRex.EntrySet.Controls
 			if(m_SelectedTabIndex != -1 && m_SelectedTabIndex < m_Pages.Count-1)
 			{
 				// Check for visible status
-				page = (TabPage)m_Pages[m_SelectedTabIndex];
+				page = m_Pages[m_SelectedTabIndex];
 				if(!page.Visible)
 				{
 					m_SelectedTabIndex = FindFirstVisiblePage();
@@ -164,13 +164,13 @@ namespace ObriRex.EntrySet.Controls
 				m_SelectedTabIndex = FindFirstVisiblePage();
 				// Child controls are cleared so that only the newly chosen page is hosted.
 				Controls.Clear();
-				page = (TabPage)m_Pages[m_SelectedTabIndex];
+				page = m_Pages[m_SelectedTabIndex];
 				this.Controls.Add(page);				
 			}
 
 			if(m_SelectedTabIndex != -1 && m_SelectedTabIndex < m_Pages.Count)
 			{
-				page = (TabPage)m_Pages[m_SelectedTabIndex];
+				page = m_Pages[m_SelectedTabIndex];
 				page.Width = Width - 2;
 				page.Height = Height - 23;
 				page.Top = 22;
@@ -314,7 +314,7 @@ namespace ObriRex.EntrySet.Controls
 				/* Tab selected - Draw Selected Border */
 				if(m_SelectedTabIndex != -1 && m_SelectedTabIndex < m_Pages.Count)
 				{
-					TabPage pg = (TabPage)m_Pages[m_SelectedTabIndex];
+					TabPage pg = m_Pages[m_SelectedTabIndex];
 					TabControlStyle style = m_Style;
 					if(pg.UseLocalStyle)
 						style = pg.Style;
@@ -488,7 +488,7 @@ namespace ObriRex.EntrySet.Controls
 		{
 			foreach(TabPage p in m_Pages)
 				if(p.Visible)
-					return (int)m_Pages.IndexOf(p);
+					return m_Pages.IndexOf(p);
 
 			// Returns 0 when no page is visible, so callers index the first page even if it is
 			// hidden. Pages must not be empty when this is used.
@@ -988,7 +988,7 @@ namespace ObriRex.EntrySet.Controls
 				}
 
 				m_SelectedTabIndex = value;
-				TabPage page = (TabPage)m_Pages[m_SelectedTabIndex];
+				TabPage page = m_Pages[m_SelectedTabIndex];
 				// Pages become child controls only when they are first selected, so the Controls
 				// collection can hold fewer pages than Pages does.
 				if(!this.Controls.Contains(page))
