@@ -103,7 +103,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 
 		public override object VisitCharacter(Character obj)
 		{
-			FormatData prevFormat=(FormatData)new Position(obj).GetPreviousFormatData();
+			FormatData prevFormat=new Position(obj).GetPreviousFormatData();
 			return VisitCharacter(obj,prevFormat);
 		}
 
@@ -141,7 +141,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 				{
 					return VisitParagraphEndpoint((ParagraphEndpoint)obj.Begin.Where);
 				}
-			FormatData prevFormatData=(FormatData)obj.Begin.GetPreviousFormatData();
+			FormatData prevFormatData=obj.Begin.GetPreviousFormatData();
 			VisitorCacheEntry cacheentry=new VisitorCacheEntry(prevFormatData,strconv.Visit(obj));
 			if (objectSizeCache[cacheentry]!=null) 
 			{
@@ -159,7 +159,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 						SizeF curwordsize=(SizeF)VisitWord((Word)curwhere.Parent);
 						result.Width+=curwordsize.Width;
 						result.Height=Math.Max(result.Height,curwordsize.Height);
-						cur=((Position)curwhere.Parent.End);
+						cur=curwhere.Parent.End;
 					}
 					else 
 					{
@@ -224,7 +224,7 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 		{
 			// The format in force before the word is tracked forward so later characters use the
 			// most recent format element.
-			FormatData prevFormatData=(FormatData)obj.Begin.GetPreviousFormatData();
+			FormatData prevFormatData=obj.Begin.GetPreviousFormatData();
 			VisitorCacheEntry cacheentry=new VisitorCacheEntry(prevFormatData,strconv.Visit(obj));
 			if (objectSizeCache[cacheentry]!=null) 
 			{
