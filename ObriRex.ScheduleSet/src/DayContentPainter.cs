@@ -130,14 +130,14 @@ namespace ObriRex.ScheduleSet.Calendars
 					di.Position -= 1;
 					// DateInfo is a struct, so the changed copy must be written back to the map or
 					// the scroll is lost.
-					m_DateInfoMap[date] = (DateInfo)di;
+					m_DateInfoMap[date] = di;
 					OnInvalidate();
 					return true;
 				}
 				else if (!di.Complete && location.Y > m_Size.Height - ARROW_HEIGHT)
 				{
 					di.Position += 1;
-					m_DateInfoMap[date] = (DateInfo)di;
+					m_DateInfoMap[date] = di;
 					OnInvalidate();
 					return true;
 				}
@@ -588,7 +588,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			brush.Dispose();
 
 			// Written back on every paint, so OnDayClick sees the current Complete flag.
-			m_DateInfoMap[e.Date] = (DateInfo)di;
+			m_DateInfoMap[e.Date] = di;
 		}
 		/// <summary>
 		/// Gets/sets the style object for this painter.

@@ -1052,7 +1052,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				// what the base pass assigned.
 				if(item.Date >= fromDate && item.Date <= toDate)
 				{
-					m_DayStyles.ApplyStyle(item.Date,(CalendarSpecialDayStyle)m_Style.SelectedDatesStyle,(CalendarSpecialDayStyle)hiliteStyle);
+					m_DayStyles.ApplyStyle(item.Date,m_Style.SelectedDatesStyle,(CalendarSpecialDayStyle)hiliteStyle);
 				}
 			}
 

@@ -574,7 +574,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				{
 					CalendarPainter.OnPaintWeekNumbers(
 						month, m_Style,
-						(Shape)monthStyle.Shape,
+						monthStyle.Shape,
 						GetRectangle(month, m_WeekNumbersRectangle), m_CellSize, m_DayGap,
 						m_FirstDayOfWeek, e.Graphics, isActive, this.m_ActiveDate, m_ZoomedSize.Height);
 				}
@@ -588,7 +588,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				CalendarPainter.OnPaintDays(
 					month, m_Style, m_CurrentFont,
 					GetRectangle(month, m_DaysRectangle), m_CellSize, m_ZoomedSize, m_DayGap,
-					(Shape)monthStyle.Shape, m_DayStyles, e.Graphics, isActive, m_ActiveDate,
+					monthStyle.Shape, m_DayStyles, e.Graphics, isActive, m_ActiveDate,
 					7, 6, 0,
 					innerFont);
 

@@ -1062,7 +1062,7 @@ namespace ObriRex.ScheduleSet.Calendars.EditBoxInternal
         bool IsMaskChar(char input)
         {
             return Regex.IsMatch(input.ToString(),
-                        (string)Regs[(char)m_BasicMask]);
+                        (string)Regs[m_BasicMask]);
         }
 
         /// <summary>

@@ -205,10 +205,10 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Events {
             // through Invoke, which blocks the worker until the UI thread has set it; other
             // objects are set directly on the worker thread.
             if (IsControlThatCanInvoke(realData.Object)) {
-                ((Control)realData.Object).Invoke(new PropertyChangerDelegate(PropertyChanger), new object[] { realData.Object, realData.Property, (int)val });
+                ((Control)realData.Object).Invoke(new PropertyChangerDelegate(PropertyChanger), new object[] { realData.Object, realData.Property, val });
             }
             else {
-                realData.Property.SetValue(realData.Object, (int)val, null);
+                realData.Property.SetValue(realData.Object, val, null);
             }
             if (realData.SingleChangeDoneHandler != null) {
                 InvokeInTargetThreadIfPossible(realData.SingleChangeDoneHandler, new object[] { sender, EventArgs.Empty });

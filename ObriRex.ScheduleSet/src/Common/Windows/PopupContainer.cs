@@ -309,7 +309,7 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Windows
 				cp.ExStyle|=Win32.WS_EX_TOOLWINDOW;
 				cp.ExStyle|=Win32.WS_EX_TOPMOST;
 				cp.ExStyle|=Win32.WS_EX_NOACTIVATE;
-				cp.ExStyle&=~(int) Win32.WS_EX_APPWINDOW;
+				cp.ExStyle&=~Win32.WS_EX_APPWINDOW;
 
 				// The initial 300 by 300 at 0,0 is only a creation size; SetPosition replaces it
 				// before the window is shown.
