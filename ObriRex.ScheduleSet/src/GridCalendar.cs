@@ -670,8 +670,8 @@ namespace ObriRex.ScheduleSet.Calendars
 			}
 			else
 			{
-				heightForMonthControls -= 16 + m_Gap;
-				scrollBarHeight = 16;
+				heightForMonthControls -= SCROLLBAR_SIZE + m_Gap;
+				scrollBarHeight = SCROLLBAR_SIZE;
 			}
 
 			// Zooming keeps the current row count. Otherwise rows come from floor((space + gap) /
@@ -691,7 +691,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			// the right.
 			if (monthCount.Height < totalMonthCount && m_NavigationMode != CalendarNavigationMode.None)
 			{
-				widthForMonthControls -= 16;
+				widthForMonthControls -= SCROLLBAR_SIZE;
 				navigationIsVisible = true;
 			}
 
@@ -873,15 +873,15 @@ namespace ObriRex.ScheduleSet.Calendars
 			m_NavigationRectangle = new Rectangle();
 			if (navigationIsVisible)
 			{
-				m_NavigationRectangle.X = Width - mainBorderWidth - 16 - m_Padding;
+				m_NavigationRectangle.X = Width - mainBorderWidth - SCROLLBAR_SIZE - m_Padding;
 				m_NavigationRectangle.Y = headerHeight + m_Padding + mainBorderWidth;
-				m_NavigationRectangle.Width = 16;
+				m_NavigationRectangle.Width = SCROLLBAR_SIZE;
 				if (ShowFooter)
 					m_NavigationRectangle.Height = Height - m_NavigationRectangle.Y - mainBorderWidth - 
 						footerHeight - m_Padding;
 				else 
 					m_NavigationRectangle.Height = Height - m_NavigationRectangle.Y - mainBorderWidth - 
-						16 - 2 - 
+						SCROLLBAR_SIZE - 2 - 
 						m_Padding;
 			}
 
@@ -1043,7 +1043,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				// With a footer the width was already set above.
 				if (!m_ShowFooter)
 					m_DaysScrollBar.Width = Width - 2 * mainBorderWidth - 2 * m_Padding;
-				int scrollExtra = navigationIsVisible ? 16 : 0;
+				int scrollExtra = navigationIsVisible ? SCROLLBAR_SIZE : 0;
 				m_DaysScrollBar.Width -= scrollExtra;
 				// Set position
 				m_DaysScrollBar.Location = new Point(Width - mainBorderWidth - scrollExtra
@@ -1170,7 +1170,7 @@ namespace ObriRex.ScheduleSet.Calendars
 					height -= m_HeaderHeight + m_Gap;
 
 				if(!m_ShowFooter)
-					height -= 16 + m_Gap;
+					height -= SCROLLBAR_SIZE + m_Gap;
 
 				if(m_ShowWeekDays)
 				{

@@ -833,7 +833,7 @@ namespace ObriRex.ScheduleSet.Calendars
 			int height = this.Height - 2 * m_Padding - (headerHeight == 0 ? 0 : headerHeight + m_Gap) -
 				(footerHeight == 0 ? 0 : footerHeight + m_Gap) - 2 * backW;
 			if (m_NavigationMode != CalendarNavigationMode.None)
-				width -= 16; // reserved for navigation control
+				width -= SCROLLBAR_SIZE; // reserved for navigation control
 
 			Point start = new Point();
 
@@ -1095,16 +1095,16 @@ namespace ObriRex.ScheduleSet.Calendars
 					MonthCalendar mostRight = (MonthCalendar)m_MonthCalendars[col - 1];
 					m_NavigationRectangle.X = mostRight.Rectangle.Right + m_Gap;
 					m_NavigationRectangle.Y = mostRight.Rectangle.Top;
-					m_NavigationRectangle.Width = 16;
+					m_NavigationRectangle.Width = SCROLLBAR_SIZE;
 					m_NavigationRectangle.Height =
 						((MonthCalendar)m_MonthCalendars[m_MonthCalendars.Count - 1]).Rectangle.Bottom -
 						m_NavigationRectangle.Top;
 				}
 				else
 				{
-					m_NavigationRectangle.X = Width - 16 - m_Padding - backW;
+					m_NavigationRectangle.X = Width - SCROLLBAR_SIZE - m_Padding - backW;
 					m_NavigationRectangle.Y = headerHeight + m_Padding + backW;
-					m_NavigationRectangle.Width = 16;
+					m_NavigationRectangle.Width = SCROLLBAR_SIZE;
 					int nav = m_ShowFooter ? m_FooterRectangle.Top : Height - m_Padding - backW;
 					m_NavigationRectangle.Height = nav - m_NavigationRectangle.Y;
 				}
@@ -1217,7 +1217,7 @@ namespace ObriRex.ScheduleSet.Calendars
 				// is left around them.
 				requiredSize.Width = 2 * backW + 2 * m_Padding +
 					this.m_MonthControlSize.Width * m_Dimensions.Width + m_Gap * (m_Dimensions.Width - 1) +
-					(m_NavigationMode == CalendarNavigationMode.None ? 0 : 16 + m_Gap);
+					(m_NavigationMode == CalendarNavigationMode.None ? 0 : SCROLLBAR_SIZE + m_Gap);
 				if (m_ZoomedDate > DateTime.MinValue)
 					requiredSize.Width += m_ZoomedSize.Width - m_CellSize.Width;
 				MonthCalendar month = ((MonthCalendar)m_MonthCalendars[m_MonthCalendars.Count - 1]);

@@ -711,8 +711,8 @@ namespace ObriRex.ScheduleSet.Calendars
             }
             else
             {
-                maxHeight = maxHeight - 16 - m_Gap;
-                footerStartPointHeight = 16;
+                maxHeight = maxHeight - SCROLLBAR_SIZE - m_Gap;
+                footerStartPointHeight = SCROLLBAR_SIZE;
             }
             bool addScrollControl = false;
             if (activeHeight < m_MonthControlSize.Width)
@@ -753,7 +753,7 @@ namespace ObriRex.ScheduleSet.Calendars
                 m_DaysScrollBar.Maximum = days;
                 if (m_DaysScrollBar.Value > m_DaysScrollBar.Maximum - m_DaysScrollBar.LargeChange + 1)
                     m_DaysScrollBar.Value = m_DaysScrollBar.Maximum - m_DaysScrollBar.LargeChange + 1;
-                maxHeight = maxHeight - 16 - m_Gap;
+                maxHeight = maxHeight - SCROLLBAR_SIZE - m_Gap;
                 m_DaysScrollBar.Scroll += new ScrollEventHandler(m_DaysScrollBar_Scroll);
             }
             else if (m_DaysScrollBar != null)
@@ -806,9 +806,9 @@ namespace ObriRex.ScheduleSet.Calendars
             m_NavigationRectangle = new Rectangle();
             if (m_NavigationMode != CalendarNavigationMode.None)
             {
-                m_NavigationRectangle.X = Width - 1 - 16 - m_Padding;
+                m_NavigationRectangle.X = Width - 1 - SCROLLBAR_SIZE - m_Padding;
                 m_NavigationRectangle.Y = headerHeight + m_Padding + m_Gap;
-                m_NavigationRectangle.Width = 16;
+                m_NavigationRectangle.Width = SCROLLBAR_SIZE;
                 m_NavigationRectangle.Height = Height - footerHeight - headerHeight - 2 * m_Padding - 2 * m_Gap;
             }
             #region header rectangle layout
@@ -937,9 +937,9 @@ namespace ObriRex.ScheduleSet.Calendars
                 // right are left for the vertical navigation bar.
                 if (!m_ShowFooter)
                     m_DaysScrollBar.Width = Width - 2 * borderBackgroundWidth - 2 * m_Padding;
-                m_DaysScrollBar.Width -= 16;
+                m_DaysScrollBar.Width -= SCROLLBAR_SIZE;
                 m_DaysScrollBar.Location =
-                            new Point(Width - borderBackgroundWidth - 16 - m_DaysScrollBar.Width - m_Padding,
+                            new Point(Width - borderBackgroundWidth - SCROLLBAR_SIZE - m_DaysScrollBar.Width - m_Padding,
                                 Height - m_DaysScrollBar.Height - 1 - borderBackgroundWidth - m_Padding);
                 if (addScrollControl)
                     Controls.Add(m_DaysScrollBar);
