@@ -778,14 +778,14 @@ namespace ObriRex.ScheduleSet.Calendars
 				// gives row 2, compared with y below.
 				zoomedMonthVerticalIndex = (m_ZoomedDate.Year - m_StartDate.Year) * 12 +
 					m_ZoomedDate.Month - m_StartDate.Month;
-				MonthCalendar month_1 = new MonthCalendar(
+				MonthCalendar zoomedMonthCalendar = new MonthCalendar(
 					m_ZoomedDate, 
 					m_GridAlignment, 
 					this.m_FirstDayOfWeek);
 				// Column of the zoomed day counted from the grid start of its month, minus the
 				// scroll offset. A result below zero means the zoomed day is scrolled out, and no
 				// column is marked.
-				zoomedMonthHorizontalIndex = (int)(m_ZoomedDate - month_1.StartDate).TotalDays ;
+				zoomedMonthHorizontalIndex = (int)(m_ZoomedDate - zoomedMonthCalendar.StartDate).TotalDays ;
 
 				// Offset it by the scroll bar.
 				zoomedMonthHorizontalIndex -= (m_DaysScrollBar == null) ? 

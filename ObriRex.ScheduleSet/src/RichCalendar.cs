@@ -899,10 +899,10 @@ namespace ObriRex.ScheduleSet.Calendars
 				bool showPrev = m_ShowTrailingDays && zoomCol == 0 && zoomRow == 0,
 					showNext = m_ShowTrailingDays && zoomCol + 1 == calendarSize.Width && zoomRow + 1 == calendarSize.Height;
 
-				MonthCalendar mmm = new MonthCalendar(zoomedMonth, showPrev, showNext, m_FirstDayOfWeek);
+				MonthCalendar zoomedMonthCalendar = new MonthCalendar(zoomedMonth, showPrev, showNext, m_FirstDayOfWeek);
 				// The day offset from the grid start gives the row and column of the zoomed cell.
 				// Example: 17 days gives row 2, column 3.
-				int zoomedDays = (int)(m_ZoomedDate - mmm.StartDate).TotalDays;
+				int zoomedDays = (int)(m_ZoomedDate - zoomedMonthCalendar.StartDate).TotalDays;
 				zoomVerticalIndex = Math.DivRem(zoomedDays, 7, out zoomHorizontalIndex);
 			}
 
