@@ -162,25 +162,25 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
 		{
 			if (borderStyle == BorderStyle.Dot)
 			{
-				Pen x1 = new Pen(borderColor);
-				x1.DashStyle = DashStyle.Dot;
-				graphics.DrawPath(x1, path);
-				x1.Dispose();
+				Pen pen = new Pen(borderColor);
+				pen.DashStyle = DashStyle.Dot;
+				graphics.DrawPath(pen, path);
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Solid)
 			{
-				Pen x1 = new Pen(borderColor);
-				graphics.DrawPath(x1, path);
-				x1.Dispose();
+				Pen pen = new Pen(borderColor);
+				graphics.DrawPath(pen, path);
+				pen.Dispose();
 			}
 			else if (borderStyle == BorderStyle.Double)
 			{
 				// Two lines, the outer one on the rectangle's edge and the inner one a pixel in.
-				Pen x1 = new Pen(borderColor);
-				graphics.DrawPath(x1, path);
+				Pen pen = new Pen(borderColor);
+				graphics.DrawPath(pen, path);
 				using (GraphicsPath inner = GetShapePath(new Rectangle(rect.X + 1, rect.Y + 1, rect.Width - 3, rect.Height - 3), shape))
-					graphics.DrawPath(x1, inner);
-				x1.Dispose();
+					graphics.DrawPath(pen, inner);
+				pen.Dispose();
 			}
 		}
 

@@ -47,8 +47,8 @@ namespace ObriRex.ScheduleSet.Calendars.Common.Common
                 // earlier ones. Null entries draw nothing and nested arrays recurse.
                 for (int i = 0; i < ((Array)fo).Length; i++)
                 {
-                    object obj1 = ((Array)fo).GetValue(i);
-                    DrawFillObject(gr, obj1, rect);
+                    object entry = ((Array)fo).GetValue(i);
+                    DrawFillObject(gr, entry, rect);
                 }
             }
             else
