@@ -149,17 +149,16 @@ namespace Fusion.Controls
             get
             {
                 CreateParams createParams = base.CreateParams;
-                // Adds 12, the same value as BS_SPLITBUTTON, so the native button is created as a
-                // split button.
-                createParams.Style |= 12;
+                // The native button is created as a split button.
+                createParams.Style |= BS_SPLITBUTTON;
                 return createParams;
             }
         }
         protected override void WndProc(ref Message m)
         {
-            // 0xa1 is WM_NCLBUTTONDOWN. A non-client mouse press closes any open palette, and the
-            // next click then builds a new one.
-            if ((m.Msg == 0xa1) && (this._Form != null))
+            // A non-client mouse press closes any open palette, and the next click then builds a
+            // new one.
+            if ((m.Msg == WM_NCLBUTTONDOWN) && (this._Form != null))
             {
                 this._Form.Close();
                 this._Form = null;
