@@ -16,7 +16,7 @@ namespace Mideria.ProductActivation
         private string _Product;
         private string _ProductCode;
         private string _PurchasePageURL;
-        private int _BusyAnimation;
+        private int _BusyAnimationFrame;
 
         /// <summary>
         /// The constructor which sets up the product being activated
@@ -257,7 +257,7 @@ namespace Mideria.ProductActivation
         {
             this.BusyAnimation.Visible = true;
 
-            switch (this._BusyAnimation)
+            switch (this._BusyAnimationFrame)
             {
                 case 0:
                     this.BusyAnimation.Image = global::Mideria.ProductActivation.Properties.Resources._1;
@@ -302,10 +302,10 @@ namespace Mideria.ProductActivation
                     this.BusyAnimation.Image = global::Mideria.ProductActivation.Properties.Resources._14;
                     break;
                 default:
-                    this._BusyAnimation = 0;
+                    this._BusyAnimationFrame = 0;
                     break;
             }
-            this._BusyAnimation++;
+            this._BusyAnimationFrame++;
             Application.DoEvents();
         }
     }
