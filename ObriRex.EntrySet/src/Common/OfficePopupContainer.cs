@@ -20,10 +20,10 @@ namespace ObriRex.EntrySet.Common
 		private Region m_rgn;
 		private object m_background;
 		private Frame  m_frame;
-		private	FillControl m_fill1;
-		private	FillControl m_fill2;
-		private	FillControl m_fill3;
-		private	FillControl m_fill4;
+		private	FillControl m_fillTop;
+		private	FillControl m_fillBottom;
+		private	FillControl m_fillLeft;
+		private	FillControl m_fillRight;
 		private bool m_appearanceLoaded;
 
 		protected Color m_BorderColor = Color.Gray;
@@ -51,18 +51,18 @@ namespace ObriRex.EntrySet.Common
 			m_appearanceLoaded=false;
 			// The four docked transparent controls reserve the frame border so docked content
 			// stays inside it.
-			m_fill1=new FillControl();
-			m_fill1.Dock=DockStyle.Top;
-			m_fill2=new FillControl();
-			m_fill2.Dock=DockStyle.Bottom;
-			m_fill3=new FillControl();
-			m_fill3.Dock=DockStyle.Left;
-			m_fill4=new FillControl();
-			m_fill4.Dock=DockStyle.Right;
-			Controls.Add(m_fill1);
-			Controls.Add(m_fill2);
-			Controls.Add(m_fill3);
-			Controls.Add(m_fill4);
+			m_fillTop=new FillControl();
+			m_fillTop.Dock=DockStyle.Top;
+			m_fillBottom=new FillControl();
+			m_fillBottom.Dock=DockStyle.Bottom;
+			m_fillLeft=new FillControl();
+			m_fillLeft.Dock=DockStyle.Left;
+			m_fillRight=new FillControl();
+			m_fillRight.Dock=DockStyle.Right;
+			Controls.Add(m_fillTop);
+			Controls.Add(m_fillBottom);
+			Controls.Add(m_fillLeft);
+			Controls.Add(m_fillRight);
 
 			// provides effect when another window is activated
 			WindowsEvents.Instance.AppDeactivated+=new EventHandler(Events_AppDeactivated);
@@ -228,10 +228,10 @@ namespace ObriRex.EntrySet.Common
 
 			// Border thicknesses from the frame become the sizes of the docked fill controls, e.g.
 			// a 1 pixel frame gives 1 pixel strips on each side.
-			m_fill1.Height=m_frame.Border.Top;
-			m_fill2.Height=m_frame.Border.Bottom;
-			m_fill3.Width=m_frame.Border.Left;
-			m_fill4.Width=m_frame.Border.Right;
+			m_fillTop.Height=m_frame.Border.Top;
+			m_fillBottom.Height=m_frame.Border.Bottom;
+			m_fillLeft.Width=m_frame.Border.Left;
+			m_fillRight.Width=m_frame.Border.Right;
 			Invalidate();
 			}
 
