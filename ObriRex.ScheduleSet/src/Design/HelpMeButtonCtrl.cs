@@ -11,7 +11,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
     internal class HelpMeButtonCtrl : Control
     {
         private Image m_Image;
-        private Image m_Image2;
+        private Image m_SelectImage;
         internal bool m_Select;
         private bool m_MenuShow;
 
@@ -69,7 +69,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
 
 
             this.m_Image = System.Drawing.Image.FromStream(ObriRex.ScheduleSet.Common.RuntimeEngine.GetResourceStream("Calendars.Common.HelpMeSelector.png"));
-            this.m_Image2 = System.Drawing.Image.FromStream(ObriRex.ScheduleSet.Common.RuntimeEngine.GetResourceStream("Calendars.Common.HelpMeSelector_Select.PNG"));
+            this.m_SelectImage = System.Drawing.Image.FromStream(ObriRex.ScheduleSet.Common.RuntimeEngine.GetResourceStream("Calendars.Common.HelpMeSelector_Select.PNG"));
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -85,7 +85,7 @@ namespace ObriRex.ScheduleSet.Calendars.Design
             }
             else
             {
-                e.Graphics.DrawImage(this.m_Image2, 0, 0, this.Width, this.Height);
+                e.Graphics.DrawImage(this.m_SelectImage, 0, 0, this.Width, this.Height);
             }
         }
 

@@ -22,7 +22,7 @@ namespace ObriRex.EntrySet.Controls.Design
     {
         private ActionMenuNative m_Menu = new ActionMenuNative();
         Image m_Image;
-        Image m_Image2;
+        Image m_SelectImage;
 
         internal bool m_Select;
 
@@ -71,7 +71,7 @@ namespace ObriRex.EntrySet.Controls.Design
             #endregion
 
             m_Image=Image.FromStream(Helper.GetResourceStream("HelpMeSelector.png"));
-            m_Image2 =Image.FromStream(Helper.GetResourceStream("HelpMeSelector_Select.PNG"));
+            m_SelectImage =Image.FromStream(Helper.GetResourceStream("HelpMeSelector_Select.PNG"));
         }
 
         //Paint
@@ -83,7 +83,7 @@ namespace ObriRex.EntrySet.Controls.Design
                 e.Graphics.DrawImage(m_Image, 0, 0, this.Width, this.Height);
             else
                 //If button is selected use the other image
-                e.Graphics.DrawImage(m_Image2, 0, 0, this.Width, this.Height);
+                e.Graphics.DrawImage(m_SelectImage, 0, 0, this.Width, this.Height);
         }
 
         //Mouse move

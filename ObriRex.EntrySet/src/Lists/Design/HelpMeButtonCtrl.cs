@@ -16,7 +16,7 @@ namespace ObriRex.EntrySet.Lists.Design
 	internal class HelpMeButtonCtrl : Control
 	{
         private Image m_Image;
-        private Image m_Image2;
+        private Image m_SelectImage;
 
         internal bool m_Select;
         private bool m_MenuShow;
@@ -57,7 +57,7 @@ namespace ObriRex.EntrySet.Lists.Design
             m_Menu.ItemClick += new ActionMenuNative.ItemClickEventHandler(m_Menu_ItemClick);
 
             m_Image = Image.FromStream(Common.Helper.GetResourceStream("HelpMeSelector.png"));
-            m_Image2 = Image.FromStream(Common.Helper.GetResourceStream("HelpMeSelector_Select.PNG"));
+            m_SelectImage = Image.FromStream(Common.Helper.GetResourceStream("HelpMeSelector_Select.PNG"));
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ObriRex.EntrySet.Lists.Design
             }
             else
             {
-                e.Graphics.DrawImage(m_Image2, 0, 0, this.Width, this.Height);
+                e.Graphics.DrawImage(m_SelectImage, 0, 0, this.Width, this.Height);
             }
         }
 
