@@ -62,11 +62,11 @@ namespace ObriRex.EntrySet.Lists.Design
 			{
 				// The image list is found by property name through reflection, so any component
 				// exposing an "ImageList" property works with this converter.
-				PropertyDescriptorCollection properties1 = TypeDescriptor.GetProperties(context.Instance);
-				PropertyDescriptor imageList1;
-				if ((imageList1 = properties1.Find("ImageList", false)) != null)
+				PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(context.Instance);
+				PropertyDescriptor imageListProperty;
+				if ((imageListProperty = properties.Find("ImageList", false)) != null)
 				{
-					imageList = (ImageList) imageList1.GetValue(context.Instance);
+					imageList = (ImageList) imageListProperty.GetValue(context.Instance);
 				}
 
 				if (imageList != null)

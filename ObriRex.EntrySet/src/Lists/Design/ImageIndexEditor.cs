@@ -28,11 +28,11 @@ namespace ObriRex.EntrySet.Lists.Design
 			// throwing.
 			if (pe.Context.Instance != null && imageIndex >= 0)
 			{
-				PropertyDescriptorCollection properties1 = TypeDescriptor.GetProperties(pe.Context.Instance);
-				PropertyDescriptor imageList1;
-				if ((imageList1 = properties1.Find("ImageList", false)) != null)
+				PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(pe.Context.Instance);
+				PropertyDescriptor imageListProperty;
+				if ((imageListProperty = properties.Find("ImageList", false)) != null)
 				{
-					imageList = (ImageList) imageList1.GetValue(pe.Context.Instance);
+					imageList = (ImageList) imageListProperty.GetValue(pe.Context.Instance);
 				}
 				if (imageList != null && imageList.Images.Count > imageIndex)
 				{
