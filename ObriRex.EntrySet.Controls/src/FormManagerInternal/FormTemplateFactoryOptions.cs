@@ -1263,9 +1263,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			ComboBox comboBox4 = (ComboBox)designerHost.CreateComponent(typeof(ComboBox), FormTemplateFactory.GenerateNewName("comboBox4", designerHost, referenceService));
 			ComboBox comboBox2 = (ComboBox)designerHost.CreateComponent(typeof(ComboBox), FormTemplateFactory.GenerateNewName("comboBox2", designerHost, referenceService));
 			ComboBox comboBox1 = (ComboBox)designerHost.CreateComponent(typeof(ComboBox), FormTemplateFactory.GenerateNewName("comboBox1", designerHost, referenceService));
-			// This local is typed GroupBox even though its name reads checkBox6. It is given the
-			// Name "groupBox1", and it is the group box that holds the option buttons.
-			GroupBox checkBox6 = (GroupBox)designerHost.CreateComponent(typeof(GroupBox), FormTemplateFactory.GenerateNewName("checkBox6", designerHost, referenceService));
+			GroupBox groupBox1 = (GroupBox)designerHost.CreateComponent(typeof(GroupBox), FormTemplateFactory.GenerateNewName("checkBox6", designerHost, referenceService));
 			Header header1 = (Header)designerHost.CreateComponent(typeof(Header), FormTemplateFactory.GenerateNewName("header1", designerHost, referenceService));
 			Label label3 = (Label)designerHost.CreateComponent(typeof(Label), FormTemplateFactory.GenerateNewName("label3", designerHost, referenceService));
 			Label label2 = (Label)designerHost.CreateComponent(typeof(Label), FormTemplateFactory.GenerateNewName("label2", designerHost, referenceService));
@@ -1310,7 +1308,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			containerPanel1.Border = ContainerPanelBorder.Left | ContainerPanelBorder.Right | ContainerPanelBorder.Top | ContainerPanelBorder.Bottom;
 			// header1 is added last among the children and is docked at the top. Its 32-pixel
 			// height is why the first check box starts at y 44.
-			containerPanel1.Controls.Add(checkBox6);
+			containerPanel1.Controls.Add(groupBox1);
 			containerPanel1.Controls.Add(containerPanelCheckBox5);
 			containerPanel1.Controls.Add(checkBox5);
 			containerPanel1.Controls.Add(checkBox4);
@@ -1326,22 +1324,22 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 
 			// Unlike the other children, this group box is anchored on all four sides, so it is
 			// the one that grows vertically with containerPanel1.
-			checkBox6.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right);
-			checkBox6.Controls.Add(containerPanelRadioButton2);
-			checkBox6.Controls.Add(radioButton2);
-			checkBox6.Controls.Add(radioButton1);
-			checkBox6.Location = new Point(16, 200);
-			checkBox6.Name = "groupBox1";
-			checkBox6.Size = new Size(316, 136);
+			groupBox1.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right);
+			groupBox1.Controls.Add(containerPanelRadioButton2);
+			groupBox1.Controls.Add(radioButton2);
+			groupBox1.Controls.Add(radioButton1);
+			groupBox1.Location = new Point(16, 200);
+			groupBox1.Name = "groupBox1";
+			groupBox1.Size = new Size(316, 136);
 			groupBoxStyle1.Font = new Font("Microsoft Sans Serif", 8.25f);
 			groupBoxHeaderStyle1.BackColor = Color.Transparent;
 			groupBoxHeaderStyle1.BorderStyle = BorderStyle.None;
 			groupBoxHeaderStyle1.FillStyle = FillStyle.None;
 			groupBoxHeaderStyle1.ForeColor = Color.DodgerBlue;
 			groupBoxStyle1.HeaderStyle = groupBoxHeaderStyle1;
-			checkBox6.Style = groupBoxStyle1;
-			checkBox6.TabIndex = 8;
-			checkBox6.Text = "groupBox1";
+			groupBox1.Style = groupBoxStyle1;
+			groupBox1.TabIndex = 8;
+			groupBox1.Text = "groupBox1";
 			containerPanelRadioButton2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			containerPanelRadioButton2.Border = ContainerPanelBorder.Left | ContainerPanelBorder.Right | ContainerPanelBorder.Top | ContainerPanelBorder.Bottom;
 			containerPanelRadioButton2.Controls.Add(comboBox4);

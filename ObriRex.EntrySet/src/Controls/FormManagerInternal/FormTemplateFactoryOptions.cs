@@ -973,9 +973,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             ObriRex.EntrySet.Controls.ComboBox comboBox4 = (ObriRex.EntrySet.Controls.ComboBox) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.ComboBox), FormTemplateFactory.GenerateNewName("comboBox4", designerHost, referenceService));
             ObriRex.EntrySet.Controls.ComboBox comboBox2 = (ObriRex.EntrySet.Controls.ComboBox) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.ComboBox), FormTemplateFactory.GenerateNewName("comboBox2", designerHost, referenceService));
             ObriRex.EntrySet.Controls.ComboBox comboBox1 = (ObriRex.EntrySet.Controls.ComboBox) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.ComboBox), FormTemplateFactory.GenerateNewName("comboBox1", designerHost, referenceService));
-            // The variable checkBox6 holds a GroupBox, and its Name and Text are later set to
-            // "groupBox1". Any code looking the control up by name has to use "groupBox1".
-            ObriRex.EntrySet.Controls.GroupBox checkBox6 = (ObriRex.EntrySet.Controls.GroupBox) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.GroupBox), FormTemplateFactory.GenerateNewName("checkBox6", designerHost, referenceService));
+            ObriRex.EntrySet.Controls.GroupBox groupBox1 = (ObriRex.EntrySet.Controls.GroupBox) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.GroupBox), FormTemplateFactory.GenerateNewName("checkBox6", designerHost, referenceService));
             ObriRex.EntrySet.Controls.Header header1 = (ObriRex.EntrySet.Controls.Header) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.Header), FormTemplateFactory.GenerateNewName("header1", designerHost, referenceService));
             ObriRex.EntrySet.Controls.Label label3 = (ObriRex.EntrySet.Controls.Label) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.Label), FormTemplateFactory.GenerateNewName("label3", designerHost, referenceService));
             ObriRex.EntrySet.Controls.Label label2 = (ObriRex.EntrySet.Controls.Label) designerHost.CreateComponent(typeof(ObriRex.EntrySet.Controls.Label), FormTemplateFactory.GenerateNewName("label2", designerHost, referenceService));
@@ -1021,7 +1019,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             label3.Text = "Label for ComboBox";
             label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             containerPanel1.Border = ObriRex.EntrySet.Controls.ContainerPanelBorder.Left | ObriRex.EntrySet.Controls.ContainerPanelBorder.Right | ObriRex.EntrySet.Controls.ContainerPanelBorder.Top | ObriRex.EntrySet.Controls.ContainerPanelBorder.Bottom;
-            containerPanel1.Controls.Add(checkBox6);
+            containerPanel1.Controls.Add(groupBox1);
             containerPanel1.Controls.Add(containerPanelCheckBox5);
             containerPanel1.Controls.Add(checkBox5);
             containerPanel1.Controls.Add(checkBox4);
@@ -1039,18 +1037,18 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal {
             containerPanel1.TabIndex = 0;
             // This group box is anchored to all four sides, so it grows in both directions with
             // containerPanel1. The other children are anchored only to Top, Left and Right.
-            checkBox6.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            checkBox6.Controls.Add(containerPanelRadioButton2);
-            checkBox6.Controls.Add(radioButton2);
-            checkBox6.Controls.Add(radioButton1);
-            checkBox6.Location = new System.Drawing.Point(16, 200);
-            checkBox6.Name = "groupBox1";
-            checkBox6.Size = new System.Drawing.Size(316, 136);
-            checkBox6.Style = new ObriRex.EntrySet.Controls.GroupBoxStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), HeaderStyle = new ObriRex.EntrySet.Controls.GroupBoxHeaderStyle { BackColor = System.Drawing.Color.Transparent, BorderStyle = ObriRex.EntrySet.BorderStyle.None, FillStyle = ObriRex.EntrySet.FillStyle.Flat, ForeColor = System.Drawing.Color.DodgerBlue } };
-            checkBox6.TabIndex = 8;
-            checkBox6.Text = "groupBox1";
+            groupBox1.Controls.Add(containerPanelRadioButton2);
+            groupBox1.Controls.Add(radioButton2);
+            groupBox1.Controls.Add(radioButton1);
+            groupBox1.Location = new System.Drawing.Point(16, 200);
+            groupBox1.Name = "groupBox1";
+            groupBox1.Size = new System.Drawing.Size(316, 136);
+            groupBox1.Style = new ObriRex.EntrySet.Controls.GroupBoxStyle { Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F), HeaderStyle = new ObriRex.EntrySet.Controls.GroupBoxHeaderStyle { BackColor = System.Drawing.Color.Transparent, BorderStyle = ObriRex.EntrySet.BorderStyle.None, FillStyle = ObriRex.EntrySet.FillStyle.Flat, ForeColor = System.Drawing.Color.DodgerBlue } };
+            groupBox1.TabIndex = 8;
+            groupBox1.Text = "groupBox1";
             containerPanelRadioButton2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             // This panel draws all four border sides, the same as the other panels. The flags are
