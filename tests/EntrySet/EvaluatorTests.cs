@@ -17,6 +17,27 @@ namespace Tests.EntrySet
 
             // An expression that does not compile is reported, not computed.
             Assert.Throws<System.Exception>(() => evaluator.Calculate("2+", "0"));
+
+            // Only arithmetic is compiled: other code in the expression is refused, not run.
+            Assert.Throws<System.Exception>(() => evaluator.Calculate("System.Environment.ProcessorCount", "0"));
+            Assert.Equal("2.00", evaluator.Calculate("Math.Sqrt(qty)", "0.00"));
+        }
+
+        [Fact]
+        public void ExpressionEvaluatorVariablesDoNotDependOnTheCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                ExpressionEvaluator evaluator = new ExpressionEvaluator();
+                evaluator.Variables["price"] = 2.5;
+                Assert.Equal("5.00", evaluator.Calculate("price*2", "0.00"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -4,6 +4,8 @@ namespace ObriRex.EntrySet.Common.CalcEngine
     using Microsoft.CSharp;
     using System.CodeDom.Compiler;
     using System.Diagnostics;
+    using System.Globalization;
+    using System.Text.RegularExpressions;
 
     /// <summary>
     /// Compiles and evaluates the expression.
@@ -55,7 +57,7 @@ namespace ObriRex.EntrySet.Common.CalcEngine
 
                                                                 public override string ToString()
                                                                 {
-                                                                            return ((double)(" + expression + @")).ToString(""" + format +
+                                                                            return ((double)(" + expression + @")).ToString(""" + format.Replace(@"\", @"\\").Replace("\"", "\\\"") +
                                 @""", CultureInfo.InvariantCulture);
                                                                 }
            }";
@@ -69,9 +71,20 @@ namespace ObriRex.EntrySet.Common.CalcEngine
             if (m_vars.Length > 0)
                 vars = "";
 
+            // The expression is compiled as code: it may hold only numbers, operators, parentheses,
+            // the variables and the members of Math, and each variable is written as a name and a number.
+            foreach (Match token in Regex.Matches(expression, @"Math\.\w+|[^\W\d]\w*|[\d.]+(?:[eE][+-]?\d+)?|[\s+\-*/%(),]|."))
+            {
+                if (!Regex.IsMatch(token.Value, @"^(Math\.\w+|[\d.]+(?:[eE][+-]?\d+)?|[\s+\-*/%(),]|ans)$") && Array.IndexOf(m_vars, token.Value) < 0)
+                    throw new Exception("The expression holds more than numbers, operators, variables and members of Math.");
+            }
+
             for (int i = 0; i < m_vars.Length; i++)
             {
-                vars += m_vars[i] + "=" + Convert.ToString(m_Variables[m_vars[i]]);
+                if (!Regex.IsMatch(m_vars[i], @"^[^\W\d]\w*$"))
+                    throw new Exception("A variable name is not an identifier.");
+
+                vars += m_vars[i] + "=" + Convert.ToDouble(m_Variables[m_vars[i]]).ToString("R", CultureInfo.InvariantCulture);
 
                 if (i < m_vars.Length - 1)
                     vars = vars + ",";
