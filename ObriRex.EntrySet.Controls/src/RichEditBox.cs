@@ -1508,7 +1508,10 @@ namespace ObriRex.EntrySet.Controls
 
         private void OnInvalidateShape(object sender, EventArgs e)
         {
-            OnInitialFormatChanged();
+            // A new theme rebuilds the formats as the other style changes do; a resize or the
+            // first paint only reshapes the window and keeps the text, caret and selection.
+            if (sender == m_Style)
+                OnInitialFormatChanged();
             if (Style.Theme == Theme.Flat)
             {
                 // Flat uses the plain bounds as the window region, and Round cuts each corner by

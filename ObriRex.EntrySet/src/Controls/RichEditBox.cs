@@ -1832,7 +1832,10 @@ namespace ObriRex.EntrySet.Controls
         /// </summary>
         private void OnInvalidateShape(object sender, EventArgs e)
         {
-            OnInitialFormatChanged();
+            // A new theme rebuilds the formats as the other style changes do; a resize or the
+            // first paint only reshapes the window and keeps the text, caret and selection.
+            if (sender == m_Style)
+                OnInitialFormatChanged();
 
             if (Style.Theme == Theme.Classic)
             {
