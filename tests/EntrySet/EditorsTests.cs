@@ -131,6 +131,20 @@ namespace Tests.EntrySet
         }
 
         [Fact]
+        public void RichEditBoxTextCopyHoldsTheSameParagraphs()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (RichEditBox edit = new RichEditBox())
+            {
+                edit.TextFormatted = "one #B+two#B-\nthree";
+                ObriRex.EntrySet.Controls.RichEditBoxHelper.EntireText copy =
+                    (ObriRex.EntrySet.Controls.RichEditBoxHelper.EntireText)edit.TextObject.Clone();
+                Assert.Equal(edit.TextObject.Size, copy.Size);
+                Assert.Equal(edit.TextObject.Length, copy.Length);
+            }
+        }
+
+        [Fact]
         public void RichLabelTextLosesItsTagsAndDrawsInTheirColours()
         {
             LicenceDialogs.CloseWhenShown();

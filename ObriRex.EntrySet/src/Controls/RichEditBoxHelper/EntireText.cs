@@ -275,6 +275,9 @@ namespace ObriRex.EntrySet.Controls.RichEditBoxHelper
 
             for (int i = 0; i < this.Size; i++)
                 copy.AddChildAtEnd(this[i].Clone (copy));
+            // The empty paragraph the constructor put first goes, so the copy holds only the
+            // cloned ones.
+            copy.DeleteChild(0);
 
             return copy;
         }
