@@ -99,6 +99,20 @@ namespace Tests.ActionSet
         }
 
         [Fact]
+        public void FormattedTextCopyHoldsTheSameParagraphs()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (FormattedTextBox box = new FormattedTextBox())
+            {
+                box.TextFormatted = "one #B+two#B-\nthree";
+                ObriRex.ActionSet.RibbonUI.Helpers.EntireText copy =
+                    (ObriRex.ActionSet.RibbonUI.Helpers.EntireText)box.TextObject.Clone();
+                Assert.Equal(box.TextObject.Size, copy.Size);
+                Assert.Equal(box.TextObject.Length, copy.Length);
+            }
+        }
+
+        [Fact]
         public void AlertSlidesOpenAndClosesUnlessClosingIsCancelled()
         {
             LicenceDialogs.CloseWhenShown();

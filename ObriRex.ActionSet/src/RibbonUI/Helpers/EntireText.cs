@@ -259,6 +259,9 @@ namespace ObriRex.ActionSet.RibbonUI.Helpers
 			result.m_lastUid=m_lastUid;
 			for (int i=0;i<Size;i++)
 				result.AddChildAtEnd(this[i].Clone(result));
+			// The empty paragraph the constructor put first goes, so the copy holds only the
+			// cloned ones.
+			result.DeleteChild(0);
 			return result;
 		}
 
