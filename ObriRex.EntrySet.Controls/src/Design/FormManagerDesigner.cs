@@ -702,8 +702,8 @@ namespace ObriRex.EntrySet.Controls.Design
 				}
 				catch{}
 					
-				// If opening fails, the user is asked for a password. It is appended to the
-				// connection string and stays on the selected component's connection.
+				// If opening fails, the user is asked for a password. The builder sets it, quoted, in
+				// the connection string, and it stays on the selected component's connection.
 				try 
 				{
 					((SqlDataAdapter)currentSqlDataAdapter).SelectCommand.Connection.Open();
@@ -718,8 +718,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					}
 					else
 					{
-						((SqlDataAdapter)(currentSqlDataAdapter)).SelectCommand.Connection.ConnectionString += 
-							";Password="+passwordForm.PasswordText;
+						SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(((SqlDataAdapter)currentSqlDataAdapter).SelectCommand.Connection.ConnectionString);
+						builder.Password = passwordForm.PasswordText;
+						((SqlDataAdapter)(currentSqlDataAdapter)).SelectCommand.Connection.ConnectionString = builder.ConnectionString;
 					}
 				}
 				System.Windows.Forms.Control ctrlSql = m_DesignerHost.RootComponent as System.Windows.Forms.Control;
@@ -807,8 +808,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					}
 					else
 					{
-						((OleDbDataAdapter)(currentOleDbDataAdapter)).SelectCommand.Connection.ConnectionString += 
-							";Password="+passwordForm.PasswordText;
+						OleDbConnectionStringBuilder builder = new OleDbConnectionStringBuilder(((OleDbDataAdapter)currentOleDbDataAdapter).SelectCommand.Connection.ConnectionString);
+						builder["Password"] = passwordForm.PasswordText;
+						((OleDbDataAdapter)(currentOleDbDataAdapter)).SelectCommand.Connection.ConnectionString = builder.ConnectionString;
 					}
 				}
 				System.Windows.Forms.Control ctrlOleDb = m_DesignerHost.RootComponent as System.Windows.Forms.Control;
@@ -886,8 +888,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					}
 					else
 					{
-						((SqlCommand)(currentSqlCommand)).Connection.ConnectionString += 
-							";Password="+passwordForm.PasswordText;
+						SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(((SqlCommand)currentSqlCommand).Connection.ConnectionString);
+						builder.Password = passwordForm.PasswordText;
+						((SqlCommand)(currentSqlCommand)).Connection.ConnectionString = builder.ConnectionString;
 					}
 				}
 				System.Windows.Forms.Control ctrlSql = m_DesignerHost.RootComponent as System.Windows.Forms.Control;
@@ -962,8 +965,9 @@ namespace ObriRex.EntrySet.Controls.Design
 					}
 					else
 					{
-						((OleDbCommand)(currentOleDbCommand)).Connection.ConnectionString += 
-							";Password="+passwordForm.PasswordText;
+						OleDbConnectionStringBuilder builder = new OleDbConnectionStringBuilder(((OleDbCommand)currentOleDbCommand).Connection.ConnectionString);
+						builder["Password"] = passwordForm.PasswordText;
+						((OleDbCommand)(currentOleDbCommand)).Connection.ConnectionString = builder.ConnectionString;
 					}
 				}
 				System.Windows.Forms.Control ctrlOleDb = m_DesignerHost.RootComponent as System.Windows.Forms.Control;
