@@ -99,8 +99,8 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             return string.Empty;
         }
         /// <summary>
-        /// A null Value makes every parsed type fail, and makes String mode fail unless the control
-        /// text is also null.
+        /// A null Value makes every parsed type fail. With String, Equals then fails unless the
+        /// control text is also null, and the other operators order null before any text.
         /// </summary>
         protected virtual bool ValidateValue()
         {
@@ -181,13 +181,15 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             }
             // Only the time of day is compared, so the same clock time on two different dates
             // counts as equal.
-            return Value.TimeOfDay == CompareValue.TimeOfDay;
+            return ApplyOperator(CompareValue.TimeOfDay.CompareTo(Value.TimeOfDay));
         }
         private bool ValidateControlString(string value, string compareValue)
         { 
-            // Ordinal, case-sensitive comparison: "abc" and "ABC" differ, and null differs from
-            // "".
-            return value==compareValue;
+            // Equals is ordinal and case-sensitive: "abc" and "ABC" differ, and null differs from
+            // "". The other operators compare with the current culture.
+            if (m_Operator == CompareValidatorOperator.Equals)
+                return value==compareValue;
+            return ApplyOperator(string.Compare(compareValue, value));
         }
         private bool ValidateControlSingle(string value, string compareValue)
         {
@@ -211,9 +213,9 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             {
                 return false;
             }
-            // Exact float equality, so values that round differently during parsing compare
+            // Exact float comparison, so values that round differently during parsing compare
             // unequal.
-            return Value == CompareValue;
+            return ApplyOperator(CompareValue.CompareTo(Value));
         }
         private bool ValidateControlInteger(string value, string compareValue)
         {
@@ -237,7 +239,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             {
                 return false;
             }
-            return Value == CompareValue;
+            return ApplyOperator(CompareValue.CompareTo(Value));
         }
         private bool ValidateControlDouble(string value, string compareValue)
         {
@@ -278,7 +280,7 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             {
                 return false; 
             }
-            return Value == CompareValue;
+            return ApplyOperator(CompareValue.CompareTo(Value));
         }
         private bool ValidateControlDateTime(string value, string compareValue)
         {
@@ -306,8 +308,8 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
             {
                 return false; 
             }
-            // Full DateTime equality, so both the date and the time must match.
-            return Value == CompareValue;
+            // The full DateTime is compared, so both the date and the time count.
+            return ApplyOperator(CompareValue.CompareTo(Value));
         }
         private bool ValidateControlDate(string value, string compareValue)
         {
@@ -336,7 +338,26 @@ namespace ObriRex.EntrySet.Extenders.ValidationExtender
                 return false;
             }
             // Only the date part is compared. Any time component in the parsed text is ignored.
-            return Value.Date == CompareValue.Date;
+            return ApplyOperator(CompareValue.Date.CompareTo(Value.Date));
+        }
+        /// <summary>
+        /// Applies Operator to the result of comparing the control's value (left) with the value it
+        /// is compared against (right).
+        /// </summary>
+        private bool ApplyOperator(int result)
+        {
+            if (m_Operator == CompareValidatorOperator.Equals)
+                return result == 0;
+            else if (m_Operator == CompareValidatorOperator.HigherThan)
+                return result > 0;
+            else if (m_Operator == CompareValidatorOperator.HigherThanOrEquals)
+                return result >= 0;
+            else if (m_Operator == CompareValidatorOperator.LessThan)
+                return result < 0;
+            else if (m_Operator == CompareValidatorOperator.LessThanOrEquals)
+                return result <= 0;
+            else
+                return result != 0;
         }
 
         internal event EventHandler EnabledChanged;
