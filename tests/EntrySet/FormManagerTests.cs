@@ -188,5 +188,18 @@ namespace Tests.EntrySet
                 Assert.Equal(3, PrintPages(large, out inked));
             Assert.Equal(3, inked);
         }
+
+        [Fact]
+        public void PrintReportKeepsAGridWithItsDefaultTotalRowTogether()
+        {
+            using (PrintReportDocument report = Report(10))
+            {
+                report.BlockOverflow = false;
+                ((PrintReportGridBlock)report.PrintReportBlocks[1]).ShowTotalRow = true;
+                int inked;
+                Assert.Equal(1, PrintPages(report, out inked));
+                Assert.Equal(1, inked);
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace ObriRex.EntrySet.Controls
         /// <summary>
         /// Total row
         /// </summary>
-        PrintReportGridRow m_TotalRow;
+        PrintReportGridRow m_TotalRow = new PrintReportGridRow();
 
         /// <summary>
         /// Block alignment
@@ -98,8 +98,6 @@ namespace ObriRex.EntrySet.Controls
             }
             if (this.ShowTotalRow)
             {
-                // TotalRow has no default value, so ShowTotalRow, which defaults to true, requires
-                // TotalRow to be assigned first.
                 if (this.TotalRow.UseLocalRowHeight)
                     totalHeight += this.TotalRow.RowHeight;
                 else
