@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -243,6 +245,14 @@ namespace Tests.EntrySet
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(2, table.DefaultView.Count);
             }
+        }
+
+        [Fact]
+        public void DesignerCodeRecreatesAColumnButtonAsAColumnButton()
+        {
+            LightGridColumnButton button = new LightGridColumnButton();
+            InstanceDescriptor code = (InstanceDescriptor)TypeDescriptor.GetConverter(button).ConvertTo(button, typeof(InstanceDescriptor));
+            Assert.IsType<LightGridColumnButton>(code.Invoke());
         }
     }
 }
