@@ -1,7 +1,9 @@
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using ObriRex.EntrySet;
 using ObriRex.EntrySet.Lists;
 using Tests.Common;
 using Xunit;
@@ -133,6 +135,27 @@ namespace Tests.EntrySet
                 list.Items.Remove(beta);
                 Assert.Null(list.SelectedItem);
                 Assert.Equal(-1, list.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void PictureListDrawsALeftShadowOnlyWhenAskedFor()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (PictureList list = new PictureList())
+            using (Bitmap sheet = new Bitmap(100, 100))
+            using (Graphics g = Graphics.FromImage(sheet))
+            {
+                list.Size = sheet.Size;
+                MethodInfo paintShadow = typeof(PictureList).GetMethod("OnPaintShadow", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (Shadow shadow in new[] { Shadow.None, Shadow.Left })
+                {
+                    g.Clear(Color.White);
+                    list.Shadow = shadow;
+                    paintShadow.Invoke(list, new object[] { new PaintEventArgs(g, new Rectangle(Point.Empty, sheet.Size)) });
+                    // The left shadow darkens the first columns, halfway down.
+                    Assert.Equal(shadow == Shadow.Left, sheet.GetPixel(3, 50).ToArgb() != Color.White.ToArgb());
+                }
             }
         }
     }

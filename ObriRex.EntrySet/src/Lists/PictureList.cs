@@ -632,7 +632,7 @@ namespace ObriRex.EntrySet.Lists
             }
             #endregion
             #region left
-            if(this.Shadow == EntrySet.Shadow.TopLeft || this.Shadow == EntrySet.Shadow.None || this.Shadow == EntrySet.Shadow.Full)
+            if(this.Shadow == EntrySet.Shadow.TopLeft || this.Shadow == EntrySet.Shadow.Left || this.Shadow == EntrySet.Shadow.Full)
             {
                 ObriRex.EntrySet.Common.DrawUtils.DrawShadowLeft(e.Graphics, left, top, height, Style.ListStyle.ShadowColor);
             }
