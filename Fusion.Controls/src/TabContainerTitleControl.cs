@@ -186,14 +186,6 @@ namespace Fusion.Controls
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-            // Widths need a Graphics to measure with, so they are rebuilt on the next paint after
-            // the text changes rather than in the setter.
-            if (_UpdateCharWidths)
-            {
-                CalculateCharacterWidths(g);
-                _UpdateCharWidths = false;
-            }
-
             g.FillRectangle(new SolidBrush(BackColor), this.ClientRectangle);
 
             Rectangle rcClient = this.ClientRectangle;
@@ -215,6 +207,14 @@ namespace Fusion.Controls
 
             if (_Font == null && FtHgt >= 1f)
                 _Font = new System.Drawing.Font("Times New Roman", FtHgt);
+
+            // Widths need a Graphics to measure with, so they are rebuilt on the next paint after
+            // the text changes rather than in the setter.
+            if (_UpdateCharWidths)
+            {
+                CalculateCharacterWidths(g);
+                _UpdateCharWidths = false;
+            }
 
             if (FtHgt >= 1f && _Font != null)
             {

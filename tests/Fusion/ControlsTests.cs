@@ -144,6 +144,25 @@ namespace Tests.Fusion
             }
         }
 
+        [Fact]
+        public void TitleTextSetBeforeTheFirstPaintCanBeSelected()
+        {
+            using (Form form = new Form())
+            {
+                TabContainerTitleControl title = new TabContainerTitleControl();
+                title.Text = "abc";
+                title.Size = new Size(300, 90);
+                form.Controls.Add(title);
+                form.Show();
+                title.Refresh();
+
+                Invoke(title, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 16, 20, 0));
+                title.Refresh();
+
+                Assert.Equal(0, title.TextSelectedStart);
+            }
+        }
+
         static void Invoke(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
