@@ -246,10 +246,12 @@ namespace Fusion.Controls
                     // Now calculate the size of the text that we have before the selected text, then offset that from the start of the control
                     string sText1 = string.Empty;
                     string sText2 = string.Empty;
+                    // The selection may reach past the text, which can shrink under it, so only
+                    // the part within the text is measured.
                     if (_TextSelectedStart > 0)
-                        sText1 = Text.Substring(0, _TextSelectedStart);
-                    if (_TextSelectedLen > 0)
-                        sText2 = Text.Substring(_TextSelectedStart, _TextSelectedLen);
+                        sText1 = Text.Substring(0, Math.Min(_TextSelectedStart, Text.Length));
+                    if (_TextSelectedLen > 0 && _TextSelectedStart < Text.Length)
+                        sText2 = Text.Substring(_TextSelectedStart, Math.Min(_TextSelectedLen, Text.Length - _TextSelectedStart));
 
                     SizeF szfStart = g.MeasureString(sText1, _Font);
                     SizeF szfSel = g.MeasureString(sText2, _Font);

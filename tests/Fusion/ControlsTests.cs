@@ -163,6 +163,29 @@ namespace Tests.Fusion
             }
         }
 
+        [Fact]
+        public void TitleSelectionReachingPastTheTextPaints()
+        {
+            using (TabContainerTitleControl title = new TabContainerTitleControl())
+            using (Bitmap bitmap = new Bitmap(300, 90))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                title.Size = new Size(300, 90);
+                title.Text = "abc";
+                title.TextSelectedStart = 2;
+                title.TextSelectedLen = 1;
+                PaintEventArgs e = new PaintEventArgs(g, title.ClientRectangle);
+                Invoke(title, "OnPaint", e);
+
+                // The text shrinks under the selection, then the start is put just past its end.
+                title.Text = "a";
+                Invoke(title, "OnPaint", e);
+                title.Text = "abc";
+                title.TextSelectedStart = 3;
+                Invoke(title, "OnPaint", e);
+            }
+        }
+
         static void Invoke(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
