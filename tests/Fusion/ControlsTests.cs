@@ -164,6 +164,35 @@ namespace Tests.Fusion
         }
 
         [Fact]
+        public void TitleCharactersAreSelectedWhereTheyAreDrawnAfterAResize()
+        {
+            using (Form form = new Form())
+            {
+                form.Size = new Size(600, 400);
+                TabContainerTitleControl title = new TabContainerTitleControl();
+                title.Text = "abcdefghij";
+                title.Size = new Size(500, 90);
+                form.Controls.Add(title);
+                form.Show();
+                title.Refresh();
+                // The caption font follows the height of the area at the previous paint.
+                title.Height = 150;
+                title.Refresh();
+                title.Height = 250;
+                title.Refresh();
+
+                Invoke(title, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 20, 0));
+                title.Refresh();
+                int selected = title.TextSelectedStart;
+
+                // Setting the text measures it again with the font it is drawn in.
+                title.Text = title.Text;
+                title.Refresh();
+                Assert.Equal(title.TextSelectedStart, selected);
+            }
+        }
+
+        [Fact]
         public void TitleSelectionReachingPastTheTextPaints()
         {
             using (TabContainerTitleControl title = new TabContainerTitleControl())
