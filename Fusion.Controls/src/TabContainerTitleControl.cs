@@ -421,6 +421,8 @@ namespace Fusion.Controls
         {
             _MouseDown = true;
             _MouseStart = e.Location;
+            // The selection is taken from the press on the next paint.
+            this.Invalidate();
         }
         #endregion
         #region private void TabContainerTitleControl_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)

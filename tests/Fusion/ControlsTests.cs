@@ -164,6 +164,26 @@ namespace Tests.Fusion
         }
 
         [Fact]
+        public void AClickOnTheTitleSelectsTheCharacterUnderIt()
+        {
+            using (Form form = new Form())
+            {
+                TabContainerTitleControl title = new TabContainerTitleControl();
+                title.Text = "abc";
+                title.Size = new Size(300, 90);
+                form.Controls.Add(title);
+                form.Show();
+                Application.DoEvents();
+
+                Invoke(title, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 16, 20, 0));
+                Application.DoEvents();
+                Invoke(title, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 16, 20, 0));
+
+                Assert.Equal(0, title.TextSelectedStart);
+            }
+        }
+
+        [Fact]
         public void TitleCharactersAreSelectedWhereTheyAreDrawnAfterAResize()
         {
             using (Form form = new Form())
