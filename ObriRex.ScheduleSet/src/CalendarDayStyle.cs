@@ -59,9 +59,9 @@ namespace ObriRex.ScheduleSet.Calendars {
 		/// <param name="style">A <see cref="CalendarDayStyle"/> used to fill day style information.</param>
 		public void ApplyStyle(CalendarDayStyle style)
 		{
-            // A new Font is made with Regular style, so bold or italic on the source is dropped,
-            // and this style never shares the source's Font object.
-            m_Font = new Font(style.Font, FontStyle.Regular);
+            // A new Font is made with the source's style, so this style never shares the
+            // source's Font object.
+            m_Font = new Font(style.Font, style.Font.Style);
             // Fields are written directly, so the Refresh and Invalidate calls in the setters do
             // not run here; only what base.ApplyStyle does follows.
             m_UnderlineColor = style.UnderlineColor;

@@ -38,9 +38,8 @@ namespace ObriRex.ScheduleSet.Calendars
 		/// <param name="style">Source style</param>
 		public void ApplyStyle(CalendarWeekNumberStyle style)
 		{
-			// Only family and size are copied. The copy is always Regular, so a bold or italic
-			// source loses that. The source Font object is not shared.
-			m_Font = new Font(style.Font, FontStyle.Regular);
+			// Family, size and style are copied. The source Font object is not shared.
+			m_Font = new Font(style.Font, style.Font.Style);
 			m_LineColor = style.LineColor;
 
 			base.ApplyStyle(style);

@@ -37,9 +37,8 @@ namespace ObriRex.ScheduleSet.Calendars
         {
             base.ApplyStyle(style);
 
-            // Copies only the family and size of the source font; the result is always Regular, so
-            // bold or italic on the source is dropped.
-            this.m_Font = new Font(style.Font, System.Drawing.FontStyle.Regular);
+            // Copies the family, size and style of the source font into a new Font.
+            this.m_Font = new Font(style.Font, style.Font.Style);
             this.m_Shape = style.Shape;
 
             // Assigns the same selector style instance as the source, not a copy.

@@ -125,6 +125,25 @@ namespace Tests.ScheduleSet
         }
 
         [Fact]
+        public void AppliedCalendarStylesKeepTheStyleOfTheirFont()
+        {
+            Font font = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold | FontStyle.Italic);
+
+            CalendarWeekNumberStyle weekNumbers = new CalendarWeekNumberStyle();
+            weekNumbers.Font = font;
+            CalendarWeekNumberStyle weekNumbersCopy = new CalendarWeekNumberStyle();
+            weekNumbersCopy.ApplyStyle(weekNumbers);
+            Assert.Equal(font.Style, weekNumbersCopy.Font.Style);
+            Assert.Equal(10f, weekNumbersCopy.Font.Size);
+
+            CalendarDayStyle days = new CalendarDayStyle();
+            days.Font = font;
+            CalendarDayStyle daysCopy = new CalendarDayStyle();
+            daysCopy.ApplyStyle(days);
+            Assert.Equal(font.Style, daysCopy.Font.Style);
+        }
+
+        [Fact]
         public void DragOverACalendarOutsideItsDaysRefusesTheDrop()
         {
             LicenceDialogs.CloseWhenShown();

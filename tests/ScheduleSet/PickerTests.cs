@@ -73,6 +73,17 @@ namespace Tests.ScheduleSet
         }
 
         [Fact]
+        public void AppliedMonthPickerStyleKeepsTheStyleOfItsFont()
+        {
+            MonthPickerStyle style = new MonthPickerStyle();
+            style.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold | FontStyle.Italic);
+            MonthPickerStyle copy = new MonthPickerStyle();
+            copy.ApplyStyle(style);
+            Assert.Equal(FontStyle.Bold | FontStyle.Italic, copy.Font.Style);
+            Assert.Equal(10f, copy.Font.Size);
+        }
+
+        [Fact]
         public void DatePickerShowsItsTextAfterAChange()
         {
             LicenceDialogs.CloseWhenShown();
