@@ -59,7 +59,7 @@ namespace ObriRex.EntrySet.Controls
 
 		/// <summary>
 		/// This copies every visual setting from another style but not the owning control or its
-		/// subscribers. The font is rebuilt as Regular, so bold or italic in the source is dropped.
+		/// subscribers. The font is rebuilt with the source's style.
 		/// </summary>
 		public void ApplyStyle(LabelStyle style)
 		{
@@ -68,7 +68,7 @@ namespace ObriRex.EntrySet.Controls
 			m_BorderColor = style.BorderColor;
 			m_FadeColor = style.m_FadeColor;
 			m_FillStyle = style.FillStyle;
-			m_Font = new Font(style.Font,FontStyle.Regular);
+			m_Font = new Font(style.Font,style.Font.Style);
 			m_ForeColor = style.ForeColor;
 			m_Shape = style.Shape;
 			m_UnderlineColor = style.UnderlineColor;

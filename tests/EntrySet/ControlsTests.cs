@@ -40,6 +40,17 @@ namespace Tests.EntrySet
         }
 
         [Fact]
+        public void AppliedLabelStyleKeepsTheStyleOfItsFont()
+        {
+            LabelStyle style = new LabelStyle();
+            style.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold | FontStyle.Italic);
+            LabelStyle copy = new LabelStyle();
+            copy.ApplyStyle(style);
+            Assert.Equal(FontStyle.Bold | FontStyle.Italic, copy.Font.Style);
+            Assert.Equal(10f, copy.Font.Size);
+        }
+
+        [Fact]
         public void StickyLabelWrapsItsHolderAndMovesWithIt()
         {
             LicenceDialogs.CloseWhenShown();
