@@ -73,9 +73,9 @@ namespace ObriRex.EntrySet.Common.CalcEngine
 
             // The expression is compiled as code: it may hold only numbers, operators, parentheses,
             // the variables and the members of Math, and each variable is written as a name and a number.
-            foreach (Match token in Regex.Matches(expression, @"Math\.\w+|[^\W\d]\w*|[\d.]+(?:[eE][+-]?\d+)?|[\s+\-*/%(),]|."))
+            foreach (Match token in Regex.Matches(expression, @"(Math\.\w+|[\d.]+(?:[eE][+-]?\d+)?|[\s+\-*/%(),]|ans\b)|[^\W\d]\w*|."))
             {
-                if (!Regex.IsMatch(token.Value, @"^(Math\.\w+|[\d.]+(?:[eE][+-]?\d+)?|[\s+\-*/%(),]|ans)$") && Array.IndexOf(m_vars, token.Value) < 0)
+                if (!token.Groups[1].Success && Array.IndexOf(m_vars, token.Value) < 0)
                     throw new Exception("The expression holds more than numbers, operators, variables and members of Math.");
             }
 
