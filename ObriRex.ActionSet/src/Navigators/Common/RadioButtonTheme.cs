@@ -1,7 +1,7 @@
 namespace ObriRex.ActionSet.Navigators.Common {
 
 	/// <summary>
-	/// Only two themes here, against five for CheckBoxTheme.
+	/// Only three themes here, against five for CheckBoxTheme.
 	/// </summary>
 	internal enum RadioButtonTheme {
 		Flat,
