@@ -407,8 +407,15 @@ namespace Fusion.Controls
         #region private void TabContainerTitleControl_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         private void TabContainerTitleControl_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Each typed character is appended to the end of the text.
-            this.Text += e.KeyChar;
+            // Each typed character is appended to the end of the text. Backspace deletes the
+            // last character, and other control keys add nothing.
+            if (e.KeyChar == '\b')
+            {
+                if (this.Text.Length > 0)
+                    this.Text = this.Text.Substring(0, this.Text.Length - 1);
+            }
+            else if (!char.IsControl(e.KeyChar))
+                this.Text += e.KeyChar;
             this.Invalidate();
         }
         #endregion

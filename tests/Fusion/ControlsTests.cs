@@ -235,6 +235,18 @@ namespace Tests.Fusion
             }
         }
 
+        [Fact]
+        public void BackspaceInTheTitleDeletesTheLastCharacter()
+        {
+            using (TabContainerTitleControl title = new TabContainerTitleControl())
+            {
+                foreach (char c in "abc\b\r")
+                    Invoke(title, "OnKeyPress", new KeyPressEventArgs(c));
+
+                Assert.Equal("ab", title.Text);
+            }
+        }
+
         static void Invoke(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
