@@ -260,13 +260,12 @@ namespace Fusion.Controls
                     szfSel.Height = _rcEditableTextArea.Height;
 
                     Point pt = _EditableAreaTopLeftPosition;
-                    // The offset cancels the X of the top-left point, so pt ends up at (width of
-                    // the text before the selection, top of the area). With no text before the
-                    // selection, pt.X is 0.
-                    pt.Offset((int)szfStart.Width - _EditableAreaTopLeftPosition.X, 0);
+                    // pt ends up at (left of the area plus the width of the text before the
+                    // selection, top of the area), where the selected text is drawn. With no text
+                    // before the selection, pt.X is 14.
+                    pt.Offset((int)szfStart.Width, 0);
 
-                    // Keeps the highlight from starting left of the editable area. For example, a
-                    // pt.X of 0 is moved to 14.
+                    // Keeps the highlight from starting left of the editable area.
                     if(pt.X < _EditableAreaTopLeftPosition.X)
                         pt.X += _EditableAreaTopLeftPosition.X - pt.X;
 

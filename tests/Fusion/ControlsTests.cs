@@ -247,6 +247,56 @@ namespace Tests.Fusion
             }
         }
 
+        [Fact]
+        public void TheTitleHighlightsASelectedCharacterWhereItIsDrawn()
+        {
+            using (TabContainerTitleControl title = new TabContainerTitleControl())
+            {
+                title.Size = new Size(300, 90);
+                title.Text = "a";
+                int aFirst = 300, aLast = 0, bFirst = 300;
+                using (Bitmap a = PaintTitle(title))
+                    for (int x = 16; x < 290; x++)
+                        if (HasInk(a, x))
+                        {
+                            aFirst = Math.Min(aFirst, x);
+                            aLast = x;
+                        }
+                title.Text = "ab";
+                using (Bitmap ab = PaintTitle(title))
+                    for (int x = 290; x > aLast; x--)
+                        if (HasInk(ab, x))
+                            bFirst = x;
+
+                title.TextSelectedStart = 1;
+                title.TextSelectedLen = 1;
+                int highlight = 300;
+                // A row below the letters, inside the editable area (10 to 62 high).
+                using (Bitmap selected = PaintTitle(title))
+                    for (int x = 290; x > 16; x--)
+                        if (selected.GetPixel(x, 50).ToArgb() != Color.White.ToArgb())
+                            highlight = x;
+
+                Assert.InRange(highlight, (aFirst + aLast) / 2 + 1, bFirst);
+            }
+        }
+
+        static Bitmap PaintTitle(TabContainerTitleControl title)
+        {
+            Bitmap bitmap = new Bitmap(title.Width, title.Height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+                Invoke(title, "OnPaint", new PaintEventArgs(g, title.ClientRectangle));
+            return bitmap;
+        }
+
+        static bool HasInk(Bitmap bitmap, int x)
+        {
+            for (int y = 12; y < 60; y++)
+                if (bitmap.GetPixel(x, y).GetBrightness() < 0.4f)
+                    return true;
+            return false;
+        }
+
         static void Invoke(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
