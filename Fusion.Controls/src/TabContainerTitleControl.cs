@@ -310,9 +310,9 @@ namespace Fusion.Controls
             if (this.Height < 48) this.Height = 48;
 
             // The Font constructor needs a positive size, so a font is only built once the area
-            // yields at least one point. For example, an area 50 high gives a 32 point font. The
-            // widths are measured again with the new font on the next paint.
-            float FtHgt = _rcEditableTextArea.Height * Scaler;
+            // at the new height yields at least one point. For example, an area 50 high gives a
+            // 32 point font. The widths are measured again with the new font on the next paint.
+            float FtHgt = (this.ClientRectangle.Height - 38) * Scaler;
             if (FtHgt >= 1f)
             {
                 _Font = new System.Drawing.Font("Times New Roman", FtHgt);

@@ -195,7 +195,7 @@ namespace Tests.Fusion
                 form.Controls.Add(title);
                 form.Show();
                 title.Refresh();
-                // The caption font follows the height of the area at the previous paint.
+                // The caption font follows each new height.
                 title.Height = 150;
                 title.Refresh();
                 title.Height = 250;
@@ -232,6 +232,27 @@ namespace Tests.Fusion
                 title.Text = "abc";
                 title.TextSelectedStart = 3;
                 Invoke(title, "OnPaint", e);
+            }
+        }
+
+        [Fact]
+        public void TheTitleFontFollowsTheHeightTheTitleIsResizedTo()
+        {
+            using (TabContainerTitleControl resized = new TabContainerTitleControl())
+            using (TabContainerTitleControl made = new TabContainerTitleControl())
+            {
+                resized.Size = new Size(300, 90);
+                resized.Text = "abc";
+                PaintTitle(resized).Dispose();
+                resized.Height = 250;
+                made.Size = new Size(300, 250);
+                made.Text = "abc";
+
+                using (Bitmap after = PaintTitle(resized))
+                using (Bitmap expected = PaintTitle(made))
+                    for (int y = 0; y < 250; y++)
+                        for (int x = 0; x < 300; x++)
+                            Assert.Equal(expected.GetPixel(x, y), after.GetPixel(x, y));
             }
         }
 
