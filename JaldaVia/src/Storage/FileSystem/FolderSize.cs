@@ -66,9 +66,11 @@ namespace JaldaVia.Storage.FileSystem
 
                 if (IncludeSubFolders)
                 {
-                    // All files are listed in one call before summing starts. Any error while
-                    // listing makes the catch reset the total to 0.
-                    files = dir.GetFiles("*", SearchOption.AllDirectories);
+                    // Each subfolder is summed on its own before this folder's files, so one that
+                    // cannot be read leaves out only its own files.
+                    foreach (DirectoryInfo subDir in dir.GetDirectories())
+                        GetFolderSize(subDir.FullName, true);
+                    files = dir.GetFiles("*", SearchOption.TopDirectoryOnly);
                 }
                 else
                 {
@@ -81,13 +83,13 @@ namespace JaldaVia.Storage.FileSystem
                     // ends with done set and a partial total.
                     if (stopProcess)
                         break;
-                    // On overflow, checked throws into the catch below, so the total becomes 0.
+                    // On overflow, checked throws into the catch below, so the total keeps what
+                    // was added before.
                     folderSizeCalculated = checked(folderSizeCalculated + fileInfo.Length);
                 }
             }
             catch (Exception ex)
             {
-                folderSizeCalculated = 0;
             }
         }
 
