@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Data;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Lists;
@@ -244,6 +245,35 @@ namespace Tests.EntrySet
                 grid.DataBind();
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(2, table.DefaultView.Count);
+            }
+        }
+
+        static LightGrid GridWithColumns()
+        {
+            LicenceDialogs.CloseWhenShown();
+            LightGrid grid = new LightGrid();
+            grid.Columns.Add("Name", 80);
+            grid.Columns.Add("Amount", 80);
+            return grid;
+        }
+
+        [Fact]
+        public void ReplacingARowThroughOnSetPutsTheNewRowInItsPlace()
+        {
+            using (LightGrid grid = GridWithColumns())
+            {
+                LightGridRow first = grid.CreateNewRow();
+                LightGridRow second = grid.CreateNewRow();
+                grid.Rows.Add(first);
+                grid.Rows.Add(second);
+                LightGridRow replacement = grid.CreateNewRow();
+                typeof(LightGridRowCollection).GetMethod("OnSet", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid.Rows, new object[] { 0, first, replacement });
+
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Same(replacement, grid.Rows[0]);
+                Assert.Equal(0, grid.Rows.IndexOf(replacement));
+                Assert.Equal(-1, grid.Rows.IndexOf(first));
             }
         }
 

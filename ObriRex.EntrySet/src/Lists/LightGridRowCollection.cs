@@ -540,10 +540,10 @@ namespace ObriRex.EntrySet.Lists
 				}
 			}
             
+            Parent.m_DataSourceInternal.Insert(index, newValue);
             Parent.AddNewFilterDataTableRow((LightGridRow)newValue, index,false);
 
 			Parent.IsFilterChanged = true;
-			OnSet(index, oldValue, newValue);
 			if (m_ChangedEvent != null)
 			{
 				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(LightGrid.ChangedTypes.RowCollectionChange,null,null,null));
