@@ -278,6 +278,22 @@ namespace Tests.EntrySet
         }
 
         [Fact]
+        public void SwitchingToVirtualModeKeepsTheRows()
+        {
+            using (LightGrid grid = GridWithColumns())
+            {
+                LightGridRow first = grid.CreateNewRow();
+                LightGridRow second = grid.CreateNewRow();
+                grid.Rows.Add(first);
+                grid.Rows.Add(second);
+                grid.Rows.SetModeToVirtual();
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Same(first, grid.Rows[0]);
+                Assert.Same(second, grid.Rows[1]);
+            }
+        }
+
+        [Fact]
         public void DesignerCodeRecreatesAColumnButtonAsAColumnButton()
         {
             LightGridColumnButton button = new LightGridColumnButton();

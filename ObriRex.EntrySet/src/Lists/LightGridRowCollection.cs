@@ -949,11 +949,12 @@ namespace ObriRex.EntrySet.Lists
 
 		internal void SetModeToVirtual()
 		{
-			Parent.m_DataSourceInternal.Clear();
-			for (int i = 0; i < Count; i++)
+			int nCount = Count;
+			for (int i = 0; i < nCount; i++)
 			{
 				Parent.m_DataSourceInternal.Add(this[i]);
 			}
+			Parent.m_DataSourceInternal.RemoveRange(0, nCount);
 		}
 
 
