@@ -258,6 +258,22 @@ namespace Tests.EntrySet
         }
 
         [Fact]
+        public void RowAddedByTextIsReportedOnceAndForwardsEachChangeOnce()
+        {
+            using (LightGrid grid = GridWithColumns())
+            {
+                int changes = 0;
+                grid.Rows.ChangedEvent += delegate { changes++; };
+                LightGridRow row = grid.Rows.Add("Apple");
+                Assert.Equal(1, changes);
+                Assert.Equal(1, grid.Rows.Count);
+
+                row.Cells[1].Text = "20";
+                Assert.Equal(2, changes);
+            }
+        }
+
+        [Fact]
         public void ReplacingARowThroughOnSetPutsTheNewRowInItsPlace()
         {
             using (LightGrid grid = GridWithColumns())

@@ -498,15 +498,8 @@ namespace ObriRex.EntrySet.Lists
             newItem.Cells[0].Text = strItemText;
             newItem.Cells[0].Value = strItemText;
 
-			newItem.ChangedEvent += new LightGrid.ChangeEventHandler(ItemChanged);
 			nIndex = Insert(nIndex,newItem);
 			Parent.IsFilterChanged = true;
-			if(m_ChangedEvent != null)
-			{
-				m_ChangedEvent(this, new LightGrid.ChangeEventArgs(
-					LightGrid.ChangedTypes.RowCollectionChange,null,newItem,null));
-			}
-			OnInsert(nIndex,newItem);
 			return newItem;
 		}
 
@@ -567,7 +560,7 @@ namespace ObriRex.EntrySet.Lists
 			{
                 if(m_Parent.Mode != LightGridMode.Virtual)
                 {
-                    nIndex = Add(item);
+                    nIndex = Parent.m_DataSourceInternal.Add(item);
 			    }
 			}
 			else
