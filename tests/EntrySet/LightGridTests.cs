@@ -310,6 +310,27 @@ namespace Tests.EntrySet
         }
 
         [Fact]
+        public void VirtualRowBuiltAgainForwardsEachChangeOnce()
+        {
+            using (LightGrid grid = GridWithColumns())
+            {
+                LightGridRow row = grid.CreateNewRow();
+                grid.Rows.Add(row);
+                grid.Rows.SetModeToVirtual();
+                grid.Mode = LightGridMode.Virtual;
+                // Each read after an insert or a removal builds the rows of the source again.
+                Assert.Same(row, grid.Rows[0]);
+                grid.Rows.VirtualRows.Clear();
+                Assert.Same(row, grid.Rows[0]);
+
+                int changes = 0;
+                grid.Rows.ChangedEvent += delegate { changes++; };
+                row.Cells[1].Text = "20";
+                Assert.Equal(1, changes);
+            }
+        }
+
+        [Fact]
         public void DesignerCodeRecreatesAColumnButtonAsAColumnButton()
         {
             LightGridColumnButton button = new LightGridColumnButton();

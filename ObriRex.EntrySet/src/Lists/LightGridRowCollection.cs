@@ -257,7 +257,9 @@ namespace ObriRex.EntrySet.Lists
 
                             // VirtualIndex holds the internal index, which is also the cache key.
                             lightGridRow.VirtualIndex = i;
-                            // Each built row forwards its changes through ItemChanged.
+                            // Each built row forwards its changes through ItemChanged, once even
+                            // when a row kept in the source is built again.
+                            lightGridRow.ChangedEvent -= new LightGrid.ChangeEventHandler(ItemChanged);
                             lightGridRow.ChangedEvent += new LightGrid.ChangeEventHandler(ItemChanged);
                             if(m_VirtualRows.Contains(i))
                             {
