@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Data;
+using System.Drawing;
 using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
@@ -327,6 +328,23 @@ namespace Tests.EntrySet
                 grid.Rows.ChangedEvent += delegate { changes++; };
                 row.Cells[1].Text = "20";
                 Assert.Equal(1, changes);
+            }
+        }
+
+        [Fact]
+        public void ProgressBarDrawsTheProgress()
+        {
+            using (ObriRex.EntrySet.Lists.ProgressBar bar = new ObriRex.EntrySet.Lists.ProgressBar())
+            using (Bitmap empty = new Bitmap(300, 40))
+            using (Bitmap full = new Bitmap(300, 40))
+            {
+                bar.Size = empty.Size;
+                bar.BeginProgress(0, 100, 1);
+                using (Graphics g = Graphics.FromImage(empty))
+                    bar.ProgressBarProcessing(0, g);
+                using (Graphics g = Graphics.FromImage(full))
+                    bar.ProgressBarProcessing(100, g);
+                Assert.NotEqual(empty.GetPixel(50, 20), full.GetPixel(50, 20));
             }
         }
 

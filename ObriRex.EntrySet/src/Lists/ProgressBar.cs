@@ -71,6 +71,8 @@ namespace ObriRex.EntrySet.Lists
             Bitmap bitmap = new Bitmap(typeof(LightGrid), "LightGrid.Images.Background.png");
             Rectangle r = new Rectangle(0, 0, Width, Height);
             g.DrawImage(bitmap, r); 
+            g.FillRectangle(SystemBrushes.Highlight, rectBack);
+            g.DrawRectangle(SystemPens.ControlDark, rect);
         }
 
         internal void EndProgress()
