@@ -944,7 +944,7 @@ namespace ObriRex.EntrySet.Lists
                 {
                     int itemLeft = 6;
                     int itemLeftInner = 6;
-                    string previousCategory = string.Empty;
+                    string previousCategory = null;
                     #region Paint category items
                     {
                         foreach(string category in m_Categories)
@@ -972,7 +972,7 @@ namespace ObriRex.EntrySet.Lists
                                 // already started. The cursor first moves down one full row (itemH
                                 // + 4 + RowGap), the header band and underline are drawn, and the
                                 // next row then begins below the header text.
-                                if(category != previousCategory && previousCategory != string.Empty)
+                                if(category != previousCategory && previousCategory != null)
                                 {
                                     itemLeft = 6;
                                     itemLeftInner = 6;
@@ -989,10 +989,10 @@ namespace ObriRex.EntrySet.Lists
                                     p = null;
                                     this.m_TopY += Style.CategoryStyle.Font.Height + 14;
                                 }
-                                // Header for the very first non-empty category, drawn at the
-                                // current top. Items whose category is empty get no header when
-                                // they come first.
-                                if(previousCategory == string.Empty && category != string.Empty)
+                                // Header for the very first category when it is not empty, drawn
+                                // at the current top. Items whose category is empty get no header
+                                // when they come first.
+                                if(previousCategory == null && category != string.Empty)
                                 {
                                     AreaPainter.PaintRectangle(e.Graphics, 2, this.m_TopY - this.m_Scroll - 4, this.Width - 4 - scrollBarWidth, Style.CategoryStyle.Font.Height + 4, Shape.Classic, Style.CategoryStyle.FillStyle, Style.CategoryStyle.BackColor, Style.CategoryStyle.FadeColor, BorderStyle.Solid, Style.CategoryStyle.BackColor, ThemeStyle.ListSaturation, ThemeStyle.ListHueShift);
                                     Color c = Style.CategoryStyle.ForeColor;
