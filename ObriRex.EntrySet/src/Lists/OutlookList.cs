@@ -33,7 +33,7 @@ namespace ObriRex.EntrySet.Lists
 		/// Paints the whole control in a fixed order: each later layer draws over the earlier ones.
 		/// Grid, filter row, column headers, rows, fixed columns, shadows, fixed line, navigator,
 		/// quick browse, status and total rows, drag markers, then the border last. Any exception
-		/// is caught here and shown as a message box instead of leaving the paint cycle.
+		/// leaves the paint cycle for the application's error handling.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -590,9 +590,9 @@ namespace ObriRex.EntrySet.Lists
 				//Draw Border
 				this.DrawBorder(g);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				MessageBox.Show(ex.StackTrace.ToString());
+				throw;
 			}
 		}
 
