@@ -563,7 +563,15 @@ namespace ObriRex.EntrySet
 			{
 				// Mono: the host form closes when Show's loop ends.
 			}
-			ReleaseHandle();
+			try
+			{
+				DestroyHandle();
+			}
+			catch ( InvalidCastException )
+			{
+				// Mono destroys only the windows of controls: this one is let go.
+				ReleaseHandle();
+			}
 			// Setting the flag ends the message pump in Show, which then returns.
 			m_bExitLoop					= true;
 			m_Visible					= false;
