@@ -115,6 +115,24 @@ namespace Tests.EntrySet
             }
         }
 
+        [Fact]
+        public void FormBuilderListsTheColumnsOfEveryTableEvenWhenTwoTablesShareAColumnName()
+        {
+            LicenceDialogs.CloseWhenShown();
+            System.Data.DataSet data = new System.Data.DataSet();
+            data.Tables.Add("Orders").Columns.Add("Id");
+            data.Tables["Orders"].Columns.Add("Amount");
+            data.Tables.Add("Customers").Columns.Add("Id");
+            using (FormBuilderToolForm builder = new FormBuilderToolForm(data))
+            {
+                Ui.Raise(builder, "OnLoad", EventArgs.Empty);
+                System.Windows.Forms.ListView columns = (System.Windows.Forms.ListView)typeof(FormBuilderToolForm).GetField("listView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(builder);
+                Assert.Equal(new[] { "Id Orders", "Amount Orders", "Id Customers" },
+                    columns.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[2].Text));
+                Assert.Equal(typeof(EditBox), builder.GetColumnControlType("Id"));
+            }
+        }
+
         static int PrintPages(PrintDocument document, out int inkedPages)
         {
             MethodInfo begin = typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.Instance | BindingFlags.NonPublic);

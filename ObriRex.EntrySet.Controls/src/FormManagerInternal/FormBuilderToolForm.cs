@@ -224,8 +224,8 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 			this.m_ComboBox.Items.AddRange(new string[]{"EditBox","ComboBox","CheckBox","RadioButton"});
 			this.m_ComboBox.SelectedIndexChanged +=new EventHandler(control_SelectedValueChanged);
 
-			// Every column starts as EditBox. Names are trimmed and used as Hashtable keys, so a
-			// name repeated after trimming, even across tables, makes Add throw.
+			// Every column starts as EditBox. Names are trimmed and used as Hashtable keys, so
+			// columns of the same name in different tables share one entry.
 			if(this.m_DataSet==null)
 			{
 				foreach(string s in m_ColumnNames)
@@ -255,7 +255,7 @@ namespace ObriRex.EntrySet.Controls.FormManagerInternal
 				{	
 					foreach(DataColumn dataColum in dataTable.Columns)
 					{
-						this.m_ColumnTypes.Add(dataColum.ColumnName.Trim(),typeof(EditBox));
+						this.m_ColumnTypes[dataColum.ColumnName.Trim()]=typeof(EditBox);
 						ListViewItem lv = this.listView1.Items.Add(dataColum.ColumnName.Trim()); 
 						lv.Tag = dataColum.ColumnName.Trim();
 						lv.SubItems.Add("EditBox");
