@@ -11,6 +11,7 @@ using System.ComponentModel.Design;
 using System.Collections;
 using System.IO;
 using System.Xml.Serialization;
+using System.Text.RegularExpressions;
 
 namespace ObriRex.EntrySet.Controls.Design
 {
@@ -735,10 +736,12 @@ namespace ObriRex.EntrySet.Controls.Design
 				// after SELECT.
 				if (command.CommandText.ToLower().IndexOf("top ") == -1)
 				{
-					int startIndex = command.CommandText.ToLower().IndexOf("select ");
-					// Substring(startIndex + 6) keeps the space after "select". For example,
-					// "select a from t" becomes "SELECT TOP 1  a from t".
-					command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(startIndex+6);
+					Match match = Regex.Match(command.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+					// Substring(match.Index + 6) keeps the space, tab or line break after "select". For
+					// example, "select a from t" becomes "SELECT TOP 1  a from t". Text without such a
+					// "select", such as the name of a stored procedure, runs as it is.
+					if (match.Success)
+						command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(match.Index+6);
 				}
 				SqlDataAdapter schemaAdapter = new SqlDataAdapter(command);
 				ds = new DataSet();
@@ -820,8 +823,9 @@ namespace ObriRex.EntrySet.Controls.Design
 				OleDbCommand command = new OleDbCommand(((OleDbDataAdapter)currentOleDbDataAdapter).SelectCommand.CommandText, ((OleDbDataAdapter)currentOleDbDataAdapter).SelectCommand.Connection);
 				if (command.CommandText.ToLower().IndexOf("top ") == -1)
 				{
-					int startIndex = command.CommandText.ToLower().IndexOf("select ");
-					command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(startIndex+6);
+					Match match = Regex.Match(command.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+					if (match.Success)
+						command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(match.Index+6);
 				}
 				OleDbDataAdapter schemaAdapter = new OleDbDataAdapter(command);
 				ds = new DataSet();
@@ -900,8 +904,9 @@ namespace ObriRex.EntrySet.Controls.Design
 				SqlCommand command = new SqlCommand(((SqlCommand)currentSqlCommand).CommandText, ((SqlCommand)currentSqlCommand).Connection);
 				if (command.CommandText.ToLower().IndexOf("top ") == -1)
 				{
-					int startIndex = command.CommandText.ToLower().IndexOf("select ");
-					command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(startIndex+6);
+					Match match = Regex.Match(command.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+					if (match.Success)
+						command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(match.Index+6);
 				}
 				SqlDataAdapter schemaAdapter = new SqlDataAdapter(command);
 				ds = new DataSet();
@@ -977,8 +982,9 @@ namespace ObriRex.EntrySet.Controls.Design
 				OleDbCommand command = new OleDbCommand(((OleDbCommand)currentOleDbCommand).CommandText, ((OleDbCommand)currentOleDbCommand).Connection);
 				if (command.CommandText.ToLower().IndexOf("top ") == -1)
 				{
-					int startIndex = command.CommandText.ToLower().IndexOf("select ");
-					command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(startIndex+6);
+					Match match = Regex.Match(command.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+					if (match.Success)
+						command.CommandText = "SELECT TOP 1 "+command.CommandText.Substring(match.Index+6);
 				}
 				OleDbDataAdapter schemaAdapter = new OleDbDataAdapter(command);
 				ds = new DataSet();

@@ -10,6 +10,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ObriRex.EntrySet.Controls.FormManagerInternal;
 
@@ -728,13 +729,17 @@ namespace ObriRex.EntrySet.Controls.Design
                 // a column or table name also skips the rewrite. In that case the full query runs.
                 if (comm.CommandText.ToLower().IndexOf("top ") == -1)
                 {
-                    int index = comm.CommandText.ToLower().IndexOf("select ");
-                    // Replaces everything before the first "select " with "SELECT TOP 1 ". Taking
-                    // the substring from index + 6 keeps the space that follows "select", so
-                    // "select a, b from t" becomes "SELECT TOP 1  a, b from t". Only one row is
-                    // fetched, because the column names are all that is wanted. When no "select "
-                    // is found, index is -1 and the substring starts at 5.
-                    comm.CommandText = "SELECT TOP 1 " + comm.CommandText.Substring(index + 6);
+                    Match match = Regex.Match(comm.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+                    // Replaces everything before the first word "select" followed by a space, tab or
+                    // line break with "SELECT TOP 1 ". Taking the substring from its index + 6 keeps
+                    // the character that follows "select", so "select a, b from t" becomes
+                    // "SELECT TOP 1  a, b from t". Only one row is fetched, because the column names
+                    // are all that is wanted. Text without such a "select", such as the name of a
+                    // stored procedure, runs as it is.
+                    if (match.Success)
+                    {
+                        comm.CommandText = "SELECT TOP 1 " + comm.CommandText.Substring(match.Index + 6);
+                    }
                 }
                 SqlDataAdapter adap2 = new SqlDataAdapter(comm);
                 DataSet ds = new DataSet();
@@ -801,8 +806,11 @@ namespace ObriRex.EntrySet.Controls.Design
                 OleDbCommand comm = new OleDbCommand(adap.SelectCommand.CommandText, adap.SelectCommand.Connection);
                 if (comm.CommandText.ToLower().IndexOf("top ") == -1)
                 {
-                    int index = comm.CommandText.ToLower().IndexOf("select ");
-                    comm.CommandText = "SELECT TOP 1 " + comm.CommandText.Substring(index + 6);
+                    Match match = Regex.Match(comm.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+                    if (match.Success)
+                    {
+                        comm.CommandText = "SELECT TOP 1 " + comm.CommandText.Substring(match.Index + 6);
+                    }
                 }
                 OleDbDataAdapter adap2 = new OleDbDataAdapter(comm);
                 DataSet ds = new DataSet();
@@ -862,8 +870,11 @@ namespace ObriRex.EntrySet.Controls.Design
                 SqlCommand comm2 = new SqlCommand(comm.CommandText, comm.Connection);
                 if (comm2.CommandText.ToLower().IndexOf("top ") == -1)
                 {
-                    int index = comm2.CommandText.ToLower().IndexOf("select ");
-                    comm2.CommandText = "SELECT TOP 1 " + comm2.CommandText.Substring(index + 6);
+                    Match match = Regex.Match(comm2.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+                    if (match.Success)
+                    {
+                        comm2.CommandText = "SELECT TOP 1 " + comm2.CommandText.Substring(match.Index + 6);
+                    }
                 }
                 SqlDataAdapter adap2 = new SqlDataAdapter(comm2);
                 DataSet ds = new DataSet();
@@ -921,8 +932,11 @@ namespace ObriRex.EntrySet.Controls.Design
                 OleDbCommand comm2 = new OleDbCommand(comm.CommandText, comm.Connection);
                 if (comm2.CommandText.ToLower().IndexOf("top ") == -1)
                 {
-                    int index = comm2.CommandText.ToLower().IndexOf("select ");
-                    comm2.CommandText = "SELECT TOP 1 " + comm2.CommandText.Substring(index + 6);
+                    Match match = Regex.Match(comm2.CommandText, @"\bselect\s", RegexOptions.IgnoreCase);
+                    if (match.Success)
+                    {
+                        comm2.CommandText = "SELECT TOP 1 " + comm2.CommandText.Substring(match.Index + 6);
+                    }
                 }
                 OleDbDataAdapter adap2 = new OleDbDataAdapter(comm2);
                 DataSet ds = new DataSet();
