@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -130,6 +131,55 @@ namespace Tests.EntrySet
                 Assert.Equal(new[] { "Id Orders", "Amount Orders", "Id Customers" },
                     columns.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[2].Text));
                 Assert.Equal(typeof(EditBox), builder.GetColumnControlType("Id"));
+            }
+        }
+
+        /// <summary>
+        /// The event bindings of a form whose code declares the given methods.
+        /// </summary>
+        class Handlers : EventBindingService
+        {
+            public readonly List<string> Methods = new List<string>();
+
+            public Handlers(IServiceProvider provider) : base(provider) { }
+
+            protected override string CreateUniqueMethodName(IComponent component, EventDescriptor e) { return null; }
+            protected override System.Collections.ICollection GetCompatibleMethods(EventDescriptor e) { return Methods; }
+            protected override bool ShowCode() { return false; }
+            protected override bool ShowCode(int lineNumber) { return false; }
+            protected override bool ShowCode(IComponent component, EventDescriptor e, string methodName) { return false; }
+        }
+
+        [Fact]
+        public void ButtonSerializerHooksUpTheClickHandlerOnlyWhenTheFormDeclaresItAndHasNotBoundIt()
+        {
+            LicenceDialogs.CloseWhenShown();
+            using (Surface surface = new Surface())
+            {
+                IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+                Handlers handlers = new Handlers(surface);
+                ((IServiceContainer)host).AddService(typeof(IEventBindingService), handlers);
+                IComponent save = host.CreateComponent(typeof(ObriRex.EntrySet.Controls.Button), "save");
+                IDesignerSerializationManager manager = new DesignerSerializationManager(host);
+                Type buttonSerializer = typeof(FormManager).Assembly.GetType("ObriRex.EntrySet.Controls.Design.ButtonSerializer");
+                Func<bool, string[]> hookups = own =>
+                {
+                    using (((DesignerSerializationManager)manager).CreateSession())
+                    {
+                        CodeDomSerializer serializer = own ? (CodeDomSerializer)Activator.CreateInstance(buttonSerializer, true)
+                            : (CodeDomSerializer)manager.GetSerializer(save.GetType().BaseType, typeof(CodeDomSerializer));
+                        return ((System.CodeDom.CodeStatementCollection)serializer.Serialize(manager, save))
+                            .OfType<System.CodeDom.CodeAttachEventStatement>()
+                            .Select(hookup => ((System.CodeDom.CodeDelegateCreateExpression)hookup.Listener).MethodName).ToArray();
+                    }
+                };
+
+                Assert.Empty(hookups(true));
+                handlers.Methods.Add("save_Click");
+                Assert.Equal(new[] { "save_Click" }, hookups(true));
+                // Bound in the designer, the handler is left to the base serializer.
+                ((IEventBindingService)handlers).GetEventProperty(TypeDescriptor.GetEvents(save)["Click"]).SetValue(save, "save_Click");
+                Assert.Equal(hookups(false), hookups(true));
             }
         }
 

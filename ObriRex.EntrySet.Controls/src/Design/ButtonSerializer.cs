@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.CodeDom;
+using System.Collections;
 
 namespace ObriRex.EntrySet.Controls.Design
 {
@@ -58,14 +59,21 @@ namespace ObriRex.EntrySet.Controls.Design
             newStatements.Insert(0, commentStatement);
 
             // Builds "name.Click += new System.EventHandler(this.name_Click)"; for a button named
-            // okButton that is okButton_Click. The generated code needs that method on the form to
-            // compile.
-            CodeDelegateCreateExpression deleExpression = new
-               CodeDelegateCreateExpression(new CodeTypeReference("System.EventHandler"), new
-               CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
-            CodeAttachEventStatement attachEventStatement = new CodeAttachEventStatement(new
-               CodeVariableReferenceExpression(manager.GetName(value)), "Click", deleExpression);
-            newStatements.Add(attachEventStatement);
+            // okButton that is okButton_Click. It is added only when the form declares that method
+            // and Click is not bound already, so the generated code compiles and the handler runs
+            // once a click.
+            IEventBindingService eventBinding = (IEventBindingService)manager.GetService(typeof(IEventBindingService));
+            EventDescriptor clickEvent = TypeDescriptor.GetEvents(value)["Click"];
+            if (eventBinding != null && new ArrayList(eventBinding.GetCompatibleMethods(clickEvent)).Contains(manager.GetName(value) + "_Click")
+               && eventBinding.GetEventProperty(clickEvent).GetValue(value) == null)
+            {
+               CodeDelegateCreateExpression deleExpression = new
+                  CodeDelegateCreateExpression(new CodeTypeReference("System.EventHandler"), new
+                  CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
+               CodeAttachEventStatement attachEventStatement = new CodeAttachEventStatement(new
+                  CodeVariableReferenceExpression(manager.GetName(value)), "Click", deleExpression);
+               newStatements.Add(attachEventStatement);
+            }
          }
 
          return codeObject;

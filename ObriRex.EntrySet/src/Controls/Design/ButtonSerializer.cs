@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom;
+using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -51,19 +52,25 @@ namespace ObriRex.EntrySet.Controls.Design
         CodeCommentStatement cs = new CodeCommentStatement(comment);
         statements.Insert(0, cs); // Change this to Add if the statement should go at the end.
 
-        // The handler name is the component name followed by _Click, for example okButton_Click,
-        // so the form must declare a method with that name or the generated code will not compile.
-        CodeDelegateCreateExpression ce = new CodeDelegateCreateExpression(
-          new CodeTypeReference("System.EventHandler"),
-            new CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
+        // The handler name is the component name followed by _Click, for example okButton_Click.
+        // It is hooked up only when the form declares a method with that name and Click is not
+        // bound already, so the generated code compiles and the handler runs once a click.
+        IEventBindingService events = (IEventBindingService)manager.GetService(typeof(IEventBindingService));
+        EventDescriptor click = TypeDescriptor.GetEvents(value)["Click"];
+        if (events != null && new ArrayList(events.GetCompatibleMethods(click)).Contains(manager.GetName(value) + "_Click")
+          && events.GetEventProperty(click).GetValue(value) == null) {
+          CodeDelegateCreateExpression ce = new CodeDelegateCreateExpression(
+            new CodeTypeReference("System.EventHandler"),
+              new CodeThisReferenceExpression(), manager.GetName(value) + "_Click");
 
-        // Finally, create the event subscription statement
-        CodeAttachEventStatement ss = new CodeAttachEventStatement(
-          new CodeVariableReferenceExpression(manager.GetName(value)), "Click", ce);
+          // Finally, create the event subscription statement
+          CodeAttachEventStatement ss = new CodeAttachEventStatement(
+            new CodeVariableReferenceExpression(manager.GetName(value)), "Click", ce);
 
-        // Inserted at position 0 after the comment, so the event hookup comes first and the
-        // comment is second.
-        statements.Insert(0, ss); // Change this to Add if the statement should go at the end.
+          // Inserted at position 0 after the comment, so the event hookup comes first and the
+          // comment is second.
+          statements.Insert(0, ss); // Change this to Add if the statement should go at the end.
+        }
       }
 
       return codeObject;
