@@ -70,12 +70,8 @@ namespace JaldaVia.Storage.FileSystem
                     // cannot be read leaves out only its own files.
                     foreach (DirectoryInfo subDir in dir.GetDirectories())
                         GetFolderSize(subDir.FullName, true);
-                    files = dir.GetFiles("*", SearchOption.TopDirectoryOnly);
                 }
-                else
-                {
-                    files = dir.GetFiles("*", SearchOption.TopDirectoryOnly);
-                }
+                files = dir.GetFiles("*", SearchOption.TopDirectoryOnly);
 
                 foreach (var fileInfo in files)
                 {
